@@ -1,0 +1,28 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using WizardButtons;
+
+namespace AdvanceButtonUi {
+  /// <summary>
+  /// This button is labelled Back, and its click goes to RovaLJ0m53 on the wizard.
+  /// </summary>
+  class AdvanceButton : WizardButtonBase {
+
+    [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+    [ReadOnly(true)]
+    public string AdvanceButtonLabel { [MethodImpl(MethodImplOptions.NoInlining)] get { return "< Back"; } }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    protected override void OnClick(EventArgs e) {
+      base.OnClick(e);
+      // As with the other buttons, base.OnClick runs before the wizard call.
+      AdvanceWizard(QueawmapbM());
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static void AdvanceWizard(object wizard) {
+      ((NorreLia.UserInterface.Wizard)wizard).RovaLJ0m53();
+    }
+  }
+}

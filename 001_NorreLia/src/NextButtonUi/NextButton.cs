@@ -1,0 +1,30 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using WizardButtons;
+
+namespace NextButtonUi {
+  /// <summary>
+  /// This button is labelled Next, and its click goes to Wizard.Finish on the object returned by
+  /// QueawmapbM.
+  /// </summary>
+  class NextButton : WizardButtonBase {
+
+    [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+    [ReadOnly(true)]
+    public string NextButtonLabel { [MethodImpl(MethodImplOptions.NoInlining)] get { return "&Next >"; } }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    protected override void OnClick(EventArgs e) {
+      base.OnClick(e);
+      // base.OnClick runs first, so the base class's click handling comes before the wizard is
+      // advanced.
+      AdvanceWizard(QueawmapbM());
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static void AdvanceWizard(object wizard) {
+      ((NorreLia.UserInterface.Wizard)wizard).Finish();
+    }
+  }
+}

@@ -1,0 +1,7 @@
+namespace NorreLia.Processing
+{
+    /// <summary>
+    /// Called as the processor begins.
+    /// </summary>
+    public delegate void OnStart(Processor sender);
+}

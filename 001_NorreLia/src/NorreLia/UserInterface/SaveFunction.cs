@@ -1,0 +1,7 @@
+namespace NorreLia.UserInterface
+{
+    /// <summary>
+    /// Receives the string result to be saved.
+    /// </summary>
+    public delegate void SaveFunction(string result);
+}

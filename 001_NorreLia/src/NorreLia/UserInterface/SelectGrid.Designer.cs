@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace NorreLia.UserInterface
+{
+    partial class SelectGrid
+    {
+    }
+}

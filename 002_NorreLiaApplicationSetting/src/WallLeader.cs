@@ -1,0 +1,24 @@
+using Autodesk.AutoCAD.DatabaseServices;
+using A = NorreLia.ETABSCore.ShearWall;
+using S = NorreLia.Drawing.Style;
+using System.Runtime.CompilerServices;
+using NorreLia.Core;
+using NorreLia.ETABSCore.Beam;
+
+namespace NorreLia.Application.Setting
+{
+    /// <summary>
+    /// Abstract base for the shear wall and spandrel leader settings. It adds nothing to
+    /// SettingLeader.
+    /// </summary>
+    public abstract class WallLeader : SettingLeader
+    {
+        #region Constructor(s)
+        /// <summary>
+        /// Runs only through derived classes, since the type is abstract.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public WallLeader() : base() { } 
+        #endregion
+    }
+}

@@ -1,0 +1,68 @@
+using System.Collections.Generic;
+using BuildingCode;
+using BuildingModel.Geometry;
+using BuildingModel.Material;
+using BuildingModel.RebarPattern;
+using BuildingModel.UnitConvertion;
+using BuildingModel.Utilities;
+using UnitsNet.Units;
+using static BuildingModel.UnitConvertion.UnitConverter;
+
+namespace BuildingModel.Section
+{
+    /// <summary>
+    /// Tapered frame section described only by its ordered segments; Area and WeightPerUnitLength
+    /// are fixed at zero and do not derive anything from Segments.
+    /// </summary>
+    public class Nonprismatic : IFrameSection, System.IComparable
+    {
+        #region Private Variables
+
+        private string fwp;
+        private IMaterial fwq;
+        private sFramePropertyModifiers fwr;
+        private List<NonprismaticSegment> fws;
+
+        #endregion
+
+        #region Constructor
+        /// <summary>
+        /// Orders sections by Name; throws if other is not an IFrameSection, and a null Name on
+        /// this instance throws.
+        /// </summary>
+        public int CompareTo(object other)
+        {
+            IFrameSection otherf = (IFrameSection)other;
+
+            return this.Name.CompareTo(otherf.Name);
+        }
+
+        public Nonprismatic()
+        {
+            fwq = null;
+            // Segments starts empty rather than null, so callers can add to it at once; Material
+            // stays null until assigned.
+            fws = new List<NonprismaticSegment>();
+        }
+
+        #endregion
+
+        #region IFrameSection
+        public string Name { get => fwp; set => fwp = value; }
+        public IMaterial Material { get => fwq; set => fwq = value; }
+        public double Area => 0.0;
+        public sFramePropertyModifiers PropertyModifiers { get => fwr; set => fwr = value; }
+
+        public double WeightPerUnitLength => 0.0;
+
+        public List<NonprismaticSegment> Segments { get => fws; set => fws = value; }
+
+        public override string ToString()
+        {
+            return Name + " " + base.ToString();
+        }
+
+
+        #endregion
+    }
+}

@@ -1,0 +1,10 @@
+namespace BuildingModel.Stations
+{
+    /// <summary>
+    /// This class has no members.
+    /// </summary>
+    internal class AnalysisStation
+    {
+
+    }
+}

@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+
+namespace BuildingModel.Wrappers.CsiWrapper
+{
+    public class E2kBlock
+    {
+        public string Title {get => _title; set => _title = value;}
+        public List<string> Body {get => _body; set => _body = value;}
+
+        string _title;
+        List<string> _body;
+
+        public E2kBlock()
+        {
+            // Body starts as an empty list so lines can be added right away, but the setter
+            // accepts null.
+            _body = new List<string>();
+        }
+    }
+}

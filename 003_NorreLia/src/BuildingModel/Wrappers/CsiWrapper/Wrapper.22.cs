@@ -1,0 +1,6 @@
+namespace BuildingModel.Wrappers.CsiWrapper
+{
+    public partial class Wrapper
+    {
+    }
+}

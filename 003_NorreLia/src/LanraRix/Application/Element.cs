@@ -1,0 +1,14 @@
+using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.Geometry;
+
+using static LanraRix.Global;
+
+namespace LanraRix.Application
+{
+  /// <summary>
+  /// Empty subclass of Atom.
+  /// </summary>
+  public class Element : Atom
+  {
+  }
+}

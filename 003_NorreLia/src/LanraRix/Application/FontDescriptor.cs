@@ -1,0 +1,123 @@
+using System;
+
+namespace Lanrarix.Application
+{
+    /// <summary>
+    /// Wraps an AutoCAD graphics font descriptor; every property reads straight from the wrapped
+    /// value, so this object keeps no state of its own.
+    /// </summary>
+    public class FontDescriptor : XObject
+    {
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public FontDescriptor(string typeFace, bool bold, bool italic, int characters, int pitchAndFamily)
+        {
+            // The five arguments pass unchanged to the AutoCAD constructor, so their meaning and
+            // valid ranges are those of that type.
+            var e = new Autodesk.AutoCAD.GraphicsInterface.FontDescriptor(typeFace, bold, italic, characters, pitchAndFamily);
+            this.Refrence = e;
+        }
+
+        /// <summary>
+        /// Hides the base untyped Refrence with a typed view; the getter casts, so a base value of
+        /// another type throws instead of returning null.
+        /// </summary>
+        public new Autodesk.AutoCAD.GraphicsInterface.FontDescriptor Refrence
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get
+            {
+                var e = ((Autodesk.AutoCAD.GraphicsInterface.FontDescriptor)base.Refrence);
+                return e;
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            set
+            {
+                base.Refrence = (object)(value);
+            }
+        }
+
+        public bool Bold
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get
+            {
+                var e = (Refrence.Bold);
+                return e;
+            }
+        }
+
+        public int CharacterSet
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get
+            {
+                var e = (Refrence.CharacterSet);
+                return e;
+            }
+        }
+
+        public bool Italic
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get
+            {
+                var e = (Refrence.Italic);
+                return e;
+            }
+        }
+
+        public int PitchAndFamily
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get
+            {
+                var e = (Refrence.PitchAndFamily);
+                return e;
+            }
+        }
+
+        public string TypeFace
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get
+            {
+                var e = (Refrence.TypeFace);
+                return e;
+            }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public sealed override bool Equals(object obj)
+        {
+            // A null argument gives false before any cast, but a non-null object of another type
+            // makes the cast yield null and the next line then throws.
+            if (obj == null)
+                return false;
+            var b = obj as FontDescriptor;
+            var e = Refrence.Equals(b.Refrence);
+            return e;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public sealed override int GetHashCode()
+        {
+            // Hashing the wrapped value keeps two wrappers around equal descriptors in the same
+            // hash bucket, matching Equals.
+            return Refrence.GetHashCode();
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static bool operator ==(FontDescriptor a, FontDescriptor b)
+        {
+            // Compares wrapped values, not wrapper references, and a null operand on either side
+            // throws, so guard with ReferenceEquals when a null is possible.
+            return a.Refrence == b.Refrence;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static bool operator !=(FontDescriptor a, FontDescriptor b)
+        {
+            return a.Refrence != b.Refrence;
+        }
+    }
+}

@@ -1,0 +1,55 @@
+using Autodesk.AutoCAD.Runtime;
+
+namespace Lanrarix.Application
+{
+    /// <summary>
+    /// Wraps an AutoCAD database handle, a long identifier for an object inside one drawing.
+    /// </summary>
+    public class Handle : XObject
+    {
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public Handle(long value)
+        {
+            // Value 0 builds a handle like any other, with no check here.
+            Refrence = new Autodesk.AutoCAD.DatabaseServices.Handle(value);
+        }
+
+        /// <summary>
+        /// Kept for creating wrappers around existing handles, where Refrence is set after
+        /// construction.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private Handle()
+        {
+        }
+
+        /// <summary>
+        /// The getter unboxes, so an empty or differently typed base value throws rather than
+        /// giving a default handle.
+        /// </summary>
+        public new Autodesk.AutoCAD.DatabaseServices.Handle Refrence
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get
+            {
+                var e = ((Autodesk.AutoCAD.DatabaseServices.Handle)base.Refrence);
+                return e;
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            set
+            {
+                base.Refrence = (object)(value);
+            }
+        }
+
+        public long Value
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get
+            {
+                var e = (Refrence.Value);
+                return e;
+            }
+        }
+    }
+}

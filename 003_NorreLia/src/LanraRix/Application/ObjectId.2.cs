@@ -1,0 +1,81 @@
+using Lanrarix.Application.Global;
+using System;
+
+namespace Lanrarix.Application
+{
+    /// <summary>
+    /// Wraps an AutoCAD object id, which names an object for the current session only; store a
+    /// Handle to keep a reference across saves.
+    /// </summary>
+    public class ObjectId : XObject
+    {
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private ObjectId()
+        {
+        }
+
+        internal new Autodesk.AutoCAD.DatabaseServices.ObjectId Refrence
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get
+            {
+                var e = ((Autodesk.AutoCAD.DatabaseServices.ObjectId)base.Refrence);
+                return e;
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            set
+            {
+                base.Refrence = (object)(value);
+            }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static bool operator ==(ObjectId a, ObjectId b)
+        {
+            // Compares wrapped ids; a null wrapper on either side throws instead of comparing as
+            // unequal.
+            var e = a.Refrence == b.Refrence;
+            return e;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static bool operator !=(ObjectId a, ObjectId b)
+        {
+            var e = a.Refrence != b.Refrence;
+            return e;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override bool Equals(object obj)
+        {
+            if (obj == null)
+                return false;
+            // Any non-null object of another type gives a null here, and the next line then
+            // throws.
+            var b = obj as ObjectId;
+            var e = Refrence.Equals(b.Refrence);
+            return e;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override int GetHashCode()
+        {
+            return Refrence.GetHashCode();
+        }
+
+        /// <summary>
+        /// Each read builds a new wrapper, so compare with == or Equals and never with
+        /// ReferenceEquals.
+        /// </summary>
+        public static ObjectId Null
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get
+            {
+                var a = Autodesk.AutoCAD.DatabaseServices.ObjectId.Null;
+                var e = a.ToXObject<ObjectId>();
+                return e;
+            }
+        }
+    }
+}

@@ -1,0 +1,83 @@
+using Lanrarix.Application.Global;
+
+namespace Lanrarix.Application
+{
+    /// <summary>
+    /// Base for symbol table wrappers; lookups return ids, and records are opened through a
+    /// transaction.
+    /// </summary>
+    public abstract class SymbolTable : DBObject
+    {
+        private new Autodesk.AutoCAD.DatabaseServices.SymbolTable Refrence
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get
+            {
+                return base.Refrence as Autodesk.AutoCAD.DatabaseServices.SymbolTable;
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            set
+            {
+                base.Refrence = value;
+            }
+        }
+
+        public ObjectId this[string key]
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get
+            {
+                // The AutoCAD indexer throws for a name that is absent, so call Has first.
+                var a = Refrence[key];
+                var e = a.ToObjectId();
+                return e;
+            }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public ObjectId Add(SymbolTableRecord record)
+        {
+            // The record must be new and not yet in a database; after adding, register it with the
+            // open transaction.
+            var a = record.Refrence;
+            var b = Refrence.Add(a);
+            var e = b.ToObjectId();
+            return e;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public bool Has(ObjectId id)
+        {
+            var a = id.Refrence;
+            var e = Refrence.Has(a);
+            return e;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public bool Has(string key)
+        {
+            var e = Refrence.Has(key);
+            return e;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public Lanrarix.Data.Set<ObjectId> ToSet()
+        {
+            // The set holds ids only and opens no record; erased records may also be listed.
+            var set = new Lanrarix.Data.Set<ObjectId>();
+            var k = Refrence.GetEnumerator();
+            while (k.MoveNext())
+            {
+                var e = k.Current;
+                var es = e.ToXObject<ObjectId>();
+                set.Add(es);
+            }
+            return set;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        protected SymbolTable()
+        {
+        }
+    }
+}

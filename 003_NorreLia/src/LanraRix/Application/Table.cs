@@ -1,0 +1,64 @@
+namespace LanraRix.Application
+{
+    /// <summary>
+    /// Base wrapper for AutoCAD symbol tables: lookup by name, Has and Add.
+    /// </summary>
+    public class Table : DBObject
+    {
+        #region Protected Constructors
+
+        protected Table(object reference) : base(reference)
+        {
+            Initialize();
+        }
+
+        #endregion
+
+        #region Private Properties
+
+        private Autodesk.AutoCAD.DatabaseServices.SymbolTable Reference => this.Ref<Autodesk.AutoCAD.DatabaseServices.SymbolTable>();
+
+        #endregion
+
+        #region Private Methods
+
+        private void Initialize()
+        {
+        }
+
+        #endregion
+
+
+        /// <summary>
+        /// Check Has first, because looking up a name that is not in the table does not return an
+        /// id.
+        /// </summary>
+        public ObjectId this[string key]
+        {
+            get
+            {
+                var objectid = Reference[key];
+                var temp = objectid.Ref<ObjectId>();
+                return temp;
+            }
+        }
+
+        public bool Has(string key)
+        {
+            var temp = Reference.Has(key);
+            return temp;
+        }
+
+        /// <summary>
+        /// Adds the record and returns its new id wrapped.
+        /// </summary>
+        public ObjectId Add(TableRecord record)
+        {
+            var symbolordinary = record.Ref<Autodesk.AutoCAD.DatabaseServices.SymbolTableRecord>();
+            var objectid = Reference.Add(symbolordinary);
+            var temp = objectid.Ref<LanraRix.Application.ObjectId>();
+
+            return temp;
+        }
+    }
+}

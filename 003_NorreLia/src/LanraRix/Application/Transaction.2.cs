@@ -1,0 +1,58 @@
+using Autodesk.AutoCAD.DatabaseServices;
+using Lanrarix.Application.Global;
+using Lanrarix.Data;
+
+namespace Lanrarix.Application
+{
+    /// <summary>
+    /// Wraps an AutoCAD transaction; changes are discarded unless Commit runs before disposal.
+    /// </summary>
+    public class Transaction : RXObject
+    {
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private Transaction()
+        {
+        }
+
+        private new Autodesk.AutoCAD.DatabaseServices.Transaction Refrence
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get
+            {
+                return base.Refrence as Autodesk.AutoCAD.DatabaseServices.Transaction;
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            set
+            {
+                base.Refrence = value;
+            }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public void Commit()
+        {
+            Refrence.Commit();
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal void Add(Lanrarix.Application.DBObject dbObject)
+        {
+            // Every object added to the database must be registered here before commit, or it is
+            // not saved with the drawing.
+            Refrence.AddNewlyCreatedDBObject(dbObject.Refrence, true);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public virtual Lanrarix.Application.DBObject Get(Lanrarix.Application.ObjectId id, Lanrarix.Application.OpenMode mode)
+        {
+            var a = id.Refrence;
+            // The enum conversion depends on the wrapper open modes matching AutoCAD's.
+            var b = mode.ConvertEnum<Autodesk.AutoCAD.DatabaseServices.OpenMode>();
+            // Opening for write fails on an erased or locked object; the object stays open only
+            // while the transaction is active.
+            var c = Refrence.GetObject(a, b);
+            var e = c.ToXObject<Lanrarix.Application.DBObject>();
+            return e;
+        }
+    }
+}

@@ -1,0 +1,69 @@
+using Autodesk.AutoCAD.DatabaseServices;
+
+using LanraRix.Data;
+using LanraRix.Drawing;
+using System;
+using System.Linq;
+
+namespace LanraRix.Application
+{
+    /// <summary>
+    /// Wraps a result buffer, the chained list of typed values used for extended data and records.
+    /// </summary>
+    public class Buffer : Disposable
+    {
+        protected Buffer(object reference) : base(reference) { Initialize(); }
+        #region property
+
+        Autodesk.AutoCAD.DatabaseServices.ResultBuffer Reference => Ref<Autodesk.AutoCAD.DatabaseServices.ResultBuffer>();
+
+        #endregion
+
+        #region method
+
+        void Initialize()
+        {
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Copies every entry of the result buffer into a set of Typed wrappers, in buffer order,
+        /// for reading codes and values.
+        /// </summary>
+        public Set<Typed> ToSet()
+        {
+            var result = Reference.AsArray().Select(e => e.Ref<Typed>()).ToSet(); return result;
+        }
+    }
+
+    /// <summary>
+    /// Wraps a single typed value: a group code paired with its value.
+    /// </summary>
+    public class Typed : Disposable
+    {
+        protected Typed(object reference) : base(reference) { Initialize(); }
+        #region property
+
+        Autodesk.AutoCAD.DatabaseServices.TypedValue Reference => Ref<Autodesk.AutoCAD.DatabaseServices.TypedValue>();
+
+        #endregion
+
+        #region method
+
+        void Initialize()
+        {
+        }
+
+        #endregion
+
+        #region property
+        //https://help.autodesk.com/view/OARXMAC/2017/ENU/?guid=OARX-RefGuide-_resbuf_codes
+        public DxfCode Code => (DxfCode)Reference.TypeCode;
+        /// <summary>
+        /// The runtime type of Value depends on Code, so callers must cast according to the code.
+        /// </summary>
+        public Object Value => Reference.Value;
+        #endregion
+    }
+}

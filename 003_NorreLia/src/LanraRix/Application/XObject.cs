@@ -1,0 +1,24 @@
+using Autodesk.AutoCAD.Runtime;
+using static LanraRix.Global;
+
+namespace LanraRix.Application
+{
+  /// <summary>
+  /// Disposable proxy whose reference is read as an RXObject.
+  /// </summary>
+  public class XObject : Disposable
+  {
+    protected XObject(object reference)
+    : base(reference)
+    {
+      Initialize();
+    }
+
+    private RXObject Reference
+    => this.Ref<RXObject>();
+
+    private void Initialize()
+    {
+    }
+  }
+}

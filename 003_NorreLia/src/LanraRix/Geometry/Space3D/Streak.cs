@@ -1,0 +1,23 @@
+namespace LanraRix.Geometry.Space3D
+{
+    using Autodesk.AutoCAD.Geometry;
+    /// <summary>
+    /// Wraps an unbounded kernel line, the same kernel type as Thread, but Streak can be
+    /// subclassed.
+    /// </summary>
+    public class Streak : Linear
+    {
+        
+        protected Streak ( object reference )
+            : base ( reference )
+        {
+            Initialize ();
+        }
+        
+        Line3d Reference => Ref<Line3d> ();
+        
+        void Initialize ()
+        {
+        }
+    }
+}

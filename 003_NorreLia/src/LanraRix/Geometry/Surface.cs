@@ -1,0 +1,28 @@
+using AWO = Autodesk.AutoCAD.Geometry;
+using System.Runtime.CompilerServices;
+
+
+
+namespace Lanrarix.Geometry;
+
+
+
+/// <summary>
+/// Abstract base for surfaces; only narrows the reference type.
+/// </summary>
+public abstract class Surface : Entity {
+
+    /// <summary>
+    /// Null when the stored reference is not a Surface.
+    /// </summary>
+    internal new AWO.Surface Refrence {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        get => base.Refrence as AWO.Surface;
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        set => base.Refrence = value;
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    protected Surface() { }
+
+}

@@ -1,0 +1,56 @@
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+
+using LanraRix.Models;
+
+namespace LanraRix.Models
+{
+    /// <summary>
+    /// Pair of top and bottom values for a beam. Both default to 0, and no sign or range is
+    /// enforced.
+    /// </summary>
+    public class BeamRebarAs : Model
+    {
+        #region Properties
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        double top;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        double bottom;
+
+        public double Top
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return top;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                top = value;
+            }
+        }
+        public double Bottom
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return bottom;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                bottom = value;
+            }
+        }
+        #endregion
+
+        #region Constructors
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public BeamRebarAs()
+        {
+        }
+        #endregion
+    }
+}

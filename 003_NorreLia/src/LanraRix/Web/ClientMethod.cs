@@ -1,0 +1,11 @@
+namespace Lanrarix.Web
+{
+    /// <summary>
+    /// HTTP verb used for a request.
+    /// </summary>
+    public enum ClientMethod
+    {
+        Get,
+        Post
+    }
+}

@@ -1,0 +1,86 @@
+using Autodesk.AutoCAD.ApplicationServices;
+using Autodesk.AutoCAD.DatabaseServices;
+using DocumentFormat.OpenXml.Drawing.Diagrams;
+using Reselect;
+using static NorreLia.Mathematics.Extension;
+using static System.Math;
+using System.Diagnostics;
+
+namespace NorreLia.Application
+{
+    /// <summary>
+    /// A closed two-vertex polyline whose two half-circle arcs make a ring.
+    /// </summary>
+    public class Donut : Polyline
+    {
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private double _Diameter;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public Donut(Point center, double diameter) : base()
+        {
+            // Diameter is set before Center, because the Center setter reads Radius to place the
+            // vertices.
+            Diameter = diameter;
+            Center = center;
+            // Uses the radian value of 180 degrees as the bulge of both segments so each one is an
+            // arc.
+            Bulges.Set(0, 180.ToRadian());
+            Bulges.Set(1, 180.ToRadian());
+            Closed = true;
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public Donut() : this(new Point(0, 0), 1)
+        {
+
+        }
+        public double Diameter
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get => _Diameter; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            private set => _Diameter = value;
+        }
+        public double Radius
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get => Diameter / 2;
+        }
+        public double Width
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get => Refrence.GetStartWidthAt(0);
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            set
+            {
+                // All four widths are set so the ring has even thickness.
+                Refrence.SetStartWidthAt(0, value);
+                Refrence.SetEndWidthAt(0, value);
+                Refrence.SetStartWidthAt(1, value);
+                Refrence.SetEndWidthAt(1, value);
+                var firstVertix = Vertices[0];
+                var secondVertix = Vertices[1];
+                // Moves the vertices apart by half the width each.
+                Vertices[0] = new Point(firstVertix.X - value / 2, firstVertix.Y);
+                Vertices[1] = new Point(secondVertix.X + value / 2, secondVertix.Y);
+            }
+        }
+        public Point Center
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get
+            {
+                // Reads the center as half the diameter left of the first vertex.
+                var p = Vertices[0];
+                var modif = new Point(p.X - Radius, p.Y);
+                return modif;
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            set
+            {
+                // Places the two vertices on a horizontal line through the center, each pulled in
+                // by half the current width.
+                Vertices[0] = new Point(value.X + Radius - Width / 2, value.Y);
+                Vertices[1] = new Point(value.X - Radius + Width / 2, value.Y);
+            }
+        }
+    }
+}

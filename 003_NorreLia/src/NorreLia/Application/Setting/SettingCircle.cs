@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Diagnostics.CodeAnalysis;
+using System.Drawing.Design;
+using System.Runtime.CompilerServices;
+using NorreLia.Data;
+using Exception = System.Exception;
+
+namespace NorreLia.Application.Setting;
+
+/// <summary>
+/// Base for circle settings; subclasses supply Display, and SourceList stays null until a caller
+/// assigns it.
+/// </summary>
+public abstract class SettingCircle : Circle, ISettingEntity
+{
+	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+	private List<object> duq;
+
+	public abstract string Display { get; }
+
+	public List<object> SourceList
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		get => duq;
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		set => duq = value;
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public SettingCircle()
+	{
+	}
+}

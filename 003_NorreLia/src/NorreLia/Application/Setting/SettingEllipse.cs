@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Diagnostics.CodeAnalysis;
+using System.Runtime.CompilerServices;
+using NorreLia.Data;
+using Exception = System.Exception;
+
+namespace NorreLia.Application.Setting;
+
+/// <summary>
+/// Base for ellipse settings; subclasses supply Display, and SourceList stays null until a caller
+/// assigns it.
+/// </summary>
+public abstract class SettingEllipse : Ellipse, ISettingEntity
+{
+	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+	private List<object> duw;
+
+	public abstract string Display { get; }
+
+	public List<object> SourceList
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		get => duw;
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		set => duw = value;
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public SettingEllipse()
+	{
+	}
+}

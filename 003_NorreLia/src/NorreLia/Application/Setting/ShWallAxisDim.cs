@@ -1,0 +1,28 @@
+using System.ComponentModel;
+using NorreLia.Data;
+
+namespace NorreLia.Application.Setting
+{
+    /// <summary>
+    /// Axis dimension of a shear wall; IUnitEntity makes its length unit editable.
+    /// </summary>
+    public sealed class ShWallAxisDim : ShearWallDimention, IUnitEntity
+    {
+        public ShWallAxisDim() : base()
+        {
+
+        }
+        /// <summary>
+        /// Name shown for this entity, fixed for every instance.
+        /// </summary>
+        public override string Display => "Shear Wall Axis Dimention";
+        /// <summary>
+        /// The property grid edits this unit through LengthUnitConverter; it starts as null until
+        /// set.
+        /// </summary>
+        [TypeConverter(typeof(LengthUnitConverter))]
+        [DisplayName("Length"), Category("Unit"), Editable(true),
+        Description("Edit length unit of entity")]
+        public string LengthUnit { get; set; }
+    }
+}

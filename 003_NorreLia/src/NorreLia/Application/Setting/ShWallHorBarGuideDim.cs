@@ -1,0 +1,29 @@
+using System.ComponentModel;
+using NorreLia.Data;
+
+namespace NorreLia.Application.Setting
+{
+    /// <summary>
+    /// Horizontal rebar guide dimension of a shear wall; IUnitEntity makes its length unit
+    /// editable.
+    /// </summary>
+    public sealed class ShWallHorBarGuideDim : ShearWallDimention, IUnitEntity
+    {
+        public ShWallHorBarGuideDim() : base()
+        {
+
+        }
+        /// <summary>
+        /// Name shown for this entity, fixed for every instance.
+        /// </summary>
+        public override string Display => "Shear Wall Horizontal Rebar Guide Dimention";
+        /// <summary>
+        /// The property grid edits this unit through LengthUnitConverter; with no initializer it
+        /// starts as null until set.
+        /// </summary>
+        [TypeConverter(typeof(LengthUnitConverter))]
+        [DisplayName("Length"), Category("Unit"), Editable(true),
+        Description("Edit length unit of entity")]
+        public string LengthUnit { get; set; }
+    }
+}

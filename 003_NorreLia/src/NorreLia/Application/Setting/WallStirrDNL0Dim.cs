@@ -1,0 +1,28 @@
+using System.ComponentModel;
+using NorreLia.Data;
+
+namespace NorreLia.Application.Setting
+{
+    /// <summary>
+    /// Bottom stirrup dimension of a shear wall; IUnitEntity makes its length unit editable.
+    /// </summary>
+    public sealed class WallStirrDNL0Dim : ShearWallDimention, IUnitEntity
+    {
+        public WallStirrDNL0Dim() : base()
+        {
+
+        }
+        /// <summary>
+        /// Name shown for this entity, fixed for every instance.
+        /// </summary>
+        public override string Display => "Shear Wall Bottom Stirrup Dimention";
+        /// <summary>
+        /// The property grid edits this unit through LengthUnitConverter; it starts as null until
+        /// set.
+        /// </summary>
+        [TypeConverter(typeof(LengthUnitConverter))]
+        [DisplayName("Length"), Category("Unit"), Editable(true),
+        Description("Edit length unit of entity")]
+        public string LengthUnit { get; set; }
+    }
+}

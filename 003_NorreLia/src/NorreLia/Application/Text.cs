@@ -1,0 +1,143 @@
+using NorreLia.Data;
+
+namespace NorreLia.Application
+{
+    /// <summary>
+    /// Wraps an AutoCAD DBText; every property below reads and writes that one underlying object,
+    /// so there is no separate cached state to keep in sync.
+    /// </summary>
+    [System.Diagnostics.DebuggerDisplay("{Value}")]
+    public class Text : Entity
+    {
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private TextAlign drg;
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public Text(string value, Point position)
+        {
+            // The DBText must exist before any other assignment, because Value, Height, Align and
+            // Position all dereference Refrence.
+            Refrence = new Autodesk.AutoCAD.DatabaseServices.DBText();
+            Value = value;
+            Height = 0.18;
+            // TextAlign captures Refrence at construction, so it has to be created after the
+            // DBText is assigned; replacing Refrence later would leave Align pointing at the old
+            // object.
+            Align = new TextAlign(this);
+            // Defaults to centred text; a new Text is anchored at its middle-centre point unless
+            // the caller changes Align.
+            Align.Horizontal = HorizontalAlign.Center;
+            Align.Vertical = VerticalAlign.Middle;
+            // Position is set last so the alignment modes are already in place when the point is
+            // applied.
+            Position = position;
+        }
+
+        /// <summary>
+        /// Hides the base Refrence with a typed view; the cast yields null if the base holds
+        /// anything other than a DBText.
+        /// </summary>
+        internal new Autodesk.AutoCAD.DatabaseServices.DBText Refrence
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get => base.Refrence as Autodesk.AutoCAD.DatabaseServices.DBText;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            set => base.Refrence = value;
+        }
+
+        public string Value
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get => Refrence.TextString;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            set => Refrence.TextString = value;
+        }
+
+        [System.ComponentModel.Category("Text")]
+        [Data.Editable(true)]
+        [System.ComponentModel.Description("Edit height of text")]
+        public double Height
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get => Refrence.Height;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            set => Refrence.Height = value;
+        }
+
+        [System.ComponentModel.TypeConverter(typeof(Setting.TextStyleConverter))]
+        [System.ComponentModel.Description("Edit text style of text")]
+        [System.ComponentModel.Category("Text")]
+        [Data.Editable(true)]
+        public string Style
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get => Refrence.TextStyleId.IsNull == true ? string.Empty : Refrence.TextStyleName;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            set
+            {
+                // An unknown style name leaves the current style unchanged; no exception is
+                // raised.
+                var textsytle = WorkingDatabase.TextStyles[value];
+                if (textsytle != null)
+                    Refrence.TextStyleId = textsytle.Id.Refrence;
+            }
+        }
+
+        public Point Position
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get => Refrence.Position.ToPoint();
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            set
+            {
+                // Sets the DBText position first, then calls Move with the same coordinates, so
+                // both the DBText and the entity's own placement receive the value.
+                Refrence.Position = value.Refrence;
+                this.Move(value.X, value.Y, value.Z);
+            }
+        }
+
+        public TextAlign Align
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get => drg;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            private set => drg = value;
+        }
+
+        public double Rotation
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get => Refrence.Rotation;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            set => Refrence.Rotation = value;
+        }
+    }
+
+    /// <summary>
+    /// Edits the alignment modes of the owner's DBText directly; it holds the DBText, not the Text.
+    /// </summary>
+    public class TextAlign
+    {
+        private readonly Autodesk.AutoCAD.DatabaseServices.DBText Refrence;
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal TextAlign(Text owner) => Refrence = owner.Refrence;
+
+        public HorizontalAlign Horizontal
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get => Refrence.HorizontalMode.ConvertEnum<HorizontalAlign>();
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            set => Refrence.HorizontalMode = value.ConvertEnum<Autodesk.AutoCAD.DatabaseServices.TextHorizontalMode>();
+        }
+
+        public VerticalAlign Vertical
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get => Refrence.VerticalMode.ConvertEnum<VerticalAlign>();
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            set => Refrence.VerticalMode = value.ConvertEnum<Autodesk.AutoCAD.DatabaseServices.TextVerticalMode>();
+        }
+    }
+}

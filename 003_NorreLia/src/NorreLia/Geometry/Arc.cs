@@ -1,0 +1,83 @@
+namespace NorreLia.Geometry;
+
+public class Arc : Line
+{
+    private Point _midPoint;
+
+    private Point _centerPoint;
+
+    public Point MidPoint
+    {
+        get => _midPoint;
+
+        set
+        {
+            // Changing the middle point drops the cached centre so the next read of CenterPoint
+            // computes it again.
+            _centerPoint = null;
+            _midPoint = value;
+        }
+    }
+
+    public Point CenterPoint
+    {
+        get
+        {
+            // With no middle point there is no centre, so null is returned; otherwise a centre
+            // already found is returned as cached.
+            if (_midPoint == null || _centerPoint != null)
+                return _centerPoint;
+            // The centre is where the perpendicular bisectors of start–middle and middle–end
+            // cross; each bisector is built from a chord midpoint and its unit normal.
+            var L01 = new Line(StartPoint, _midPoint);
+            var L02 = L01;
+            var mP = L02.GetMidPoint();
+            L02 = new Line(mP, (L02.GetNormal() + mP.ToVector()).ToPoint());
+
+            var L03 = new Line(_midPoint, EndPoint);
+            var L04 = L03;
+            mP = L04.GetMidPoint();
+            L04 = new Line(mP, (L04.GetNormal() + mP.ToVector()).ToPoint());
+
+            // The bisectors are infinite, so both are extended; collinear points give parallel
+            // bisectors and a null centre.
+            _centerPoint = L02.GetIntersection(L04, IntersectLineExtension.ExtendBoth);
+
+            return _centerPoint;
+        }
+    }
+
+    public Arc()
+    {
+    }
+
+    public Arc(Point startPoint, Point endPoint)
+        : base(startPoint, endPoint)
+    {
+    }
+
+    public Arc(Point startPoint, Point endPoint, Point midPoint)
+        : base(startPoint, endPoint)
+    {
+        _midPoint = midPoint;
+    }
+
+    public double GetRadius()
+    {
+        // A missing centre is treated as a straight line of infinite radius.
+        return CenterPoint == null
+            ? double.PositiveInfinity
+            : StartPoint.DistanceTo(CenterPoint);
+    }
+
+    public double GetLength()
+    {
+        // Without a centre the arc's length is the straight chord length.
+        if (CenterPoint == null)
+            return ILineExtensions.GetLength(this);
+        var line1 = new Line(CenterPoint, StartPoint);
+        var line2 = new Line(CenterPoint, EndPoint);
+        // Arc length is the angle between the two radius vectors times the radius.
+        return line1.ToVector().GetAngleBetween(line2.ToVector()) * GetRadius();
+    }
+}

@@ -1,0 +1,7 @@
+namespace NorreLia.Joist
+{
+    /// <summary>
+    /// Raised when a design run finishes.
+    /// </summary>
+    public delegate void OnDesignEnded(object sender);
+}

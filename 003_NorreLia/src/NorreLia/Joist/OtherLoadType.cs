@@ -1,0 +1,16 @@
+using NorreLia.Common.Document;
+using NorreLia.Core.PropertyContainers;
+using System.Numerics;
+
+namespace NorreLia.Joist
+{
+    /// <summary>
+    /// None is last, so it is not the default value of 0; the default is Live.
+    /// </summary>
+    public enum OtherLoadType
+    {
+        Live,
+        Dead,
+        None
+    }
+}

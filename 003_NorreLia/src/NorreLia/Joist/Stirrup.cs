@@ -1,0 +1,70 @@
+using NorreLia.Civil;
+using System;
+
+namespace NorreLia.Joist
+{
+    /// <summary>
+    /// Detaylı Turnike
+    /// </summary>
+    public class Stirrup
+    {
+        public Rebar Rebar;
+        public readonly Joist Joist;
+        public int Number;
+
+        public Stirrup(Joist joist)
+        {
+            Joist = joist;
+        }
+
+        public double Step
+        {
+            get
+            {
+                // The computed spacing limits are not part of the result; Step always returns D/2.
+                var as81 = Math.PI * Math.Pow(Rebar.Diameter, 2) / 4 * Number / Math.Max(Joist.Avmin, Joist.Vs / (Joist.Fy * Joist.D)) / 10000;
+                var d82 = Joist.D / 2;
+                var dm83 = Math.Min(as81, d82); dm83 = Math.Min(dm83, 0.2);
+                
+                // Because Step is always D/2, Check() always returns true.
+                return d82;
+            }
+        }
+
+        public double Angle
+        {
+            get
+            {
+                // Incline angle from twice Hr over the stirrup step.
+                var result = Math.Atan(Joist.Hr * 2 / Step);
+                return result;
+            }
+        }
+
+        public double Length
+        {
+            get
+            {
+                // Inclined length, longer than the joist by a factor of 1/cos(Angle).
+                var result = Joist.Length / Math.Cos(Angle);
+                return result;
+            }
+        }
+
+        public double Weight
+        {
+            get
+            {
+                var result = Length * Rebar.WeightUnit;
+                return result;
+            }
+        }
+
+        public bool Check()
+        {
+            if (Step >= Joist.D / 2) return true;
+
+            return false;
+        }
+    }
+}

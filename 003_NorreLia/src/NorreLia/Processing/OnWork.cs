@@ -1,0 +1,7 @@
+namespace NorreLia.Processing
+{
+    /// <summary>
+    /// Delegate for the work the processor performs.
+    /// </summary>
+    public delegate void OnWork(Processor sender);
+}

@@ -1,0 +1,344 @@
+using NorreLia.Data;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+
+namespace NorreLia.Processing
+{
+
+    /// <summary>
+    /// Wraps a BackgroundWorker so a job runs off the calling thread, with Start, Work, End and
+    /// Progress events raised around it.
+    /// </summary>
+    public class Processor
+    {
+
+        private readonly BackgroundWorker worker;
+
+        /// <summary>
+        /// Handed to the worker as its argument and passed along with every progress report; Args
+        /// is null unless this holds an object array.
+        /// </summary>
+        public object Argument;
+        public object[] Args => Argument as object[];
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Processor()
+        {
+
+            // Percent starts at zero so the first non-zero assignment always counts as a change
+            // and gets reported.
+            _Percent = default;
+
+            worker = new BackgroundWorker();
+            worker.WorkerReportsProgress = true;
+            worker.WorkerSupportsCancellation = true;
+
+            worker.DoWork += worker_DoWork;
+            worker.ProgressChanged += worker_ProgressChanged;
+            worker.RunWorkerCompleted += worker_RunWorkerCompleted;
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Run()
+        {
+            // Start handlers run synchronously on the calling thread before the worker is queued,
+            // so they can still change Argument.
+            if (cts != null)
+                cts(this);
+
+            // Throws if the worker is already busy; check Busy first when Run may be called again
+            // before End.
+            worker.RunWorkerAsync(Argument);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Cancel() =>
+            worker.CancelAsync();
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Dispose() =>
+            worker.Dispose();
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private OnStart cts;
+        /// <summary>
+        /// Handlers are swapped in with a compare-and-exchange loop, so adding or removing from
+        /// several threads at once never loses a subscriber.
+        /// </summary>
+        public event OnStart Start
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            add
+            {
+                OnStart xts = cts;
+                OnStart previous;
+                do
+                {
+                    previous = xts;
+                    OnStart value2 = (OnStart)global::System.Delegate.Combine(previous, value);
+                    xts = global::System.Threading.Interlocked.CompareExchange(ref cts, value2, previous);
+                }
+                while ((object)xts != (object)previous);
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            remove
+            {
+                OnStart xts = cts;
+                OnStart previous;
+                do
+                {
+                    previous = xts;
+                    OnStart value2 = (OnStart)global::System.Delegate.Remove(previous, value);
+                    xts = global::System.Threading.Interlocked.CompareExchange(ref cts, value2, previous);
+                }
+                while ((object)xts != (object)previous);
+            }
+        }
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private OnWork ctt;
+        public event OnWork Work
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            add
+            {
+                OnWork xtt = ctt;
+                OnWork previous;
+                do
+                {
+                    previous = xtt;
+                    OnWork value2 = (OnWork)global::System.Delegate.Combine(previous, value);
+                    xtt = global::System.Threading.Interlocked.CompareExchange(ref ctt, value2, previous);
+                }
+                while ((object)xtt != (object)previous);
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            remove
+            {
+                OnWork xtt = ctt;
+                OnWork previous;
+                do
+                {
+                    previous = xtt;
+                    OnWork value2 = (OnWork)global::System.Delegate.Remove(previous, value);
+                    xtt = global::System.Threading.Interlocked.CompareExchange(ref ctt, value2, previous);
+                }
+                while ((object)xtt != (object)previous);
+            }
+        }
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private OnEnd ctu;
+        public event OnEnd End
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            add {
+                OnEnd xtu = ctu;
+                OnEnd previous;
+                do
+                {
+                    previous = xtu;
+                    OnEnd value2 = (OnEnd)global::System.Delegate.Combine(previous, value);
+                    xtu = global::System.Threading.Interlocked.CompareExchange(ref ctu, value2, previous);
+                }
+                while ((object)xtu != (object)previous);
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            remove
+            {
+                OnEnd xtu = ctu;
+                OnEnd previous;
+                do
+                {
+                    previous = xtu;
+                    OnEnd value2 = (OnEnd)global::System.Delegate.Remove(previous, value);
+                    xtu = global::System.Threading.Interlocked.CompareExchange(ref ctu, value2, previous);
+                }
+                while ((object)xtu != (object)previous);
+            }
+        }
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private OnProcess ctv;
+        public event OnProcess Progress
+        {
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            add
+            {
+                OnProcess xtv = ctv;
+                OnProcess previous;
+                do
+                {
+                    previous = xtv;
+                    OnProcess value2 = (OnProcess)global::System.Delegate.Combine(previous, value);
+                    xtv = global::System.Threading.Interlocked.CompareExchange(ref ctv, value2, previous);
+                }
+                while ((object)xtv != (object)previous);
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            remove
+            {
+                OnProcess xtv = ctv;
+                OnProcess previous;
+                do
+                {
+                    previous = xtv;
+                    OnProcess value2 = (OnProcess)global::System.Delegate.Remove(previous, value);
+                    xtv = global::System.Threading.Interlocked.CompareExchange(ref ctv, value2, previous);
+                }
+                while ((object)xtv != (object)previous);
+            }
+        }
+
+        private int _Percent;
+        /// <summary>
+        /// Setting this from inside a Work handler sends a progress report to the thread that
+        /// called Run.
+        /// </summary>
+        public int Percent
+        {
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return _Percent; }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                int index = _Percent;
+                _Percent = value;
+                // A repeated value is reported anyway whenever Argument is set, so callers with an
+                // argument get a report for every assignment.
+                if (index != _Percent || Argument != null)
+                {
+                    // ReportProgress throws unless the worker is running, so Percent should only
+                    // be set from a Work handler.
+                    worker.ReportProgress(_Percent, Argument);
+                }
+
+            }
+        }
+        public bool Busy
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return worker.IsBusy; }
+        }
+        public bool Cancellation
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return worker.CancellationPending; }
+        }
+
+        /// <summary>
+        /// Blocks whatever thread calls it; meant for use inside a Work handler, not the UI thread.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Sleep(double seconds)
+        {
+            // Seconds are turned into whole milliseconds, e.g. 1.5 becomes 1500.
+            int break_amount = (seconds * 1000).ToInt();
+
+            global::System.Threading.Thread.Sleep(break_amount);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void worker_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        {
+            // Reports that arrive after completion or after cancellation is requested are dropped,
+            // so a stale percentage never reaches subscribers.
+            if(ctv != null && Busy && !Cancellation)
+            {
+                ctv(this, e.ProgressPercentage);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void worker_DoWork(object sender, DoWorkEventArgs e)
+        {
+            // Runs on a pool thread; Work handlers must poll Cancellation themselves, since
+            // nothing here stops them.
+            if (ctt != null)
+                ctt(this);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (ctu != null)
+                ctu(this);
+
+            // Reset directly, not through the property, so no progress report follows completion
+            // and the next run starts from zero.
+            _Percent = 0;
+        }
+
+        #region Static Methods
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void Run(object argument, OnWork work)
+        {
+            // Fire-and-forget overloads: each creates its own Processor, which is never disposed
+            // here.
+            Run(argument, work, null, null);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void Run(object argument, OnWork work, OnEnd end)
+        {
+            Run(argument, work, null, end);
+        }
+
+        /// <summary>
+        /// Shared by every static Run, so starting a second static job before the first one's
+        /// handlers have finished makes them call the second job's delegates.
+        /// </summary>
+        private static object[] StaticDelegates;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void Run(object argument, OnWork work, OnStart start, OnEnd end)
+        {
+            // Order is fixed: index 0 is work, 1 is start, 2 is end; the handlers below depend on
+            // it.
+            StaticDelegates = new object[]{ work, start, end };
+
+            Processor processor = new Processor();
+
+            processor.Argument = argument;
+            processor.Start += processor_Start;
+            processor.Work += processor_Work;
+            processor.End += processor_End;
+
+            processor.Run();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void processor_Start(Processor sender)
+        {
+            var delegates = StaticDelegates;
+
+            if (delegates[1] is OnStart start)
+                start(sender);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void processor_Work(Processor sender)
+        {
+            var delegates = StaticDelegates;
+
+            // Work is not null-checked, unlike start and end, so a null work delegate fails on the
+            // worker thread.
+            OnWork work = delegates[0] as OnWork;
+
+            work(sender);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void processor_End(Processor sender)
+        {
+            var delegates = StaticDelegates;
+
+            if (delegates[2] is OnEnd end)
+                end(sender);
+        }
+
+        #endregion Static Methods
+
+    }
+
+}

@@ -1,0 +1,13 @@
+namespace NorreLia.UserInterface.Report
+{
+    /// <summary>
+    /// Center is 0, so it is the default.
+    /// </summary>
+    public enum TextAlign
+    {
+        Center,
+        Left,
+        Right,
+        Justify
+    }
+}

@@ -1,0 +1,13 @@
+using NorreLia.UserInterface.Portable;
+
+namespace NorreLia.UserInterface.myDiagram
+{
+    /// <summary>
+    /// Bar or linear drawing mode.
+    /// </summary>
+    public enum DiagramType
+    { 
+        BarDiagram,
+        LinearDiagram
+    }
+}
