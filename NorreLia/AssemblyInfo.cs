@@ -1,0 +1,5 @@
+using System.Runtime.CompilerServices;
+
+[assembly: InternalsVisibleTo("LanraRixStartup")]
+[assembly: InternalsVisibleTo("NorreLia.Executable")]
+[assembly: InternalsVisibleTo("NorreLia.Tests")]
