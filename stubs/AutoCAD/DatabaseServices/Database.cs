@@ -1,0 +1,348 @@
+// Stand-in for the AutoCAD host's API: the in-memory drawing database (Autodesk.AutoCAD.DatabaseServices).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using Autodesk.AutoCAD.Geometry;
+using Autodesk.AutoCAD.Runtime;
+
+namespace Autodesk.AutoCAD.DatabaseServices
+{
+    public enum OpenMode { ForRead = 0, ForWrite = 1, ForNotify = 2 }
+
+    public partial struct Handle : IEquatable<Handle>
+    {
+        public Handle(long value) { Value = value; }
+        public long Value { get; }
+        public bool IsNull => Value == 0;
+        public bool Equals(Handle h) => Value == h.Value;
+        public override bool Equals(object o) => o is Handle h && Equals(h);
+        public override int GetHashCode() => Value.GetHashCode();
+        public static bool operator ==(Handle a, Handle b) => a.Value == b.Value;
+        public static bool operator !=(Handle a, Handle b) => a.Value != b.Value;
+        public override string ToString() => Value.ToString("X");
+    }
+
+    public partial struct ObjectId : IEquatable<ObjectId>, IComparable<ObjectId>
+    {
+        internal ObjectId(Database db, long handle) { Database = db; HandleValue = handle; }
+        private long HandleValue { get; }
+        public Database Database { get; }
+        public static ObjectId Null => new ObjectId();
+        public bool IsNull => Database == null || HandleValue == 0;
+        public bool IsValid => !IsNull && Database.Lookup(HandleValue) != null;
+        public bool IsErased => IsNull || Database.Lookup(HandleValue)?.IsErased != false;
+        public bool IsEffectivelyErased => IsErased;
+        public bool IsResident => IsValid;
+        public bool IsWellBehaved => IsValid;
+        public Handle Handle => new Handle(HandleValue);
+        public long OldIdPtr => HandleValue;
+        public IntPtr OldId => new IntPtr(HandleValue);
+        public Database OriginalDatabase => Database;
+        public RXClass ObjectClass => IsNull ? null : RXClass.GetClass(Database.Lookup(HandleValue)?.GetType() ?? typeof(DBObject));
+        internal DBObject Object => IsNull ? null : Database.Lookup(HandleValue);
+        public DBObject GetObject(OpenMode mode) => GetObject(mode, false);
+        public DBObject GetObject(OpenMode mode, bool openErased) => GetObject(mode, openErased, false);
+        public DBObject GetObject(OpenMode mode, bool openErased, bool forceOpenOnLockedLayer)
+        {
+            var o = Object;
+            if (o == null) throw new Runtime.Exception(ErrorStatus.NullObjectId);
+            if (o.IsErased && !openErased) throw new Runtime.Exception(ErrorStatus.WasErased);
+            o.OpenedFor = mode;
+            return o;
+        }
+        [Obsolete] public DBObject Open(OpenMode mode) => GetObject(mode);
+        public bool Equals(ObjectId o) => Database == o.Database && HandleValue == o.HandleValue;
+        public override bool Equals(object o) => o is ObjectId id && Equals(id);
+        public override int GetHashCode() => HandleValue.GetHashCode();
+        public int CompareTo(ObjectId o) => HandleValue.CompareTo(o.HandleValue);
+        public static bool operator ==(ObjectId a, ObjectId b) => a.Equals(b) || (a.IsNull && b.IsNull);
+        public static bool operator !=(ObjectId a, ObjectId b) => !(a == b);
+        public static bool operator <(ObjectId a, ObjectId b) => a.HandleValue < b.HandleValue;
+        public static bool operator >(ObjectId a, ObjectId b) => a.HandleValue > b.HandleValue;
+        public override string ToString() => "(" + HandleValue + ")";
+    }
+
+    public partial class ObjectIdCollection : List<ObjectId>, IDisposable
+    {
+        public ObjectIdCollection() { }
+        public ObjectIdCollection(ObjectId[] ids) : base(ids) { }
+        public new int Add(ObjectId id) { base.Add(id); return Count - 1; }
+        public void Dispose() { }
+    }
+
+    public partial class DBObjectCollection : List<DBObject>, IDisposable
+    {
+        public DBObjectCollection() { }
+        public new int Add(DBObject o) { base.Add(o); return Count - 1; }
+        public void Dispose() { }
+    }
+
+    public partial class IdMapping : IDisposable
+    {
+        public void Dispose() { }
+    }
+
+    /// <summary>The drawing: objects by handle, the symbol tables and the named objects dictionary.</summary>
+    public partial class Database : RXObject
+    {
+        private readonly Dictionary<long, DBObject> objects = new Dictionary<long, DBObject>();
+        private long nextHandle = 1;
+
+        public Database() : this(true, false) { }
+        public Database(bool buildDefaultDrawing, bool noDocument)
+        {
+            TransactionManager = new TransactionManager(this);
+            BlockTableId = AddDBObject(new BlockTable());
+            LayerTableId = AddDBObject(new LayerTable());
+            LinetypeTableId = AddDBObject(new LinetypeTable());
+            TextStyleTableId = AddDBObject(new TextStyleTable());
+            DimStyleTableId = AddDBObject(new DimStyleTable());
+            RegAppTableId = AddDBObject(new RegAppTable());
+            ViewTableId = AddDBObject(new ViewTable());
+            ViewportTableId = AddDBObject(new ViewportTable());
+            UcsTableId = AddDBObject(new UcsTable());
+            NamedObjectsDictionaryId = AddDBObject(new DBDictionary());
+            var nod = (DBDictionary)NamedObjectsDictionaryId.Object;
+            foreach (var name in new[] { "ACAD_GROUP", "ACAD_LAYOUT", "ACAD_MLEADERSTYLE", "ACAD_TABLESTYLE" })
+            {
+                var d = new DBDictionary(); nod.SetAt(name, d);
+            }
+            GroupDictionaryId = nod.GetAt("ACAD_GROUP");
+            LayoutDictionaryId = nod.GetAt("ACAD_LAYOUT");
+            MLeaderStyleDictionaryId = nod.GetAt("ACAD_MLEADERSTYLE");
+            TableStyleDictionaryId = nod.GetAt("ACAD_TABLESTYLE");
+            var bt = (BlockTable)BlockTableId.Object;
+            bt.Add(new BlockTableRecord { Name = BlockTableRecord.ModelSpace });
+            bt.Add(new BlockTableRecord { Name = BlockTableRecord.PaperSpace });
+            var lt = (LayerTable)LayerTableId.Object;
+            Clayer = lt.Add(new LayerTableRecord { Name = "0" });
+            var ltt = (LinetypeTable)LinetypeTableId.Object;
+            ltt.Add(new LinetypeTableRecord { Name = "ByBlock" });
+            ltt.Add(new LinetypeTableRecord { Name = "ByLayer" });
+            ContinuousLinetype = ltt.Add(new LinetypeTableRecord { Name = "Continuous", AsciiDescription = "Solid line" });
+            ((LayerTableRecord)Clayer.Object).LinetypeObjectId = ContinuousLinetype;
+            Textstyle = ((TextStyleTable)TextStyleTableId.Object).Add(new TextStyleTableRecord { Name = "Standard", FileName = "txt" });
+            Dimstyle = ((DimStyleTable)DimStyleTableId.Object).Add(new DimStyleTableRecord { Name = "Standard" });
+            ((RegAppTable)RegAppTableId.Object).Add(new RegAppTableRecord { Name = "ACAD" });
+            Celtype = ltt["ByLayer"];
+            var ml = (DBDictionary)MLeaderStyleDictionaryId.Object;
+            MLeaderstyle = ml.SetAt("Standard", new MLeaderStyle { Name = "Standard" });
+            var ts = (DBDictionary)TableStyleDictionaryId.Object;
+            Tablestyle = ts.SetAt("Standard", new TableStyle { Name = "Standard" });
+        }
+
+        internal DBObject Lookup(long handle) => objects.TryGetValue(handle, out var o) ? o : null;
+        internal IEnumerable<DBObject> AllObjects => objects.Values;
+
+        /// <summary>Gives the object a handle in this database (it becomes database-resident).</summary>
+        public ObjectId AddDBObject(DBObject obj)
+        {
+            if (!obj.ObjectId.IsNull) return obj.ObjectId;
+            long h = nextHandle++;
+            objects[h] = obj;
+            obj.SetId(new ObjectId(this, h));
+            return obj.ObjectId;
+        }
+
+        public TransactionManager TransactionManager { get; }
+        public ObjectId BlockTableId { get; }
+        public ObjectId LayerTableId { get; }
+        public ObjectId LinetypeTableId { get; }
+        public ObjectId TextStyleTableId { get; }
+        public ObjectId DimStyleTableId { get; }
+        public ObjectId RegAppTableId { get; }
+        public ObjectId ViewTableId { get; }
+        public ObjectId ViewportTableId { get; }
+        public ObjectId UcsTableId { get; }
+        public ObjectId NamedObjectsDictionaryId { get; }
+        public ObjectId GroupDictionaryId { get; }
+        public ObjectId LayoutDictionaryId { get; }
+        public ObjectId MLeaderStyleDictionaryId { get; }
+        public ObjectId TableStyleDictionaryId { get; }
+        public ObjectId ContinuousLinetype { get; }
+        public ObjectId ByLayerLinetype => ((LinetypeTable)LinetypeTableId.Object)["ByLayer"];
+        public ObjectId ByBlockLinetype => ((LinetypeTable)LinetypeTableId.Object)["ByBlock"];
+        public ObjectId CurrentSpaceId => ((BlockTable)BlockTableId.Object)[BlockTableRecord.ModelSpace];
+        public ObjectId Clayer { get; set; }
+        public ObjectId Celtype { get; set; }
+        public ObjectId Textstyle { get; set; }
+        public ObjectId Dimstyle { get; set; }
+        public ObjectId MLeaderstyle { get; set; }
+        public ObjectId Tablestyle { get; set; }
+        public double Celtscale { get; set; } = 1;
+        public double Ltscale { get; set; } = 1;
+        public LineWeight Celweight { get; set; } = LineWeight.ByLayer;
+        public Colors.Color Cecolor { get; set; } = Colors.Color.FromColorIndex(Colors.ColorMethod.ByLayer, 256);
+        public double Textsize { get; set; } = 2.5;
+        public double Dimscale { get; set; } = 1;
+        public int Pdmode { get; set; }
+        public double Pdsize { get; set; }
+        public bool LineWeightDisplay { get; set; }
+        public int Lunits { get; set; } = 2;
+        public int Luprec { get; set; } = 4;
+        public int Auprec { get; set; }
+        public int Aunits { get; set; }
+        public UnitsValue Insunits { get; set; } = UnitsValue.Millimeters;
+        public Point3d Insbase { get; set; }
+        public Point3d Extmin { get; set; }
+        public Point3d Extmax { get; set; }
+        public Point2d Limmin { get; set; }
+        public Point2d Limmax { get; set; } = new Point2d(420, 297);
+        public bool TileMode { get; set; } = true;
+        public string Filename { get; internal set; } = "";
+        public string OriginalFileName => Filename;
+        public bool Orthomode { get; set; }
+        public Point3d Ucsorg => Point3d.Origin;
+        public Vector3d Ucsxdir => Vector3d.XAxis;
+        public Vector3d Ucsydir => Vector3d.YAxis;
+        public int Measurement { get; set; } = 1;
+        public double Angbase { get; set; }
+        public bool Angdir { get; set; }
+        public double Elevation { get; set; }
+        public double Thickness { get; set; }
+        public int Maxactvp { get; set; } = 64;
+        public double Facetres { get; set; } = 0.5;
+        public int Isolines { get; set; } = 4;
+
+        public static Database FromObjects => null;
+
+        public void UpdateExt(bool b)
+        {
+            Extents3d? e = null;
+            foreach (var o in objects.Values.OfType<Entity>().Where(x => !x.IsErased))
+            {
+                try { var g = o.GeometricExtents; if (e == null) e = g; else { var v = e.Value; v.AddExtents(g); e = v; } } catch (System.Exception) { }
+            }
+            if (e != null) { Extmin = e.Value.MinPoint; Extmax = e.Value.MaxPoint; }
+        }
+
+        public ObjectId GetObjectId(bool createIfNotFound, Handle handle, int reserved)
+        {
+            var o = Lookup(handle.Value);
+            if (o == null) throw new Runtime.Exception(ErrorStatus.UnknownHandle);
+            return o.ObjectId;
+        }
+        public bool TryGetObjectId(Handle handle, out ObjectId id)
+        {
+            var o = Lookup(handle.Value); id = o?.ObjectId ?? ObjectId.Null; return o != null;
+        }
+
+        public void Purge(ObjectIdCollection ids)
+        {
+            var used = new HashSet<ObjectId>();
+            foreach (var e in objects.Values.OfType<Entity>().Where(x => !x.IsErased)) { used.Add(e.LayerId); used.Add(e.LinetypeId); }
+            foreach (var id in ids.ToArray()) if (used.Contains(id)) ids.Remove(id);
+        }
+        public void Purge(ObjectIdGraph graph) { }
+
+        public IdMapping WblockCloneObjects(ObjectIdCollection ids, ObjectId owner, IdMapping map, DuplicateRecordCloning cloning, bool deferTranslation)
+        {
+            var o = (BlockTableRecord)owner.GetObject(OpenMode.ForWrite);
+            foreach (var id in ids) if (id.Object is Entity e) o.AppendEntity((Entity)e.Clone());
+            return map;
+        }
+
+        public void SaveAs(string fileName, DwgVersion version) { Filename = fileName; System.IO.File.WriteAllText(fileName, "stand-in drawing: " + objects.Count + " objects\n"); }
+        public void SaveAs(string fileName, bool bakAndRename, DwgVersion version, object security) => SaveAs(fileName, version);
+        public void ReadDwgFile(string fileName, System.IO.FileShare share, bool allowCPConversion, string password)
+        {
+            if (!System.IO.File.Exists(fileName)) throw new Runtime.Exception(ErrorStatus.FileNotFound);
+            Filename = fileName;
+        }
+        public void ReadDwgFile(string fileName, FileOpenMode mode, bool allowCPConversion, string password) => ReadDwgFile(fileName, System.IO.FileShare.Read, allowCPConversion, password);
+        public void CloseInput(bool b) { }
+        public ObjectId Insert(string blockName, Database source, bool preserveSourceDatabase)
+        {
+            var bt = (BlockTable)BlockTableId.Object;
+            if (bt.Has(blockName)) return bt[blockName];
+            var rec = new BlockTableRecord { Name = blockName };
+            var id = bt.Add(rec);
+            var ms = (BlockTableRecord)((BlockTable)source.BlockTableId.Object)[BlockTableRecord.ModelSpace].Object;
+            foreach (var eid in ms) if (eid.Object is Entity e && !e.IsErased) rec.AppendEntity((Entity)e.Clone());
+            return id;
+        }
+        public void Dispose() { }
+        public static Database WorkingDatabase => HostApplicationServices.WorkingDatabase;
+    }
+
+    public enum DwgVersion { Current = 33, AC1015 = 23, AC1021 = 27, AC1024 = 29, AC1027 = 31, AC1032 = 33, Newest = 33, MC0To0 = 0 }
+    public enum FileOpenMode { OpenForReadAndReadShare = 1, OpenForReadAndWriteNoShare = 2, OpenForReadAndAllShare = 3, OpenTryForReadShare = 4 }
+    public enum DuplicateRecordCloning { NotApplicable = 0, Ignore = 1, Replace = 2, XrefMangleName = 3, MangleName = 4, Merge = 5 }
+    public enum UnitsValue { Undefined = 0, Inches = 1, Feet = 2, Millimeters = 4, Centimeters = 5, Meters = 6 }
+
+    public partial class ObjectIdGraph { }
+
+    public partial class HostApplicationServices
+    {
+        private static Database working;
+        public static Database WorkingDatabase
+        {
+            get => working ?? (working = ApplicationServices.Application.DocumentManager.MdiActiveDocument?.Database ?? new Database());
+            set => working = value;
+        }
+        public static HostApplicationServices Current { get; } = new HostApplicationServices();
+        public string FindFile(string fileName, Database db, FindFileHint hint)
+        {
+            if (System.IO.File.Exists(fileName)) return System.IO.Path.GetFullPath(fileName);
+            throw new Runtime.Exception(ErrorStatus.FilerError);
+        }
+        public string GetRegistryProductRootKey() => ApplicationServices.Application.RegistryProductRootKey;
+        public string UserRegistryProductRootKey => ApplicationServices.Application.RegistryProductRootKey;
+        public string MachineRegistryProductRootKey => ApplicationServices.Application.RegistryProductRootKey;
+        public string Program => "acad";
+        public string Product => "AutoCAD";
+    }
+
+    public enum FindFileHint { Default = 0, FontFile = 1, CompiledShapeFile = 2, TrueTypeFontFile = 3, EmbeddedImageFile = 4, XRefDrawing = 5, PatternFile = 6, ARXApplication = 7, FontMapFile = 8, UnderlayFile = 9 }
+
+    /// <summary>Opens objects by id; the database is in memory, so changes apply at once and Abort keeps them.</summary>
+    public partial class Transaction : RXObject, IDisposable
+    {
+        private readonly TransactionManager manager;
+        private readonly List<DBObject> opened = new List<DBObject>();
+        internal Transaction(TransactionManager manager) { this.manager = manager; }
+        public TransactionManager TransactionManager => manager;
+        public DBObject GetObject(ObjectId id, OpenMode mode) => GetObject(id, mode, false, false);
+        public DBObject GetObject(ObjectId id, OpenMode mode, bool openErased) => GetObject(id, mode, openErased, false);
+        public DBObject GetObject(ObjectId id, OpenMode mode, bool openErased, bool forceOpenOnLockedLayer)
+        {
+            var o = id.GetObject(mode, openErased);
+            opened.Add(o);
+            return o;
+        }
+        public void AddNewlyCreatedDBObject(DBObject obj, bool add)
+        {
+            if (add && obj.ObjectId.IsNull) manager.Database.AddDBObject(obj);
+            opened.Add(obj);
+        }
+        public ObjectId[] GetAllObjects() => opened.Select(o => o.ObjectId).ToArray();
+        public void Commit() { manager.End(this); }
+        public void Abort() { manager.End(this); }
+        public new void Dispose() { manager.End(this); }
+    }
+
+    public partial class OpenCloseTransaction : Transaction
+    {
+        public OpenCloseTransaction() : base(HostApplicationServices.WorkingDatabase.TransactionManager) { }
+    }
+
+    public partial class TransactionManager : RXObject
+    {
+        private readonly List<Transaction> stack = new List<Transaction>();
+        internal TransactionManager(Database db) { Database = db; }
+        internal Database Database { get; }
+        public Transaction StartTransaction() { var t = new Transaction(this); stack.Add(t); return t; }
+        public Transaction StartOpenCloseTransaction() => StartTransaction();
+        public Transaction TopTransaction => stack.LastOrDefault();
+        public int NumberOfActiveTransactions => stack.Count;
+        internal void End(Transaction t) => stack.Remove(t);
+        public DBObject GetObject(ObjectId id, OpenMode mode) => id.GetObject(mode);
+        public DBObject GetObject(ObjectId id, OpenMode mode, bool openErased) => id.GetObject(mode, openErased);
+        public DBObject GetObject(ObjectId id, OpenMode mode, bool openErased, bool forceOpenOnLockedLayer) => id.GetObject(mode, openErased);
+        public void AddNewlyCreatedDBObject(DBObject obj, bool add) { if (add && obj.ObjectId.IsNull) Database.AddDBObject(obj); }
+        public void QueueForGraphicsFlush() { }
+        public void FlushGraphics() { }
+        public void EnableGraphicsFlush(bool b) { }
+    }
+}

@@ -1,0 +1,485 @@
+// Stand-in for the AutoCAD host's API: database objects, symbol tables, dictionaries, xdata (Autodesk.AutoCAD.DatabaseServices).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using Autodesk.AutoCAD.Geometry;
+using Autodesk.AutoCAD.Runtime;
+
+namespace Autodesk.AutoCAD.DatabaseServices
+{
+    public abstract partial class DBObject : GraphicsInterface.Drawable
+    {
+        private ResultBuffer xdata;
+        public ObjectId ObjectId { get; private set; }
+        public override ObjectId Id => ObjectId;
+        public Handle Handle => ObjectId.Handle;
+        public ObjectId OwnerId { get; internal set; }
+        public Database Database => ObjectId.Database;
+        public bool IsErased { get; private set; }
+        public bool IsNewObject => ObjectId.IsNull;
+        public bool IsWriteEnabled => OpenedFor == OpenMode.ForWrite;
+        public bool IsReadEnabled => true;
+        public bool IsNotifyEnabled => OpenedFor == OpenMode.ForNotify;
+        public bool IsModified { get; internal set; }
+        internal OpenMode OpenedFor { get; set; } = OpenMode.ForWrite;
+        internal void SetId(ObjectId id) => ObjectId = id;
+        public ObjectId ExtensionDictionary { get; private set; }
+        public bool HasSaveVersionOverride => false;
+
+        public void UpgradeOpen() => OpenedFor = OpenMode.ForWrite;
+        public void DowngradeOpen() => OpenedFor = OpenMode.ForRead;
+        public void UpgradeFromNotify() { }
+        public void DowngradeToNotify(bool wasWritten) { }
+        public void Erase() => Erase(true);
+        public virtual void Erase(bool erasing) { IsErased = erasing; }
+        public void Close() { }
+        public void Cancel() { }
+
+        public ResultBuffer XData
+        {
+            get => xdata == null ? null : new ResultBuffer(xdata.AsArray());
+            set => xdata = Merge(xdata, value);
+        }
+        /// <summary>Xdata is kept per registered application: setting an application's group replaces that group only.</summary>
+        private static ResultBuffer Merge(ResultBuffer old, ResultBuffer value)
+        {
+            if (value == null) return old;
+            var groups = new List<KeyValuePair<string, List<TypedValue>>>();
+            void Split(ResultBuffer rb, bool replace)
+            {
+                if (rb == null) return;
+                List<TypedValue> cur = null;
+                foreach (var tv in rb)
+                {
+                    if (tv.TypeCode == (short)DxfCode.ExtendedDataRegAppName)
+                    {
+                        var app = tv.Value as string;
+                        int i = groups.FindIndex(g => string.Equals(g.Key, app, StringComparison.OrdinalIgnoreCase));
+                        cur = new List<TypedValue>();
+                        if (i >= 0) groups[i] = new KeyValuePair<string, List<TypedValue>>(app, cur); else groups.Add(new KeyValuePair<string, List<TypedValue>>(app, cur));
+                    }
+                    else cur?.Add(tv);
+                }
+            }
+            Split(old, false); Split(value, true);
+            var r = new ResultBuffer();
+            foreach (var g in groups)
+            {
+                if (g.Value.Count == 0) continue; // an application name alone removes its xdata
+                r.Add(new TypedValue((short)DxfCode.ExtendedDataRegAppName, g.Key));
+                foreach (var tv in g.Value) r.Add(tv);
+            }
+            return r.Count == 0 ? null : r;
+        }
+        public ResultBuffer GetXDataForApplication(string app)
+        {
+            if (xdata == null) return null;
+            var r = new ResultBuffer(); bool on = false;
+            foreach (var tv in xdata)
+            {
+                if (tv.TypeCode == (short)DxfCode.ExtendedDataRegAppName) on = string.Equals(tv.Value as string, app, StringComparison.OrdinalIgnoreCase);
+                if (on) r.Add(tv);
+            }
+            return r.Count == 0 ? null : r;
+        }
+
+        public void CreateExtensionDictionary()
+        {
+            if (!ExtensionDictionary.IsNull) return;
+            var d = new DBDictionary { OwnerId = ObjectId };
+            ExtensionDictionary = (Database ?? HostApplicationServices.WorkingDatabase).AddDBObject(d);
+        }
+        public void ReleaseExtensionDictionary() => ExtensionDictionary = ObjectId.Null;
+
+        public virtual DBObject DeepClone(DBObject owner, IdMapping map, bool primary) => (DBObject)Clone();
+        public virtual DBObject WblockClone(RXObject owner, IdMapping map, bool primary) => (DBObject)Clone();
+        public void SwapIdWith(ObjectId other, bool swapXdata, bool swapExtDict) { }
+        public virtual void Dispose() { }
+        /// <summary>A copy that is not in any database.</summary>
+        public override object Clone()
+        {
+            var c = (DBObject)MemberwiseClone();
+            c.ObjectId = ObjectId.Null; c.OwnerId = ObjectId.Null; c.ExtensionDictionary = ObjectId.Null; c.IsErased = false;
+            c.CloneParts(this);
+            return c;
+        }
+        /// <summary>Copies what a memberwise clone shares (lists of vertices and the like).</summary>
+        protected virtual void CloneParts(DBObject source) { }
+    }
+
+    public partial struct Extents3d
+    {
+        public Extents3d(Point3d min, Point3d max) { MinPoint = min; MaxPoint = max; }
+        public Point3d MinPoint { get; private set; }
+        public Point3d MaxPoint { get; private set; }
+        public void AddPoint(Point3d p)
+        {
+            MinPoint = new Point3d(Math.Min(MinPoint.X, p.X), Math.Min(MinPoint.Y, p.Y), Math.Min(MinPoint.Z, p.Z));
+            MaxPoint = new Point3d(Math.Max(MaxPoint.X, p.X), Math.Max(MaxPoint.Y, p.Y), Math.Max(MaxPoint.Z, p.Z));
+        }
+        public void AddExtents(Extents3d e) { AddPoint(e.MinPoint); AddPoint(e.MaxPoint); }
+        public void Set(Point3d min, Point3d max) { MinPoint = min; MaxPoint = max; }
+        public void TransformBy(Matrix3d m)
+        {
+            var pts = new[] { MinPoint, MaxPoint, new Point3d(MinPoint.X, MaxPoint.Y, MinPoint.Z), new Point3d(MaxPoint.X, MinPoint.Y, MinPoint.Z),
+                new Point3d(MinPoint.X, MinPoint.Y, MaxPoint.Z), new Point3d(MaxPoint.X, MaxPoint.Y, MinPoint.Z), new Point3d(MinPoint.X, MaxPoint.Y, MaxPoint.Z), new Point3d(MaxPoint.X, MinPoint.Y, MaxPoint.Z) }
+                .Select(m.Apply).ToArray();
+            MinPoint = MaxPoint = pts[0];
+            foreach (var p in pts) AddPoint(p);
+        }
+        internal static Extents3d Of(IEnumerable<Point3d> points)
+        {
+            var l = points.ToList();
+            if (l.Count == 0) throw new Runtime.Exception(ErrorStatus.InvalidExtents);
+            var e = new Extents3d(l[0], l[0]);
+            foreach (var p in l) e.AddPoint(p);
+            return e;
+        }
+        public override string ToString() => "(" + MinPoint + "," + MaxPoint + ")";
+    }
+
+    public partial struct Extents2d
+    {
+        public Extents2d(Point2d min, Point2d max) { MinPoint = min; MaxPoint = max; }
+        public Extents2d(double x1, double y1, double x2, double y2) : this(new Point2d(x1, y1), new Point2d(x2, y2)) { }
+        public Point2d MinPoint { get; }
+        public Point2d MaxPoint { get; }
+    }
+
+    // ---- symbol tables ----
+
+    public abstract partial class SymbolTable : DBObject, IEnumerable<ObjectId>, IEnumerable
+    {
+        private readonly List<ObjectId> records = new List<ObjectId>();
+        private SymbolTableRecord Find(string name) =>
+            records.Select(r => (SymbolTableRecord)r.Object).FirstOrDefault(r => !r.IsErased && string.Equals(r.Name, name, StringComparison.OrdinalIgnoreCase));
+        public bool Has(string name) => Find(name) != null;
+        public bool Has(ObjectId id) => records.Contains(id) && !id.IsErased;
+        public ObjectId this[string name]
+        {
+            get
+            {
+                var r = Find(name);
+                if (r == null) throw new Runtime.Exception(ErrorStatus.KeyNotFound);
+                return r.ObjectId;
+            }
+        }
+        public ObjectId Add(SymbolTableRecord record)
+        {
+            if (string.IsNullOrEmpty(record.Name)) throw new Runtime.Exception(ErrorStatus.InvalidInput);
+            if (Has(record.Name)) throw new Runtime.Exception(ErrorStatus.DuplicateRecordName);
+            var db = Database ?? HostApplicationServices.WorkingDatabase;
+            var id = db.AddDBObject(record);
+            record.OwnerId = ObjectId;
+            records.Add(id);
+            return id;
+        }
+        public IEnumerator<ObjectId> GetEnumerator() => records.Where(r => !r.IsErased).ToList().GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+        public SymbolTable IncludingErased => this;
+        
+    }
+
+    public abstract partial class SymbolTableRecord : DBObject
+    {
+        private string name = "";
+        public string Name
+        {
+            get => name;
+            set { if (OwnerId.Object is SymbolTable t && t.Has(value) && t[value] != ObjectId) throw new Runtime.Exception(ErrorStatus.DuplicateRecordName); name = value; }
+        }
+        public bool IsDependent => name.Contains("|");
+        public bool IsResolved => true;
+        public override string ToString() => name;
+    }
+
+    public partial class BlockTable : SymbolTable { }
+    public partial class LayerTable : SymbolTable
+    {
+        public void GenerateUsageData() { }
+    }
+    public partial class LinetypeTable : SymbolTable { }
+    public partial class TextStyleTable : SymbolTable { }
+    public partial class DimStyleTable : SymbolTable { }
+    public partial class RegAppTable : SymbolTable { }
+    public partial class ViewTable : SymbolTable { }
+    public partial class ViewportTable : SymbolTable { }
+    public partial class UcsTable : SymbolTable { }
+
+    public partial class BlockTableRecord : SymbolTableRecord, IEnumerable<ObjectId>
+    {
+        public const string ModelSpace = "*Model_Space";
+        public const string PaperSpace = "*Paper_Space";
+        private readonly List<ObjectId> entities = new List<ObjectId>();
+        public Point3d Origin { get; set; }
+        public string Comments { get; set; } = "";
+        public bool IsLayout => Name.StartsWith("*Model_Space", StringComparison.OrdinalIgnoreCase) || Name.StartsWith("*Paper_Space", StringComparison.OrdinalIgnoreCase);
+        public bool IsAnonymous => Name.StartsWith("*") && !IsLayout;
+        public bool IsFromExternalReference => false;
+        public bool IsFromOverlayReference => false;
+        public bool HasAttributeDefinitions => entities.Any(e => e.Object is AttributeDefinition && !e.IsErased);
+        public bool Explodable { get; set; } = true;
+        public BlockScaling BlockScaling { get; set; }
+        public UnitsValue Units { get; set; }
+        public ObjectId LayoutId { get; set; }
+        public string PathName { get; set; } = "";
+        public ObjectId AppendEntity(Entity entity)
+        {
+            var db = Database ?? HostApplicationServices.WorkingDatabase;
+            var id = db.AddDBObject(entity);
+            entity.OwnerId = ObjectId;
+            entities.Add(id);
+            entity.OnAppended(db);
+            return id;
+        }
+        public IEnumerator<ObjectId> GetEnumerator() => entities.Where(e => !e.IsErased).ToList().GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+        public BlockTableRecord IncludingErased => this;
+        public ObjectIdCollection GetBlockReferenceIds(bool directOnly, bool forceValidity) =>
+            new ObjectIdCollection((Database?.AllObjects ?? Enumerable.Empty<DBObject>()).OfType<BlockReference>().Where(b => !b.IsErased && b.BlockTableRecord == ObjectId).Select(b => b.ObjectId).ToArray());
+        public ObjectIdCollection GetAnonymousBlockIds() => new ObjectIdCollection();
+        protected override void CloneParts(DBObject source) { }
+    }
+
+    public enum BlockScaling { Any = 0, Uniform = 1 }
+
+    public partial class LayerTableRecord : SymbolTableRecord
+    {
+        public Colors.Color Color { get; set; } = Colors.Color.FromColorIndex(Colors.ColorMethod.ByAci, 7);
+        public ObjectId LinetypeObjectId { get; set; }
+        public LineWeight LineWeight { get; set; } = LineWeight.ByLineWeightDefault;
+        public bool IsOff { get; set; }
+        public bool IsFrozen { get; set; }
+        public bool IsLocked { get; set; }
+        public bool IsPlottable { get; set; } = true;
+        public bool IsHidden { get; set; }
+        public bool IsUsed => true;
+        public bool ViewportVisibilityDefault { get; set; }
+        public string Description { get; set; } = "";
+        public Colors.Transparency Transparency { get; set; }
+        public string PlotStyleName { get; set; } = "";
+    }
+
+    public partial class LinetypeTableRecord : SymbolTableRecord
+    {
+        private readonly List<double> dashes = new List<double>();
+        public string AsciiDescription { get; set; } = "";
+        public string Comments { get; set; } = "";
+        public double PatternLength { get; set; }
+        public bool IsScaledToFit { get; set; }
+        public int NumDashes
+        {
+            get => dashes.Count;
+            set { while (dashes.Count < value) dashes.Add(0); while (dashes.Count > value) dashes.RemoveAt(dashes.Count - 1); }
+        }
+        public void SetDashLengthAt(int i, double v) => dashes[i] = v;
+        public double DashLengthAt(int i) => dashes[i];
+        public void SetShapeStyleAt(int i, ObjectId style) { }
+        public void SetShapeNumberAt(int i, int n) { }
+        public void SetShapeOffsetAt(int i, Vector2d v) { }
+        public void SetShapeScaleAt(int i, double s) { }
+        public void SetShapeIsUcsOrientedAt(int i, bool b) { }
+        public void SetShapeRotationAt(int i, double a) { }
+        public void SetTextAt(int i, string text) { }
+        protected override void CloneParts(DBObject source) { }
+    }
+
+    public partial class TextStyleTableRecord : SymbolTableRecord
+    {
+        public string FileName { get; set; } = "";
+        public string BigFontFileName { get; set; } = "";
+        public double TextSize { get; set; }
+        public double XScale { get; set; } = 1;
+        public double ObliquingAngle { get; set; }
+        public double PriorSize { get; set; } = 2.5;
+        public bool IsShapeFile { get; set; }
+        public bool IsVertical { get; set; }
+        public int FlagBits { get; set; }
+        public GraphicsInterface.FontDescriptor Font { get; set; } = new GraphicsInterface.FontDescriptor("", false, false, 0, 0);
+        public bool Annotative { get; set; }
+    }
+
+    public partial class DimStyleTableRecord : SymbolTableRecord
+    {
+        public double Dimasz { get; set; } = 2.5;
+        public double Dimtxt { get; set; } = 2.5;
+        public double Dimexe { get; set; } = 1.25;
+        public double Dimexo { get; set; } = 0.625;
+        public double Dimgap { get; set; } = 0.625;
+        public double Dimscale { get; set; } = 1;
+        public double Dimlfac { get; set; } = 1;
+        public double Dimcen { get; set; } = 2.5;
+        public double Dimdli { get; set; } = 3.75;
+        public double Dimtsz { get; set; }
+        public double Dimtvp { get; set; }
+        public double Dimrnd { get; set; }
+        public double Dimtm { get; set; }
+        public double Dimtp { get; set; }
+        public int Dimdec { get; set; } = 2;
+        public int Dimadec { get; set; }
+        public int Dimtad { get; set; } = 1;
+        public int Dimjust { get; set; }
+        public int Dimlunit { get; set; } = 2;
+        public int Dimtmove { get; set; }
+        public int Dimatfit { get; set; } = 3;
+        public int Dimzin { get; set; } = 8;
+        public int Dimaunit { get; set; }
+        public int Dimfrac { get; set; }
+        public bool Dimtih { get; set; }
+        public bool Dimtoh { get; set; }
+        public bool Dimtofl { get; set; }
+        public bool Dimsah { get; set; }
+        public bool Dimse1 { get; set; }
+        public bool Dimse2 { get; set; }
+        public bool Dimsd1 { get; set; }
+        public bool Dimsd2 { get; set; }
+        public bool Dimtix { get; set; }
+        public bool Dimsoxd { get; set; }
+        public bool Dimfxlenon { get; set; }
+        public double Dimfxlen { get; set; }
+        public char Dimdsep { get; set; } = '.';
+        public string Dimpost { get; set; } = "";
+        public string Dimblk { get; set; } = "";
+        public ObjectId Dimtxsty { get; set; }
+        public ObjectId Dimblk1 { get; set; }
+        public ObjectId Dimblk2 { get; set; }
+        public ObjectId Dimldrblk { get; set; }
+        public ObjectId Dimltype { get; set; }
+        public ObjectId Dimltex1 { get; set; }
+        public ObjectId Dimltex2 { get; set; }
+        public Colors.Color Dimclrd { get; set; } = Colors.Color.FromColorIndex(Colors.ColorMethod.ByBlock, 0);
+        public Colors.Color Dimclre { get; set; } = Colors.Color.FromColorIndex(Colors.ColorMethod.ByBlock, 0);
+        public Colors.Color Dimclrt { get; set; } = Colors.Color.FromColorIndex(Colors.ColorMethod.ByBlock, 0);
+        public LineWeight Dimlwd { get; set; } = LineWeight.ByBlock;
+        public LineWeight Dimlwe { get; set; } = LineWeight.ByBlock;
+        public bool Annotative { get; set; }
+    }
+
+    public partial class RegAppTableRecord : SymbolTableRecord { }
+
+    public abstract partial class AbstractViewTableRecord : SymbolTableRecord
+    {
+        public Point2d CenterPoint { get; set; }
+        public double Height { get; set; } = 297;
+        public double Width { get; set; } = 420;
+        public Point3d Target { get; set; }
+        public Vector3d ViewDirection { get; set; } = Vector3d.ZAxis;
+        public double ViewTwist { get; set; }
+        public double LensLength { get; set; } = 50;
+        public bool PerspectiveEnabled { get; set; }
+    }
+    public partial class ViewTableRecord : AbstractViewTableRecord { }
+    public partial class ViewportTableRecord : AbstractViewTableRecord { }
+    public partial class UcsTableRecord : SymbolTableRecord
+    {
+        public Point3d Origin { get; set; }
+        public Vector3d XAxis { get; set; } = Vector3d.XAxis;
+        public Vector3d YAxis { get; set; } = Vector3d.YAxis;
+    }
+
+    // ---- dictionaries and xrecords ----
+
+    public partial struct DBDictionaryEntry
+    {
+        public DBDictionaryEntry(string key, ObjectId value) { Key = key; Value = value; }
+        public string Key { get; }
+        public ObjectId Value { get; }
+        public DBDictionaryEntry m_key => this;
+    }
+
+    public partial class DBDictionary : DBObject, IEnumerable<DBDictionaryEntry>, IEnumerable
+    {
+        private readonly List<DBDictionaryEntry> entries = new List<DBDictionaryEntry>();
+        public int Count => entries.Count(e => !e.Value.IsErased);
+        public bool Contains(string key) => entries.Any(e => !e.Value.IsErased && string.Equals(e.Key, key, StringComparison.OrdinalIgnoreCase));
+        public bool Contains(ObjectId id) => entries.Any(e => e.Value == id && !id.IsErased);
+        public ObjectId GetAt(string key)
+        {
+            foreach (var e in entries) if (!e.Value.IsErased && string.Equals(e.Key, key, StringComparison.OrdinalIgnoreCase)) return e.Value;
+            throw new Runtime.Exception(ErrorStatus.KeyNotFound);
+        }
+        public ObjectId SetAt(string key, DBObject value)
+        {
+            var db = Database ?? HostApplicationServices.WorkingDatabase;
+            var id = db.AddDBObject(value);
+            value.OwnerId = ObjectId;
+            int i = entries.FindIndex(e => string.Equals(e.Key, key, StringComparison.OrdinalIgnoreCase));
+            if (i >= 0) { entries[i].Value.Object?.Erase(); entries[i] = new DBDictionaryEntry(key, id); }
+            else entries.Add(new DBDictionaryEntry(key, id));
+            return id;
+        }
+        public ObjectId Remove(string key)
+        {
+            int i = entries.FindIndex(e => string.Equals(e.Key, key, StringComparison.OrdinalIgnoreCase));
+            if (i < 0) throw new Runtime.Exception(ErrorStatus.KeyNotFound);
+            var id = entries[i].Value; entries.RemoveAt(i); return id;
+        }
+        public void Remove(ObjectId id) => entries.RemoveAll(e => e.Value == id);
+        public string NameAt(ObjectId id) => entries.FirstOrDefault(e => e.Value == id).Key;
+        public bool SetName(string oldName, string newName)
+        {
+            int i = entries.FindIndex(e => string.Equals(e.Key, oldName, StringComparison.OrdinalIgnoreCase));
+            if (i < 0) return false;
+            entries[i] = new DBDictionaryEntry(newName, entries[i].Value); return true;
+        }
+        public bool TreatElementsAsHard { get; set; }
+        public IEnumerator<DBDictionaryEntry> GetEnumerator() => entries.Where(e => !e.Value.IsErased).ToList().GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+        
+    }
+
+    public partial class Xrecord : DBObject
+    {
+        private ResultBuffer data;
+        public ResultBuffer Data { get => data == null ? null : new ResultBuffer(data.AsArray()); set => data = value == null ? null : new ResultBuffer(value.AsArray()); }
+        public bool XlateReferences { get; set; }
+        public Runtime.ErrorStatus MergeStyle { get; set; }
+    }
+
+    public partial class MLeaderStyle : DBObject
+    {
+        public string Name { get; set; } = "";
+        public double ArrowSize { get; set; } = 4;
+        public double TextHeight { get; set; } = 4;
+        public double LandingGap { get; set; } = 2;
+        public ObjectId TextStyleId { get; set; }
+        public ObjectId ArrowSymbolId { get; set; }
+        public ObjectId PostMLeaderStyleToDb(Database db, string name)
+        {
+            var d = (DBDictionary)db.MLeaderStyleDictionaryId.Object;
+            Name = name; return d.SetAt(name, this);
+        }
+    }
+
+    public partial class TableStyle : DBObject
+    {
+        public string Name { get; set; } = "";
+    }
+
+    public partial class Group : DBObject, IEnumerable<ObjectId>
+    {
+        private readonly List<ObjectId> ids = new List<ObjectId>();
+        public Group() { }
+        public Group(string description, bool selectable) { Description = description; Selectable = selectable; }
+        public string Name => OwnerId.Object is DBDictionary d ? d.NameAt(ObjectId) : "";
+        public string Description { get; set; } = "";
+        public bool Selectable { get; set; } = true;
+        public int NumEntities => ids.Count;
+        public void Append(ObjectId id) => ids.Add(id);
+        public void Append(ObjectIdCollection col) => ids.AddRange(col);
+        public void Remove(ObjectId id) => ids.Remove(id);
+        public ObjectId[] GetAllEntityIds() => ids.ToArray();
+        public bool Has(Entity e) => ids.Contains(e.ObjectId);
+        public IEnumerator<ObjectId> GetEnumerator() => ids.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+        protected override void CloneParts(DBObject source) { }
+    }
+
+    public partial class Layout : DBObject
+    {
+        public string LayoutName { get; set; } = "";
+        public ObjectId BlockTableRecordId { get; set; }
+        public int TabOrder { get; set; }
+    }
+}

@@ -1,0 +1,57 @@
+// Stand-in for the AutoCAD host's API: drawables and fonts (GraphicsInterface), views (GraphicsSystem), boundary representation and internals; nothing is rendered.
+using System;
+using Autodesk.AutoCAD.DatabaseServices;
+
+namespace Autodesk.AutoCAD.GraphicsInterface
+{
+    public abstract partial class Drawable : Runtime.RXObject
+    {
+        public virtual ObjectId Id => ObjectId.Null;
+        public virtual bool IsPersistent => !Id.IsNull;
+    }
+
+    public partial struct FontDescriptor
+    {
+        public FontDescriptor(string typeFace, bool bold, bool italic, int characterSet, int pitchAndFamily)
+        { TypeFace = typeFace; Bold = bold; Italic = italic; CharacterSet = characterSet; PitchAndFamily = pitchAndFamily; }
+        public string TypeFace { get; }
+        public bool Bold { get; }
+        public bool Italic { get; }
+        public int CharacterSet { get; }
+        public int PitchAndFamily { get; }
+    }
+
+    public enum TransientDrawingMode { DirectShortTerm = 0, DirectTopmost = 1, Main = 2, Highlight = 3, Contrast = 4 }
+
+    public partial class TransientManager
+    {
+        public static TransientManager CurrentTransientManager { get; } = new TransientManager();
+        public bool AddTransient(Drawable d, TransientDrawingMode mode, int subMode, IntegerCollection viewports) => true;
+        public bool EraseTransient(Drawable d, IntegerCollection viewports) => true;
+        public void EraseTransients(TransientDrawingMode mode, int subMode, IntegerCollection viewports) { }
+    }
+}
+
+namespace Autodesk.AutoCAD.GraphicsSystem
+{
+    public partial class Manager { }
+}
+
+namespace Autodesk.AutoCAD.BoundaryRepresentation
+{
+    public partial class Brep : IDisposable
+    {
+        public Brep(Entity entity) { Entity = entity; }
+        public Entity Entity { get; }
+        public void Dispose() { }
+    }
+}
+
+namespace Autodesk.AutoCAD.Internal
+{
+    public static partial class Utils
+    {
+        public static void SetFocusToDwgView() { }
+        public static void PostCommandPrompt() { }
+    }
+}

@@ -1,0 +1,121 @@
+// Stand-in for the AutoCAD host's API: runtime attributes, errors and base classes (Autodesk.AutoCAD.Runtime).
+using System;
+
+namespace Autodesk.AutoCAD.Runtime
+{
+    public interface IExtensionApplication
+    {
+        void Initialize();
+        void Terminate();
+    }
+
+    [Flags]
+    public enum CommandFlags
+    {
+        Modal = 0, Transparent = 1, UsePickSet = 2, Redraw = 4, NoPerspective = 8, NoMultiple = 16, NoTileMode = 32, NoPaperSpace = 64,
+        NoOem = 256, Undefined = 512, InProgress = 1024, Defun = 2048, NoNewStack = 65536, NoInternalLock = 131072, DocReadLock = 524288,
+        DocExclusiveLock = 1048576, Session = 2097152, Interruptible = 4194304, NoHistory = 8388608, NoUndoMarker = 16777216, NoBlockEditor = 33554432,
+        NoActionRecording = 67108864, ActionMacro = 134217728, NoInferConstraint = 1073741824,
+    }
+
+    [AttributeUsage(AttributeTargets.Method, AllowMultiple = true)]
+    public partial class CommandMethodAttribute : Attribute
+    {
+        public CommandMethodAttribute(string globalName) { GlobalName = globalName; }
+        public CommandMethodAttribute(string globalName, CommandFlags flags) : this(globalName) { Flags = flags; }
+        public CommandMethodAttribute(string groupName, string globalName, CommandFlags flags) : this(globalName, flags) { GroupName = groupName; }
+        public CommandMethodAttribute(string groupName, string globalName, string localizedNameId, CommandFlags flags) : this(groupName, globalName, flags) { LocalizedNameId = localizedNameId; }
+        public string GlobalName { get; }
+        public string GroupName { get; }
+        public string LocalizedNameId { get; }
+        public CommandFlags Flags { get; }
+        public string HelpTopic { get; set; }
+    }
+
+    [AttributeUsage(AttributeTargets.Method, AllowMultiple = true)]
+    public partial class LispFunctionAttribute : Attribute
+    {
+        public LispFunctionAttribute(string globalName) { GlobalName = globalName; }
+        public LispFunctionAttribute(string globalName, string localizedNameId) : this(globalName) { LocalizedNameId = localizedNameId; }
+        public string GlobalName { get; }
+        public string LocalizedNameId { get; }
+    }
+
+    [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
+    public partial class CommandClassAttribute : Attribute
+    {
+        public CommandClassAttribute(Type type) { Type = type; }
+        public Type Type { get; }
+    }
+
+    [AttributeUsage(AttributeTargets.Assembly)]
+    public partial class ExtensionApplicationAttribute : Attribute
+    {
+        public ExtensionApplicationAttribute(Type type) { Type = type; }
+        public Type Type { get; }
+    }
+
+    public enum ErrorStatus
+    {
+        OK = 0, NotImplementedYet = 3, NotApplicable = 4, InvalidInput = 5, InvalidIndex = 9, KeyNotFound = 32, DuplicateKey = 43,
+        WasErased = 86, WasOpenForRead = 89, WasOpenForWrite = 90, NullObjectId = 100, InvalidExtents = 135, FileNotFound = 152, FilerError = 172,
+        UnknownHandle = 192, NullEntityPointer = 2, DuplicateRecordName = 292, PointNotOnEntity = 304, NotAllInputsUsed = 356, InvalidLayer = 162,
+        UserBreak = 7, NotInDatabase = 99, WrongDatabase = 101, NoDocument = 340, LockViolation = 365,
+    }
+
+    public partial class Exception : System.Exception
+    {
+        public Exception() : this(ErrorStatus.NotApplicable) { }
+        public Exception(ErrorStatus status) : base(status.ToString()) { ErrorStatus = status; }
+        public Exception(ErrorStatus status, string message) : base(message) { ErrorStatus = status; }
+        public ErrorStatus ErrorStatus { get; }
+    }
+
+    public abstract partial class DisposableWrapper : MarshalByRefObject, IDisposable
+    {
+        public bool IsDisposed { get; private set; }
+        public IntPtr UnmanagedObject => IntPtr.Zero;
+        public bool AutoDelete { get; set; } = true;
+        public void Dispose() { IsDisposed = true; }
+    }
+
+    public partial class RXObject : DisposableWrapper, ICloneable
+    {
+        public virtual object Clone() => MemberwiseClone();
+        public RXClass GetRXClass() => RXClass.GetClass(GetType());
+        public static RXClass GetClass(Type t) => RXClass.GetClass(t);
+        public bool IsA(RXClass c) => c.Type.IsAssignableFrom(GetType());
+    }
+
+    public partial class RXClass : RXObject
+    {
+        private RXClass(Type t) { Type = t; }
+        internal Type Type { get; }
+        public string Name => "AcDb" + Type.Name;
+        public string DxfName => Type.Name.ToUpperInvariant();
+        public RXClass MyParent => Type.BaseType == null ? null : GetClass(Type.BaseType);
+        public static new RXClass GetClass(Type t) => new RXClass(t);
+        public bool IsDerivedFrom(RXClass other) => other.Type.IsAssignableFrom(Type);
+        public override bool Equals(object o) => o is RXClass c && c.Type == Type;
+        public override int GetHashCode() => Type.GetHashCode();
+        public static bool operator ==(RXClass a, RXClass b) => ReferenceEquals(a, b) || (!(a is null) && a.Equals(b));
+        public static bool operator !=(RXClass a, RXClass b) => !(a == b);
+    }
+
+    /// <summary>A progress meter: reports to standard output.</summary>
+    public partial class ProgressMeter : DisposableWrapper
+    {
+        private int limit, pos;
+        public void Start() => Start("");
+        public void Start(string message) { if (!string.IsNullOrEmpty(message)) Console.WriteLine(message); }
+        public void SetLimit(int max) { limit = max; pos = 0; }
+        public void MeterProgress() => pos++;
+        public void Stop() { }
+        public new void Dispose() { }
+    }
+
+    public static partial class Interop
+    {
+        public static object AttachUnmanagedObject(Type type, IntPtr ptr, bool autoDelete) => Activator.CreateInstance(type);
+    }
+}
