@@ -120,7 +120,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public Colors.Color BackgroundFillColor { get; set; }
         public double ActualHeight => TextHeight * Math.Max(1, Contents.Split('\n').Length + System.Text.RegularExpressions.Regex.Matches(Contents, @"\\P").Count);
         public double ActualWidth => TextHeight * 0.8 * Contents.Split('\n').Max(l => l.Length);
-        public string ContentsRTF => Contents;
+        public string ContentsRTF { get => Contents; set => Contents = value; }
         internal override void OnAppended(Database db) { base.OnAppended(db); if (TextStyleId.IsNull) TextStyleId = db.Textstyle; }
         public void SetAttachmentMovingLocation(AttachmentPoint a) => Attachment = a;
         public override void TransformBy(Matrix3d m)
@@ -139,6 +139,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
     public abstract partial class Dimension : Entity
     {
         public ObjectId DimensionStyle { get; set; }
+        public ObjectId TextStyleId { get => Dimtxsty; set => Dimtxsty = value; }
+        public bool Dimtxtdirection { get; set; }
         public string DimensionStyleName { get => DimensionStyle.Object is DimStyleTableRecord r ? r.Name : ""; set { var db = Database ?? HostApplicationServices.WorkingDatabase; var t = (DimStyleTable)db.DimStyleTableId.Object; if (t.Has(value)) DimensionStyle = t[value]; } }
         public string DimensionText { get; set; } = "";
         public Point3d TextPosition { get; set; }
@@ -363,6 +365,10 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public Point3d VertexAt(int i) => vertices[i];
         public void RemoveLastVertex() => vertices.RemoveAt(vertices.Count - 1);
         public bool HasArrowHead { get; set; } = true;
+        public Point3d FirstVertex { get => vertices[0]; set { if (vertices.Count == 0) vertices.Add(value); else vertices[0] = value; } }
+        public Point3d LastVertex { get => vertices[vertices.Count - 1]; set { if (vertices.Count == 0) vertices.Add(value); else vertices[vertices.Count - 1] = value; } }
+        public Vector3d AnnotationOffset { get; set; }
+        public int Dimtad { get; set; } = 1;
         public bool HasHookLine => false;
         public bool IsSplined { get; set; }
         public ObjectId Annotation { get; set; }

@@ -146,6 +146,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public double StartAngle { get; set; }
         public double EndAngle { get; set; } = 2 * Math.PI;
         public override double Area => Math.PI * MajorRadius * MinorRadius;
+        public bool IsNull => MajorAxis.Length == 0;
         public override Curve3d GetGeCurve() => new EllipticalArc3d(Center, MajorAxis, MinorAxis, MajorRadius, MinorRadius, StartAngle, EndAngle <= StartAngle ? EndAngle + 2 * Math.PI : EndAngle);
         public override void TransformBy(Matrix3d m) { var mj = m.Apply(MajorAxis); var mn = m.Apply(MinorAxis); Center = m.Apply(Center); MajorAxis = mj; Normal = mj.CrossProduct(mn).GetNormal(); }
     }

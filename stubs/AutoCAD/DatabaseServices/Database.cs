@@ -20,7 +20,9 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public override int GetHashCode() => Value.GetHashCode();
         public static bool operator ==(Handle a, Handle b) => a.Value == b.Value;
         public static bool operator !=(Handle a, Handle b) => a.Value != b.Value;
+        public bool IsOne => Value == 1;
         public override string ToString() => Value.ToString("X");
+        public string ToString(IFormatProvider provider) => Value.ToString("X", provider);
     }
 
     public partial struct ObjectId : IEquatable<ObjectId>, IComparable<ObjectId>
@@ -78,8 +80,27 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public void Dispose() { }
     }
 
-    public partial class IdMapping : IDisposable
+    public partial struct IdPair
     {
+        public IdPair(ObjectId key, ObjectId value, bool isCloned) { Key = key; Value = value; IsCloned = isCloned; IsPrimary = true; IsOwnerXlated = true; }
+        public ObjectId Key { get; }
+        public ObjectId Value { get; }
+        public bool IsCloned { get; }
+        public bool IsPrimary { get; }
+        public bool IsOwnerXlated { get; }
+    }
+
+    /// <summary>Pairs of source and clone ids from a clone operation.</summary>
+    public partial class IdMapping : IEnumerable<IdPair>, IDisposable
+    {
+        private readonly List<IdPair> pairs = new List<IdPair>();
+        public void Add(IdPair pair) => pairs.Add(pair);
+        public IdPair this[ObjectId key] => pairs.First(p => p.Key == key);
+        public bool Contains(ObjectId key) => pairs.Any(p => p.Key == key);
+        public Database OriginalDatabase { get; internal set; }
+        public Database DestinationDatabase { get; internal set; }
+        public IEnumerator<IdPair> GetEnumerator() => pairs.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
         public void Dispose() { }
     }
 
@@ -239,10 +260,14 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public IdMapping WblockCloneObjects(ObjectIdCollection ids, ObjectId owner, IdMapping map, DuplicateRecordCloning cloning, bool deferTranslation)
         {
             var o = (BlockTableRecord)owner.GetObject(OpenMode.ForWrite);
-            foreach (var id in ids) if (id.Object is Entity e) o.AppendEntity((Entity)e.Clone());
+            map.OriginalDatabase = ids.Count > 0 ? ids[0].Database : null; map.DestinationDatabase = this;
+            foreach (var id in ids)
+                if (id.Object is Entity e) map.Add(new IdPair(id, o.AppendEntity((Entity)e.Clone()), true));
             return map;
         }
 
+        public DwgVersion OriginalFileVersion => DwgVersion.Current;
+        public void Save() => SaveAs(string.IsNullOrEmpty(Filename) ? "Drawing1.dwg" : Filename, DwgVersion.Current);
         public void SaveAs(string fileName, DwgVersion version) { Filename = fileName; System.IO.File.WriteAllText(fileName, "stand-in drawing: " + objects.Count + " objects\n"); }
         public void SaveAs(string fileName, bool bakAndRename, DwgVersion version, object security) => SaveAs(fileName, version);
         public void ReadDwgFile(string fileName, System.IO.FileShare share, bool allowCPConversion, string password)

@@ -92,7 +92,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
         /// <summary>The points whose bounds are the extents; each kind of entity names its own.</summary>
         internal virtual IEnumerable<Point3d> ExtentPoints() => Enumerable.Empty<Point3d>();
         public virtual Extents3d GeometricExtents => Extents3d.Of(ExtentPoints());
-        public Extents3d? Bounds { get { try { return GeometricExtents; } catch (Runtime.Exception) { return null; } } }
+        public override Extents3d? Bounds { get { try { return GeometricExtents; } catch (Runtime.Exception) { return null; } } }
+        public virtual Plane GetPlane() => new Plane(ExtentPoints().FirstOrDefault(), Vector3d.ZAxis);
 
         public virtual void TransformBy(Matrix3d m) { }
         public virtual Entity GetTransformedCopy(Matrix3d m) { var c = (Entity)Clone(); c.TransformBy(m); return c; }
@@ -174,6 +175,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public Vector3d GetFirstDerivative(double p) => GetGeCurve().GetDerivatives(p, 1)[1];
         public Vector3d GetFirstDerivative(Point3d p) => GetFirstDerivative(GetParameterAtPoint(p));
         public Vector3d GetSecondDerivative(double p) { double h = 1e-6; return (GetFirstDerivative(p + h) - GetFirstDerivative(p - h)) / (2 * h); }
+        public Vector3d GetSecondDerivative(Point3d p) => GetSecondDerivative(GetParameterAtPoint(p));
         public Point3d GetClosestPointTo(Point3d p, bool extend)
         {
             var c = extend ? ExtendedGeCurve() : GetGeCurve();
@@ -200,7 +202,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public virtual void ReverseCurve() => throw new Runtime.Exception(ErrorStatus.NotApplicable);
         public Curve GetOrthoProjectedCurve(Plane plane) { var c = (Curve)Clone(); c.TransformBy(Matrix3d.Projection(plane, plane.Normal)); return c; }
         public Curve GetProjectedCurve(Plane plane, Vector3d dir) { var c = (Curve)Clone(); c.TransformBy(Matrix3d.Projection(plane, dir)); return c; }
-        public Plane GetPlane() => new Plane(StartPoint, Normal);
+        public override Plane GetPlane() => new Plane(StartPoint, Normal);
         public static Curve CreateFromGeCurve(Curve3d c)
         {
             switch (c)

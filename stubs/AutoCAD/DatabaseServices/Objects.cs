@@ -137,6 +137,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
             return e;
         }
         public override string ToString() => "(" + MinPoint + "," + MaxPoint + ")";
+        public string ToString(string format, IFormatProvider provider) => "(" + MinPoint.ToString(provider) + "," + MaxPoint.ToString(provider) + ")";
     }
 
     public partial struct Extents2d
@@ -354,7 +355,10 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public LineWeight Dimlwd { get; set; } = LineWeight.ByBlock;
         public LineWeight Dimlwe { get; set; } = LineWeight.ByBlock;
         public bool Annotative { get; set; }
+        public ObjectId GetArrowId(DimArrowFlag which) => which == DimArrowFlag.FirstArrow ? Dimblk1 : Dimblk2;
     }
+
+    public enum DimArrowFlag { FirstArrow = 0, SecondArrow = 1 }
 
     public partial class RegAppTableRecord : SymbolTableRecord { }
 

@@ -22,7 +22,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public override string ToString() => "(" + TypeCode + "," + Value + ")";
     }
 
-    public partial class ResultBuffer : IEnumerable<TypedValue>, IEnumerable, IDisposable
+    public partial class ResultBuffer : DisposableWrapper, IEnumerable<TypedValue>, IEnumerable
     {
         private readonly List<TypedValue> values = new List<TypedValue>();
         public ResultBuffer() { }
@@ -34,7 +34,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public IEnumerator<TypedValue> GetEnumerator() => values.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
         public ResultBufferEnumerator GetResultBufferEnumerator() => new ResultBufferEnumerator(values);
-        public void Dispose() { }
         public override string ToString() => "(" + string.Join(",", values) + ")";
         public override bool Equals(object o) => o is ResultBuffer r && r.values.SequenceEqual(values);
         public override int GetHashCode() => values.Count;

@@ -240,6 +240,12 @@ namespace Autodesk.AutoCAD.DatabaseServices
             }
         }
         public double Area => Prisms.Sum(x => 2 * x.profile.Area + x.profile.Perimeter * x.path.Length);
+        /// <summary>A face as a region: index i is the bottom (0), the top (1) of prism i/2.</summary>
+        public Entity CopyFace(SubentityId face)
+        {
+            int i = face.Index.ToInt32(); var (p, v) = Prisms[i / 2];
+            var r = (Region)p.Clone(); if (i % 2 == 1) r.TransformBy(Matrix3d.Displacement(v)); r.SetPropertiesFrom(this); return r;
+        }
         public Solid3d Slice(Plane plane, bool getNegHalfToo) => throw new Runtime.Exception(ErrorStatus.NotImplementedYet);
         public void Slice(Plane plane) => throw new Runtime.Exception(ErrorStatus.NotImplementedYet);
         public Region GetSection(Plane plane)
@@ -268,15 +274,26 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
     public partial class SweepOptions { }
 
+    /// <summary>A surface made from a region; its area is the region's.</summary>
     public partial class Surface : Entity
     {
-        public double GetArea() => 0;
+        internal Region Profile;
+        public double GetArea() => Profile?.Area ?? 0;
+        public static Surface CreateFrom(Entity from)
+        {
+            var r = from as Region ?? (from is Curve c ? (Region)Region.CreateFromCurves(new DBObjectCollection { c })[0] : throw new Runtime.Exception(ErrorStatus.NotApplicable));
+            var s = new Surface { Profile = (Region)r.Clone() }; s.SetPropertiesFrom(from); return s;
+        }
+        internal override IEnumerable<Point3d> ExtentPoints() => Profile?.ExtentPoints() ?? Enumerable.Empty<Point3d>();
+        public override void TransformBy(Matrix3d m) => Profile?.TransformBy(m);
+        protected override void CloneParts(DBObject source) => Profile = (Region)Profile?.Clone();
     }
 
     public enum PolyMeshType { SimpleMesh = 0, QuadSurfaceMesh = 5, CubicSurfaceMesh = 6, BezierSurfaceMesh = 8 }
 
     public partial class PolygonMeshVertex : Vertex
     {
+        public Vertex3dType VertexType { get; set; }
         public PolygonMeshVertex() { }
         public PolygonMeshVertex(Point3d p) { Position = p; }
         public Point3d Position { get; set; }
@@ -316,8 +333,15 @@ namespace Autodesk.AutoCAD.DatabaseServices
         protected override void CloneParts(DBObject source) => vertices = vertices.Select(v => (PolygonMeshVertex)v.Clone()).ToList();
     }
 
+    public enum SectionState { Plane = 1, Boundary = 2, Volume = 4 }
+    public enum SectionHeight { HeightAboveSectionLine = 1, HeightBelowSectionLine = 2 }
+
     public partial class Section : Entity
     {
+        private readonly Dictionary<SectionHeight, double> heights = new Dictionary<SectionHeight, double>();
+        public SectionState State { get; set; } = SectionState.Plane;
+        public void SetHeight(SectionHeight which, double h) => heights[which] = h;
+        public double GetHeight(SectionHeight which) => heights.TryGetValue(which, out var h) ? h : 0;
         public Section(Point3dCollection points, Vector3d verticalDirection) { Points = points; VerticalDirection = verticalDirection; }
         public Point3dCollection Points { get; }
         public Vector3d VerticalDirection { get; }

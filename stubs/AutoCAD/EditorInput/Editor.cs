@@ -199,13 +199,15 @@ namespace Autodesk.AutoCAD.EditorInput
         internal PromptResult(PromptStatus status, string text) { Status = status; StringResult = text ?? ""; }
         public PromptStatus Status { get; }
         public string StringResult { get; }
-        public override string ToString() => "(" + Status + "," + StringResult + ")";
+        public override string ToString() => ToString(CultureInfo.CurrentCulture);
+        public virtual string ToString(IFormatProvider provider) => "(" + Status + "," + StringResult + ")";
     }
 
     public partial class PromptPointResult : PromptResult
     {
         internal PromptPointResult(PromptStatus status, string text, Point3d value) : base(status, text) { Value = value; }
         public Point3d Value { get; }
+        public override string ToString(IFormatProvider provider) => "(" + Status + "," + Value.ToString(provider) + ")";
     }
 
     public partial class PromptDoubleResult : PromptResult

@@ -105,7 +105,7 @@ namespace Autodesk.AutoCAD.Geometry
     }
 
     /// <summary>Polyline through points; parameter i is vertex i.</summary>
-    public partial class PolylineCurve3d : Curve3d
+    public partial class PolylineCurve3d : SplineEntity3d
     {
         private List<Point3d> vertices;
         public PolylineCurve3d() { vertices = new List<Point3d>(); }
@@ -119,6 +119,8 @@ namespace Autodesk.AutoCAD.Geometry
             for (int i = 0; i <= n; i++) vertices.Add(curve.EvaluatePoint(iv.LowerBound + iv.Length * i / n));
         }
         public int NumberOfFitPoints => vertices.Count;
+        public override int NumberOfKnotsOf => vertices.Count;
+        public override double KnotAt(int i) => i;
         public Point3d FitPointAt(int i) => vertices[i];
         public void SetFitPointAt(int i, Point3d p) => vertices[i] = p;
         internal List<LinearEntity3d> Segments()
@@ -172,8 +174,12 @@ namespace Autodesk.AutoCAD.Geometry
         public int Degree { get; protected set; } = 3;
         public int NumberOfControlPoints => controlPoints.Count;
         public Point3d ControlPointAt(int i) => controlPoints[i];
-        public int NumberOfKnots => knots.Count;
-        public double KnotAt(int i) => knots[i];
+        public int NumberOfKnots => NumberOfKnotsOf;
+        public virtual int NumberOfKnotsOf => knots.Count;
+        public virtual double KnotAt(int i) => knots[i];
+        public double StartParameter => GetInterval().LowerBound;
+        public double EndParameter => GetInterval().UpperBound;
+        public int Order => Degree + 1;
         public KnotCollection Knots { get { var k = new KnotCollection(); k.AddRange(knots); return k; } }
         public bool IsRational => weights.Any(w => w != 1);
         public override Interval GetInterval() => knots.Count == 0 ? new Interval(0, 1, 0) : new Interval(knots[Degree], knots[knots.Count - Degree - 1], 1e-12);

@@ -5,23 +5,24 @@ using System.Linq;
 
 namespace Autodesk.AutoCAD.Geometry
 {
-    public abstract partial class Entity3d : IDisposable
+    public abstract partial class Entity3d : Runtime.RXObject
     {
         public virtual Entity3d TransformBy(Matrix3d m) => this;
         public Entity3d TranslateBy(Vector3d v) => TransformBy(Matrix3d.Displacement(v));
         public Entity3d RotateBy(double angle, Vector3d axis, Point3d center) => TransformBy(Matrix3d.Rotation(angle, axis, center));
         public Entity3d Mirror(Plane plane) => TransformBy(Matrix3d.Mirroring(plane));
         public Entity3d ScaleBy(double f, Point3d center) => TransformBy(Matrix3d.Scaling(f, center));
-        public virtual object Clone() => MemberwiseClone();
         public virtual bool IsOn(Point3d p) => IsOn(p, Tolerance.Global);
         public virtual bool IsOn(Point3d p, Tolerance t) => false;
-        public void Dispose() { }
     }
 
-    public abstract partial class Entity2d : IDisposable
+    public abstract partial class Entity2d : Runtime.RXObject
     {
-        public virtual object Clone() => MemberwiseClone();
-        public void Dispose() { }
+        public virtual Entity2d TransformBy(Matrix2d m) => this;
+        public Entity2d TranslateBy(Vector2d v) => TransformBy(Matrix2d.Displacement(v));
+        public Entity2d RotateBy(double angle, Point2d center) => TransformBy(Matrix2d.Rotation(angle, center));
+        public Entity2d ScaleBy(double f, Point2d center) => TransformBy(Matrix2d.Scaling(f, center));
+        public Entity2d Mirror(Line2d line) => TransformBy(Matrix2d.Mirroring(line));
     }
 
     public partial class PointEntity3d : Entity3d
@@ -32,16 +33,17 @@ namespace Autodesk.AutoCAD.Geometry
     public partial class BoundBlock3d : Entity3d
     {
         public BoundBlock3d() { }
-        public BoundBlock3d(Point3d min, Point3d max) { GetMinimumPoint = min; GetMaximumPoint = max; }
-        public Point3d GetMinimumPoint { get; private set; }
-        public Point3d GetMaximumPoint { get; private set; }
+        public BoundBlock3d(Point3d min, Point3d max) { this.min = min; this.max = max; }
+        private Point3d min, max;
+        public Point3d GetMinimumPoint() => min;
+        public Point3d GetMaximumPoint() => max;
         public bool IsBox => true;
-        public bool Contains(Point3d p) => p.X >= GetMinimumPoint.X && p.Y >= GetMinimumPoint.Y && p.Z >= GetMinimumPoint.Z
-            && p.X <= GetMaximumPoint.X && p.Y <= GetMaximumPoint.Y && p.Z <= GetMaximumPoint.Z;
+        public bool Contains(Point3d p) => p.X >= min.X && p.Y >= min.Y && p.Z >= min.Z
+            && p.X <= max.X && p.Y <= max.Y && p.Z <= max.Z;
         public BoundBlock3d Extend(Point3d p)
         {
-            GetMinimumPoint = new Point3d(Math.Min(p.X, GetMinimumPoint.X), Math.Min(p.Y, GetMinimumPoint.Y), Math.Min(p.Z, GetMinimumPoint.Z));
-            GetMaximumPoint = new Point3d(Math.Max(p.X, GetMaximumPoint.X), Math.Max(p.Y, GetMaximumPoint.Y), Math.Max(p.Z, GetMaximumPoint.Z));
+            min = new Point3d(Math.Min(p.X, min.X), Math.Min(p.Y, min.Y), Math.Min(p.Z, min.Z));
+            max = new Point3d(Math.Max(p.X, max.X), Math.Max(p.Y, max.Y), Math.Max(p.Z, max.Z));
             return this;
         }
     }
@@ -386,12 +388,12 @@ namespace Autodesk.AutoCAD.Geometry
     {
         public CircularArc2d(Point2d center, double radius) : this(center, radius, 0, 2 * Math.PI) { }
         public CircularArc2d(Point2d center, double radius, double start, double end) { Center = center; Radius = radius; StartAngle = start; EndAngle = end; }
-        public Point2d Center { get; }
-        public double Radius { get; }
-        public double StartAngle { get; }
-        public double EndAngle { get; }
+        public Point2d Center { get; private set; }
+        public double Radius { get; private set; }
+        public double StartAngle { get; private set; }
+        public double EndAngle { get; private set; }
         public override Interval GetInterval() => new Interval(StartAngle, EndAngle, 1e-12);
-        public override Point2d EvaluatePoint(double a) => Center + new Vector2d(Math.Cos(a), Math.Sin(a)) * Radius;
+        public override Point2d EvaluatePoint(double a) => Center + new Vector2d(Math.Cos(IsClockWise ? -a : a), Math.Sin(IsClockWise ? -a : a)) * Radius;
     }
 
     public partial class CurveCurveIntersector2d
@@ -400,6 +402,7 @@ namespace Autodesk.AutoCAD.Geometry
         public CurveCurveIntersector2d(Curve2d a, Curve2d b) : this(a, b, Tolerance.Global) { }
         public CurveCurveIntersector2d(Curve2d a, Curve2d b, Tolerance t)
         {
+            Curve1 = a; Curve2 = b; Tolerance = t;
             if (a is LinearEntity2d la && b is LinearEntity2d lb)
             {
                 var d1 = la.Direction; var d2 = lb.Direction; double den = d1.X * d2.Y - d1.Y * d2.X;
@@ -439,6 +442,7 @@ namespace Autodesk.AutoCAD.Geometry
         public CurveCurveIntersector3d(Curve3d a, Curve3d b, Vector3d planeNormal) : this(a, b, planeNormal, Tolerance.Global) { }
         public CurveCurveIntersector3d(Curve3d a, Curve3d b, Vector3d planeNormal, Tolerance t)
         {
+            PlaneNormal = planeNormal; Tolerance = t;
             Curve1 = a; Curve2 = b;
             var la = Linear(a); var lb = Linear(b);
             double eps = Math.Max(t.EqualPoint, 1e-9);
@@ -469,7 +473,7 @@ namespace Autodesk.AutoCAD.Geometry
         public PointOnCurve3d[] GetPointOnCurves(int i) => new[] { new PointOnCurve3d(Curve1, parameters[i][0]), new PointOnCurve3d(Curve2, parameters[i][1]) };
     }
 
-    public partial class PlanarEntity : Entity3d
+    public partial class PlanarEntity : Surface
     {
         protected PlanarEntity() { }
         protected PlanarEntity(Point3d origin, Vector3d normal) { PointOnPlane = origin; Normal = normal.GetNormal(); }

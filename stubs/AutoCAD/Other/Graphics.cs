@@ -8,6 +8,7 @@ namespace Autodesk.AutoCAD.GraphicsInterface
     {
         public virtual ObjectId Id => ObjectId.Null;
         public virtual bool IsPersistent => !Id.IsNull;
+        public virtual Extents3d? Bounds => null;
     }
 
     public partial struct FontDescriptor

@@ -77,6 +77,8 @@ namespace Autodesk.AutoCAD.Runtime
         public IntPtr UnmanagedObject => IntPtr.Zero;
         public bool AutoDelete { get; set; } = true;
         public void Dispose() { IsDisposed = true; }
+        /// <summary>Wraps a native object; the stand-in has none, so this makes an empty instance of the type.</summary>
+        public static DisposableWrapper Create(Type type, IntPtr unmanagedPointer, bool autoDelete) => (DisposableWrapper)Activator.CreateInstance(type, true);
     }
 
     public partial class RXObject : DisposableWrapper, ICloneable

@@ -1,15 +1,437 @@
 // Stand-in for the AutoCAD host's console: loads the plug-in and runs what is typed (see README).
 using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using Autodesk.AutoCAD.ApplicationServices;
+using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.EditorInput;
+using Autodesk.AutoCAD.Geometry;
+using Autodesk.AutoCAD.Runtime;
 
 namespace Acad
 {
+    /// <summary>
+    /// The host's part: loads the plug-in, calls Initialize, then reads lines from standard input.
+    /// A command name runs that [CommandMethod]; "(name arg ...)" runs that [LispFunction] and prints
+    /// what it returns. Prompts and the plug-in's modal windows take the following lines. At the end
+    /// of input it calls Terminate.
+    /// </summary>
     internal static class Program
     {
+        private static readonly Dictionary<string, MethodInfo> commands = new Dictionary<string, MethodInfo>(StringComparer.OrdinalIgnoreCase);
+        private static readonly Dictionary<string, MethodInfo> lispFunctions = new Dictionary<string, MethodInfo>(StringComparer.OrdinalIgnoreCase);
+        private static readonly Dictionary<Type, object> instances = new Dictionary<Type, object>();
+
         [STAThread]
         private static int Main(string[] args)
         {
-            Console.Error.WriteLine("usage: acad NorreLia.dll < input");
-            return 2;
+            if (args.Length != 1)
+            {
+                Console.Error.WriteLine("usage: acad NorreLia.dll < input");
+                return 2;
+            }
+            // numbers are read and written the host's way, with a decimal point
+            System.Threading.Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            System.Windows.Forms.Application.EnableVisualStyles();
+            var input = Console.In;
+            Editor.Input = input;
+            Document.Runner = Run;
+
+            Assembly plugin;
+            try
+            {
+                plugin = Assembly.LoadFrom(args[0]);
+            }
+            catch (System.Exception e)
+            {
+                Console.Error.WriteLine("cannot load " + args[0] + ": " + e.Message);
+                return 1;
+            }
+            var types = LoadableTypes(plugin);
+            Collect(types);
+            var doc = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument;
+
+            var extensions = new List<IExtensionApplication>();
+            foreach (var t in types.Where(t => typeof(IExtensionApplication).IsAssignableFrom(t) && !t.IsAbstract && !t.IsInterface))
+            {
+                try
+                {
+                    var app = (IExtensionApplication)Instance(t);
+                    app.Initialize();
+                    extensions.Add(app);
+                }
+                catch (System.Exception e)
+                {
+                    Report(e);
+                }
+            }
+
+            Dialogs.Watch(input);
+            string line;
+            while ((line = input.ReadLine()) != null)
+            {
+                if (line.Trim().Length == 0) continue;
+                Console.WriteLine("Command: " + line);
+                Run(line);
+            }
+
+            foreach (var app in extensions)
+            {
+                try { app.Terminate(); }
+                catch (System.Exception e) { Report(e); }
+            }
+            return 0;
+        }
+
+        private static Type[] LoadableTypes(Assembly a)
+        {
+            try { return a.GetTypes(); }
+            catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); }
+        }
+
+        private static void Collect(IEnumerable<Type> types)
+        {
+            const BindingFlags all = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly;
+            foreach (var t in types)
+            {
+                MethodInfo[] methods;
+                try { methods = t.GetMethods(all); } catch (System.Exception) { continue; }
+                foreach (var m in methods)
+                {
+                    try
+                    {
+                        foreach (var c in m.GetCustomAttributes<CommandMethodAttribute>()) commands[c.GlobalName] = m;
+                        foreach (var l in m.GetCustomAttributes<LispFunctionAttribute>()) lispFunctions[l.GlobalName] = m;
+                    }
+                    catch (System.Exception) { }
+                }
+            }
+        }
+
+        /// <summary>One instance per declaring class, made on first use.</summary>
+        private static object Instance(Type t)
+        {
+            if (!instances.TryGetValue(t, out var o))
+            {
+                o = Activator.CreateInstance(t, true);
+                instances[t] = o;
+            }
+            return o;
+        }
+
+        private static object Invoke(MethodInfo m, object[] args)
+        {
+            var target = m.IsStatic ? null : Instance(m.DeclaringType);
+            var ps = m.GetParameters();
+            var call = new object[ps.Length];
+            for (int i = 0; i < ps.Length && i < args.Length; i++) call[i] = args[i];
+            return m.Invoke(target, call);
+        }
+
+        /// <summary>Runs one typed line: a Lisp call or a command name.</summary>
+        private static void Run(string line)
+        {
+            var text = line.Trim();
+            try
+            {
+                if (text.StartsWith("("))
+                {
+                    var parser = new LispReader(text);
+                    var call = parser.ReadCall(out var name);
+                    if (!lispFunctions.TryGetValue(name, out var f))
+                    {
+                        Console.WriteLine("; error: no function definition: " + name.ToUpperInvariant());
+                        return;
+                    }
+                    var result = Invoke(f, new object[] { call.Count == 0 ? null : new ResultBuffer(call.ToArray()) });
+                    Console.WriteLine(f.ReturnType == typeof(void) ? "nil" : LispPrinter.Print(result));
+                }
+                else
+                {
+                    var name = text.Split(' ')[0];
+                    if (!commands.TryGetValue(name, out var c))
+                    {
+                        Console.WriteLine("Unknown command \"" + name.ToUpperInvariant() + "\".  Press F1 for help.");
+                        return;
+                    }
+                    Invoke(c, new object[0]);
+                }
+            }
+            catch (System.Exception e)
+            {
+                Report(e);
+            }
+        }
+
+        private static void Report(System.Exception e)
+        {
+            while (e is TargetInvocationException && e.InnerException != null) e = e.InnerException;
+            Console.WriteLine("; error: " + e.GetType().FullName + ": " + e.Message);
+            Console.Error.WriteLine(e);
+        }
+    }
+
+    /// <summary>Reads the arguments of "(name arg ...)": strings, integers, reals, lists, T and nil.</summary>
+    internal sealed class LispReader
+    {
+        private readonly string text;
+        private int pos;
+        internal LispReader(string text) { this.text = text; }
+
+        internal List<TypedValue> ReadCall(out string name)
+        {
+            Expect('(');
+            name = Atom();
+            var values = new List<TypedValue>();
+            while (true)
+            {
+                Skip();
+                if (pos >= text.Length) throw new FormatException("malformed list on input");
+                if (text[pos] == ')') { pos++; break; }
+                Value(values);
+            }
+            return values;
+        }
+
+        private void Value(List<TypedValue> into)
+        {
+            Skip();
+            if (text[pos] == '\'') { pos++; Skip(); }
+            char c = text[pos];
+            if (c == '(')
+            {
+                pos++;
+                into.Add(new TypedValue((int)LispDataType.ListBegin));
+                while (true)
+                {
+                    Skip();
+                    if (pos >= text.Length) throw new FormatException("malformed list on input");
+                    if (text[pos] == ')') { pos++; break; }
+                    if (text[pos] == '.' && pos + 1 < text.Length && char.IsWhiteSpace(text[pos + 1]))
+                    {
+                        pos++; Value(into); Skip(); Expect(')');
+                        into.Add(new TypedValue((int)LispDataType.DottedPair));
+                        return;
+                    }
+                    Value(into);
+                }
+                into.Add(new TypedValue((int)LispDataType.ListEnd));
+                return;
+            }
+            if (c == '"')
+            {
+                pos++;
+                var sb = new StringBuilder();
+                while (pos < text.Length && text[pos] != '"')
+                {
+                    if (text[pos] == '\\' && pos + 1 < text.Length)
+                    {
+                        pos++;
+                        char e = text[pos];
+                        sb.Append(e == 'n' ? '\n' : e == 't' ? '\t' : e == 'r' ? '\r' : e);
+                    }
+                    else sb.Append(text[pos]);
+                    pos++;
+                }
+                if (pos >= text.Length) throw new FormatException("malformed string on input");
+                pos++;
+                into.Add(new TypedValue((int)LispDataType.Text, sb.ToString()));
+                return;
+            }
+            var atom = Atom();
+            if (string.Equals(atom, "nil", StringComparison.OrdinalIgnoreCase)) into.Add(new TypedValue((int)LispDataType.Nil));
+            else if (string.Equals(atom, "T", StringComparison.OrdinalIgnoreCase)) into.Add(new TypedValue((int)LispDataType.T_atom));
+            else if (int.TryParse(atom, NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out var i))
+                into.Add(i >= short.MinValue && i <= short.MaxValue ? new TypedValue((int)LispDataType.Int16, (short)i) : new TypedValue((int)LispDataType.Int32, i));
+            else if (double.TryParse(atom, NumberStyles.Float, CultureInfo.InvariantCulture, out var d)) into.Add(new TypedValue((int)LispDataType.Double, d));
+            else into.Add(new TypedValue((int)LispDataType.Nil)); // an unbound symbol evaluates to nil
+        }
+
+        private string Atom()
+        {
+            Skip();
+            int start = pos;
+            while (pos < text.Length && !char.IsWhiteSpace(text[pos]) && text[pos] != '(' && text[pos] != ')' && text[pos] != '"') pos++;
+            if (pos == start) throw new FormatException("malformed list on input");
+            return text.Substring(start, pos - start);
+        }
+
+        private void Skip() { while (pos < text.Length && char.IsWhiteSpace(text[pos])) pos++; }
+
+        private void Expect(char c)
+        {
+            Skip();
+            if (pos >= text.Length || text[pos] != c) throw new FormatException("malformed list on input");
+            pos++;
+        }
+    }
+
+    /// <summary>Prints a returned value the way the Lisp prompt shows it.</summary>
+    internal static class LispPrinter
+    {
+        internal static string Print(object value)
+        {
+            switch (value)
+            {
+                case null: return "nil";
+                case ResultBuffer rb:
+                    {
+                        var items = rb.AsArray();
+                        int i = 0;
+                        var parts = new List<string>();
+                        while (i < items.Length) parts.Add(Item(items, ref i));
+                        if (parts.Count == 0) return "nil";
+                        return parts.Count == 1 ? parts[0] : "(" + string.Join(" ", parts) + ")";
+                    }
+                case TypedValue tv: { int i = 0; return Item(new[] { tv }, ref i); }
+                case bool b: return b ? "T" : "nil";
+                case string s: return Quote(s);
+                case double d: return Real(d);
+                case float f: return Real(f);
+                case int _: case short _: case long _: case byte _: return Convert.ToString(value, CultureInfo.InvariantCulture);
+                case Point3d p: return "(" + Real(p.X) + " " + Real(p.Y) + " " + Real(p.Z) + ")";
+                case Point2d p: return "(" + Real(p.X) + " " + Real(p.Y) + ")";
+                case ObjectId id: return "<Entity name: " + id.Handle + ">";
+                case System.Collections.IEnumerable e: return "(" + string.Join(" ", e.Cast<object>().Select(Print)) + ")";
+                default: return Quote(Convert.ToString(value, CultureInfo.InvariantCulture));
+            }
+        }
+
+        private static string Item(TypedValue[] items, ref int i)
+        {
+            var tv = items[i++];
+            switch ((LispDataType)tv.TypeCode)
+            {
+                case LispDataType.ListBegin:
+                    {
+                        var parts = new List<string>();
+                        while (i < items.Length && items[i].TypeCode != (short)LispDataType.ListEnd)
+                        {
+                            if (items[i].TypeCode == (short)LispDataType.DottedPair) { i++; parts.Insert(parts.Count - 1, "."); break; }
+                            parts.Add(Item(items, ref i));
+                        }
+                        if (i < items.Length && items[i].TypeCode == (short)LispDataType.ListEnd) i++;
+                        return parts.Count == 0 ? "nil" : "(" + string.Join(" ", parts) + ")";
+                    }
+                case LispDataType.Nil: return "nil";
+                case LispDataType.T_atom: return "T";
+                case LispDataType.None: case LispDataType.Void: return "";
+                case LispDataType.Text: return Quote(tv.Value as string ?? "");
+                case LispDataType.Angle:
+                case LispDataType.Orientation:
+                case LispDataType.Double: return Real(Convert.ToDouble(tv.Value, CultureInfo.InvariantCulture));
+                case LispDataType.Int16:
+                case LispDataType.Int32: return Convert.ToString(tv.Value, CultureInfo.InvariantCulture);
+                default: return Print(tv.Value);
+            }
+        }
+
+        private static string Quote(string s) => "\"" + s.Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\n", "\\n") + "\"";
+
+        private static string Real(double d)
+        {
+            var s = d.ToString("0.######", CultureInfo.InvariantCulture);
+            return s.Contains(".") || s.Contains("E") ? s : s + ".0";
+        }
+    }
+
+    /// <summary>
+    /// The plug-in's modal windows: each one that opens is described on standard output and then
+    /// driven by the next input lines: "name=value" sets a control, a button's text presses it, an
+    /// empty line or the end of input closes the window.
+    /// </summary>
+    internal static class Dialogs
+    {
+        private static System.IO.TextReader input;
+        private static readonly HashSet<Form> announced = new HashSet<Form>();
+        private static System.Windows.Forms.Timer timer;
+        private static bool busy;
+
+        internal static void Watch(System.IO.TextReader reader)
+        {
+            input = reader;
+            timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) => Check();
+            timer.Start();
+        }
+
+        private static void Check()
+        {
+            if (busy) return;
+            var form = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !announced.Contains(f));
+            if (form == null) return;
+            busy = true;
+            try
+            {
+                announced.Add(form);
+                form.FormClosed += (s, e) => announced.Remove(form);
+                Describe(form);
+                Drive(form);
+            }
+            finally { busy = false; }
+        }
+
+        private static IEnumerable<Control> All(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                yield return child;
+                foreach (var d in All(child)) yield return d;
+            }
+        }
+
+        private static void Describe(Form form)
+        {
+            Console.WriteLine("[window] " + form.Text);
+            // a message box draws its text itself instead of holding it in a label
+            var message = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form) as string;
+            if (!string.IsNullOrEmpty(message)) Console.WriteLine("  " + message);
+            foreach (var c in All(form).Where(c => c.Visible))
+            {
+                if (c is Button) Console.WriteLine("  [" + c.Text.Replace("&", "") + "]");
+                else if (c is Label || c is TextBoxBase) { if (c.Text.Trim().Length > 0) Console.WriteLine("  " + (c is Label ? "" : c.Name + ": ") + c.Text.Trim()); }
+                else if (c is CheckBox cb) Console.WriteLine("  " + c.Name + ": " + (cb.Checked ? "[x] " : "[ ] ") + cb.Text);
+                else if (c is ListControl || c is NumericUpDown) Console.WriteLine("  " + c.Name + ": " + c.Text);
+            }
+        }
+
+        private static void Drive(Form form)
+        {
+            while (form.Visible)
+            {
+                var line = input.ReadLine();
+                if (line == null || line.Trim().Length == 0)
+                {
+                    form.Close();
+                    return;
+                }
+                line = line.Trim();
+                Console.WriteLine("> " + line);
+                int eq = line.IndexOf('=');
+                var all = All(form).ToList();
+                if (eq > 0)
+                {
+                    var name = line.Substring(0, eq).Trim();
+                    var value = line.Substring(eq + 1);
+                    var c = all.FirstOrDefault(x => string.Equals(x.Name, name, StringComparison.OrdinalIgnoreCase));
+                    if (c == null) { Console.WriteLine("no control named " + name); continue; }
+                    if (c is CheckBox cb) cb.Checked = value.Trim() == "1" || value.Trim().Equals("true", StringComparison.OrdinalIgnoreCase);
+                    else if (c is RadioButton rb) rb.Checked = value.Trim() == "1" || value.Trim().Equals("true", StringComparison.OrdinalIgnoreCase);
+                    else if (c is ComboBox combo && combo.DropDownStyle == ComboBoxStyle.DropDownList) combo.SelectedItem = combo.Items.Cast<object>().FirstOrDefault(i => Convert.ToString(i) == value);
+                    else if (c is ListBox list) list.SelectedItem = list.Items.Cast<object>().FirstOrDefault(i => Convert.ToString(i) == value);
+                    else if (c is NumericUpDown n) n.Value = decimal.Parse(value, CultureInfo.InvariantCulture);
+                    else c.Text = value;
+                    continue;
+                }
+                var button = all.OfType<ButtonBase>().FirstOrDefault(b => string.Equals(b.Text.Replace("&", ""), line, StringComparison.OrdinalIgnoreCase));
+                if (button == null) { Console.WriteLine("no button " + line); continue; }
+                if (button is Button b2) b2.PerformClick(); else button.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)?.Invoke(button, new object[] { EventArgs.Empty });
+                System.Windows.Forms.Application.DoEvents();
+            }
         }
     }
 }
