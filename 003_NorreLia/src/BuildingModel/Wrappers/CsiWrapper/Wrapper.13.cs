@@ -1,4 +1,3 @@
-using CsiApi;
 using BuildingModel.Material;
 using BuildingModel.Wrappers.CsiWrapper.GlobalParameter.ModelDefinition;
 using System;

@@ -6,7 +6,6 @@ using BuildingModel.Assignments;
 using BuildingModel.Loads;
 using BuildingModel.Material;
 using BuildingModel.Structure;
-using BelvaVo.CSI.Tables;
 using MiscellaneousStaticClasses;
 using MyLinq;
 
