@@ -3,7 +3,6 @@ using System.Linq;
 using NorreLia.Data;
 using System.Windows.Forms;
 using System.Drawing;
-using Telerik.WinControls.Enumerations;
 using Telerik.WinControls.UI;
 
 namespace NorreLia.UserInterface.Staircase
