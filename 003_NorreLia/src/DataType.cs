@@ -1,4 +1,4 @@
-using System;using System.Collections.Generic;using System.Diagnostics;using System.Diagnostics.CodeAnalysis;using System.Linq;using System.Runtime.CompilerServices;using System.Runtime.Serialization;using NorreLia.Application;using NorreLia.Civil;using NorreLia.Common;using NorreLia.Common.Multilanguage;using NorreLia.Data;using NorreLia.IO;using NorreLia.Report;namespace NorreLia.Joist
+using System;using System.Collections.Generic;using System.Diagnostics;using System.Diagnostics.CodeAnalysis;using System.Linq;using System.Runtime.CompilerServices;using System.Runtime.Serialization;using NorreLia.Application;using NorreLia.Civil;using NorreLia.Common;using NorreLia.Data;using NorreLia.IO;namespace NorreLia.Joist
 {public class Block{public Concrete Concrete;public double Length, Width, Height, Weight;[MethodImpl(MethodImplOptions.NoInlining)]public Block(){Concrete = new Concrete();}
 }
 /// <summary>

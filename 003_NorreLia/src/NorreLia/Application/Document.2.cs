@@ -1,4 +1,3 @@
-using NorreLia.API;
 using NorreLia.API.Application;
 using NorreLia.API.Materials;
 using NorreLia.API.Shapes;

@@ -2,7 +2,6 @@ using System.Configuration.Assemblies;
 using Autodesk.AutoCAD.DatabaseServices;
 using Reselect;
 using AcadDoc = Autodesk.AutoCAD.ApplicationServices.Document;
-using static NorreLia.General.UIAndTypeExtension;
 using System.Collections.Generic;
 using Autodesk.AutoCAD.EditorInput;
 using Autodesk.AutoCAD.ApplicationServices;

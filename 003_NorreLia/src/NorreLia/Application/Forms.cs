@@ -1,6 +1,5 @@
 using Autodesk.AutoCAD.DatabaseServices;
 using NorreLia.Data;
-using NorreLia.Data.Collections;
 using NorreLia.UserInterface;
 using System.Linq;
 using System.Runtime.CompilerServices;

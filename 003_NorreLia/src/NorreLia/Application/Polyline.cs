@@ -1,6 +1,5 @@
 using Autodesk.AutoCAD.DatabaseServices;
 using NorreLia.Application.AutoCAD.EX;
-using NorreLia.CAD;
 using NorreLia.Data;
 using NorreLia.Mathematics;
 using System;

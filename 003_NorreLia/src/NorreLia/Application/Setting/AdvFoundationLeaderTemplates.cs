@@ -3,9 +3,7 @@ using Autodesk.AutoCAD.Geometry;
 using NorreLia.Mathematics;
 using NorreLia.Drawing;
 using NorreLia.Data;
-using NorreLia.Editor;
 using Autodesk.AutoCAD.EditorInput;
-using NorreLia.Drawing.Setting;
 
 //***********************************************************
 namespace NorreLia.Application.Setting

@@ -1,9 +1,7 @@
-using NorreLia.Application.Data;
 using Autodesk.AutoCAD.EditorInput;
 using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.DatabaseServices;
 using NorreLia.Data;
-using NorreLia.Data.Converter;
 
 namespace NorreLia.Application.Setting
 {

@@ -1,6 +1,4 @@
-using NorreLia.Application.Data;
 using NorreLia.Data;
-using NorreLia.Data.Converter;
 
 namespace NorreLia.Application.Setting
 {

@@ -1,10 +1,7 @@
-using NorreLia.Application.Data;
 using Autodesk.AutoCAD.EditorInput;
 using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.DatabaseServices;
 using NorreLia.Data;
-using NorreLia.Data.Converter;
-using MyMathematics;
 
 namespace NorreLia.Application.Setting
 {

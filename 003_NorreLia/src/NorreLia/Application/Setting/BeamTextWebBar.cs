@@ -1,11 +1,8 @@
-using NorreLia.Application.Data;
 using Autodesk.AutoCAD.EditorInput;
 using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.DatabaseServices;
 using NorreLia.Data;
-using NorreLia.Data.Converter;
 using System.ComponentModel;
-using MyMathematics;
 
 namespace NorreLia.Application.Setting
 {

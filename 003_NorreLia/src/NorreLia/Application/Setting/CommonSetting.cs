@@ -1,4 +1,3 @@
-using NorreLia.Application.Data;
 using NorreLia.Data;
 using System;
 using Autodesk.AutoCAD.DatabaseServices;

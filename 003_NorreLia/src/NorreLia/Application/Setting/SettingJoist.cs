@@ -4,12 +4,9 @@ using Autodesk.AutoCAD.Geometry;
 using System.Diagnostics;
 using NorreLia.Data;
 using Autodesk.AutoCAD.EditorInput;
-using NorreLia.Correspondence;
 using NorreLia.Application.Entity;
-using NorreLia.Application.EntityLibrary;
 using NorreLia.Data;
 using System.ComponentModel;
-using NorreLia.Model.Finder;
 
 namespace NorreLia.Application.Setting
 {

@@ -119,4 +119,25 @@ namespace NorreLia.Common.Database
         //Length of the sloped portion of a connector segment attached to an area
         double SlopeLength { get; set; }
     }
+    /// <summary>
+    /// Stored kinds that add nothing to the record of the shape they are made of.
+    /// </summary>
+    public interface IDBAreaForce : IDBPolyline
+    {
+    }
+    public interface IDBOpening : IDBPolyline
+    {
+    }
+    public interface IDBRebar3DPoint : IDBPoint
+    {
+    }
+    public interface IDBRebar3DSegment : IDBLine
+    {
+    }
+    public interface IDBStripAxisPoint : IDBPoint
+    {
+    }
+    public interface IDBVConnectorModifier : IDBLine
+    {
+    }
 }

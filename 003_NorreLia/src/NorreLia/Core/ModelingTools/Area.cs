@@ -5,14 +5,12 @@ using NorreLia.Core.Temporary;
 
 
 
-using NorreLia.Common.Graphs;
 using NorreLia.Common.Database;
 using NorreLia.Common.Basic;
 
 using NorreLia.Geometry;
 using NorreLia.Common.Geometry;
 
-using static NorreLia.Common.Graphs.DefaultColors;
 
 namespace NorreLia.Core.ModelingTools
 {

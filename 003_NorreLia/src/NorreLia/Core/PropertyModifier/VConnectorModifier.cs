@@ -1,4 +1,3 @@
-using NorreLia.Common.Graphs;
 using NorreLia.Geometry;
 using NorreLia.Core.PropertyContainers;
 

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using NorreLia.Applications;
 using NorreLia.Civil;
 using NorreLia.Data;
 using NorreLia.Mathematics;

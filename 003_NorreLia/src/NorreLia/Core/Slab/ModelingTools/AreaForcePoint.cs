@@ -1,4 +1,4 @@
-using NorreLia.Common.Geometry.EntityBase;
+using NorreLia.Common.Geometry;
 using NorreLia.Common.Database;
 using NorreLia.Geometry;
 using System.Collections.Generic;

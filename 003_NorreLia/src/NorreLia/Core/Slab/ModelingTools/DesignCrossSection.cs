@@ -1,4 +1,3 @@
-using MyMathematics;
 using NorreLia.Core.ModelingTools;
 using NorreLia.Common.Core.Slab.ModelingTools;
 using NorreLia.Geometry;

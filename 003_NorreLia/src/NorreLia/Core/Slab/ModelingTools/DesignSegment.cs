@@ -1,11 +1,7 @@
-using MyMathematics.DoubleAccuracy.Numbers;
 using NorreLia.Common.Basic;
-using NorreLia.Common.Core.DotNetExtensions;
-using NorreLia.Common.Core.GeometricToolsExtensions;
 using NorreLia.Common.Core.Slab.ModelingTools;
 using NorreLia.Common.Geometry;
 using NorreLia.Common.PropertyContainers;
-using NorreLia.Core.IO;
 using NorreLia.Core.ModelingTools;
 using NorreLia.Core.PropertyContainers;
 using NorreLia.Geometry;

@@ -5,7 +5,6 @@ using System.Linq;
 using NorreLia.Common.Basic;
 using NorreLia.Common.Geometry;
 using NorreLia.Geometry;
-using NorreLia.Common.Graphs;
 
 namespace NorreLia.Core.Slab.ModelingTools
 {
