@@ -2,7 +2,6 @@ using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
 using NorreLia.Data;
 using Autodesk.AutoCAD.EditorInput;
-using NorreLia.Application.Entity;
 using NorreLia.Data;
 using System.ComponentModel;
 namespace NorreLia.Application.Setting

@@ -3,7 +3,6 @@ using Autodesk.AutoCAD.Geometry;
 using System.Diagnostics;
 using NorreLia.Data;
 using Autodesk.AutoCAD.EditorInput;
-using NorreLia.Application.Entity;
 using NorreLia.Data;
 using System.ComponentModel;
 using System.Collections.Generic;

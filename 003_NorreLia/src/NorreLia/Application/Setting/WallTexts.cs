@@ -1,5 +1,4 @@
 using System.Drawing.Design;
-using CL = NorreLia.Data.Collections;
 using System.ComponentModel;
 
 namespace NorreLia.Application.Setting
