@@ -15,9 +15,11 @@ def read(lst):
 
 def write(lst, files):
     body = "".join(ITEM.format(f) + "\n" for f in sorted(set(files)))
+    # EmbeddedResource items of the list are kept as they stand.
+    res = "".join(l + "\n" for l in open(lst, encoding="utf-8").read().splitlines() if "<EmbeddedResource " in l)
     with open(lst, "w", encoding="utf-8") as out:
         out.write("<Project>\n  <!-- Files of this part that are in the build. -->\n  <ItemGroup>\n"
-                  + body + "  </ItemGroup>\n</Project>\n")
+                  + body + res + "  </ItemGroup>\n</Project>\n")
 
 def build():
     cmd = ["dotnet", "build", os.path.join(ROOT, "NorreLia", "NorreLia.csproj"), "-nologo", "-v:q", "-clp:NoSummary"]

@@ -35,6 +35,11 @@ namespace NorreLia.UserInterface
         private System.Windows.Forms.Label label2019;
         private System.Windows.Forms.Label label2020;
 
+        public AutoCADRun()
+        {
+            InitializeComponent();
+        }
+
         [Browsable(true)]
         [Category("Appearance")]
         [Description("The text displayed by the control.")]
@@ -75,7 +80,7 @@ namespace NorreLia.UserInterface
             ShowVersion(AutoCADS.AutoCAD2010, label2010);
         }
 
-        private void ShowVersion(AutoCADS version, Label versionLabel)
+        private void ShowVersion(AutoCADS version, System.Windows.Forms.Label versionLabel)
         {
             System.Boolean blab = AutoCadRegistryLocator.IsAutoCadInstalled(version);
             if (blab)

@@ -8,27 +8,27 @@ namespace NorreLia.UserInterface
 		/// Each label is a registry-style subkey path with a leading backslash, ready to append to
 		/// a parent key.
 		/// </summary>
-		[StringValueAttribute(@"\Autodesk\AutoCAD\R18.0")]
+		[StringValue(@"\Autodesk\AutoCAD\R18.0")]
 		AutoCAD2010,
-		[StringValueAttribute(@"\Autodesk\AutoCAD\R18.1")]
+		[StringValue(@"\Autodesk\AutoCAD\R18.1")]
 		AutoCAD2011,
-		[StringValueAttribute(@"\Autodesk\AutoCAD\R18.2")]
+		[StringValue(@"\Autodesk\AutoCAD\R18.2")]
 		AutoCAD2012,
-		[StringValueAttribute(@"\Autodesk\AutoCAD\R19.0")]
+		[StringValue(@"\Autodesk\AutoCAD\R19.0")]
 		AutoCAD2013,
-		[StringValueAttribute(@"\Autodesk\AutoCAD\R19.1")]
+		[StringValue(@"\Autodesk\AutoCAD\R19.1")]
 		AutoCAD2014,
-		[StringValueAttribute(@"\Autodesk\AutoCAD\R20.0")]
+		[StringValue(@"\Autodesk\AutoCAD\R20.0")]
 		AutoCAD2015,
-		[StringValueAttribute(@"\Autodesk\AutoCAD\R20.1")]
+		[StringValue(@"\Autodesk\AutoCAD\R20.1")]
 		AutoCAD2016,
-		[StringValueAttribute(@"\Autodesk\AutoCAD\R21.0")]
+		[StringValue(@"\Autodesk\AutoCAD\R21.0")]
 		AutoCAD2017,
-		[StringValueAttribute(@"\Autodesk\AutoCAD\R22.0")]
+		[StringValue(@"\Autodesk\AutoCAD\R22.0")]
 		AutoCAD2018,
-		[StringValueAttribute(@"\Autodesk\AutoCAD\R23.0")]
+		[StringValue(@"\Autodesk\AutoCAD\R23.0")]
 		AutoCAD2019,
-		[StringValueAttribute(@"\Autodesk\AutoCAD\R23.1")]
+		[StringValue(@"\Autodesk\AutoCAD\R23.1")]
 		AutoCAD2020
 	}
 }

@@ -95,7 +95,7 @@ namespace NorreLia.UserInterface.LanraRixEXE
         private void BrowsePictureBox_Click(object sender, EventArgs e)
         {
             OpenFileDialog openFileDialog = new OpenFileDialog();
-            openFileDialog.Title = NorreLia.Application.Valdanex.ProductName;
+            openFileDialog.Title = NorreLia.Data.Extension.GetStringValue(NorreLia.Application.Valdanex.ProductName);
             // FileFilter comes from the current selection, so the dialog offers only that host's
             // file types.
             openFileDialog.Filter = FileFilter;
@@ -265,8 +265,8 @@ namespace NorreLia.UserInterface.LanraRixEXE
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel;
-        private Label label1;
-        private PictureBox browsePictureBox;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.PictureBox browsePictureBox;
         private RadioButton radioButton4;
         private RadioButton radioButton3;
         private RadioButton radioButton2;
