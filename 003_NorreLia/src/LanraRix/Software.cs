@@ -1,5 +1,4 @@
 using LanraRix.Data;
-using LanraRix.Data.SQLite;
 
 namespace LanraRix
 {

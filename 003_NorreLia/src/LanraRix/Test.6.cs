@@ -4,11 +4,8 @@ using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.AutoCAD.EditorInput;
-using S3D = MyMathematics.Geometry3D;
-using S3DAux = MyMathematics.Auxiliary;
 using acadApp = Autodesk.AutoCAD.ApplicationServices.Application;
 using UnitsNet;
-using UnitsNet.NumberExtensions.NumberToLength;
 using UnitsNet.Units;
 namespace LanraRix
 {

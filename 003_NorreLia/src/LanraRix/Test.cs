@@ -8,7 +8,7 @@ namespace LanraRix
     /// Each method builds geometry and stores results in locals to be read in a debugger.
     /// NoInlining keeps every routine as its own frame so a breakpoint inside it still hits.
     /// </summary>
-    public class Test
+    public partial class Test
     {
         //2d Curved
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,6 +1,6 @@
 using System.Runtime.CompilerServices;
 using Lanrarix.Application.Global;
-using Lanrarix.Data;
+using LanraRix.Data;
 
 namespace Lanrarix.Application
 {

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 
 using Autodesk.AutoCAD.Colors;
-using Lanrarix.Data;
+using LanraRix.Data;
 
 namespace Lanrarix.Application
 {

@@ -2,7 +2,6 @@ using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
 using System.Runtime.CompilerServices;
 
-using Lanrarix.Geometry.Elements;
 using Lanrarix.Application.Global;
 
 using Point = Lanrarix.Geometry.Global.Point;

@@ -1,7 +1,6 @@
 using Autodesk.AutoCAD.DatabaseServices;
 using System.Runtime.CompilerServices;
 using Lanrarix.Application.Global;
-using Lanrarix.Data.Operations;
 using Database = Lanrarix.Application.Database;
 
 namespace Lanrarix.Application

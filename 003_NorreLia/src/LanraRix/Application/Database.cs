@@ -1,8 +1,6 @@
 using Autodesk.AutoCAD.DatabaseServices;
 using Lanrarix.Application.Global;
-using Lanrarix.Data;
-using Lanrarix.Data.CommandProgram;
-using Lanrarix.Data.Operations;
+using LanraRix.Data;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -295,9 +293,9 @@ namespace Lanrarix.Application
         /// an id the Get call cannot open.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal Data.Set<DBObject> ToDbObject(IEnumerable<Handle> handles)
+        internal Set<DBObject> ToDbObject(IEnumerable<Handle> handles)
         {
-            var result = new Data.Set<DBObject>();
+            var result = new Set<DBObject>();
             DoOnTransaction(transaction =>
             {
                 handles.ToList().ForEach(e =>
@@ -310,9 +308,9 @@ namespace Lanrarix.Application
             return result;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal Data.Set<DBObject> ToDbObject(IEnumerable<ObjectId> objectIds)
+        internal Set<DBObject> ToDbObject(IEnumerable<ObjectId> objectIds)
         {
-            var result = new Data.Set<DBObject>();
+            var result = new Set<DBObject>();
             DoOnTransaction(transaction =>
             {
                 objectIds.ToList().ForEach(objectId =>

@@ -1,10 +1,7 @@
 using DocumentFormat.OpenXml.Vml;
 using System.Runtime.CompilerServices;
 using Lanrarix.Application.Global;
-using Lanrarix.Data;
-using Lanrarix.Data.Operations;
-using Lanrarix.Data.Structures.Basic;
-using Color = Lanrarix.Data.Structures.UI.Color;
+using LanraRix.Data;
 
 namespace Lanrarix.Application
 {

@@ -1,13 +1,7 @@
 using System.Runtime.CompilerServices;
-using Lanrarix.Data;
-using Lanrarix.Data.CommandProgram.Vectors;
-using Lanrarix.Data.Structures.Basic;
-using Lanrarix.Data.Structures.UI;
-using Lanrarix.Data.Structures.UI.Parameters;
+using LanraRix.Data;
 using BlockTable = Autodesk.AutoCAD.DatabaseServices.BlockTable;
-using DBPoint = Lanrarix.Data.Point;
 using Oblique = Autodesk.AutoCAD.DatabaseServices.Oblique;
-using Lanrarix.Data.CommandProgram;
 using LineType = Autodesk.AutoCAD.DatabaseServices.LineType;
 
 namespace Lanrarix.Application

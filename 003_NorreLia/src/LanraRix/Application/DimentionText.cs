@@ -2,7 +2,7 @@ using System.Runtime.CompilerServices;
 
 using Autodesk.AutoCAD.DatabaseServices;
 
-using Lanrarix.Data;
+using LanraRix.Data;
 using Lanrarix.Application.Global;
 using Lanrarix.Geometry.Global;
 

@@ -1,7 +1,7 @@
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.EditorInput;
 using Lanrarix.Application.Global;
-using Lanrarix.Data;
+using LanraRix.Data;
 using System.Collections.Generic;
 using System.Linq;
 

@@ -1,7 +1,6 @@
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
 
-using static LanraRix.Global;
 
 namespace LanraRix.Application
 {

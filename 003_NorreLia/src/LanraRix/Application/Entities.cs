@@ -1,10 +1,8 @@
 using AcDettail = Autodesk.AutoCAD;
 using ACDD = Autodesk.AutoCAD.DatabaseServices;
 using acMath = Autodesk.AutoCAD.Geometry;
-using LanraRix.Common;
 using ACGeometries = Autodesk.AutoCAD.Geometry;
 using LanraRix.Application;
-using LanraRix.Cad;
 
 namespace LanraRix.Application
 {

@@ -3,7 +3,6 @@ using System;
 using LanraRix.Data;
 using LanraRix.Drawing;
 
-using Runtime = LanraRix.Windows.Runtime;
 
 namespace LanraRix.Application
 {

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 namespace LanraRix.Application;
 /// <summary>
 /// Layer collection of one document; adding goes straight to its database.

@@ -1,5 +1,5 @@
 using Lanrarix.Application.Global;
-using Lanrarix.Data;
+using LanraRix.Data;
 using Lanrarix.Geometry.Global;
 
 namespace Lanrarix.Application

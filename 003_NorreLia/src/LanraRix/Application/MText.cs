@@ -1,7 +1,7 @@
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
 using Lanrarix.Application.Global;
-using Lanrarix.Data;
+using LanraRix.Data;
 using Lanrarix.Geometry.Global;
 using DatabaseServices = Autodesk.AutoCAD.DatabaseServices;
 

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 namespace LanraRix.Application;
 /// <summary>
 /// Registered application keys of one document; adding passes the keys to the database.

@@ -1,7 +1,7 @@
 using Autodesk.AutoCAD.DatabaseServices;
 using System;
 using Lanrarix.Application.Global;
-using Lanrarix.Data;
+using LanraRix.Data;
 using DatabaseServices = Autodesk.AutoCAD.DatabaseServices;
 
 namespace Lanrarix.Application

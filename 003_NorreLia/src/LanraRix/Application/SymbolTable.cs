@@ -61,10 +61,10 @@ namespace Lanrarix.Application
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public Lanrarix.Data.Set<ObjectId> ToSet()
+        public LanraRix.Data.Set<ObjectId> ToSet()
         {
             // The set holds ids only and opens no record; erased records may also be listed.
-            var set = new Lanrarix.Data.Set<ObjectId>();
+            var set = new LanraRix.Data.Set<ObjectId>();
             var k = Refrence.GetEnumerator();
             while (k.MoveNext())
             {

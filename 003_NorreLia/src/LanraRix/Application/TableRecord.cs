@@ -4,7 +4,6 @@ using Point = LanraRix.Geometry.Point;
 
 namespace LanraRix.Application
 {
-    using LanraRix.Mass;
 
 
     /// <summary>

@@ -1,6 +1,6 @@
 using Autodesk.AutoCAD.DatabaseServices;
 using Lanrarix.Application.Global;
-using Lanrarix.Data;
+using LanraRix.Data;
 
 namespace Lanrarix.Application
 {

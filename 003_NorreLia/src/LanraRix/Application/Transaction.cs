@@ -1,11 +1,7 @@
 using LanraRix;
 using LanraRix.Geometry;
-using LanraRix.Draw;
 using LanraRix.Data;
-using LanraRix.View;
 using Point = LanraRix.Geometry.Point;
-using LanraRix.Block;
-using LanraRix.Mass;
 using Autodesk.AutoCAD.DatabaseServices;
 
 namespace LanraRix.Application

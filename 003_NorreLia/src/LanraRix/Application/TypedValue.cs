@@ -3,7 +3,7 @@ using System;
 using System.Runtime.CompilerServices;
 
 using Lanrarix.Geometry.Global;
-using Lanrarix.Data;
+using LanraRix.Data;
 
 namespace Lanrarix.Application
 {

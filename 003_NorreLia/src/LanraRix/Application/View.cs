@@ -1,6 +1,5 @@
 using LanraRix;
 using LanraRix.Geometry;
-using LanraRix.View;
 
 namespace LanraRix.Application
 {

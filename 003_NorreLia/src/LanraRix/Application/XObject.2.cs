@@ -2,7 +2,7 @@ using System;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using Lanrarix.Application.Global;
-using Lanrarix.Data;
+using LanraRix.Data;
 using Lanrarix.Geometry.Global;
 
 namespace Lanrarix.Application

@@ -1,5 +1,4 @@
 using Autodesk.AutoCAD.Runtime;
-using static LanraRix.Global;
 
 namespace LanraRix.Application
 {

@@ -1,6 +1,5 @@
 namespace LanraRix.Application
 {
-    using LanraRix.Mass;
     using Point = Geometry.Point;
     using Geometry = Geometry;
     using Data = Data;

@@ -13,7 +13,6 @@ using Views = LanraRix.Views;
 using Controllers = LanraRix.Controllers;
 using Drawing = LanraRix.Drawing;
 using XData = LanraRix.Application.XData;
-using static LanraRix.Global;
 
 namespace LanraRix.Commands
 {

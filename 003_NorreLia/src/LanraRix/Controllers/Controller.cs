@@ -3,7 +3,6 @@ using LanraRix.Drawing;
 using LanraRix.Models;
 using LanraRix.Views;
 using System.Linq;
-using static LanraRix.Models.Entities.Factory;
 
 namespace LanraRix.Controllers
 {

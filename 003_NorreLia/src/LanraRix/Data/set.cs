@@ -81,6 +81,7 @@ namespace LanraRix.Data
     public class Set<T> : Set, ISet<T>
     {
         #region Constructors
+        public Set() : this(new List<T>()) { }
         protected Set(object reference) : base(reference) { }
         #endregion
         #region Essential Methods and Properties

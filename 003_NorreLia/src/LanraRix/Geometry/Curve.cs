@@ -1,6 +1,6 @@
 using Lanrarix.Application;
 using Lanrarix.Application.Global;
-using Lanrarix.Data;
+using LanraRix.Data;
 using Lanrarix.Geometry.Global;
 using System;
 using System.Linq;

@@ -1,5 +1,4 @@
 using System;
-using LanraRix.Application.Format;
 using System.Runtime.CompilerServices;
 using Autodesk.AutoCAD.ApplicationServices;
 using System.Linq;

@@ -5,7 +5,6 @@ using LanraRix.Application;
 using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.AutoCAD.EditorInput;
 using Autodesk.AutoCAD.Geometry;
-using LanraRix.DataServices;
 
 namespace LanraRix.Geometry
 {

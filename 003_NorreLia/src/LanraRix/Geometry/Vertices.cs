@@ -5,7 +5,7 @@ using AG = Autodesk.AutoCAD.Geometry;
 using System.Runtime.CompilerServices;
 using System.Diagnostics;
 using S = Lanrarix.Geometry.Global;
-using Lanrarix.Data;
+using LanraRix.Data;
 
 
 

@@ -1,6 +1,4 @@
 using LanraRix.Data;
-using LanraRix.Models.Entities;
-using static LanraRix.Models.Entities.Factory;
 
 namespace LanraRix.Models
 {

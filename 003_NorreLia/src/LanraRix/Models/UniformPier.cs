@@ -1,8 +1,6 @@
 using LanraRix.Data;
-using LanraRix.Models.Entities;
 using System;
 using System.Linq;
-using static LanraRix.Models.Entities.Factory;
 
 namespace LanraRix.Models
 {

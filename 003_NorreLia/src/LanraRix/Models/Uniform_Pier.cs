@@ -1,5 +1,3 @@
-using LanraRix.Models.Entities;
-using static LanraRix.Models.Entities.Factory;
 
 namespace LanraRix.Models
 {

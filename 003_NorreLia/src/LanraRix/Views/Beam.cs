@@ -2,7 +2,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using LanraRix.Models;
 using LanraRix.Drawing;
-using LanraRix.Models.Results;
 using LanraRix.Data;
 using LanraRix.Geometry;
 using LanraRix.Application;

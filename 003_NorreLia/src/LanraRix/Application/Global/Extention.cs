@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Autodesk.AutoCAD.EditorInput;
 using Autodesk.AutoCAD.DatabaseServices;
-using Lanrarix.Data;
+using LanraRix.Data;
 using Lanrarix.Geometry.Global;
 
 namespace Lanrarix.Application.Global

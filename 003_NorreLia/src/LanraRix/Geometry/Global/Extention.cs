@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 
 using Lanrarix.Application;
 using Lanrarix.Application.Global;
-using Lanrarix.Data;
+using LanraRix.Data;
 
 namespace Lanrarix.Geometry.Global
 {

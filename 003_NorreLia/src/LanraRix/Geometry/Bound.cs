@@ -1,0 +1,56 @@
+using AWO = Autodesk.AutoCAD.Geometry;
+using Lanrarix.Application.Global;
+using Lanrarix.Geometry.Global;
+using System.Runtime.CompilerServices;
+
+namespace Lanrarix.Geometry
+{
+    /// <summary>
+    /// Wraps a BoundBlock3d: a box given by its minimum corner and its size along the axes.
+    /// </summary>
+    public class Bound : Entity
+    {
+        /// <summary>
+        /// The box runs from origin to origin + size and is then turned about origin by the
+        /// angles (radians about X, Y and Z) by which angle differs from angle0.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Bound(Point origin, Vector size, Vector angle, Vector angle0)
+        {
+            var a0 = origin.Refrence;
+            var a1 = a0 + size.Refrence;
+            var block = new AWO.BoundBlock3d(a0, a1);
+            var turn = angle.Refrence - angle0.Refrence;
+            if (!turn.IsZeroLength())
+            {
+                block.TransformBy(AWO.Matrix3d.Rotation(turn.X, AWO.Vector3d.XAxis, a0));
+                block.TransformBy(AWO.Matrix3d.Rotation(turn.Y, AWO.Vector3d.YAxis, a0));
+                block.TransformBy(AWO.Matrix3d.Rotation(turn.Z, AWO.Vector3d.ZAxis, a0));
+            }
+            Refrence = block;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private Bound() { }
+
+        public Point Minimum
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => Refrence.GetMinimumPoint().ToPoint();
+        }
+
+        public Point Maximum
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => Refrence.GetMaximumPoint().ToPoint();
+        }
+
+        internal new AWO.BoundBlock3d Refrence
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => base.Refrence as AWO.BoundBlock3d;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set => base.Refrence = value;
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using AWO = Autodesk.AutoCAD.Geometry;
+using Lanrarix.Geometry.Global;
+using System.Runtime.CompilerServices;
+
+namespace Lanrarix.Geometry
+{
+    /// <summary>
+    /// Wraps a CircularArc3d: a full circle given by its centre, radius and normal.
+    /// </summary>
+    public class Circular : Curve
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Circular(Point center, double radius, Vector normal)
+        {
+            Refrence = new AWO.CircularArc3d(center.Refrence, normal.Refrence, radius);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private Circular() { }
+
+        internal new AWO.CircularArc3d Refrence
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => base.Refrence as AWO.CircularArc3d;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set => base.Refrence = value;
+        }
+    }
+}
