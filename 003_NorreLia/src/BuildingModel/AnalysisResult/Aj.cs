@@ -1,4 +1,3 @@
-using BuildingModel.Enums;
 using BuildingModel.Loads;
 namespace BuildingModel.AnalysisResult
 {

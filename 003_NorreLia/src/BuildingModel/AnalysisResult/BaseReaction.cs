@@ -32,5 +32,18 @@ namespace BuildingModel.AnalysisResult
         /// </summary>
         public int StepNumber { get; set; }
         public eStepType StepType { get; set; }
+
+        public void ConvertUnits()
+        {
+            FX = UnitConverter.Convert(FX, eUnitConvertionFormat.F);
+            FY = UnitConverter.Convert(FY, eUnitConvertionFormat.F);
+            FZ = UnitConverter.Convert(FZ, eUnitConvertionFormat.F);
+            MX = UnitConverter.Convert(MX, eUnitConvertionFormat.LF);
+            MY = UnitConverter.Convert(MY, eUnitConvertionFormat.LF);
+            MZ = UnitConverter.Convert(MZ, eUnitConvertionFormat.LF);
+            X = UnitConverter.Convert(X, eUnitConvertionFormat.L);
+            Y = UnitConverter.Convert(Y, eUnitConvertionFormat.L);
+            Z = UnitConverter.Convert(Z, eUnitConvertionFormat.L);
+        }
     }
 }

@@ -1,7 +1,7 @@
 namespace BuildingModel.Assignments
 {
     using System.Collections.Generic;
-    using LoadAssign;
+    using BuildingModel.LoadAssign;
 
     /// <summary>
     /// class that will contain all the definition assigned

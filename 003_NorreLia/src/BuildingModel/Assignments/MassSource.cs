@@ -1,7 +1,7 @@
 namespace BuildingModel.Assignments
 {
     using System.Collections.Generic;
-    using Loads;
+    using BuildingModel.Loads;
 
     /// <summary>
     /// class to contain information about a mass source.

@@ -1,6 +1,4 @@
-using BuildingModel.Enums;
 using BuildingModel.UnitConvertion;
-using BuildingModel.Assignments.SpecialSeismicDataClass;
 namespace BuildingModel.Assignments
 {
     public class SpecialSeismicData

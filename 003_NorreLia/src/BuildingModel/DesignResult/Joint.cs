@@ -1,6 +1,5 @@
 using BuildingModel.Loads;
 using BuildingModel.Section;
-using BuildingModel.Section.Material;
 using BuildingModel.UnitConvertion;
 using System.Diagnostics;
 using UnitsNet;
@@ -16,6 +15,13 @@ namespace BuildingModel.DesignResult
         /// message text.
         /// </summary>
         public Joint()
+        {
+        }
+
+        /// <summary>
+        /// The ratios are unitless, so there is nothing to convert.
+        /// </summary>
+        public void ConvertUnits()
         {
         }
 

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using BuildingModel.Loads;
 using BuildingModel.Section;
-using BuildingModel.Section.Material;
 using UnitsNet;
 using BuildingModel.UnitConvertion;
 

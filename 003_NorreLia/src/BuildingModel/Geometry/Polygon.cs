@@ -1,4 +1,3 @@
-using NorreLia.General;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -319,6 +318,10 @@ namespace BuildingModel.Geometry
                 return result;
             }
         }
+        public double Ixx => SecondMoments.Ixx(Points);
+        public double Iyy => SecondMoments.Iyy(Points);
+        public double Rxx => SecondMoments.Rxx(Points);
+        public double Ryy => SecondMoments.Ryy(Points);
         /// <summary>
         /// مجموعه رئوس چند ضلعی
         /// </summary>

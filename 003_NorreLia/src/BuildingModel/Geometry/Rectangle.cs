@@ -21,6 +21,10 @@ namespace BuildingModel.Geometry
 
         public double Area => _width*_height;
         public double Perimeter => 2*(_width + _height);
+        public double Ixx => SecondMoments.Ixx(Points);
+        public double Iyy => SecondMoments.Iyy(Points);
+        public double Rxx => SecondMoments.Rxx(Points);
+        public double Ryy => SecondMoments.Ryy(Points);
 
         public List<Point2D> Points 
         {

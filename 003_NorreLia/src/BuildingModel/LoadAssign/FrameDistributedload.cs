@@ -1,6 +1,4 @@
-using BuildingModel.ETABSEntities;
 using BuildingModel.Loads;
-using BuildingModel.StructureDrawing;
 using BuildingModel.UnitConvertion;
 using System;
 using System.Runtime.CompilerServices;

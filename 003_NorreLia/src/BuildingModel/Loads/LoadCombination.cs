@@ -1,4 +1,3 @@
-using BuildingModel.Shear;
 using System;
 using System.Collections.Generic;
 

@@ -1,4 +1,3 @@
-using BuildingModel.ExementionMethods;
 using BuildingModel.Section;
 
 namespace BuildingModel.Overwrite

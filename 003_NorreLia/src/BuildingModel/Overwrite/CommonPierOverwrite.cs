@@ -1,5 +1,3 @@
-using BuildingModel.ExementionMethods;
-using BuildingModel.FundationLoad;
 using BuildingModel.Section;
 
 namespace BuildingModel.Overwrite

@@ -1,4 +1,3 @@
-using BuildingModel.ExementionMethods;
 
 namespace BuildingModel.Overwrite
 {

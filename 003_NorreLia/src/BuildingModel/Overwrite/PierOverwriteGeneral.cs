@@ -1,4 +1,3 @@
-using BuildingModel.FundationLoad;
 using BuildingModel.Section;
 
 namespace BuildingModel.Overwrite

@@ -1,4 +1,3 @@
-using BuildingModel.ExementionMethods;
 using BuildingModel.Material;
 using BuildingModel.Section;
 

@@ -1,6 +1,5 @@
 using BuildingModel.Section;
 using BuildingModel.UnitConvertion;
-using BuildingModel.Utilities;
 using System;
 using System.Text;
 

@@ -13,7 +13,5 @@ namespace BuildingModel.Section
         double Thickness { get; }
         sAreaPropertyModifiers PropertyModifiers { get; set; }
 
-        double WeightPerUnitArea { get; }
-
     }
 }

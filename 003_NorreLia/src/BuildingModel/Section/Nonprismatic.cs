@@ -1,10 +1,8 @@
 using System.Collections.Generic;
-using BuildingCode;
 using BuildingModel.Geometry;
 using BuildingModel.Material;
 using BuildingModel.RebarPattern;
 using BuildingModel.UnitConvertion;
-using BuildingModel.Utilities;
 using UnitsNet.Units;
 using static BuildingModel.UnitConvertion.UnitConverter;
 

@@ -1,6 +1,5 @@
 using BuildingModel.Material;
 using BuildingModel.RebarPattern;
-using BuildingModel.Utilities;
 using BuildingModel.UnitConvertion;
 using System;
 using UnitsNet.Units;
@@ -152,7 +151,7 @@ namespace BuildingModel.Section
 
         #region Method
 
-        public double GetCrackWidth(BuildingCode.eEnvironmentCondition condition)
+        public double GetCrackWidth(eEnvironmentCondition condition)
         {
             return 0.0;
         }

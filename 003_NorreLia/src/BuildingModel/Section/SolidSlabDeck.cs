@@ -38,6 +38,7 @@ namespace BuildingModel.Section
         /// Chiều cao toàn phần
         /// </summary>
         public double SlabDepth_tc { get => _slabDepth_tc; set => _slabDepth_tc = value; }
+        public double Thickness => _slabDepth_tc;
         /// <summary>
         /// Đường kính của chốt neo
         /// </summary>

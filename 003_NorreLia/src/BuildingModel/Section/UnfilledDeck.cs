@@ -49,6 +49,7 @@ namespace BuildingModel.Section
         /// Tổng chiều dày tấm sàn
         /// </summary>
         public double SlabDepth { get => _slabDepth; set => _slabDepth = value; }
+        public double Thickness => _slabDepth;
         #endregion
         #region Methods
         /// <summary>

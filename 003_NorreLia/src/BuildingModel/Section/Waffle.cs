@@ -27,6 +27,7 @@ namespace BuildingModel.Section
         public double StemWidthAtBottom { get => _stemWidthAtBottom; set => _stemWidthAtBottom = value; }
         public double RibSpacingAxis1 { get => _ribSpacingAxis1; set => _ribSpacingAxis1 = value; }
         public double RibSpacingAxis2 { get => _ribSpacingAxis2; set => _ribSpacingAxis2 = value; }
+        public double Thickness => _slabThickness;
 
         /// <summary>
         /// Orders by Name only, so it works against any IAreaSection. A non-IAreaSection argument

@@ -11,8 +11,6 @@ using BuildingModel.Material;
 using BuildingModel.UnitConvertion;
 using System;
 using BuildingModel.AnalysisResult;
-using BuildingModel.Reader;
-using MyMathematics;
 
 
 namespace BuildingModel.Structure

@@ -1,35 +1,9 @@
 using BuildingModel.Assignments;
-using BuildingModel.AutoRC;
-using BuildingModel.CE;
-using BuildingModel.CE.Code;
-using BuildingModel.CE.ImposedLoadIL;
-using BuildingModel.CE.Revisions;
-using BuildingModel.CE.StandardTables;
-using BuildingModel.CE.SubCode;
-using BuildingModel.ConcreteDesign.ACI318_14;
-using BuildingModel.ConcreteDesign.SUCC;
-using BuildingModel.ConcreteDesign.TBDY2007;
-using BuildingModel.Data.Interfaces.Code;
-using BuildingModel.Design;
 using BuildingModel.GeometryExtensions;
-using BuildingModel.HelperToolkit;
-using BuildingModel.IrregularityWarning;
-using BuildingModel.Load;
 using BuildingModel.LoadAssign;
 using BuildingModel.Material;
-using BuildingModel.Meshing;
-using BuildingModel.Project;
-using BuildingModel.Resources.Languages;
-using BuildingModel.Runner;
-using BuildingModel.Runner.Model.Input;
-using BuildingModel.Runner.Services;
-using BuildingModel.ShellDesigns;
 using BuildingModel.UnitConvertion;
-using BuildingModel.VersionAndInformation;
-using DeepCopyExtensions;
-using DocumentGenerator.Software;
 using MathNet.Spatial.Euclidean;
-using RC_DES_DECISION;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
@@ -212,6 +186,11 @@ namespace BuildingModel.Structure
 
     public partial class PierElement : IComparable<PierElement>, IUnitConvertible<PierElement>
     {
+        public int CompareTo(PierElement other)
+        {
+            return String.Compare(Name, other.Name);
+        }
+
         public PierElement()
         {
             _columns = new List<Column>();

@@ -1,5 +1,4 @@
 using BuildingModel.UnitConvertion;
-using BuildingModel.UnitConvertion.TempUnit;
 using MathNet.Spatial.Euclidean;
 using MathNet.Spatial.Units;
 using UnitsNet;

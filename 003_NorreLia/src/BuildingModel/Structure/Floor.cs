@@ -4,8 +4,6 @@ using BuildingModel.Structure;
 using BuildingModel.LoadAssign;
 using MathNet.Spatial.Euclidean;
 using System;
-using BuildingModel.Serialize;
-using BuildingModel.UnitConvertion.TempUnit;
 using System.Text;
 using BuildingModel.UnitConvertion;
 using UnitsNet;

@@ -1,12 +1,9 @@
-using BuildingModel.Analysis;
 using BuildingModel.Assignments;
 using BuildingModel.DesignResult;
 using BuildingModel.GeometryExtensions;
 using BuildingModel.Loads;
 using BuildingModel.Section;
-using BuildingModel.Serialize;
 using BuildingModel.UnitConvertion;
-using BuildingModel.UnitConvertion.TempUnit;
 using MathNet.Spatial.Euclidean;
 using MathNet.Spatial.Units;
 using System;

@@ -7,16 +7,10 @@ using ETABSv1;
 namespace BuildingModel.UnitConvertion
 {
     /// <summary>
-    /// ConvertUnits works in place. ConvertUnitsAndClone returns a converted copy, taking explicit
-    /// from and to units for length, force and temperature.
+    /// ConvertUnits works in place.
     /// </summary>
     public interface IUnitConvertible<T>
     {
         void ConvertUnits();
-        /// <summary>
-        /// The from and to units are given per quantity, so a call with identical pairs should
-        /// leave the values unchanged.
-        /// </summary>
-        T ConvertUnitsAndClone(LengthUnit fromLengthUnit, LengthUnit toLengthUnit, ForceUnit fromForceUnit, ForceUnit toForceUnit, TemperatureUnit fromTempUnit, TemperatureUnit toTempUnit);
     }
 }

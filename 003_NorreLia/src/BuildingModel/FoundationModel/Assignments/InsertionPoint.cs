@@ -1,4 +1,3 @@
-using BuildingClasses.Extensions;
 using BuildingModel.FoundationModel.Structure;
 
 namespace BuildingModel.FoundationModel.Assignments

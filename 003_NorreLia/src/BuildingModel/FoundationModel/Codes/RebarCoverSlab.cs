@@ -15,9 +15,9 @@ namespace BuildingModel.FoundationModel.Codes
 
         public double CoverBottom { get => _coverBottom; set => _coverBottom = value; }
 
-        private Section.Rebar _preferredBarSize;
+        private global::BuildingModel.Section.Rebar _preferredBarSize;
 
-        public Section.Rebar PreferredBarSize { get => _preferredBarSize; set => _preferredBarSize = value; }
+        public global::BuildingModel.Section.Rebar PreferredBarSize { get => _preferredBarSize; set => _preferredBarSize = value; }
 
         private eSafeSlabLayer _innerSlabRebarLayer;
 

@@ -1,6 +1,3 @@
-using TypeConversion;
-using BuildingModel.BuildingGeometries;
-using BuildingModel.BuildingAnalysis;
 using BuildingModel.Loads;
 
 namespace BuildingModel.FoundationModel.LoadAssign

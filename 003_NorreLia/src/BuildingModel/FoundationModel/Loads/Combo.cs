@@ -1,5 +1,3 @@
-using BuildingModel.BuildingAnalysis;
-using BuildingModel.BuildingGeometries;
 using BuildingModel.Loads;
 
 namespace BuildingModel.FoundationModel.Loads

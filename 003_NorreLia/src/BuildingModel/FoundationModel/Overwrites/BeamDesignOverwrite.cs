@@ -1,5 +1,3 @@
-using TypeConversion;
-using BuildingModel.BuildingGeometries;
 
 namespace BuildingModel.FoundationModel.Overwrites
 {

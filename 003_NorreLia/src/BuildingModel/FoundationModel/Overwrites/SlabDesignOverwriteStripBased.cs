@@ -1,4 +1,3 @@
-using TypeConversion;
 using BuildingModel.Material;
 
 namespace BuildingModel.FoundationModel.Overwrites

@@ -1,5 +1,3 @@
-using TypeConversion;
-using ModelAccess;
 
 namespace BuildingModel.FoundationModel.Properties
 {

@@ -1,7 +1,5 @@
 using BuildingModel.Material;
 using BuildingModel.Loads;
-using TypeConversion;
-using ModelAccess;
 
 namespace BuildingModel.FoundationModel.Section
 {

@@ -4,10 +4,12 @@ namespace BuildingModel.Wrappers.CsiWrapper
 {
     public class E2kBlock
     {
-        public string Title {get => _title; set => _title = value;}
+        public string Name {get => _title; set => _title = value;}
+        public string Header {get => _header; set => _header = value;}
         public List<string> Body {get => _body; set => _body = value;}
 
         string _title;
+        string _header;
         List<string> _body;
 
         public E2kBlock()

@@ -1,12 +1,7 @@
 using System;
 using System.Windows.Forms;
-using GARAGE.Strings;
 using System.Collections;
-using static BuildingModel.Wrappers.CsiWrapper.Const;
-using static Global.CalculationComponents.Utils.UIControls;
 using System.Collections.Generic;
-using Global.CalculationComponents.EngineeringGeometry;
-using BuildingModel.AccountSettings;
 using System.Data;
 using System.Linq;
 using System.Runtime.CompilerServices;

@@ -1,9 +1,4 @@
-using BuildingModel.FileParsers.Extractors;
-using BuildingModel.Wrappers.ExcelWrapper;
-using GARAGE.Strings;
-using Global.CalculationComponents.Utils;
 using System.Data;
-using static BuildingModel.Wrappers.CsiWrapper.Const;
 
 namespace BuildingModel.Wrappers.CsiWrapper
 {

@@ -16,10 +16,10 @@ namespace BuildingModel.Wrappers.CsiWrapper
     {
         private cSapModel _sapModel;
         private E2k _e2k;
-        private Etabs _etabs;
-        private Etabs9 _etabs9;
-        private Sap _sap;
-        private Safe _safe;
+        private Etabs _etabs = new Etabs();
+        private Etabs9 _etabs9 = new Etabs9();
+        private Sap _sap = new Sap();
+        private Safe _safe = new Safe();
         private int _n;
         private Stopwatch _sw;
 

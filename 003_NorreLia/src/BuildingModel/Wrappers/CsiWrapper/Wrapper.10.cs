@@ -24,7 +24,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
         private void E2kFillLineAssigns()
         {
             // read "LINE ASSIGNS"
-            E2kBlock e2kBlockLineAssigns = _e2k.Blocks.Find(delegate (E2kBlock entry) { return entry.HeaderTitle == "LINE ASSIGNS"; });
+            E2kBlock e2kBlockLineAssigns = _e2k.Blocks.Find(delegate (E2kBlock entry) { return entry.Name == "LINE ASSIGNS"; });
             // A file without a LINE ASSIGNS block leaves the line members unchanged.
             if (e2kBlockLineAssigns == null) return;
 
@@ -527,7 +527,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
         private void E2kFillAreaAssigns()
         {
             // read "AREA ASSIGNS"
-            E2kBlock e2kBlockAreaAssigns = _e2k.Blocks.Find(delegate (E2kBlock entry) { return entry.HeaderTitle == "AREA ASSIGNS"; });
+            E2kBlock e2kBlockAreaAssigns = _e2k.Blocks.Find(delegate (E2kBlock entry) { return entry.Name == "AREA ASSIGNS"; });
             // A file without an AREA ASSIGNS block leaves the area members unchanged.
             if (e2kBlockAreaAssigns == null) return;
 

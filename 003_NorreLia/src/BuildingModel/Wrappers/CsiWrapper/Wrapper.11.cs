@@ -4,7 +4,6 @@ using BuildingModel.Assignments;
 using BuildingModel.LoadAssign;
 using BuildingModel.Loads;
 using BuildingModel.Structure;
-using BuildingModel.Wrappers.CsiWrapper.ObjectsViewModel;
 
 namespace BuildingModel.Wrappers.CsiWrapper
 {
@@ -75,7 +74,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
                             // line in the SEISMIC branch. Only a pattern with no such line (empty
                             // result) becomes a None pattern here, so each seismic name is added
                             // once.
-                            string seismicLine = _e2k.FindLineFromBlock<string>(block.Title, "SEISMIC", nameE.FirstValue);
+                            string seismicLine = _e2k.FindLineFromBlock<string>(block.Name, "SEISMIC", nameE.FirstValue);
                             if (seismicLine == "")
                             {
                                 var None = new None();

@@ -3,20 +3,9 @@ namespace BuildingModel.Wrappers.CsiWrapper;
 using System;
 using System.Numerics;
 using BuildingModel.Assignments;
-using BuildingModel.Errors;
 using BuildingModel.Geometry;
-using BuildingModel.Levels;
 using BuildingModel.Loads;
-using BuildingModel.Materials;
-using BuildingModel.Mathematics;
-using BuildingModel.Properties;
 using BuildingModel.Structure;
-using BuildingModel.Units;
-using BuildingModel.Wrappers.CsiWrapper.Assignments;
-using BuildingModel.Wrappers.CsiWrapper.Geometry;
-using BuildingModel.Wrappers.CsiWrapper.Structure;
-using BuildingModel.Wrappers.CsiWrapper.Wrappers.CsiWrapper;
-using ETABS.GlobalHelpers;
 
 /// <summary>
 /// The top level e2k(ETABS) or s2k(SAP2000) file reader
@@ -32,7 +21,7 @@ public partial class Wrapper
     /// </summary>
     private void E2kFillMassSource()
     {
-        var block = this._e2k.Blocks.Find(x => x.Title == "MASS SOURCE");
+        var block = this._e2k.Blocks.Find(x => x.Name == "MASS SOURCE");
 
         if (block == null)
         {
@@ -146,7 +135,7 @@ public partial class Wrapper
     /// </summary>
     private void E2kFillFunctions()
     {
-        var block = this._e2k.Blocks.Find(x => x.Title == "FUNCTIONS");
+        var block = this._e2k.Blocks.Find(x => x.Name == "FUNCTIONS");
 
         if (block == null)
         {
@@ -247,7 +236,7 @@ public partial class Wrapper
     /// </summary>
     private void E2kFillLoadCases()
     {
-        var block = this._e2k.Blocks.Find(x => x.Title == "LOAD CASES");
+        var block = this._e2k.Blocks.Find(x => x.Name == "LOAD CASES");
 
         if (block == null)
         {
@@ -581,7 +570,7 @@ public partial class Wrapper
     /// </summary>
     private void E2kFillStaticLoads()
     {
-        var block = this._e2k.Blocks.Find(x => x.Title == "LOAD PATTERNS");
+        var block = this._e2k.Blocks.Find(x => x.Name == "LOAD PATTERNS");
 
         if (block == null)
         {
@@ -675,7 +664,7 @@ public partial class Wrapper
                             // A seismic pattern gets a plain None pattern only when no SEISMIC
                             // line in the block names it. Patterns that do have one are built from
                             // that line in the else branch.
-                            var line = _e2k.FindLineFromBlock<string>(block.Title, "SEISMIC", E_LOADCASE.FirstValue);
+                            var line = _e2k.FindLineFromBlock<string>(block.Name, "SEISMIC", E_LOADCASE.FirstValue);
 
                             if (line == "")
                             {

@@ -1,13 +1,10 @@
 using CsiApi;
 using BuildingModel.Material;
-using BuildingModel.Wrappers.CsiWrapper.GlobalParameter.ModelDefinition;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using LoadPatternDefinition = BuildingModel.Wrappers.CsiWrapper.GlobalParameter.LoadDefinition.LoadPatternDefinition;
 using BuildingModel.Structure;
-using BuildingModel.Grid;
 using BuildingModel.Loads;
 using BuildingModel.Section;
 using BuildingModel.Codes;

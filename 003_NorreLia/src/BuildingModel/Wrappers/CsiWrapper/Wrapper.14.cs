@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using BuildingModel.ExtensionMethods;
 using BuildingModel.FoundationModel.Assignments;
 using BuildingModel.FoundationModel.Loads;
 using BuildingModel.FoundationModel.Properties;

@@ -1,10 +1,8 @@
 using BuildingModel.FoundationModel.DesignResults;
 using BuildingModel.FoundationModel.LoadAssign;
 using BuildingModel.Loads;
-using BuildingModel.Data.UserDefinedFunctions;
 using BuildingModel.FoundationModel.Assignments;
 using BuildingModel.FoundationModel.Structure;
-using BuildingModel.Prescribed;
 using BuildingModel.Structure;
 using System;
 using System.Data;

@@ -3,24 +3,12 @@ using System.Linq;
 using UnitsNet;
 using BuildingModel.Extensions;
 using BuildingModel.Structure;
-using BuildingModel.Model;
 using BuildingModel.Section;
 using System.IO;
-using BuildingModel.LoadDef;
-using BuildingModel.Load;
 using BuildingModel.RebarPattern;
-using XBuilderPlus.Plus;
 using System.Data;
-using BuildingModel.ShellRebar;
-using BuildingModel.LoadCombination;
-using BuildingModel.LoadDef.MovingLoad;
 using System.Runtime.CompilerServices;
-using BuildingModel.Structure.Flags;
-using BuildingModel.SteelProperties;
-using BuildingModel.PTProperty;
 using BuildingModel.Material;
-using BuildingModel.LoadPattern;
-using BuildingModel.ProcLoad;
 using Rebar = BuildingModel.Section.Rebar;
 
 

@@ -1,5 +1,4 @@
 using CodeEngine.Framework.QueryBuilder;
-using MyDatabase;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,36 +1,20 @@
-using BuildingModel.CsiDb;
-using BuildingModel.DesignNameReduction;
 using BuildingModel.Geometry;
-using BuildingModel.Grids;
 using BuildingModel.Material;
 using BuildingModel.Overwrite;
 using BuildingModel.Section;
-using BuildingModel.Service;
-using BuildingModel.Story;
 using BuildingModel.Structure;
-using BuildingModel.Utilities;
-using BuildingModel.Wind;
 using BuildingModel.Wrappers.CsiWrapper;
-using Common.CSharp;
-using MyMaths;
-using MyMathematics;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
-using EdgeLocator = BuildingModel.Geometry.EdgeLocator;
 using Line = BuildingModel.Geometry.Line;
 using Polygon = BuildingModel.Geometry.Polygon;
-using BuildingModel.Presentation;
-using RebarUnit = BuildingModel.Section.RebarUnit;
 using UnitsNet;
-using BuildingModel.Wrappers.AWC;
-using BuildingModel.Database.SQLite;
 using static System.Resources.ResXFileRef;
 using DocumentFormat.OpenXml.Wordprocessing;
 using UnitsNet.Units;
-using BuildingModel.Service.GraphicWindow;
 
 namespace BuildingModel.Wrappers.CsiWrapper
 {

@@ -1,7 +1,5 @@
-using BuildingModel.ETABSv1;
 using BuildingModel.Extensions;
 using BuildingModel.Structure;
-using DeepCopyExtensions;
 using System;
 using System.Data;
 using System.Linq;

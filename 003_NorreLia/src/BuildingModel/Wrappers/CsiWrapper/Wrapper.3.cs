@@ -1,11 +1,5 @@
-using BuildingModel.Converters;
-using BuildingModel.Wrappers.CsiWrapper.Assignments;
-using BuildingModel.Wrappers.CsiWrapper.Definitions;
-using BuildingModel.Wrappers.Excel;
 using CodeEngine.Framework.QueryBuilder;
 using ETABSv1;
-using MyDatabase;
-using OfficeUtil.Excel;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -2,17 +2,14 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using BuildingModel.CsiTables;
 using BuildingModel.DesignResult;
 using BuildingModel.Loads;
-using BuildingModel.Other;
 using BuildingModel.Section;
 using BuildingModel.Structure;
 using ETABSv1;
 using UnitsNet;
 using UnitsNet.Units;
 
-using DataTable = BuildingModel.CsiTables.DataTable;
 using Beam = BuildingModel.Structure.Beam;
 using Column = BuildingModel.Structure.Column;
 

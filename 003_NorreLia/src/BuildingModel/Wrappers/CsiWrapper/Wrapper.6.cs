@@ -1,19 +1,11 @@
 using System.Collections.Concurrent;
-using Ann;
-using BuildingModel.Dual;
-using BuildingModel.Load;
 using BuildingModel.Section;
 using System;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using BuildingModel.Assignments;
-using BuildingModel.Design;
 using BuildingModel.Material;
-using BuildingModel.Reference;
 using BuildingModel.Structure;
-using MyMathematics;
-using MyUnits;
-using TableRow = Ann.TableRow;
 
 namespace BuildingModel.Wrappers.CsiWrapper
 {

@@ -4,13 +4,11 @@ using System.Linq;
 using BuildingModel.Material;
 using BuildingModel.RebarPattern;
 using BuildingModel.Section;
-using BuildingModel.Section.Transient;
 using BuildingModel.Structure;
 using UnitsNet;
 using BuildingModel.Geometry;
 using UnitsNet.Units;
 using ETABSv1;
-using MyMathematics;
 using System.Runtime.CompilerServices;
 
 namespace BuildingModel.Wrappers.CsiWrapper

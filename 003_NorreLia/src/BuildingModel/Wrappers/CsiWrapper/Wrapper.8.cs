@@ -10,9 +10,6 @@ namespace BuildingModel.Wrappers.CsiWrapper
 {
     public partial class Wrapper
     {
-        public Building Building { get; set; }
-
-        private E2k _e2k;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void E2kFillDeckProperties()

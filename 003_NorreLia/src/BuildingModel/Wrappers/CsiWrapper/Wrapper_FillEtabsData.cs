@@ -7,8 +7,6 @@ using BuildingModel.Loads;
 using BuildingModel.Material;
 using BuildingModel.Structure;
 using BelvaVo.CSI.Tables;
-using MiscellaneousStaticClasses;
-using MyLinq;
 
 namespace BuildingModel.Wrappers.CsiWrapper
 {

@@ -1,0 +1,9 @@
+namespace BuildingModel.Overwrite
+{
+    /// <summary>
+    /// A pier's design overwrite of any kind: general, simplified or uniform.
+    /// </summary>
+    public interface IPierOverwrite
+    {
+    }
+}
