@@ -1,4 +1,3 @@
-using CsiApi;
 using BuildingModel.Material;
 using System;
 using System.Collections.Generic;
