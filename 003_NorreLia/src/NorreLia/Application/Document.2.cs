@@ -1,6 +1,3 @@
-using NorreLia.API.Application;
-using NorreLia.API.Materials;
-using NorreLia.API.Shapes;
 using NorreLia.Application;
 using System;
 using Detail = LanraRix.Application;

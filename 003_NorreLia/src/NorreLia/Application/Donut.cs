@@ -1,7 +1,6 @@
 using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.AutoCAD.DatabaseServices;
 using DocumentFormat.OpenXml.Drawing.Diagrams;
-using Reselect;
 using static NorreLia.Mathematics.Extension;
 using static System.Math;
 using System.Diagnostics;

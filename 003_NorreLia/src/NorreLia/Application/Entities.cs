@@ -1,6 +1,5 @@
 using System.Configuration.Assemblies;
 using Autodesk.AutoCAD.DatabaseServices;
-using Reselect;
 using AcadDoc = Autodesk.AutoCAD.ApplicationServices.Document;
 using System.Collections.Generic;
 using Autodesk.AutoCAD.EditorInput;

@@ -1,5 +1,4 @@
 using Autodesk.AutoCAD.DatabaseServices;
-using NorreLia.Application.AutoCAD.EX;
 using NorreLia.Data;
 using NorreLia.Mathematics;
 using System;
