@@ -6,8 +6,6 @@ using BuildingModel.Assignments;
 using BuildingModel.Loads;
 using BuildingModel.Material;
 using BuildingModel.Structure;
-using MiscellaneousStaticClasses;
-using MyLinq;
 
 namespace BuildingModel.Wrappers.CsiWrapper
 {
