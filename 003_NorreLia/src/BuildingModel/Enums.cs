@@ -222,7 +222,7 @@ namespace BuildingModel
 
     public enum eSafeSlabType { OneWay, TwoWay, Unknown }
 
-    public enum eSDSectionType { Pier, Frame, Unknown }
+    public enum eSDSectionType { Pier, Frame, Concrete, Unknown }
 
     public enum eSlabModelingType { ShellThin, ShellThick, Membrane, PlateThin, PlateThick, Layered, Unknown }
 

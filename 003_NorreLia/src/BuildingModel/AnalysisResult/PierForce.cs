@@ -4,6 +4,7 @@ using System.Text;
 using BuildingModel.UnitConvertion;
 using UnitsNet.Units;
 using UnitsNet;
+using UnitConverter = BuildingModel.UnitConvertion.UnitConverter;
 
 namespace BuildingModel.AnalysisResult
 {

@@ -8,7 +8,7 @@ namespace BuildingModel.Assignments
         /// <summary>
         /// A diaphragm without an explicit rigidity is treated as semi-rigid.
         /// </summary>
-        public eDiaphragmRigidity Rigidity { get; set; } = eDiaphragmRigidity.Semi_Rigid;
+        public eDiaphragmRigidity Rigidity { get; set; } = eDiaphragmRigidity.SemiRigid;
 
         /// <summary>
         /// Leaves Name null; any lookup by diaphragm name has to allow for that.

@@ -5,6 +5,7 @@ using BuildingModel.Loads;
 using UnitsNet;
 using BuildingModel.UnitConvertion;
 using BuildingModel.Section;
+using UnitConverter = BuildingModel.UnitConvertion.UnitConverter;
 
 namespace BuildingModel.DesignResult
 {

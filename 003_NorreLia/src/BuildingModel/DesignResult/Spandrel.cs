@@ -4,6 +4,7 @@ using BuildingModel.Loads;
 using BuildingModel.Section;
 using UnitsNet;
 using BuildingModel.UnitConvertion;
+using UnitConverter = BuildingModel.UnitConvertion.UnitConverter;
 
 namespace BuildingModel.DesignResult
 {

@@ -27,7 +27,7 @@ namespace BuildingModel.LoadAssign
         /// </summary>
         public void ConvertUnits()
         {
-            this.Value = UnitConvertion.UnitConverter.Convert(this.Value, UnitConvertion.eUnitConvertionFormat.T);
+            this.Value = UnitConvertion.UnitConverter.Convert(this.Value, eUnitConvertionFormat.T);
         }
     }
     public class AreaUniformLoad : BuildingModel.UnitConvertion.IUnitConvertible<AreaUniformLoad>
@@ -58,7 +58,7 @@ namespace BuildingModel.LoadAssign
         /// </summary>
         public void ConvertUnits()
         {
-            this.LoadPerArea = UnitConvertion.UnitConverter.Convert(this.LoadPerArea, UnitConvertion.eUnitConvertionFormat.F_L2);
+            this.LoadPerArea = UnitConvertion.UnitConverter.Convert(this.LoadPerArea, eUnitConvertionFormat.F_L2);
         }
 
         /// <summary>

@@ -16,16 +16,16 @@ namespace BuildingModel.Section
         private IMaterial _material;
         private sFramePropertyModifiers _propertyModifiers;
         private IColumnRebarPattern _rebarPattern;
-        private Rebar _rebarMaterialLong;
-        private Rebar _rebarMaterialConf;
+        private global::BuildingModel.Material.Rebar _rebarMaterialLong;
+        private global::BuildingModel.Material.Rebar _rebarMaterialConf;
 
         public string Name { get => _name; set => _name = value; }
         public eCheckDesign ReinforcementType { get => _reinforcementType; set => _reinforcementType = value; }
         public IMaterial Material { get => _material; set => _material = value; }
         public sFramePropertyModifiers PropertyModifiers { get => _propertyModifiers; set => _propertyModifiers = value; }
         public IColumnRebarPattern RebarPattern { get => _rebarPattern; set => _rebarPattern = value; }
-        public Rebar LongitudinalRebarMaterial { get => _rebarMaterialLong; set => _rebarMaterialLong = value; }
-        public Rebar ConfinementRebarMaterial { get => _rebarMaterialConf; set => _rebarMaterialConf = value; }
+        public global::BuildingModel.Material.Rebar LongitudinalRebarMaterial { get => _rebarMaterialLong; set => _rebarMaterialLong = value; }
+        public global::BuildingModel.Material.Rebar ConfinementRebarMaterial { get => _rebarMaterialConf; set => _rebarMaterialConf = value; }
 
         public override string ToString()
         {

@@ -19,11 +19,11 @@ namespace BuildingModel.Section
         private Concrete _slabMaterial;
         private sAreaPropertyModifiers _propertyModifiers;
         private Steel _deckMaterial;
-        private Rebar _longitudinalRebarMaterial;
-        private Rebar _confinementRebarMaterial;
+        private global::BuildingModel.Material.Rebar _longitudinalRebarMaterial;
+        private global::BuildingModel.Material.Rebar _confinementRebarMaterial;
 
-        public Rebar LongitudinalRebarMaterial { get => _longitudinalRebarMaterial; set => _longitudinalRebarMaterial = value; }
-        public Rebar ConfinementRebarMaterial { get => _confinementRebarMaterial; set => _confinementRebarMaterial = value; }
+        public global::BuildingModel.Material.Rebar LongitudinalRebarMaterial { get => _longitudinalRebarMaterial; set => _longitudinalRebarMaterial = value; }
+        public global::BuildingModel.Material.Rebar ConfinementRebarMaterial { get => _confinementRebarMaterial; set => _confinementRebarMaterial = value; }
         public Steel DeckMaterial { get => _deckMaterial; set => _deckMaterial = value; }
         public double SlabDepth_tc { get => _slabDepth_tc; set => _slabDepth_tc = value; }
         public double RibSpacing_sr { get => _ribSpacing_sr; set => _ribSpacing_sr = value; }

@@ -37,8 +37,8 @@ namespace BuildingModel.Section
             //convert units
             foreach (var v in Polygon.Points)
             {
-                v.LocX = Convert(v.LocX, BuildingCode.eUnitConvertionFormat.L);
-                v.LocY = Convert(v.LocY, BuildingCode.eUnitConvertionFormat.L);
+                v.LocX = Convert(v.LocX, eUnitConvertionFormat.L);
+                v.LocY = Convert(v.LocY, eUnitConvertionFormat.L);
             }
         }
         #endregion

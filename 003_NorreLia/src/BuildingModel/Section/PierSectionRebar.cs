@@ -41,8 +41,8 @@ namespace BuildingModel.Section
             //convert units
             if (Location != null)
             {
-                Location.LocX = Convert(Location.LocX, BuildingCode.eUnitConvertionFormat.L);
-                Location.LocY = Convert(Location.LocY, BuildingCode.eUnitConvertionFormat.L);
+                Location.LocX = Convert(Location.LocX, eUnitConvertionFormat.L);
+                Location.LocY = Convert(Location.LocY, eUnitConvertionFormat.L);
             }
         }
 

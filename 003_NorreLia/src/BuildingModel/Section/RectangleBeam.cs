@@ -206,8 +206,8 @@ namespace BuildingModel.Section
         public void ConvertUnits()
         {
             //Convert lengths
-            Width = UnitConverter.Convert(Width, BuildingCode.eUnitConvertionFormat.L);
-            Depth = UnitConverter.Convert(Depth, BuildingCode.eUnitConvertionFormat.L);
+            Width = UnitConverter.Convert(Width, eUnitConvertionFormat.L);
+            Depth = UnitConverter.Convert(Depth, eUnitConvertionFormat.L);
             RebarPattern?.ConvertUnits();
         }
 

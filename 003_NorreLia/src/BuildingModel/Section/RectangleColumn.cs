@@ -66,8 +66,8 @@ namespace BuildingModel.Section
         /// </summary>
         public new void ConvertUnits()
         {
-            Width = UnitConverter.Convert(Width);
-            Depth = UnitConverter.Convert(Depth);
+            Width = UnitConverter.Convert(Width, eUnitConvertionFormat.L);
+            Depth = UnitConverter.Convert(Depth, eUnitConvertionFormat.L);
             // Only the first matching pattern type is converted. A RebarPattern of any other type,
             // or a null one, is left in its current units.
             if (RebarPattern is BeamRebarPattern)

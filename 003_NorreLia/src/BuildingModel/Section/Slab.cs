@@ -29,18 +29,18 @@ namespace BuildingModel.Section
 
         #endregion
 
-        private Rebar _longitudinalRebarMaterial;
+        private global::BuildingModel.Material.Rebar _longitudinalRebarMaterial;
 
-        private Rebar _confinementRebarMaterial;
+        private global::BuildingModel.Material.Rebar _confinementRebarMaterial;
 
         #region Properties
-        public Rebar LongitudinalRebarMaterial
+        public global::BuildingModel.Material.Rebar LongitudinalRebarMaterial
         {
             get => _longitudinalRebarMaterial;
             set => _longitudinalRebarMaterial = value;
         }
 
-        public Rebar ConfinementRebarMaterial
+        public global::BuildingModel.Material.Rebar ConfinementRebarMaterial
         {
             get => _confinementRebarMaterial;
             set => _confinementRebarMaterial = value;

@@ -26,12 +26,12 @@ namespace BuildingModel.Section
         private double _deckStudTensileStrength;
         private Concrete _slabMaterial;
         private sAreaPropertyModifiers _propertyModifiers;
-        private Rebar _longitudinalRebarMaterial;
-        private Rebar _confinementRebarMaterial;
+        private global::BuildingModel.Material.Rebar _longitudinalRebarMaterial;
+        private global::BuildingModel.Material.Rebar _confinementRebarMaterial;
         #endregion
         #region Properties
-        public Rebar LongitudinalRebarMaterial { get => _longitudinalRebarMaterial; set => _longitudinalRebarMaterial = value; }
-        public Rebar ConfinementRebarMaterial { get => _confinementRebarMaterial; set => _confinementRebarMaterial = value; }
+        public global::BuildingModel.Material.Rebar LongitudinalRebarMaterial { get => _longitudinalRebarMaterial; set => _longitudinalRebarMaterial = value; }
+        public global::BuildingModel.Material.Rebar ConfinementRebarMaterial { get => _confinementRebarMaterial; set => _confinementRebarMaterial = value; }
 
         public string Name { get => _name; set => _name = value; }
         /// <summary>

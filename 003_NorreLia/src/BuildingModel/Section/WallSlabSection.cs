@@ -15,11 +15,11 @@ namespace BuildingModel.Section
         private double _bendingThickness;
         private sAreaPropertyModifiers _propertyModifiers;
         private IMaterial _material;
-        private Rebar _longitudinalRebarMaterial;
-        private Rebar _confinementRebarMaterial;
+        private global::BuildingModel.Material.Rebar _longitudinalRebarMaterial;
+        private global::BuildingModel.Material.Rebar _confinementRebarMaterial;
 
-        public Rebar LongitudinalRebarMaterial { get => _longitudinalRebarMaterial; set => _longitudinalRebarMaterial = value; }
-        public Rebar ConfinementRebarMaterial { get => _confinementRebarMaterial; set => _confinementRebarMaterial = value; }
+        public global::BuildingModel.Material.Rebar LongitudinalRebarMaterial { get => _longitudinalRebarMaterial; set => _longitudinalRebarMaterial = value; }
+        public global::BuildingModel.Material.Rebar ConfinementRebarMaterial { get => _confinementRebarMaterial; set => _confinementRebarMaterial = value; }
         public string Name { get => _name; set => _name = value; }
         public bool OneWay { get => _oneWay; set => _oneWay = value; }
         public eSlabModelingType Type { get => _type; set => _type = value; }

@@ -3,6 +3,7 @@ using BuildingModel.GeometryExtensions;
 using BuildingModel.LoadAssign;
 using BuildingModel.Material;
 using BuildingModel.UnitConvertion;
+using DeepCopyExtensions;
 using MathNet.Spatial.Euclidean;
 using System;
 using System.Collections.Generic;
@@ -70,6 +71,7 @@ namespace BuildingModel.Structure
         }
 
         public string Label { get => _label; set => _label = value; }
+        public int PropertyIndex { get; set; }
         public bool RestraintUX { get => _restraintUX; set => _restraintUX = value; }
         public bool RestraintUY { get => _restraintUY; set => _restraintUY = value; }
         public bool RestraintUZ { get => _restraintUZ; set => _restraintUZ = value; }

@@ -15,6 +15,7 @@ using System.Collections.Generic;
 using System.Linq;
 using UnitsNet;
 using UnitsNet.Units;
+using UnitConverter = BuildingModel.UnitConvertion.UnitConverter;
 
 namespace BuildingModel.Structure
 {

@@ -10,6 +10,7 @@ using UnitsNet;
 using UnitsNet.Units;
 using BuildingModel.Material;
 using System.Xml.Serialization;
+using UnitConverter = BuildingModel.UnitConvertion.UnitConverter;
 
 namespace BuildingModel.Structure
 {
@@ -21,6 +22,7 @@ namespace BuildingModel.Structure
         private bool _isBalcon;
         public Diaphragm Diaphragm { get; set; }
         public sFloorMeshingOptions FloorMeshingOptions { get; set; }
+        public int PropertyIndex { get; set; }
         /// <summary>
         /// Always reports no overlap.
         /// </summary>

@@ -9,6 +9,7 @@ using MathNet.Spatial.Units;
 using System;
 using UnitsNet;
 using UnitsNet.Units;
+using Angle = MathNet.Spatial.Units.Angle;
 
 namespace BuildingModel.Structure
 {

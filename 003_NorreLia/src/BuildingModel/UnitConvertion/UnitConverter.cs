@@ -35,7 +35,7 @@ namespace BuildingModel.UnitConvertion
                 case eUnitConvertionFormat.F_L: return Convert(val, -1, 1);
                 case eUnitConvertionFormat.F_L2: return Convert(val, -2, 1);
                 case eUnitConvertionFormat.F_L3: return Convert(val, -3, 1);
-                case eUnitConvertionFormat.T: return Convert(val, 0, 0, 1);
+                case eUnitConvertionFormat.T: return Convert(val, 0.0, 0, 1);
                 case eUnitConvertionFormat.T_L: return Convert(val, -1, 0, 1);
                 case eUnitConvertionFormat.T_L2: return Convert(val, -2, 0, 1);
                 default:

@@ -1014,6 +1014,8 @@ namespace BuildingModel.Wrappers.CsiWrapper
                     return eSDSectionType.Pier;
                 case "Frame":
                     return eSDSectionType.Frame;
+                case "Concrete":
+                    return eSDSectionType.Concrete;
                 default:
                     return eSDSectionType.Unknown;
             }

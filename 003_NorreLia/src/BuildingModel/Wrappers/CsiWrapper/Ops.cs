@@ -15,7 +15,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
     public static class Ops
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static T GetValue<T>(DataRow row, string columnName,
+        public static T GetValue<T>(this DataRow row, string columnName,
             params string[] otherPossibleColumnNames)
         {
             // Fallback for every miss: an empty string when T is string, otherwise default(T).
@@ -65,6 +65,14 @@ namespace BuildingModel.Wrappers.CsiWrapper
             return result;
         }
 
+        /// <summary>
+        /// The element label of a table row, from whichever label column the table has.
+        /// </summary>
+        public static string LabelField(this DataRow row)
+        {
+            return GetValue<string>(row, "Label", "Frame", "Area", "Joint", "UniqueName");
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetE2KValue(string parameter, string line, bool removeDoubleQuotation)
         {
@@ -92,7 +100,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static E2kParameterValue<T> GetE2kValue<T>(string line,
+        public static E2kParameterValue<T> GetE2kValue<T>(this string line,
             string parameter, int numberOfValuesRequired = 1,
             params string[] otherPossibleParameters)
         {

@@ -9,6 +9,7 @@ using BuildingModel.FoundationModel.Structure;
 using BuildingModel.Loads;
 using BuildingModel.Structure;
 using ETABSv1;
+using Node = BuildingModel.Structure.Node;
 
 namespace BuildingModel.Wrappers.CsiWrapper
 {
@@ -95,7 +96,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
                     continue;
                 }
 
-                var story = Building.Stories.Find(story1 => story1.Label == storyName);
+                var story = Building.Stories.Find(story1 => story1.Name == storyName);
                 var node = story.Nodes.Find(node1 => node1.UniqueName == label);
                 if (node == null)
                 {
@@ -132,7 +133,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
                     continue;
                 }
 
-                var story = Building.Stories.Find(story1 => story1.Label == storyName);
+                var story = Building.Stories.Find(story1 => story1.Name == storyName);
                 // Reactions for a storey label not in the model are dropped before any node is
                 // created.
                 if (story == null)
@@ -346,8 +347,8 @@ namespace BuildingModel.Wrappers.CsiWrapper
                 var stepNumber = Ops.GetValue<int>(item, "Step Number");
                 var stepTypeText = Ops.GetValue<string>(item, "Step Type");
                 var stepType = EnumMapper.MapStepType(stepTypeText);
-                var story = Building.Stories.Find(story1 => story1.Label == storyName);
-                var pier = story.PierElements.Find(pier1 => pier1.Label == pierTxt);
+                var story = Building.Stories.Find(story1 => story1.Name == storyName);
+                var pier = story.PierElements.Find(pier1 => pier1.Name == pierTxt);
                 var forces = new PierForce();
                 var loadCase = Building.LoadCases.Find(loadCase1 => loadCase1.Name == loadName);
                 // The case and the combination are both looked up, and either may be null on the
@@ -399,7 +400,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
                     continue;
                 }
 
-                var story = Building.Stories.Find(story1 => story1.Label == storyName);
+                var story = Building.Stories.Find(story1 => story1.Name == storyName);
                 // A node is built on every row, but it is kept only when the storey has no
                 // centre-of-mass node yet.
                 Node node = new Node();
@@ -409,7 +410,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
                 // only appended.
                 if (story.CenterMassNode == null)
                 {
-                    var diaphragm = Building.Diaphragms.Find(diaphragm1 => diaphragm1.Label == diaphragmName);
+                    var diaphragm = Building.Diaphragms.Find(diaphragm1 => diaphragm1.Name == diaphragmName);
                     node.Diaphragm = diaphragm;
                     // DzBelow is set to 0 for the synthetic node.
                     node.DzBelow = 0;
@@ -448,7 +449,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
                 var stepTypeText = Ops.GetValue<string>(item, "Step Type");
                 var stepType = EnumMapper.MapStepType(stepTypeText);
                 var drift = new Aj();
-                var story = Building.Stories.Find(story1 => story1.Label == storyName);
+                var story = Building.Stories.Find(story1 => story1.Name == storyName);
                 var loadCase = Building.LoadCases.Find(loadCase1 => loadCase1.Name == loadName);
                 if (loadCase == null)
                 {
@@ -486,7 +487,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
                 var yccm = Ops.GetValue<double>(item, "YCCM");
                 var xcr = Ops.GetValue<double>(item, "XCR");
                 var ycr = Ops.GetValue<double>(item, "YCR");
-                var story = Building.Stories.Find(story1 => story1.Label == storyName);
+                var story = Building.Stories.Find(story1 => story1.Name == storyName);
                 // One CenterMassRigidity is kept per storey. With several diaphragm rows for a
                 // storey, the last row read replaces the earlier ones.
                 story.CenterMassRigidity = new CenterMassRigidity(
@@ -544,7 +545,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
                     continue;
                 }
 
-                var story = Building.Stories.Find(story1 => story1.Label == storyName);
+                var story = Building.Stories.Find(story1 => story1.Name == storyName);
                 var stiffness = new StoryStiffness
                 {
                     DriftX = driftX,
@@ -591,7 +592,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
                     continue;
                 }
 
-                var story = Building.Stories.Find(story1 => story1.Label == storyName);
+                var story = Building.Stories.Find(story1 => story1.Name == storyName);
                 story.StoryForces.Add(new StoryForce(
                     loadCase, location, p, vx, vy, t, mx, my, stepNumber, stepType));
             }

@@ -159,7 +159,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
 
                 // The story is matched by exact label. The member is then looked up and created
                 // inside that story, so the same label on two stories gives two separate members.
-                var story = Building.Stories.Find(delegate (Structure.Story s) { return s.Label == csiStoryName; });
+                var story = Building.Stories.Find(delegate (Structure.Story s) { return s.Name == csiStoryName; });
                 // The member type (column, beam, brace or null) is not on the assignment line. It
                 // is read from the matching entry in LINE CONNECTIVITIES, whose second value names
                 // the type.
@@ -425,13 +425,13 @@ namespace BuildingModel.Wrappers.CsiWrapper
                     // A name is first looked up among frame sections, then among auto-select
                     // lists. If it is in neither, the member keeps whatever section or list it
                     // already had.
-                    if (Building.FrameSections.Count > 0 && Building.FrameSections.Exists(delegate (IFrameSection x) { return x.Label == e2kSectionName.FirstValue; }))
+                    if (Building.FrameSections.Count > 0 && Building.FrameSections.Exists(delegate (IFrameSection x) { return x.Name == e2kSectionName.FirstValue; }))
                     {
-                        frame.AnalysisSection = Building.FrameSections.Find(delegate (IFrameSection x) { return x.Label == e2kSectionName.FirstValue; });
+                        frame.AnalysisSection = Building.FrameSections.Find(delegate (IFrameSection x) { return x.Name == e2kSectionName.FirstValue; });
                     }
-                    else if (Building.FrameAutoSelectLists.Count > 0 && Building.FrameAutoSelectLists.Exists(delegate (Section.FrameAutoSelectList x) { return x.Label == e2kSectionName.FirstValue; }))
+                    else if (Building.FrameAutoSelectLists.Count > 0 && Building.FrameAutoSelectLists.Exists(delegate (Section.FrameAutoSelectList x) { return x.Name == e2kSectionName.FirstValue; }))
                     {
-                        frame.AutoSelectList = Building.FrameAutoSelectLists.Find(delegate (Section.FrameAutoSelectList x) { return x.Label == e2kSectionName.FirstValue; });
+                        frame.AutoSelectList = Building.FrameAutoSelectLists.Find(delegate (Section.FrameAutoSelectList x) { return x.Name == e2kSectionName.FirstValue; });
                     }
                 }
 
@@ -565,7 +565,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
                 E2kParameterValue<double> e2kPropModifierMass = Ops.GetE2kValue<double>(objLine, "PROPMODM", 1);
                 E2kParameterValue<double> e2kPropModifierWeight = Ops.GetE2kValue<double>(objLine, "PROPMODW", 1);
 
-                var story = Building.Stories.Find(delegate (Structure.Story s) { return s.Label == csiStoryName; });
+                var story = Building.Stories.Find(delegate (Structure.Story s) { return s.Name == csiStoryName; });
                 // The area type is not on the assignment line. It comes from the second value of
                 // the label's entry in AREA CONNECTIVITIES, and a missing or short entry throws at
                 // the index below.
@@ -594,12 +594,12 @@ namespace BuildingModel.Wrappers.CsiWrapper
                     {
                         // If the section name has no match, Find returns null, so a named but
                         // unknown section clears any section already set.
-                        floor.Section = Building.AreaSections.Find(delegate (Section.IAreaSection x) { return x.Label == e2kSection.FirstValue; });
+                        floor.Section = Building.AreaSections.Find(delegate (Section.IAreaSection x) { return x.Name == e2kSection.FirstValue; });
                     }
                     if (e2kDiaphragm.Found)
                     {
                         // An unknown diaphragm name likewise sets the diaphragm to null.
-                        floor.Diaphragm = Building.Diaphragms.Find(delegate (Assignments.Diaphragm x) { return x.Label == e2kDiaphragm.FirstValue; });
+                        floor.Diaphragm = Building.Diaphragms.Find(delegate (Assignments.Diaphragm x) { return x.Name == e2kDiaphragm.FirstValue; });
                     }
                     if (e2kAngle.Found)
                     {
@@ -637,7 +637,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
                     }
                     if (e2kSection.Found)
                     {
-                        wall.Section = Building.AreaSections.Find(delegate (Section.IAreaSection x) { return x.Label == e2kSection.FirstValue; });
+                        wall.Section = Building.AreaSections.Find(delegate (Section.IAreaSection x) { return x.Name == e2kSection.FirstValue; });
                     }
                     if (e2kAngle.Found)
                     {
@@ -711,11 +711,11 @@ namespace BuildingModel.Wrappers.CsiWrapper
                     }
                     if (e2kSection.Found)
                     {
-                        ramp.Section = Building.AreaSections.Find(delegate (Section.IAreaSection x) { return x.Label == e2kSection.FirstValue; });
+                        ramp.Section = Building.AreaSections.Find(delegate (Section.IAreaSection x) { return x.Name == e2kSection.FirstValue; });
                     }
                     if (e2kDiaphragm.Found)
                     {
-                        ramp.Diaphragm = Building.Diaphragms.Find(delegate (Assignments.Diaphragm x) { return x.Label == e2kDiaphragm.FirstValue; });
+                        ramp.Diaphragm = Building.Diaphragms.Find(delegate (Assignments.Diaphragm x) { return x.Name == e2kDiaphragm.FirstValue; });
                     }
                     if (e2kAngle.Found)
                     {

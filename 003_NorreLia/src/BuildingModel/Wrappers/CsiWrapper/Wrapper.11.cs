@@ -306,7 +306,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
                 // No null check on the story: an unknown story name throws NullReferenceException
                 // on the next line.
                 var story = Building.Stories.Find(s => s.Name == storyName);
-                var node = story.Nodes.Find(n => n.Name == label);
+                var node = story.Nodes.Find(n => n.Label == label);
                 if (node == null)
                 {
                     // A point label not yet on this story is cloned into it so the load has a node
@@ -539,7 +539,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
                 var loadDirection = EnumMapper.MapLoadDirection(directionE.FirstValue);
                 var assignType = EnumMapper.MapE2KShellLoadAssignType(typeE.FirstValue);
 
-                if (assignType == eE2kShellLoadAssignType.UniformToFrame && typeE.Values.Count == 2)
+                if (assignType == eE2kShellLoadAssignType.UniformLoadSet && typeE.Values.Count == 2)
                 {
                     var loadSetName = typeE.Values[1];
                     var loadSet = Building.ShellUniformLoadSets.Find(l => l.Name == loadSetName);

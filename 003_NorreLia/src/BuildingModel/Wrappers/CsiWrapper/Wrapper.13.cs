@@ -8,6 +8,8 @@ using BuildingModel.Loads;
 using BuildingModel.Section;
 using BuildingModel.Codes;
 using BuildingModel.Overwrite;
+using Rebar = BuildingModel.Material.Rebar;
+using Column = BuildingModel.Structure.Column;
 
 namespace BuildingModel.Wrappers.CsiWrapper
 {
@@ -389,7 +391,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
                 var storyName = concreteData.Values[1];
                 // A story or frame label that cannot be found leaves the line with no effect. A
                 // frame that is neither a Column nor a Beam is also ignored.
-                var story = Building.Stories.Find(x => x.Label == storyName);
+                var story = Building.Stories.Find(x => x.Name == storyName);
                 if (story != null)
                 {
                     var frame = story.FindFrameByLabel(name);

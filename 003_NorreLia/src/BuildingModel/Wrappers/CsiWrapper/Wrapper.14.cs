@@ -56,7 +56,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
                     // creating one.
                     if (story == null)
                         continue;
-                    var pierLabel = story.PierElements.Find(x => x.BaseOutlinePlan.ElementName == pierName);
+                    var pierLabel = story.PierElements.Find(x => x.Name == pierName);
                     if (pierLabel == null)
                         continue;
 

@@ -8,6 +8,9 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using Beam = BuildingModel.FoundationModel.Structure.Beam;
+using Column = BuildingModel.FoundationModel.Structure.Column;
+using Node = BuildingModel.FoundationModel.Structure.Node;
 namespace BuildingModel.Wrappers.CsiWrapper
 {
     public partial class Wrapper
@@ -244,7 +247,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
 
                 // A strip span is created on first sight of its SpanID, so this table and the span
                 // definition table may be read in either order and still share one span object.
-                DesignStrip targetDesignStrip = Foundation.DesignStrips.Find(d => d.Label == stripName);
+                DesignStrip targetDesignStrip = Foundation.DesignStrips.Find(d => d.Name == stripName);
                 StripSpan targetDesignStripSpan = targetDesignStrip.StripSpans.Find(s => s.SpanID == spanId);
                 // Find on the strip returns null for an unknown label, in which case the next line
                 // throws; strips are expected to exist before this runs.
@@ -297,7 +300,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
                 double x2 = row.GetValue<double>("GlobalX2");
                 double y2 = row.GetValue<double>("GlobalY2");
 
-                DesignStrip targetDesignStrip = Foundation.DesignStrips.Find(d => d.Label == stripName);
+                DesignStrip targetDesignStrip = Foundation.DesignStrips.Find(d => d.Name == stripName);
                 // Same find-or-create as in the summary reader, so span geometry lands on the span
                 // that already holds design summaries.
                 StripSpan targetDesignStripSpan = targetDesignStrip.StripSpans.Find(s => s.SpanID == spanId);
@@ -351,7 +354,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
                 double globalX = row.GetValue<double>("GlobalX");
                 double globalY = row.GetValue<double>("GlobalY");
 
-                DesignStrip targetDesignStrip = Foundation.DesignStrips.Find(s => s.Label == stripName);
+                DesignStrip targetDesignStrip = Foundation.DesignStrips.Find(s => s.Name == stripName);
                 eSafeSlabLayer layer = EnumMapper.MapSafeSlabLayer(strLayer);
                 StripStation station = new StripStation();
 

@@ -11,6 +11,7 @@ using BuildingModel.Extensions;
 using BuildingModel.Material;
 using BuildingModel.Assignments;
 using ETABSv1;
+using Rebar = BuildingModel.Material.Rebar;
 
 namespace BuildingModel.Wrappers.CsiWrapper
 {

@@ -10,6 +10,7 @@ using System.Data;
 using System.Runtime.CompilerServices;
 using BuildingModel.Material;
 using Rebar = BuildingModel.Section.Rebar;
+using Column = BuildingModel.Structure.Column;
 
 
 
@@ -545,13 +546,13 @@ namespace BuildingModel.Wrappers.CsiWrapper
                     var szJointJ = _sap.ConnectivityFrame.Data.AsEnumerable().First(
                         x => x.Field<string>("UniqueName") == uniqueName)
                         .Field<string>("JointJ");
-                    var nodeJ = Building.Nodes.Find(x => x.Name == szJointJ);
+                    var nodeJ = Building.Nodes.Find(x => x.Label == szJointJ);
                     newStory = Building.Stories.Find(x => x.Name == storyName);
 
                     var szJointI = _sap.ConnectivityFrame.Data.AsEnumerable().First(
                     x => x.Field<string>("UniqueName") == uniqueName)
                         .Field<string>("JointI");
-                    var nodeI = Building.Nodes.Find(x => x.Name == szJointI);
+                    var nodeI = Building.Nodes.Find(x => x.Label == szJointI);
 
                     // Equal Z at both ends means a beam. This test runs first, so a zero-length
                     // member with both ends at the same point is also classed as a beam.

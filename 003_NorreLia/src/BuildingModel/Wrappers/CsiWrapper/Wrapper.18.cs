@@ -134,7 +134,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
                     {
                         int rowCount = shellAssignmentsRows
                             .Count(r =>
-                                r.GetValue<string>("Story") == story.Label &&
+                                r.GetValue<string>("Story") == story.Name &&
                                 r.GetValue<string>("Label") == label
                             );
                         
@@ -184,7 +184,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
                         }
                     }
                 }
-                else if (Source == eSource.Etabs17 || Source == eSource.EtabsAfter2018)
+                else if (Source == eSource.EtabsBefore2017 || Source == eSource.EtabsAfter2018)
                 {
                     string? storyName = row.GetValue<string>("Story");
                     string? label = row.GetValue<string>("Label", "FloorBay");
@@ -221,7 +221,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
                     }
 
                     Story story = Building.Stories.Find(s =>
-                        s.Label == storyName)!;
+                        s.Name == storyName)!;
 
                     // A floor spread over several rows is created once, and its area is taken from
                     // the first row only; later rows only add nodes.
@@ -276,7 +276,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
                     // This layout has no story column either; every area is put on the story named
                     // by ViewReactionsNonTypical._currentStory, so that value must be set before
                     // this runs.
-                    Story story = Building.Stories.Find(s => s.Label == ViewReactionsNonTypical._currentStory);
+                    Story story = Building.Stories.Find(s => s.Name == ViewReactionsNonTypical._currentStory);
 
                     Node? node1 = Building.FindNodeFromStoryToBase(story, jointName1);
                     Node? node2 = Building.FindNodeFromStoryToBase(story, jointName2);
@@ -362,7 +362,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
                         // story whose shell-assignment table lists its label.
                         int rowCount = shellAssignmentsRows
                             .Count(r =>
-                                r.GetValue<string>("Story") == story.Label &&
+                                r.GetValue<string>("Story") == story.Name &&
                                 r.GetValue<string>("Label") == label
                             );
                         
@@ -408,7 +408,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
                         }
                     }
                 }
-                else if (Source == eSource.Etabs17 || Source == eSource.EtabsAfter2018)
+                else if (Source == eSource.EtabsBefore2017 || Source == eSource.EtabsAfter2018)
                 {
                     string? storyName = row.GetValue<string>("Story");
                     string? label = row.GetValue<string>("Label", "WallBay");
@@ -421,7 +421,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
                     string? unique4 = row.GetValue<string>("UniquePt4");
 
                     Story story = Building.Stories.Find(s =>
-                        s.Label == storyName)!;
+                        s.Name == storyName)!;
 
                     // In the newer layouts every row makes a new wall and is not merged by label,
                     // so each row must hold the wall's full point list.
@@ -483,7 +483,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
 
                     Node? node = Building.Nodes.Find(n => n.Label == jointName3);
 
-                    Story story = Building.Stories.Find(s => s.Label == ViewReactionsNonTypical._currentStory);
+                    Story story = Building.Stories.Find(s => s.Name == ViewReactionsNonTypical._currentStory);
 
                     Node? node1 = Building.FindNodeFromStoryToBase(story, jointName1);
                     Node? node2 = Building.FindNodeFromStoryToBase(story, jointName2);
@@ -583,7 +583,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
                     string? pier = row.GetValue<string>("Pier");
                     string? spandrel = row.GetValue<string>("Spandrel");
 
-                    Story story = Building.Stories.Find(s => s.Label == storyName)!;
+                    Story story = Building.Stories.Find(s => s.Name == storyName)!;
 
                     BuildingModel.Section.IAreaSection? section = Building.AreaSections.Find(s => s.Name == sectionName);
 
@@ -715,7 +715,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
                 string? uniqueName = row.GetValue<string>("UniqueName");
                 string? loadSetName = row.GetValue<string>("LoadSet", "Load Set");
 
-                var storyObj = Building.Stories.Find(m => m.Label == story);
+                var storyObj = Building.Stories.Find(m => m.Name == story);
                 var area = storyObj.FindAreaByLabel(label);
                 // The set is found by name, so FillShellUniformLoadSet must run first; an unknown
                 // name sets the area's set to null.

@@ -8,6 +8,7 @@ using BuildingModel.Material;
 using BuildingModel.Section;
 using BuildingModel.Loads;
 using BuildingModel.LoadAssign;
+using Column = BuildingModel.Structure.Column;
 
 namespace BuildingModel.Wrappers.CsiWrapper
 {
@@ -27,9 +28,9 @@ namespace BuildingModel.Wrappers.CsiWrapper
 
                 List<string> pierNames = new List<string>();
 
-                pierNames.AddRange(story.Columns.Select(z => z.PierLabel).Distinct().ToList());
+                pierNames.AddRange(story.Columns.Select(z => z.Pier).Distinct().ToList());
 
-                pierNames.AddRange(story.Walls.Select(z => z.PierLabel).Distinct().ToList());
+                pierNames.AddRange(story.Walls.Select(z => z.Pier).Distinct().ToList());
 
                 // Labels from columns and walls are merged, duplicates across both lists are
                 // removed, and null or blank labels are dropped. For example, columns {P1, null}
@@ -49,10 +50,10 @@ namespace BuildingModel.Wrappers.CsiWrapper
                     // Membership is exact, case-sensitive label equality on the same story. A wall
                     // can belong to a pier and also to a spandrel through its separate
                     // SpandrelLabel.
-                    List<Column> columns = story.Columns.FindAll(x => x.PierLabel == pierLabel);
+                    List<Column> columns = story.Columns.FindAll(x => x.Pier == pierLabel);
                     pierElement.Columns = columns;
 
-                    List<Wall> walls = story.Walls.FindAll(x => x.PierLabel == pierLabel);
+                    List<Wall> walls = story.Walls.FindAll(x => x.Pier == pierLabel);
                     pierElement.Walls = walls;
 
                     // Elements are appended, so running this twice on the same building adds each
@@ -71,9 +72,9 @@ namespace BuildingModel.Wrappers.CsiWrapper
 
                 List<string> spandrelNames = new List<string>();
 
-                spandrelNames.AddRange(story.Beams.Select(z => z.SpandrelLabel).Distinct().ToList());
+                spandrelNames.AddRange(story.Beams.Select(z => z.Spandrel).Distinct().ToList());
 
-                spandrelNames.AddRange(story.Walls.Select(z => z.SpandrelLabel).Distinct().ToList());
+                spandrelNames.AddRange(story.Walls.Select(z => z.Spandrel).Distinct().ToList());
 
                 // Same merge as for piers: beam and wall labels are combined, blanks dropped,
                 // duplicates removed.
@@ -89,10 +90,10 @@ namespace BuildingModel.Wrappers.CsiWrapper
 
                     spanElement.Story = story;
 
-                    List<Beam> beams = story.Beams.FindAll(x => x.SpandrelLabel == spanLabel);
+                    List<Beam> beams = story.Beams.FindAll(x => x.Spandrel == spanLabel);
                     spanElement.Beams = beams;
 
-                    List<Wall> walls = story.Walls.FindAll(x => x.SpandrelLabel == spanLabel);
+                    List<Wall> walls = story.Walls.FindAll(x => x.Spandrel == spanLabel);
                     spanElement.Walls = walls;
 
                     // Elements are appended, so running this twice duplicates each spandrel.
@@ -326,7 +327,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
 
 
                     var joinj = _sap.ConnectivityFrame.Data.AsEnumerable().First(r => r.Field<string>("Frame") == label).Field<string>("JointJ");
-                    var nodeJ = Building.Nodes.Find(n => n.Name == joinj);
+                    var nodeJ = Building.Nodes.Find(n => n.Label == joinj);
 
                     // SAP release rows have no story column, so stories are searched in order and
                     // the releases go to the first story that holds the label. The break means a

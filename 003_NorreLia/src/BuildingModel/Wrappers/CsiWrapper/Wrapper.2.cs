@@ -1,4 +1,5 @@
 using CodeEngine.Framework.QueryBuilder;
+using MyDatabase;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -86,7 +86,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
                         }
                     }
                 }
-                else if (Source == eSource.EtabsAfter2018 || Source == eSource.ETABSBefore2018)
+                else if (Source == eSource.EtabsAfter2018 || Source == eSource.EtabsBefore2017)
                 {
                     var storyName = row.GetValue<string>("Story");
                     var label = row.GetValue<string>("Label");

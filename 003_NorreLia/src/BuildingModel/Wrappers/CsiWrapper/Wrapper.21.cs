@@ -1,5 +1,6 @@
 using BuildingModel.Extensions;
 using BuildingModel.Structure;
+using DeepCopyExtensions;
 using System;
 using System.Data;
 using System.Linq;

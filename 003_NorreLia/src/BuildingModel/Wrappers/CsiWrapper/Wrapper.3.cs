@@ -1,5 +1,6 @@
 using CodeEngine.Framework.QueryBuilder;
 using ETABSv1;
+using MyDatabase;
 using System;
 using System.Collections.Generic;
 using System.Data;

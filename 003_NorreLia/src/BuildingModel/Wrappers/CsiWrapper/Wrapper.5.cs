@@ -12,6 +12,7 @@ using UnitsNet.Units;
 
 using Beam = BuildingModel.Structure.Beam;
 using Column = BuildingModel.Structure.Column;
+using Temperature = UnitsNet.Temperature;
 
 namespace BuildingModel.Wrappers.CsiWrapper
 {
@@ -43,7 +44,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
 				// Beams are located through the story and then by display name. Rows whose beam is
 				// not found in that story are skipped without error.
 				Story story = FindStoryByFrame(storyName, displayName);
-				Beam beam = story.Beams.Find(x => x.DisplayName == displayName);
+				Beam beam = story.Beams.Find(x => x.Label == displayName);
 				// The same name is looked up both as a load case and as a combination, because the
 				// output column can hold either. Usually one of the two is null, and both are null
 				// when the name matches nothing in the building.
@@ -109,7 +110,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
 				double m3 = row.GetValue<double>("M3");
 
 				Story story = FindStoryByFrame(storyName, displayName);
-				Column column = story.Columns.Find(x => x.DisplayName == displayName);
+				Column column = story.Columns.Find(x => x.Label == displayName);
 				// The same name is tried as both a load case and a combination, so at most one of
 				// them is expected to resolve.
 				ILoadCase loadCase = Building.LoadCases.Find(x => x.Name == combo);
@@ -190,7 +191,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
 				// There is no null check on the story or the pier, unlike the frame readers, so
 				// the story name and pier label must exist in the model.
 				Story story = Building.Stories.Find(x => x.Name == storyName);
-				PierElement pierElement = story.PierElements.Find(x => x.DisplayName == pier);
+				PierElement pierElement = story.PierElements.Find(x => x.Name == pier);
 				// Only General and Uniform design types produce output; rows of any other type are
 				// read and then dropped. A later row for the same pier and station replaces the
 				// earlier check object, so each check holds only the one leg from the last row
@@ -286,7 +287,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
 				Story story = Building.Stories.Find(x => x.Name == storyName);
 				// Rows for spandrels that are not in the model are skipped. The story itself is
 				// assumed to exist.
-				SpandrelElement spandrel = story.SpandrelElements.Find(x => x.DisplayName == spandrelName);
+				SpandrelElement spandrel = story.SpandrelElements.Find(x => x.Name == spandrelName);
 
 				
 				if (spandrel == null)
@@ -361,7 +362,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
 				string errorMessage = row.GetValue<string>("ErrMsg");
 
 				Story story = FindStoryByFrame(storyName, columnName);
-				Column column = story.Columns.Find(x => x.DisplayName == columnName);
+				Column column = story.Columns.Find(x => x.Label == columnName);
 				if (column == null)
 				{
 					continue;
@@ -448,7 +449,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
 				string errorMessage = row.GetValue<string>("ErrMsg");
 
 				Story story = FindStoryByFrame(storyName, beamName);
-				Beam beam = story.Beams.Find(x => x.DisplayName == beamName);
+				Beam beam = story.Beams.Find(x => x.Label == beamName);
 				if (beam == null)
 				{
 					continue;
@@ -534,7 +535,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
 				string errorMessage = row.GetValue<string>("ErrMsg");
 
 				Story story = FindStoryByFrame(storyName, columnName);
-				Column column = story.Columns.Find(x => x.DisplayName == columnName);
+				Column column = story.Columns.Find(x => x.Label == columnName);
 				if (column == null)
 				{
 					continue;

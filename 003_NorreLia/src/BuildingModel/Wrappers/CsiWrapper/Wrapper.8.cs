@@ -4,6 +4,7 @@ using System.Runtime.CompilerServices;
 using BuildingModel.Material;
 using BuildingModel.Section;
 using BuildingModel.Structure;
+using Rebar = BuildingModel.Material.Rebar;
 // ReSharper disable StringLiteralTypo
 
 namespace BuildingModel.Wrappers.CsiWrapper

@@ -8,6 +8,7 @@ using BuildingModel.Structure;
 using Column = BuildingModel.Structure.Column;
 using Node = BuildingModel.Structure.Node;
 using System.Runtime.CompilerServices;
+using Rebar = BuildingModel.Material.Rebar;
 
 namespace BuildingModel.Wrappers.CsiWrapper;
 
@@ -76,7 +77,7 @@ public partial class Wrapper
 					column.NodeI = nodeI;
 					column.NodeJ = nodeJ;
 				}
-			} else if (Source == eSource.Etabs ||Source == eSource.EtabsAfter2018) {
+			} else if (Source == eSource.EtabsBefore2017 ||Source == eSource.EtabsAfter2018) {
 				string storyName = row.GetValue<string> ("Story");
 				string oFrame = row.GetValue<string> ("Label","ColumnBay");
 				string uFrame = row.GetValue<string> ("UniqueName");
@@ -112,11 +113,11 @@ public partial class Wrapper
 				// from the frame alone.
 				Story story = FindStoryByFrame ("", oFrame);
 				// SAP frames are matched by Name, while the ETABS branches match by Label.
-				Column column = story.Columns.Find (x => x.Name == oFrame);
+				Column column = story.Columns.Find (x => x.Label == oFrame);
 				if (column == null) {
 					continue;
 				}
-				Node nodeJ = story.Nodes.Find (x => x.Name == jPoint);
+				Node nodeJ = story.Nodes.Find (x => x.Label == jPoint);
 				Node nodeI = Building.FindNodeFromStoryToBase (story, iPoint);
 
 				column.NodeI = nodeI;
@@ -148,7 +149,7 @@ public partial class Wrapper
 					beam.NodeI = nodeI;
 					beam.NodeJ = nodeJ;
 				}
-			} else if (Source == eSource.Etabs ||Source == eSource.EtabsAfter2018) {
+			} else if (Source == eSource.EtabsBefore2017 ||Source == eSource.EtabsAfter2018) {
 				string storyName = row.GetValue<string> ("Story");
 				string oFrame = row.GetValue<string> ("Label","BeamBay");
 				string uFrame = row.GetValue<string> ("UniqueName");
@@ -177,11 +178,11 @@ public partial class Wrapper
 				string jPoint = row.GetValue<string> ("JointJ");
 
 				Story story = FindStoryByFrame ("", oFrame);
-				Beam beam = story.Beams.Find (x => x.Name == oFrame);
+				Beam beam = story.Beams.Find (x => x.Label == oFrame);
 				if (beam == null) {
 					continue;
 				}
-				Node nodeJ = story.Nodes.Find (x => x.Name == jPoint);
+				Node nodeJ = story.Nodes.Find (x => x.Label == jPoint);
 				Node nodeI = Building.FindNodeFromStoryToBase (story, iPoint);
 
 				beam.NodeI = nodeI;
@@ -246,7 +247,7 @@ public partial class Wrapper
 					ne.NodeI = nodeI;
 					ne.NodeJ = nodeJ;
 				}
-			} else if (Source == eSource.Etabs ||Source == eSource.EtabsAfter2018) {
+			} else if (Source == eSource.EtabsBefore2017 ||Source == eSource.EtabsAfter2018) {
 				string storyName = row.GetValue<string> ("Story");
 				string oFrame = row.GetValue<string> ("Label");
 				string uFrame = row.GetValue<string> ("UniqueName");
@@ -285,7 +286,7 @@ public partial class Wrapper
 
 				Story story = FindStoryByFrame ("", oFrame);
 				// Lookup is by Name but a created element only gets its Label set.
-				NullElement ne = story.NullElements.Find (x => x.Name == oFrame);
+				NullElement ne = story.NullElements.Find (x => x.Label == oFrame);
 				if (ne == null) {
 					//The null elements tables do not exist in the database
 					ne = new NullElement ();
@@ -293,7 +294,7 @@ public partial class Wrapper
 					ne.Story = story;
 					story.NullElements.Add (ne);
 				}
-				Node nodeJ = story.Nodes.Find (x => x.Name == jPoint);
+				Node nodeJ = story.Nodes.Find (x => x.Label == jPoint);
 				Node nodeI = Building.FindNodeFromStoryToBase (story, iPoint);
 
 				ne.NodeI = nodeI;
@@ -327,7 +328,7 @@ public partial class Wrapper
 			var uFrame = story.FindFrameByLabel(uFrameLabel);
 			// Load patterns must be filled before this runs; an unknown pattern label leaves
 			// LoadPattern null.
-			ILoadPattern pattern = Building.LoadPatterns.Find(x => x.Label == loadPat);
+			ILoadPattern pattern = Building.LoadPatterns.Find(x => x.Name == loadPat);
 
 			//Create the load
 			FrameDistributedLoad load = new FrameDistributedLoad();

@@ -6,6 +6,7 @@ using BuildingModel.Assignments;
 using BuildingModel.Loads;
 using BuildingModel.Material;
 using BuildingModel.Structure;
+using None = BuildingModel.Material.None;
 
 namespace BuildingModel.Wrappers.CsiWrapper
 {
