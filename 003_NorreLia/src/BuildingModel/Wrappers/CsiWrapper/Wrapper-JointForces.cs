@@ -22,7 +22,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
         private Sap _sap = new Sap();
         private Safe _safe = new Safe();
         private int _n;
-        private Stopwatch _sw;
+        private Stopwatch _sw = new Stopwatch();
 
         /// <summary>
         /// NoInlining keeps each Fill method as its own stack frame, so a failure or timing entry

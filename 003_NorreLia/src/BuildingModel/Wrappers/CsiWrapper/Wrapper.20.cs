@@ -314,8 +314,8 @@ namespace BuildingModel.Wrappers.CsiWrapper
                 this.Building.ControlParameters.BaseLengthUnit = this.Building.ControlParameters.CurrentLengthUnit = Length.ParseUnit(lengthUnit);
                 AccessOrApiLengthUnit = Length.ParseUnit(lengthUnit);
 
-                this.Building.ControlParameters.BaseTemperatureUnit = this.Building.ControlParameters.CurrentTemperatureUnit = Temperature.ParseUnit(tempUnit);
-                AccessOrApiTempUnit = Temperature.ParseUnit(tempUnit);
+                this.Building.ControlParameters.BaseTemperatureUnit = this.Building.ControlParameters.CurrentTemperatureUnit = Temperature.ParseUnit("°" + tempUnit);
+                AccessOrApiTempUnit = Temperature.ParseUnit("°" + tempUnit);
 
                 // Codes are matched by substring, so the order of the checks decides the result. A
                 // name containing several of the tested digit pairs takes the first match. A name

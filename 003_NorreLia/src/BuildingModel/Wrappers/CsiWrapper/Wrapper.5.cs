@@ -590,7 +590,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
 						Building.ControlParameters.CurrentLengthUnit = Length.ParseUnit(length);
 					E2kLengthUnit = lengthUnit;
 					TemperatureUnit tempUnit = Building.ControlParameters.BaseTemperatureUnit = 
-						Building.ControlParameters.CurrentTemperatureUnit = Temperature.ParseUnit(temp);
+						Building.ControlParameters.CurrentTemperatureUnit = Temperature.ParseUnit("°" + temp);
 					E2kTempUnit = tempUnit;
 				}
 				// Each header line is checked for both keywords, and if several lines carry a

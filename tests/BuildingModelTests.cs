@@ -1,0 +1,138 @@
+using System;
+using System.IO;
+using System.Linq;
+using BuildingModel;
+using BuildingModel.Geometry;
+using BuildingModel.Structure;
+using BuildingModel.UnitConvertion;
+using BuildingModel.Wrappers.CsiWrapper;
+using UnitsNet.Units;
+using Xunit;
+
+namespace NorreLia.Tests
+{
+    public class BuildingModelTests
+    {
+        private static string Write(string name, string text)
+        {
+            string path = Path.Combine(Path.GetTempPath(), "bm_" + Guid.NewGuid().ToString("N") + "_" + name);
+            File.WriteAllText(path, text);
+            return path;
+        }
+
+        private const string E2kText =
+@"$ PROGRAM INFORMATION
+  PROGRAM  ""ETABS""  VERSION ""18.1.1""
+
+$ CONTROLS
+  UNITS  ""KN""  ""M""  ""C""
+  MERGETOL 0.001
+
+$ STORIES - IN SEQUENCE FROM TOP
+  STORY ""Story2""  HEIGHT 3.5
+  STORY ""Story1""  HEIGHT 3
+  STORY ""Base""  ELEV 0
+
+$ POINT COORDINATES
+  POINT ""1""  0  0
+  POINT ""2""  6  0
+
+$ END OF MODEL FILE
+";
+
+        // FastImport's first step: the text model file read as BuildingGenerator.Import reads it.
+        [Fact]
+        public void WrapperReadsStoriesUnitsAndSourceFromAnE2kFile()
+        {
+            string path = Write("model.e2k", E2kText);
+            var wrapper = new Wrapper();
+            wrapper.InitTables(eTableLevel.LowImportanceWarning);
+            wrapper.ReadE2k(path);
+            wrapper.Building = new Building();
+            wrapper.FillBuilding(eModelingSource.E2k);
+
+            Assert.Equal(eSource.EtabsAfter2018, wrapper.Source);
+            Assert.Equal("18.1.1", wrapper.Version);
+            Assert.Equal(ForceUnit.Kilonewton, wrapper.E2kForceUnit);
+            Assert.Equal(LengthUnit.Meter, wrapper.E2kLengthUnit);
+            Assert.Equal(0.001, wrapper.Building.ControlParameters.MergeTolerance);
+            // Elevations are summed up from the base: 3, then 3 + 3.5.
+            Assert.Equal(new[] { "Story2", "Story1", "Base" }, wrapper.Building.Stories.Select(s => s.Name).ToArray());
+            Assert.Equal(6.5, wrapper.Building.Stories[0].Elevation, 9);
+            Assert.Equal(3, wrapper.Building.Stories[1].Elevation, 9);
+        }
+
+        [Fact]
+        public void E2kVersionNineIsTakenForItsOwnTables()
+        {
+            string path = Write("old.e2k", "$ PROGRAM INFORMATION\n  PROGRAM  \"ETABS\"  VERSION \"9.7.4\"\n");
+            var wrapper = new Wrapper();
+            wrapper.ReadE2k(path);
+            Assert.Equal(eSource.Etabs9, wrapper.Source);
+        }
+
+        // ss_apiInitializeTables / ss_apiGetMDBValues: one table of a model read through the API,
+        // then the pier summary's shear rebar scaled by TableModifications.
+        [Fact]
+        public void WrapperReadsATableThroughTheApiAndScalesPierShearRebar()
+        {
+            string path = Write("model.txt",
+                "TABLE: Shear Wall Pier Design Summary - ACI 318-14\n" +
+                "Story,Pier,Station,Shear Rebar\n" +
+                "Story1,P1,Top,0.25\n" +
+                "Story1,P1,Bottom,0.5\n");
+            var wrapper = new Wrapper();
+            wrapper.TableLevels.Clear();
+            wrapper.TableLevels.Add(eTable.ShearwallPierSummary, eTableLevel.LowImportanceWarning);
+            wrapper.ReadApiOpenModel(eApiReadingFormat.Array, path, true, ETABSv1.eUnits.kgf_cm_C, ETABSv1.eForce.kgf,
+                ETABSv1.eLength.cm, ETABSv1.eTemperature.NotApplicable, "ETABS.exe");
+            wrapper.TableModifications(100);
+
+            var data = wrapper.GetTable(eTable.ShearwallPierSummary).Data;
+            Assert.Contains(eTable.ShearwallPierSummary, wrapper.TablesFound);
+            Assert.Equal(new[] { "Story", "Pier", "Station", "Shear Rebar" }, data.Columns.Cast<System.Data.DataColumn>().Select(c => c.ColumnName).ToArray());
+            Assert.Equal(new[] { "25", "50" }, data.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["Shear Rebar"]).ToArray());
+        }
+
+        [Fact]
+        public void AnUnknownTableReadsAsEmpty()
+        {
+            string path = Write("empty.txt", "TABLE: Story Definitions\nStory,Height\nStory1,3\n");
+            var wrapper = new Wrapper();
+            wrapper.TableLevels.Add(eTable.PierForces, eTableLevel.LowImportanceWarning);
+            wrapper.ReadApiOpenModel(eApiReadingFormat.Array, path, true, "ETABS.exe");
+            Assert.Empty(wrapper.TablesFound);
+            Assert.Equal(0, wrapper.GetTable(eTable.PierForces).Data.Rows.Count);
+        }
+
+        [Fact]
+        public void UnitConverterRaisesEachDimensionToItsPower()
+        {
+            UnitConverter.FromLength = LengthUnit.Meter;
+            UnitConverter.ToLength = LengthUnit.Millimeter;
+            UnitConverter.FromForce = ForceUnit.Kilonewton;
+            UnitConverter.ToForce = ForceUnit.Newton;
+            UnitConverter.FromTemp = TemperatureUnit.DegreeCelsius;
+            UnitConverter.ToTemp = TemperatureUnit.DegreeCelsius;
+
+            Assert.Equal(2000, UnitConverter.Convert(2, eUnitConvertionFormat.L), 6);
+            Assert.Equal(3e6, UnitConverter.Convert(3, eUnitConvertionFormat.L2), 6);
+            // kN/m to N/mm is unchanged; kN/m2 to N/mm2 divides by a thousand.
+            Assert.Equal(5, UnitConverter.Convert(5, eUnitConvertionFormat.F_L), 9);
+            Assert.Equal(0.005, UnitConverter.Convert(5, eUnitConvertionFormat.F_L2), 12);
+            Assert.Equal(7e6, UnitConverter.Convert(7, eUnitConvertionFormat.LF), 6);
+        }
+
+        [Fact]
+        public void RectangleSecondMomentsFollowItsRotation()
+        {
+            var rect = new Rectangle { Width = 0.4, Height = 0.6, Center = new Point2D(1, 2), AngleDegree = 0 };
+            Assert.Equal(0.4 * Math.Pow(0.6, 3) / 12, rect.Ixx, 6);
+            Assert.Equal(0.6 * Math.Pow(0.4, 3) / 12, rect.Iyy, 6);
+            Assert.Equal(0.6 / Math.Sqrt(12), rect.Rxx, 4);
+
+            rect.AngleDegree = 90;
+            Assert.Equal(0.6 * Math.Pow(0.4, 3) / 12, rect.Ixx, 6);
+        }
+    }
+}
