@@ -7,8 +7,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using NorreLia.Physics;
-using NorreLia.ConcreteBeamEditor;
-using NorreLia.Extention;
 
 namespace NorreLia.UserInterface {
     #region StartupPages

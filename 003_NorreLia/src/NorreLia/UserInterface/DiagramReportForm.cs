@@ -6,10 +6,8 @@ using NorreLia.UserInterface.Report;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using NorreLia.Application;
-using NorreLia.ObjectModel;
 using NorreLia.Geometry;
 using NorreLia.UserInterface.ProcessReport;
-using MyMathematics;
 using System.Linq;
 
 namespace NorreLia.UserInterface

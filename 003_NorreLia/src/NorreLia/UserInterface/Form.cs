@@ -7,7 +7,7 @@ namespace NorreLia.UserInterface
 {
     public class Form : FormBase
     {
-        private Document document;
+        private NorreLia.Application.Document document;
 
         #region ------- Constructors -------
 
@@ -25,7 +25,7 @@ namespace NorreLia.UserInterface
 
         [Browsable(false)]
         [DefaultValue(false)]
-        public Document Document
+        public NorreLia.Application.Document Document
         {
             get { return this.document; }
             set { this.document = value; }

@@ -8,7 +8,7 @@ namespace NorreLia.UserInterface
     /// <summary>
     /// CLASSE BAZE FORMULARZA
     /// </summary>
-    public class FormBase : Form, IForm
+    public class FormBase : System.Windows.Forms.Form, IForm, IContainerControl
     {
         #region PODSTAWOWE
 

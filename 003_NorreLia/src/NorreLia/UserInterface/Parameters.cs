@@ -2,7 +2,6 @@ using NorreLia.Application;
 using NorreLia.Data;
 using NorreLia.Data.JSON;
 using NorreLia.IO;
-using NorreLia.Windows;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -5,13 +5,10 @@ using System.Linq;
 using System.Windows.Forms;
 using NorreLia.Application;
 using NorreLia.Geometry;
-using NorreLia.Data.SavedData;
 using NorreLia.Data;
 using NorreLia.UserInterface.Report;
 using NorreLia.Civil;
-using NorreLia.Application.Help;
 using NorreLia.UserInterface.ProcessReport;
-using NorreLia.Data.Path;
 using BorderStyle = NorreLia.UserInterface.Report.BorderStyle;
 namespace NorreLia.UserInterface
  {

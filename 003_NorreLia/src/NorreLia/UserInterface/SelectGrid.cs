@@ -10,7 +10,7 @@ namespace NorreLia.UserInterface
  /// Grid whose rows are picked through a leading "Select" checkbox column; every other column is
  /// kept read-only.
  /// </summary>
- public class SelectGrid : DataGrid
+ public partial class SelectGrid : DataGrid
  {
   public Dictionary<string, string> PropertyColumns { get; private set; } = null;
   public SelectGrid() : base()

@@ -15,7 +15,7 @@ namespace NorreLia.UserInterface
 
   [DefaultValue(false)]
   [Browsable(false)]
-  public Document Document { get; set; }
+  public NorreLia.Application.Document Document { get; set; }
   /// <summary>
   /// Throws if Document has not been set.
   /// </summary>

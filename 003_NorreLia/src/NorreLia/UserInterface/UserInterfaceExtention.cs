@@ -2,11 +2,7 @@ using System.Windows.Forms;
 using System.Linq;
 using NorreLia.Application;
 using NorreLia.Data;
-using NorreLia.Data.Federations;
 using NorreLia.Data.JSON;
-using NorreLia.Database.File;
-using NorreLia.Database.Model;
-using NorreLia.GlobalConfiguration;
 using System.Collections.Generic;
 using System.Numerics;
 
@@ -19,7 +15,7 @@ namespace NorreLia.UserInterface
         /// dialog result to the Windows Forms enum. The form's Document is set first so it is
         /// available while the dialog runs.
         /// </summary>
-        public static DialogResult Open(this Form source, Document document)
+        public static DialogResult Open(this Form source, NorreLia.Application.Document document)
             {
                 source.Document = document;
                 var result = document.Forms.ShowModalDialog(source);
@@ -38,7 +34,7 @@ namespace NorreLia.UserInterface
         /// Ouvre une palette dans AutoCad.
         /// </summary>
         /// <param name="source"></param>
-        public static void Open(this ToolPalette source, Document document)
+        public static void Open(this ToolPalette source, NorreLia.Application.Document document)
             {
                 // Document is assigned before the palette is shown so that OnLoad, which runs
                 // after showing, can use it.
@@ -157,9 +153,9 @@ namespace NorreLia.UserInterface
             // A Values collection with no items also counts as empty, even though the generic
             // empty test did not flag it.
             if (Data.Extension.IsEmpty(values)) return true;
-            if (values is Data.Federations.Values)
+            if (values is Values)
             {
-                var vv = values as Data.Federations.Values;
+                var vv = values as Values;
                 if (vv.Count == 0) return true;
             }
 
@@ -274,7 +270,7 @@ namespace NorreLia.UserInterface
         /// <summary>
         /// A null source gives an empty list. Each item is deserialized from JSON into T, in order.
         /// </summary>
-        public static List<T> ToList<T>(this Data.Federations.Values source)
+        public static List<T> ToList<T>(this Values source)
         {
             List<T> to = new List<T>();
             if (source != null)

@@ -3,13 +3,10 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using NorreLia.Application;
-using NorreLia.Application.ComponentServices;
-using NorreLia.Application.Finder;
 using NorreLia.Civil;
 using NorreLia.Data;
 using NorreLia.Joist;
 using NorreLia.Physics;
-using NorreLia.Reinforcement;
 using NorreLia.UserInterface;
 
 namespace NorreLia.UserInterface.Joist

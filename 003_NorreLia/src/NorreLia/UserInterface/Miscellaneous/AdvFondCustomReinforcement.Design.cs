@@ -1,4 +1,3 @@
-using NorreLia.UserInterface.General;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

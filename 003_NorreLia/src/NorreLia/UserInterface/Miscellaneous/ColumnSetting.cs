@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using NorreLia.Data;
 using NorreLia.Application;
-using NorreLia.UserInterface.Files;
 
 namespace NorreLia.UserInterface.Miscellaneous
 {

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using NorreLia.Application;
 using NorreLia.Data;
-using NorreLia.UserInterface.ColumnBeam;
 
 
 namespace NorreLia.UserInterface.Miscellaneous

@@ -1,6 +1,5 @@
 using NorreLia.Application;
 using NorreLia.Data;
-using NorreLia.Geometry.Extension;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Design;

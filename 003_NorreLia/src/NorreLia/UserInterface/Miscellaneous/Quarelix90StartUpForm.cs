@@ -1,6 +1,5 @@
 using System;
 using NorreLia.Data;
-using NorreLia.GenericUtility;
 using System.Windows.Forms;
 
 namespace NorreLia.UserInterface.Miscellaneous

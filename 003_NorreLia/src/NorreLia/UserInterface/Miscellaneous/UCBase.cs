@@ -1,7 +1,5 @@
-using NorreLia.Programs.ConcreteModeller;
 using System.ComponentModel;
 using System.Windows.Forms;
-using CADObjects;
 using NorreLia.Data;
 using System.Runtime.CompilerServices;
 

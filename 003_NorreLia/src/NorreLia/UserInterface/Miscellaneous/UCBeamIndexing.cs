@@ -2,11 +2,6 @@ using System;
 using System.ComponentModel;
 
 using System.Windows.Forms;
-using NorreLia.General;
-using MGLib.UserInterface;
-using NorreLia.General.IO;
-using NorreLia.General.Types;
-using NorreLia.General.Structures;
 
 namespace NorreLia.UserInterface.Miscellaneous
 {

@@ -1,4 +1,3 @@
-using MyMathematics;
 using Telerik.WinControls.UI;
 
 namespace NorreLia.UserInterface.Miscellaneous
@@ -142,22 +141,22 @@ namespace NorreLia.UserInterface.Miscellaneous
         private void InitializeComponent()
         {
             this.groupBox5 = new System.Windows.Forms.GroupBox();
-            this.dbl_clear_cover_bot = new MyMathematics.DoubleBox();
-            this.dbl_clear_cover_top = new MyMathematics.DoubleBox();
+            this.dbl_clear_cover_bot = new NorreLia.UserInterface.DoubleBox();
+            this.dbl_clear_cover_top = new NorreLia.UserInterface.DoubleBox();
             this.rdo_beam_cover_mode1 = new RadioButton();
             this.rdo_beam_cover_mode0 = new RadioButton();
             this.cl_cov_bot_text = new System.Windows.Forms.Label();
             this.cl_cov_top_text = new System.Windows.Forms.Label();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
             this.label4 = new System.Windows.Forms.Label();
-            this.dbl_OvPosHigh = new MyMathematics.DoubleBox();
-            this.dbl_BotOvPos = new MyMathematics.DoubleBox();
-            this.dbl_TopOvPos = new MyMathematics.DoubleBox();
+            this.dbl_OvPosHigh = new NorreLia.UserInterface.DoubleBox();
+            this.dbl_BotOvPos = new NorreLia.UserInterface.DoubleBox();
+            this.dbl_TopOvPos = new NorreLia.UserInterface.DoubleBox();
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.chk_autooverlap = new CheckBox();
             this.groupBox8 = new System.Windows.Forms.GroupBox();
-            this.dbl_anch_length_error = new MyMathematics.DoubleBox();
+            this.dbl_anch_length_error = new NorreLia.UserInterface.DoubleBox();
             this.anchlabel = new System.Windows.Forms.Label();
             this.chk_toganchor = new CheckBox();
             this.groupBox10 = new System.Windows.Forms.GroupBox();
@@ -169,21 +168,21 @@ namespace NorreLia.UserInterface.Miscellaneous
             this.cmd_Web_bar_size = new Telerik.WinControls.UI.RebarComboBox();
             this.cmb_add_bar_size = new Telerik.WinControls.UI.RebarComboBox();
             this.Label16 = new System.Windows.Forms.Label();
-            this.dbl_negmrc = new MyMathematics.DoubleBox();
+            this.dbl_negmrc = new NorreLia.UserInterface.DoubleBox();
             this.Label15 = new System.Windows.Forms.Label();
             this.cmb_mbsize = new Telerik.WinControls.UI.RebarComboBox();
             this.cmb_mbsize_up = new Telerik.WinControls.UI.RebarComboBox();
-            this.dbl_posmrc = new MyMathematics.DoubleBox();
+            this.dbl_posmrc = new NorreLia.UserInterface.DoubleBox();
             this.Label19 = new System.Windows.Forms.Label();
             this.Label18 = new System.Windows.Forms.Label();
-            this.int_nmbars = new MyMathematics.IntBox();
-            this.int_nmbars_up = new MyMathematics.IntBox();
+            this.int_nmbars = new NorreLia.UserInterface.IntBox();
+            this.int_nmbars_up = new NorreLia.UserInterface.IntBox();
             this.chk_add_torsion = new CheckBox();
             this.chk_togmbsize = new CheckBox();
             this.chk_togmbsize_up = new CheckBox();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.chk_draw_extract_items = new CheckBox();
-            this.dbl_MinDistOfBars = new MyMathematics.DoubleBox();
+            this.dbl_MinDistOfBars = new NorreLia.UserInterface.DoubleBox();
             this.label7 = new System.Windows.Forms.Label();
             this.groupBox5.SuspendLayout();
             this.groupBox3.SuspendLayout();

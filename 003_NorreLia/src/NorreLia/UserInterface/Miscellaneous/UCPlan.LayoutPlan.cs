@@ -1,10 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using MyDLL.UserInterface.GridViewEvents;
-using NorreLia.Model;
-using NorreLia.UserInterface.Popups;
-using NorreLia.Model.ExtraDetails;
 using System.Drawing.Imaging;
 
 

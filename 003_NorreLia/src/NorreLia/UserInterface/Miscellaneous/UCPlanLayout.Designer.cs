@@ -1,7 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using MyDLL.UserInterface.GridViewEvents;
-using MyDLL.UserInterface.OwenTab;
 
 
 namespace NorreLia.UserInterface.Miscellaneous

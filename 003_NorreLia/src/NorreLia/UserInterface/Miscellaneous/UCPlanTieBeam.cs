@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using MyDLL.UserInterface.GridViewEvents;
 using Telerik.WinControls.UI;
 
 namespace NorreLia.UserInterface.Miscellaneous

@@ -1,11 +1,6 @@
 using System.Windows.Forms;
 using ETABSv1;
-using NorreLia.AutoCAD;
 using NorreLia.Data;
-using NorreLia.ETABS;
-using NorreLia.Services.IO;
-using NorreLia.UserInterface.Drawing;
-using NorreLia.UserInterface.Prefrences;
 
 namespace NorreLia.UserInterface.Miscellaneous
 {

@@ -1,12 +1,7 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using CADObjects.DataObjects;
-using CrossViewModel;
-using DocumentGenerator;
 using NorreLia.Data;
-using NorreLia.Data.CSV;
-using NorreLia.Programs.ConcreteModeller;
 using static NorreLia.UserInterface.Miscellaneous.ExcelGenerator;
 using NorreLia.UserInterface.Miscellaneous;
 using System.Runtime.CompilerServices;

@@ -1,11 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using CADObjects.DataObjects;
-using CrossViewModel;
-using DocumentGenerator;
 using NorreLia.Data;
-using NorreLia.Data.CSV;
-using NorreLia.Programs.ConcreteModeller;
 using System.Runtime.CompilerServices;
 
 namespace NorreLia.UserInterface.Miscellaneous

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using NorreLia.Application;
-using NorreLia.UserInterface.Parts;
 using NorreLia.Data;
 using NorreLia.UserInterface;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using NorreLia.Application.AutoCAD.Document;
 using NorreLia.UserInterface;
 using NorreLia.UserInterface.ProcessReport;
 

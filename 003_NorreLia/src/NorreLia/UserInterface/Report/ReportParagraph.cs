@@ -3,7 +3,6 @@ using System.IO;
 using System.Text;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
-using NorreLia.Common.Application;
 using NorreLia.Common.Core;
 
 namespace NorreLia.UserInterface.Report

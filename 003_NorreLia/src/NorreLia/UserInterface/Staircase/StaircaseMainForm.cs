@@ -1,7 +1,6 @@
 using NorreLia.Application;
 using NorreLia.Data;
 using NorreLia.Drawing;
-using NorreLia.Reports;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,3 @@
-using NorreLia.UserInterface.Portable;
 
 namespace NorreLia.UserInterface.myDiagram
 {
