@@ -135,7 +135,7 @@ namespace NorreLia.UserInterface
         private void setStatus(bool status)
         {
             Text = status ? end : start;
-            Form form = FindForm();
+            System.Windows.Forms.Form form = FindForm();
             if (form != null)
             {
                 // Expanded is -1 and collapsed +1; each branch applies its own sign to this.

@@ -6,11 +6,11 @@ namespace NorreLia.UserInterface
 {
     class DetailFrameFiles : WizardPage
     {
-        private Label lblType;
-        private Label lble2k;
+        private System.Windows.Forms.Label lblType;
+        private System.Windows.Forms.Label lble2k;
         private BrowseBox brx_DetailFrameModelFile;
         private BrowseBox brx_DetalFrameTextFile;
-        private Label label1;
+        private System.Windows.Forms.Label label1;
         private GroupBoxWizard grb;
         public DetailFrameFiles()
             : base()

@@ -11,10 +11,10 @@ namespace NorreLia.UserInterface
     /// </summary>
     class Detailing : WizardPage
     {
-        private RadioButton rdo_DetailFoundation;
-        private RadioButton rdo_DetailShearWall;
-        private RadioButton rdo_DetailFloorSlab;
-        private RadioButton rdo_DetailFrame;
+        private System.Windows.Forms.RadioButton rdo_DetailFoundation;
+        private System.Windows.Forms.RadioButton rdo_DetailShearWall;
+        private System.Windows.Forms.RadioButton rdo_DetailFloorSlab;
+        private System.Windows.Forms.RadioButton rdo_DetailFrame;
         private Label lblMessage;
         private GroupBoxWizard grb;
         public Detailing()

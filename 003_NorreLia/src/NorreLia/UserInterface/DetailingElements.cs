@@ -7,12 +7,12 @@ namespace NorreLia.UserInterface
 {
     class DetailingElements : WizardPage
     {
-        private Label lblMessage;
-        private RadioButton rdo_DetailJoists;
-        private RadioButton rdo_DetailBeams;
-        private RadioButton rdo_DetailPlans;
-        private RadioButton rdo_DetailColumns;
-        private RadioButton rdo_DetailStairs;
+        private System.Windows.Forms.Label lblMessage;
+        private System.Windows.Forms.RadioButton rdo_DetailJoists;
+        private System.Windows.Forms.RadioButton rdo_DetailBeams;
+        private System.Windows.Forms.RadioButton rdo_DetailPlans;
+        private System.Windows.Forms.RadioButton rdo_DetailColumns;
+        private System.Windows.Forms.RadioButton rdo_DetailStairs;
         private GroupBoxWizard grb;
 
         public DetailingElements()

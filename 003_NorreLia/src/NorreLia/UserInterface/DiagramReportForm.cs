@@ -23,15 +23,15 @@ namespace NorreLia.UserInterface
         private string objectId = "";
         string ReportType="";
 
-        Button close;
-        RadioButton radioTopBar;
-        RadioButton radioBotBar;
+        System.Windows.Forms.Button close;
+        System.Windows.Forms.RadioButton radioTopBar;
+        System.Windows.Forms.RadioButton radioBotBar;
         public string BarPosition = "TOP";
         private System.ComponentModel.IContainer components = null;
         private SplitContainer splitContainer1;
         ReportPage reportPage1;
         Diagram diagram1;
-        private Button cancel;
+        private System.Windows.Forms.Button cancel;
         private Button btn_Help;
 
         /// <summary>

@@ -6,9 +6,9 @@ namespace NorreLia.UserInterface
 {
     class DuctilityACI : WizardPage
     {
-        private Label lable1;
-        private RadioButton rdo_DuctilityACIDuctile;
-        private RadioButton rdo_DuctilityACINonDuctile;
+        private System.Windows.Forms.Label lable1;
+        private System.Windows.Forms.RadioButton rdo_DuctilityACIDuctile;
+        private System.Windows.Forms.RadioButton rdo_DuctilityACINonDuctile;
         private GroupBoxWizard grb;
 
         public DuctilityACI()

@@ -10,9 +10,9 @@ namespace NorreLia.UserInterface
 {
     class DuctilityEdit : WizardPage
     {
-        private Label lable1;
-        private RadioButton rdo_DuctilityEditNo;
-        private RadioButton rdo_DuctilityEditYes;
+        private System.Windows.Forms.Label lable1;
+        private System.Windows.Forms.RadioButton rdo_DuctilityEditNo;
+        private System.Windows.Forms.RadioButton rdo_DuctilityEditYes;
         private GroupBoxWizard grb;
 
         public DuctilityEdit()

@@ -6,9 +6,9 @@ namespace NorreLia.UserInterface
 {
     class DuctilitySubject9 : WizardPage
     {
-        private Label lable1;
-        private RadioButton rdo_DuctilitySubject9High;
-        private RadioButton rdo_DuctilitySubject9Medium;
+        private System.Windows.Forms.Label lable1;
+        private System.Windows.Forms.RadioButton rdo_DuctilitySubject9High;
+        private System.Windows.Forms.RadioButton rdo_DuctilitySubject9Medium;
         private GroupBoxWizard grb;
 
         public DuctilitySubject9()

@@ -10,7 +10,7 @@ namespace NorreLia.UserInterface
     {
         private RadioButton rdo_GeometryAmenderNo;
         private RadioButton rdo_GeometryAmenderYes;
-        private Label lblMessage;
+        private System.Windows.Forms.Label lblMessage;
         private GroupBoxWizard grb;
 
         public GeometryAmender()

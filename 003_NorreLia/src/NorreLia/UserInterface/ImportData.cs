@@ -4,7 +4,7 @@ namespace NorreLia.UserInterface
 {
     class ImportData : WizardPage
     {
-        private Label lblImport;
+        private System.Windows.Forms.Label lblImport;
         private RadioButton rdo_ImportFromModel;
         private RadioButton rdo_ImportDirectly;
 

@@ -6,7 +6,7 @@ namespace NorreLia.UserInterface
         private RadioButton rdo_DetailPlanBeamPlans;
         private RadioButton rdo_DetailPlanJoisnPlans;
         private RadioButton rdo_DetailPlanColumnPlans;
-        private Label lblMessage;
+        private System.Windows.Forms.Label lblMessage;
         private GroupBoxWizard grb;
 
         public PlanDetailing()

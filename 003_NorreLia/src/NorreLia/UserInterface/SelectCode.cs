@@ -3,7 +3,7 @@ namespace NorreLia.UserInterface
 {
     class SelectCode : WizardPage
     {
-        private Label lable1;
+        private System.Windows.Forms.Label lable1;
         private RadioButton rdo_ACI;
         private RadioButton rdo_Subject9;
 

@@ -3,7 +3,7 @@ namespace NorreLia.UserInterface
 {
     class SelectLanguage : WizardPage
     {
-        private Label lblLanguage;
+        private System.Windows.Forms.Label lblLanguage;
         private RadioButton rdo_Portuguese;
         private RadioButton rdo_English;
         private RadioButton rdo_Spanish;

@@ -3,7 +3,7 @@ namespace NorreLia.UserInterface
 {
     class SelectMaterial : WizardPage
     {
-        private Label lblMaterials;
+        private System.Windows.Forms.Label lblMaterials;
         private RadioButton rdo_DualStructure;
         private RadioButton rdo_Steel;
         private RadioButton rdo_Concrete;

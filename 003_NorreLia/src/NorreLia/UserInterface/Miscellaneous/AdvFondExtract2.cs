@@ -999,7 +999,7 @@ namespace NorreLia.UserInterface.Miscellaneous
         private System.Windows.Forms.Panel panel1;
         private RadioButton rdo_QuarelixFondCustomReinf;
         private RadioButton rdo_QuarelixFondTypicalReinf;
-        private GroupBox grp_stirrup;
+        private System.Windows.Forms.GroupBox grp_stirrup;
         private System.Windows.Forms.Label label10;
         private DoubleBox dbl_QuarelixFondLateralDist;
         private RebarComboBox cmb_QuarelixFondLateralBarSize;

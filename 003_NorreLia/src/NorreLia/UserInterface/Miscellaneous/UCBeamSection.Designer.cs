@@ -10,24 +10,24 @@ namespace NorreLia.UserInterface.Miscellaneous
 
 
       
-        private GroupBox groupBox4;
+        private System.Windows.Forms.GroupBox groupBox4;
         private ComboBox cmb_beamSecScale;
         private Label Label5;
         private Label Label3;
         private Label Label2;
-        private GroupBox groupBox1;
+        private System.Windows.Forms.GroupBox groupBox1;
         private Label label7;
         private Label label8;
         private DoubleBox dbl_DistOfSecSignBot;
         private DoubleBox dbl_DistOfSecSignTop;
-        private GroupBox groupBox2;
+        private System.Windows.Forms.GroupBox groupBox2;
         private IntBox int_startAt1;
         private TextBox txt_startAt0;
         private Label label1;
         private Label label4;
         private RadioButton rdo_BeamSecIndexing1;
         private RadioButton rdo_BeamSecIndexing0;
-        private GroupBox groupBox3;
+        private System.Windows.Forms.GroupBox groupBox3;
   
         private Label label13;
         private Label label12;
@@ -46,18 +46,18 @@ namespace NorreLia.UserInterface.Miscellaneous
 
 
 
-        private Panel panel1;
+        private System.Windows.Forms.Panel panel1;
   
         private Label label6;
         private DoubleBox dbl_BeamSecMiddleZoneFactor;
         private CheckBox chk_BeamSecPickDimension;
-        private Panel panel_end;
+        private System.Windows.Forms.Panel panel_end;
         private DoubleBox dbl_BeamExcludeEndLength;
         private CheckBox chk_BeamExcludeEnd;
-        private Panel panel_first;
+        private System.Windows.Forms.Panel panel_first;
         private CheckBox chk_BeamExcludeFirst;
         private DoubleBox dbl_BeamExcludeFirstLength;
-        private Panel panel_2nd;
+        private System.Windows.Forms.Panel panel_2nd;
 
 
         #endregion

@@ -9,19 +9,19 @@ namespace NorreLia.UserInterface.Miscellaneous
                 /// Preview image; its content is replaced by ShowImage whenever a column option
                 /// changes.
                 /// </summary>
-                private PictureBox pictureBox1;
+                private System.Windows.Forms.PictureBox pictureBox1;
 
-                GroupBox groupBox23;
-                PictureBox pictureBox7;
+                System.Windows.Forms.GroupBox groupBox23;
+                System.Windows.Forms.PictureBox pictureBox7;
                 DoubleBox dbl_jst_size;
-                Label Label46;
+                System.Windows.Forms.Label Label46;
 
-                GroupBox groupBox22;
+                System.Windows.Forms.GroupBox groupBox22;
                 DoubleBox dbl_bm_size;
                 RadioButton rdo_incbm2;
                 RadioButton rdo_incbm1;
 
-                GroupBox groupBox21;
+                System.Windows.Forms.GroupBox groupBox21;
                 /// <summary>
                 /// Shares the CheckedChanged handler with chk_axe_col_size.
                 /// </summary>
@@ -30,7 +30,7 @@ namespace NorreLia.UserInterface.Miscellaneous
                 RadioButton rdo_inccol2;
                 RadioButton rdo_inccol1;
                 CheckBox chk_axe_col_size;
-                GroupBox groupBox1;
+                System.Windows.Forms.GroupBox groupBox1;
         }
 
 }

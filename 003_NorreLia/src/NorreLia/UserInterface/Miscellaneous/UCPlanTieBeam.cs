@@ -38,7 +38,7 @@ namespace NorreLia.UserInterface.Miscellaneous
 
         #region Designer
 
-        GroupBox groupBox19;
+        System.Windows.Forms.GroupBox groupBox19;
         /// <summary>
         /// Disabled and unbound; these boxes only display values copied from the editable ranges.
         /// </summary>
@@ -48,24 +48,24 @@ namespace NorreLia.UserInterface.Miscellaneous
         DoubleBox dbl_tless2;
         DoubleBox dbl_tless12;
         DoubleBox dbl_tless1;
-        Label Label29;
+        System.Windows.Forms.Label Label29;
         IntBox int_tinm3;
-        Label Label30;
+        System.Windows.Forms.Label Label30;
         IntBox int_tinm2;
-        Label Label31;
+        System.Windows.Forms.Label Label31;
         IntBox int_tinm1;
-        Label Label43;
-        Label Label32;
-        Label Label41;
-        Label Label34;
-        Label Label42;
-        Label Label33;
-        Label Label37;
-        Label Label36;
-        Label Label38;
-        Label Label35;
-        Label Label39;
-        Label Label40;
+        System.Windows.Forms.Label Label43;
+        System.Windows.Forms.Label Label32;
+        System.Windows.Forms.Label Label41;
+        System.Windows.Forms.Label Label34;
+        System.Windows.Forms.Label Label42;
+        System.Windows.Forms.Label Label33;
+        System.Windows.Forms.Label Label37;
+        System.Windows.Forms.Label Label36;
+        System.Windows.Forms.Label Label38;
+        System.Windows.Forms.Label Label35;
+        System.Windows.Forms.Label Label39;
+        System.Windows.Forms.Label Label40;
         #endregion
     }
 }

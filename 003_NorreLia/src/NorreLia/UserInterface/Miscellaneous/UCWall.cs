@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using NorreLia.Data;
-using static NorreLia.UserInterface.Miscellaneous.ExcelGenerator;
 using NorreLia.UserInterface.Miscellaneous;
 using System.Runtime.CompilerServices;
 

@@ -16,8 +16,8 @@ namespace NorreLia.UserInterface.Staircase
         private TreeView treeView_Properties;
         private ButtonOK buttonOK1;
         private ButtonCancel buttonCancel1;
-        private Button buttonHelp;
-        private Label label2;
+        private System.Windows.Forms.Button buttonHelp;
+        private System.Windows.Forms.Label label2;
         internal UnitManager unitManager;
         internal TextBox textBox_StaircaseName;
 
