@@ -7,7 +7,7 @@ using NorreLia.Data.JSON;
 
 namespace NorreLia.UserInterface {
     [DebuggerDisplay("({Name}={Value})")]
-    public abstract class ComboBoxBase : ComboBox, IControl, IBaseControl, INotifyPropertyChanged {
+    public abstract class ComboBoxBase : System.Windows.Forms.ComboBox, IControl, IBaseControl, INotifyPropertyChanged {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private object _Default;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
