@@ -1,13 +1,13 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using WizardButtons;
+using NorreLia.UserInterface;
 
 namespace AdvanceButtonUi {
   /// <summary>
-  /// This button is labelled Back, and its click goes to RovaLJ0m53 on the wizard.
+  /// This button is labelled Back, and its click goes to GoPrevious on the wizard.
   /// </summary>
-  class AdvanceButton : WizardButtonBase {
+  class AdvanceButton : ButtonWizard {
 
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
     [ReadOnly(true)]
@@ -17,12 +17,12 @@ namespace AdvanceButtonUi {
     protected override void OnClick(EventArgs e) {
       base.OnClick(e);
       // As with the other buttons, base.OnClick runs before the wizard call.
-      AdvanceWizard(QueawmapbM());
+      AdvanceWizard(Wizard);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static void AdvanceWizard(object wizard) {
-      ((NorreLia.UserInterface.Wizard)wizard).RovaLJ0m53();
+      ((NorreLia.UserInterface.Wizard)wizard).GoPrevious();
     }
   }
 }

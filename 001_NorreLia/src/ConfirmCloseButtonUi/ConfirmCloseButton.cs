@@ -2,13 +2,12 @@ using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using NorreLia.UserInterface;
-using WizardButtons;
 
 namespace ConfirmCloseButtonUi {
   /// <summary>
   /// This is the Quit button. It closes the form only after the user answers Yes.
   /// </summary>
-  class ConfirmCloseButton : WizardButtonBase {
+  class ConfirmCloseButton : ButtonWizard {
 
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
     [ReadOnly(true)]
@@ -26,7 +25,7 @@ namespace ConfirmCloseButtonUi {
       }
       // The base click handling has already run before this point, even when the user declines to
       // quit.
-      CloseForm(QueawmapbM());
+      CloseForm(Wizard);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,14 +1,14 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using WizardButtons;
+using NorreLia.UserInterface;
 
 namespace NextButtonUi {
   /// <summary>
-  /// This button is labelled Next, and its click goes to Wizard.Finish on the object returned by
-  /// QueawmapbM.
+  /// This button is labelled Next, and its click goes to Wizard.SaveAndExit on the wizard that
+  /// hosts it.
   /// </summary>
-  class NextButton : WizardButtonBase {
+  class NextButton : ButtonWizard {
 
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
     [ReadOnly(true)]
@@ -19,12 +19,12 @@ namespace NextButtonUi {
       base.OnClick(e);
       // base.OnClick runs first, so the base class's click handling comes before the wizard is
       // advanced.
-      AdvanceWizard(QueawmapbM());
+      AdvanceWizard(Wizard);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static void AdvanceWizard(object wizard) {
-      ((NorreLia.UserInterface.Wizard)wizard).Finish();
+      ((NorreLia.UserInterface.Wizard)wizard).SaveAndExit();
     }
   }
 }
