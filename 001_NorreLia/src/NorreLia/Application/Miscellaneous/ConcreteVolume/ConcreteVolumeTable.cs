@@ -1,4 +1,3 @@
-using NorreLia.ComputerVision.IO;
 
 namespace NorreLia.Application.Miscellaneous.ConcreteVolume
 {

@@ -1,6 +1,5 @@
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
-using NorreLia.Application.Utils;
 
 namespace NorreLia.Application.Miscellaneous.ConcreteVolume
 {

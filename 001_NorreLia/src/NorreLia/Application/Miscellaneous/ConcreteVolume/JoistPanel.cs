@@ -4,7 +4,6 @@ using System.Linq;
 
 namespace NorreLia.Application.Miscellaneous.ConcreteVolume
 {
-    using NorreLia.AutoCAD.Extensions;
 
     /// <summary>
     /// A floor panel whose joist volume is the summed volume of straight joists laid across an
