@@ -1,6 +1,6 @@
-namespace OptionPages
+namespace NorreLia.UserInterface
 {
-    internal class RadioChoicePage : NorreLia.UserInterface.WizardPage
+    internal class BeamDetailing : NorreLia.UserInterface.WizardPage
     {
         private NorreLia.UserInterface.RadioButton secondOptionRadioButton;
         private NorreLia.UserInterface.RadioButton thirdOptionRadioButton;
@@ -10,10 +10,10 @@ namespace OptionPages
         private DockedGroupBoxUi.DockedGroupBox choiceGroupBox;
 
         /// <summary>
-        /// Names the next page by looking up a page type from another namespace; it is not derived
-        /// from which radio button is selected.
+        /// Names the next page by looking up its page type; it is not derived from which radio button
+        /// is selected.
         /// </summary>
-        public override string Next => WizardSetup2.WizardPageRegistry.FindPageName<SetupWizard8.RadioChoicePage>();
+        public override string Next => StartupPages.Get<BeamCalculating>();
 
 
         /// <summary>
@@ -96,7 +96,7 @@ namespace OptionPages
             this.otherRadioButton.Text = "Other ";
             this.otherRadioButton.UseVisualStyleBackColor = true;
             // 
-            // RadioChoicePage
+            // BeamDetailing
             // 
             this.Controls.Add(this.choiceGroupBox);
             this.choiceGroupBox.ResumeLayout(false);

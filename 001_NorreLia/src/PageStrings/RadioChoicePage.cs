@@ -4,13 +4,13 @@ using System.Drawing;
 
 using NorreLia.UserInterface;
 
-namespace PageStrings
+namespace NorreLia.UserInterface
 {
     /// <summary>
     /// Wizard step that asks whether views are shown shaded or wireframe; moving on is refused
     /// until one of the two is picked.
     /// </summary>
-    internal class RadioChoicePage : NorreLia.UserInterface.WizardPage
+    internal class ColumnDesignMode : NorreLia.UserInterface.WizardPage
     {
         private NorreLia.UserInterface.Label lbQuality;
         private NorreLia.UserInterface.RadioButton rbWireframe;
@@ -24,7 +24,7 @@ namespace PageStrings
         {
             get
             {
-                return WizardSetup2.WizardPageRegistry.FindPageName<Confirmation.ConfirmationPage>();
+                return StartupPages.Get<ColumnDesign>();
             }
         }
 

@@ -1,10 +1,10 @@
-namespace PanelWizard
+namespace NorreLia.UserInterface
 {
     /// <summary>
     /// Page with one black panel docked to fill it, so the 5,5 location and 1214x574 size set in
     /// layout give way to the page's own size.
     /// </summary>
-    class PanelPage : NorreLia.UserInterface.WizardPage
+    class Demo : NorreLia.UserInterface.WizardPage
     {
         NorreLia.UserInterface.Panel contentPanel;
         public override string Next
@@ -12,7 +12,7 @@ namespace PanelWizard
             get
             {
                 // Next page is found by type in the registry, not by a literal name.
-                return WizardSetup2.WizardPageRegistry.FindPageName<UnitWizard.UnitSelectionPage>();
+                return StartupPages.Get<SelectUnit>();
             }
         }
         /// <summary>

@@ -1,15 +1,13 @@
 using Resources2;
 using DockedGroupBoxUi;
 using NorreLia.UserInterface;
-using SetupWizard10;
-namespace SetupWizard
+namespace NorreLia.UserInterface
 {
-    using WizardSetup2; 
     /// <summary>
     /// Wizard page offering five mutually exclusive modes; exclusivity comes from all five radio
     /// buttons sharing modeGroupBox as their container.
     /// </summary>
-    internal class ModeSelectionPage : WizardPage
+    internal class ColumnDetailing : WizardPage
     {
       private RadioButton fourthModeRadioButton;
       private RadioButton secondModeRadioButton;
@@ -19,12 +17,12 @@ namespace SetupWizard
       private RadioButton fifthModeRadioButton;
       private DockedGroupBox modeGroupBox;
       /// <summary>
-      /// Always advances to the ChoicePage, whichever mode is selected.
+      /// Always advances to ColumnCalculating, whichever mode is selected.
       /// </summary>
       public override string Next
       {
-         get => WizardPageRegistry.FindPageName
-            <ChoicePage>(); 
+         get => StartupPages.Get
+            <ColumnCalculating>(); 
       }
       /// <summary>
       /// Layout is suspended before children are added and resumed only after, so positions are

@@ -1,8 +1,8 @@
 using System.Windows.Forms;
 using NorreLia.UserInterface;
-namespace SetupWizard11
+namespace NorreLia.UserInterface
 {
-    class LinkWizardPage : NorreLia.UserInterface.WizardPage
+    class DesignOptimizerDisabe : NorreLia.UserInterface.WizardPage
     {
         private NorreLia.UserInterface.Label label;
         private LinkLabel linkLabel;
@@ -32,7 +32,7 @@ namespace SetupWizard11
         {
             get
             {
-                return WizardSetup2.WizardPageRegistry.FindPageName<Setup.FileSelection.FileSelectionPage>();
+                return StartupPages.Get<DetailFrameFiles>();
             }
         }
 

@@ -1,11 +1,11 @@
-namespace SetupWizard3
+namespace NorreLia.UserInterface
 {
     using DockedGroupBoxUi;
     using NorreLia.UserInterface;
     using System;
     using System.Runtime.CompilerServices;
 
-    internal class ConfirmationPage : WizardPage
+    internal class ColumnDetailingStyles : WizardPage
     {
         private Label heatLosses;
         private RadioButton userModifications;
@@ -34,7 +34,7 @@ namespace SetupWizard3
             get
             {
                 // The next page is always the mode selection page, whichever option is chosen.
-                return WizardSetup2.WizardPageRegistry.FindPageName<SetupWizard.ModeSelectionPage>();
+                return StartupPages.Get<ColumnDetailing>();
             }
         }
 

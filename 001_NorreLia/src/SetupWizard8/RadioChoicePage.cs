@@ -1,12 +1,12 @@
 using System;
 
-namespace SetupWizard8
+namespace NorreLia.UserInterface
 {
     /// <summary>
     /// A wizard page of five radio buttons and a help label inside a docked group box; confirming
     /// its action moves the wizard on by a step value of two.
     /// </summary>
-    internal class RadioChoicePage : NorreLia.UserInterface.WizardPage
+    internal class BeamCalculating : NorreLia.UserInterface.WizardPage
     {
         public override string Next
         {
@@ -38,7 +38,7 @@ namespace SetupWizard8
         /// These helpers take object and cast to the concrete control type, so a wrong type fails
         /// only at run time with InvalidCastException.
         /// </summary>
-        internal static void NavigateWizard(object a, int b) => ((NorreLia.UserInterface.Wizard)a).fypai4wZwx(b);
+        internal static void NavigateWizard(object a, int b) => ((NorreLia.UserInterface.Wizard)a).Return(b);
 
         internal static void SuspendLayoutOf(object a) => ((System.Windows.Forms.Control)a).SuspendLayout();
 

@@ -3,16 +3,14 @@ using DockedGroupBoxUi;
 using Resources2;
 using NorreLia.UserInterface;
 using System.Runtime.CompilerServices;
-using WizardDialogs;
-using WizardSetup2;
 
-namespace SetupWizard9
+namespace NorreLia.UserInterface
 {
     /// <summary>
     /// Wizard page with a prompt and four radio buttons; they share one container, so Windows Forms
     /// lets only one be checked at a time.
     /// </summary>
-    internal class ChoicePage : WizardPage
+    internal class BeamDetailingStrategies : WizardPage
     {
         private Label promptLabel;
 
@@ -131,7 +129,7 @@ namespace SetupWizard9
             {
                 // The next page is looked up by type from the registry rather than named as a
                 // literal string.
-                return WizardPageRegistry.FindPageName<ChoiceWizardPage>();
+                return StartupPages.Get<BeamDetailingStyles>();
             }
         }
 
