@@ -2,9 +2,9 @@ using System;
 using System.Text;
 using BuildingModel.Loads;
 using BuildingModel.Section;
-using BuildingModel.Section.Material;
 using UnitsNet;
 using BuildingModel.UnitConvertion;
+using UnitConverter = BuildingModel.UnitConvertion.UnitConverter;
 
 namespace BuildingModel.DesignResult
 {

@@ -1,6 +1,5 @@
 using BuildingModel.Material;
 using BuildingModel.RebarPattern;
-using BuildingModel.Utilities;
 using BuildingModel.UnitConvertion;
 using System;
 using UnitsNet.Units;
@@ -152,7 +151,7 @@ namespace BuildingModel.Section
 
         #region Method
 
-        public double GetCrackWidth(BuildingCode.eEnvironmentCondition condition)
+        public double GetCrackWidth(eEnvironmentCondition condition)
         {
             return 0.0;
         }
@@ -207,8 +206,8 @@ namespace BuildingModel.Section
         public void ConvertUnits()
         {
             //Convert lengths
-            Width = UnitConverter.Convert(Width, BuildingCode.eUnitConvertionFormat.L);
-            Depth = UnitConverter.Convert(Depth, BuildingCode.eUnitConvertionFormat.L);
+            Width = UnitConverter.Convert(Width, eUnitConvertionFormat.L);
+            Depth = UnitConverter.Convert(Depth, eUnitConvertionFormat.L);
             RebarPattern?.ConvertUnits();
         }
 

@@ -6,10 +6,8 @@ using BuildingModel.Loads;
 using BuildingModel.Material;
 using BuildingModel.Overwrite;
 using BuildingModel.Section;
-using BuildingModel.Serialize;
 using BuildingModel.Tools;
 using BuildingModel.UnitConvertion;
-using BuildingModel.UnitConvertion.TempUnit;
 using MathNet.Spatial.Euclidean;
 using MathNet.Spatial.Units;
 using System;
@@ -17,6 +15,7 @@ using System.Collections.Generic;
 using System.Linq;
 using UnitsNet;
 using UnitsNet.Units;
+using UnitConverter = BuildingModel.UnitConvertion.UnitConverter;
 
 namespace BuildingModel.Structure
 {

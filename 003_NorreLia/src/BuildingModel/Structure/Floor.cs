@@ -4,14 +4,13 @@ using BuildingModel.Structure;
 using BuildingModel.LoadAssign;
 using MathNet.Spatial.Euclidean;
 using System;
-using BuildingModel.Serialize;
-using BuildingModel.UnitConvertion.TempUnit;
 using System.Text;
 using BuildingModel.UnitConvertion;
 using UnitsNet;
 using UnitsNet.Units;
 using BuildingModel.Material;
 using System.Xml.Serialization;
+using UnitConverter = BuildingModel.UnitConvertion.UnitConverter;
 
 namespace BuildingModel.Structure
 {
@@ -23,6 +22,7 @@ namespace BuildingModel.Structure
         private bool _isBalcon;
         public Diaphragm Diaphragm { get; set; }
         public sFloorMeshingOptions FloorMeshingOptions { get; set; }
+        public int PropertyIndex { get; set; }
         /// <summary>
         /// Always reports no overlap.
         /// </summary>

@@ -1,17 +1,15 @@
-using BuildingModel.Analysis;
 using BuildingModel.Assignments;
 using BuildingModel.DesignResult;
 using BuildingModel.GeometryExtensions;
 using BuildingModel.Loads;
 using BuildingModel.Section;
-using BuildingModel.Serialize;
 using BuildingModel.UnitConvertion;
-using BuildingModel.UnitConvertion.TempUnit;
 using MathNet.Spatial.Euclidean;
 using MathNet.Spatial.Units;
 using System;
 using UnitsNet;
 using UnitsNet.Units;
+using Angle = MathNet.Spatial.Units.Angle;
 
 namespace BuildingModel.Structure
 {

@@ -1,12 +1,7 @@
 using System;
 using System.Windows.Forms;
-using GARAGE.Strings;
 using System.Collections;
-using static BuildingModel.Wrappers.CsiWrapper.Const;
-using static Global.CalculationComponents.Utils.UIControls;
 using System.Collections.Generic;
-using Global.CalculationComponents.EngineeringGeometry;
-using BuildingModel.AccountSettings;
 using System.Data;
 using System.Linq;
 using System.Runtime.CompilerServices;
@@ -20,7 +15,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
     public static class Ops
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static T GetValue<T>(DataRow row, string columnName,
+        public static T GetValue<T>(this DataRow row, string columnName,
             params string[] otherPossibleColumnNames)
         {
             // Fallback for every miss: an empty string when T is string, otherwise default(T).
@@ -70,6 +65,14 @@ namespace BuildingModel.Wrappers.CsiWrapper
             return result;
         }
 
+        /// <summary>
+        /// The element label of a table row, from whichever label column the table has.
+        /// </summary>
+        public static string LabelField(this DataRow row)
+        {
+            return GetValue<string>(row, "Label", "Frame", "Area", "Joint", "UniqueName");
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetE2KValue(string parameter, string line, bool removeDoubleQuotation)
         {
@@ -97,7 +100,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static E2kParameterValue<T> GetE2kValue<T>(string line,
+        public static E2kParameterValue<T> GetE2kValue<T>(this string line,
             string parameter, int numberOfValuesRequired = 1,
             params string[] otherPossibleParameters)
         {

@@ -1,17 +1,15 @@
-using CsiApi;
 using BuildingModel.Material;
-using BuildingModel.Wrappers.CsiWrapper.GlobalParameter.ModelDefinition;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using LoadPatternDefinition = BuildingModel.Wrappers.CsiWrapper.GlobalParameter.LoadDefinition.LoadPatternDefinition;
 using BuildingModel.Structure;
-using BuildingModel.Grid;
 using BuildingModel.Loads;
 using BuildingModel.Section;
 using BuildingModel.Codes;
 using BuildingModel.Overwrite;
+using Rebar = BuildingModel.Material.Rebar;
+using Column = BuildingModel.Structure.Column;
 
 namespace BuildingModel.Wrappers.CsiWrapper
 {
@@ -393,7 +391,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
                 var storyName = concreteData.Values[1];
                 // A story or frame label that cannot be found leaves the line with no effect. A
                 // frame that is neither a Column nor a Beam is also ignored.
-                var story = Building.Stories.Find(x => x.Label == storyName);
+                var story = Building.Stories.Find(x => x.Name == storyName);
                 if (story != null)
                 {
                     var frame = story.FindFrameByLabel(name);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using BuildingModel.ExtensionMethods;
 using BuildingModel.FoundationModel.Assignments;
 using BuildingModel.FoundationModel.Loads;
 using BuildingModel.FoundationModel.Properties;
@@ -57,7 +56,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
                     // creating one.
                     if (story == null)
                         continue;
-                    var pierLabel = story.PierElements.Find(x => x.BaseOutlinePlan.ElementName == pierName);
+                    var pierLabel = story.PierElements.Find(x => x.Name == pierName);
                     if (pierLabel == null)
                         continue;
 

@@ -1,36 +1,20 @@
-using BuildingModel.CsiDb;
-using BuildingModel.DesignNameReduction;
 using BuildingModel.Geometry;
-using BuildingModel.Grids;
 using BuildingModel.Material;
 using BuildingModel.Overwrite;
 using BuildingModel.Section;
-using BuildingModel.Service;
-using BuildingModel.Story;
 using BuildingModel.Structure;
-using BuildingModel.Utilities;
-using BuildingModel.Wind;
 using BuildingModel.Wrappers.CsiWrapper;
-using Common.CSharp;
-using MyMaths;
-using MyMathematics;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
-using EdgeLocator = BuildingModel.Geometry.EdgeLocator;
 using Line = BuildingModel.Geometry.Line;
 using Polygon = BuildingModel.Geometry.Polygon;
-using BuildingModel.Presentation;
-using RebarUnit = BuildingModel.Section.RebarUnit;
 using UnitsNet;
-using BuildingModel.Wrappers.AWC;
-using BuildingModel.Database.SQLite;
 using static System.Resources.ResXFileRef;
 using DocumentFormat.OpenXml.Wordprocessing;
 using UnitsNet.Units;
-using BuildingModel.Service.GraphicWindow;
 
 namespace BuildingModel.Wrappers.CsiWrapper
 {
@@ -102,7 +86,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
                         }
                     }
                 }
-                else if (Source == eSource.EtabsAfter2018 || Source == eSource.ETABSBefore2018)
+                else if (Source == eSource.EtabsAfter2018 || Source == eSource.EtabsBefore2017)
                 {
                     var storyName = row.GetValue<string>("Story");
                     var label = row.GetValue<string>("Label");
@@ -330,8 +314,8 @@ namespace BuildingModel.Wrappers.CsiWrapper
                 this.Building.ControlParameters.BaseLengthUnit = this.Building.ControlParameters.CurrentLengthUnit = Length.ParseUnit(lengthUnit);
                 AccessOrApiLengthUnit = Length.ParseUnit(lengthUnit);
 
-                this.Building.ControlParameters.BaseTemperatureUnit = this.Building.ControlParameters.CurrentTemperatureUnit = Temperature.ParseUnit(tempUnit);
-                AccessOrApiTempUnit = Temperature.ParseUnit(tempUnit);
+                this.Building.ControlParameters.BaseTemperatureUnit = this.Building.ControlParameters.CurrentTemperatureUnit = Temperature.ParseUnit("°" + tempUnit);
+                AccessOrApiTempUnit = Temperature.ParseUnit("°" + tempUnit);
 
                 // Codes are matched by substring, so the order of the checks decides the result. A
                 // name containing several of the tested digit pairs takes the first match. A name

@@ -1,4 +1,3 @@
-using BuildingModel.ETABSv1;
 using BuildingModel.Extensions;
 using BuildingModel.Structure;
 using DeepCopyExtensions;

@@ -4,15 +4,13 @@ using System.Runtime.CompilerServices;
 using BuildingModel.Material;
 using BuildingModel.Section;
 using BuildingModel.Structure;
+using Rebar = BuildingModel.Material.Rebar;
 // ReSharper disable StringLiteralTypo
 
 namespace BuildingModel.Wrappers.CsiWrapper
 {
     public partial class Wrapper
     {
-        public Building Building { get; set; }
-
-        private E2k _e2k;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void E2kFillDeckProperties()

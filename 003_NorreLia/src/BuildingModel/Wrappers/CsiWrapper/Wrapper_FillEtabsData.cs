@@ -6,9 +6,7 @@ using BuildingModel.Assignments;
 using BuildingModel.Loads;
 using BuildingModel.Material;
 using BuildingModel.Structure;
-using BelvaVo.CSI.Tables;
-using MiscellaneousStaticClasses;
-using MyLinq;
+using None = BuildingModel.Material.None;
 
 namespace BuildingModel.Wrappers.CsiWrapper
 {
