@@ -336,6 +336,17 @@ namespace Autodesk.AutoCAD.DatabaseServices
     public enum SectionState { Plane = 1, Boundary = 2, Volume = 4 }
     public enum SectionHeight { HeightAboveSectionLine = 1, HeightBelowSectionLine = 2 }
 
+    /// <summary>A mesh of faces: vertices and the faces that index them.</summary>
+    public partial class PolyFaceMesh : Entity
+    {
+        private List<Point3d> vertices = new List<Point3d>();
+        public int NumVertices => vertices.Count;
+        public int NumFaces { get; private set; }
+        internal override IEnumerable<Point3d> ExtentPoints() => vertices;
+        public override void TransformBy(Matrix3d m) => vertices = vertices.Select(m.Apply).ToList();
+        protected override void CloneParts(DBObject source) => vertices = vertices.ToList();
+    }
+
     public partial class Section : Entity
     {
         private readonly Dictionary<SectionHeight, double> heights = new Dictionary<SectionHeight, double>();

@@ -15,7 +15,7 @@ using Autodesk.AutoCAD.Runtime;
 namespace Acad
 {
     /// <summary>
-    /// The host's part: loads the plug-in, calls Initialize, then reads lines from standard input.
+    /// The host's part: loads the plug-in, calls Initialize, then reads lines from standard input (or the file named).
     /// A command name runs that [CommandMethod]; "(name arg ...)" runs that [LispFunction] and prints
     /// what it returns. Prompts and the plug-in's modal windows take the following lines. At the end
     /// of input it calls Terminate.
@@ -29,15 +29,15 @@ namespace Acad
         [STAThread]
         private static int Main(string[] args)
         {
-            if (args.Length != 1)
+            if (args.Length < 1 || args.Length > 2)
             {
-                Console.Error.WriteLine("usage: acad NorreLia.dll < input");
+                Console.Error.WriteLine("usage: acad NorreLia.dll [input-file]   (input from standard input when no file is named)");
                 return 2;
             }
             // numbers are read and written the host's way, with a decimal point
             System.Threading.Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
             System.Windows.Forms.Application.EnableVisualStyles();
-            var input = Console.In;
+            var input = args.Length == 2 ? new System.IO.StreamReader(args[1]) : Console.In;
             Editor.Input = input;
             Document.Runner = Run;
 
@@ -202,6 +202,7 @@ namespace Acad
             Skip();
             if (text[pos] == '\'') { pos++; Skip(); }
             char c = text[pos];
+            if (c == '(' && Builtin(into)) return;
             if (c == '(')
             {
                 pos++;
@@ -249,6 +250,37 @@ namespace Acad
                 into.Add(i >= short.MinValue && i <= short.MaxValue ? new TypedValue((int)LispDataType.Int16, (short)i) : new TypedValue((int)LispDataType.Int32, i));
             else if (double.TryParse(atom, NumberStyles.Float, CultureInfo.InvariantCulture, out var d)) into.Add(new TypedValue((int)LispDataType.Double, d));
             else into.Add(new TypedValue((int)LispDataType.Nil)); // an unbound symbol evaluates to nil
+        }
+
+        /// <summary>The host's own functions that name entities: (handent "hex") and (entlast).</summary>
+        private bool Builtin(List<TypedValue> into)
+        {
+            int start = pos;
+            pos++;
+            Skip();
+            int a = pos;
+            while (pos < text.Length && (char.IsLetter(text[pos]))) pos++;
+            var name = text.Substring(a, pos - a).ToLowerInvariant();
+            var db = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Database;
+            if (name == "handent")
+            {
+                var arg = new List<TypedValue>();
+                Value(arg);
+                Expect(')');
+                var found = db.TryGetObjectId(new Handle(long.Parse(Convert.ToString(arg[0].Value), NumberStyles.HexNumber)), out var id) && !id.IsErased;
+                into.Add(found ? new TypedValue((int)LispDataType.ObjectId, id) : new TypedValue((int)LispDataType.Nil));
+                return true;
+            }
+            if (name == "entlast")
+            {
+                Expect(')');
+                var ms = (BlockTableRecord)((BlockTable)db.BlockTableId.GetObject(OpenMode.ForRead))[BlockTableRecord.ModelSpace].GetObject(OpenMode.ForRead);
+                var last = ms.Cast<ObjectId>().LastOrDefault();
+                into.Add(last.IsNull ? new TypedValue((int)LispDataType.Nil) : new TypedValue((int)LispDataType.ObjectId, last));
+                return true;
+            }
+            pos = start;
+            return false;
         }
 
         private string Atom()
