@@ -204,6 +204,7 @@ namespace Autodesk.AutoCAD.ApplicationServices
         public event EventHandler CommandCancelled { add { } remove { } }
         public event EventHandler LispEnded { add { } remove { } }
         public event EventHandler LispWillStart { add { } remove { } }
-        public event EventHandler ImpliedSelectionChanged { add { } remove { } }
+        public event EventHandler ImpliedSelectionChanged;
+        internal void OnImpliedSelectionChanged() => ImpliedSelectionChanged?.Invoke(this, EventArgs.Empty);
     }
 }

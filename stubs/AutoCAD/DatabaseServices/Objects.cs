@@ -227,6 +227,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public string PathName { get; set; } = "";
         public ObjectId AppendEntity(Entity entity)
         {
+            if (!entity.OwnerId.IsNull) throw new Runtime.Exception(ErrorStatus.AlreadyInDb);
             var db = Database ?? HostApplicationServices.WorkingDatabase;
             var id = db.AddDBObject(entity);
             entity.OwnerId = ObjectId;

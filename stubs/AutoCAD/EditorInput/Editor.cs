@@ -338,6 +338,7 @@ namespace Autodesk.AutoCAD.EditorInput
     {
         private readonly Document document;
         private ObjectId[] lastSelection = new ObjectId[0];
+        private ObjectId[] implied = new ObjectId[0];
         internal Editor(Document d) { document = d; }
         public Document Document => document;
         internal ViewTableRecord CurrentView { get; private set; } = new ViewTableRecord();
@@ -554,7 +555,7 @@ namespace Autodesk.AutoCAD.EditorInput
         }
         public PromptSelectionResult SelectAll() => Result(ModelSpace().ToList());
         public PromptSelectionResult SelectAll(SelectionFilter filter) => Result(ModelSpace().Where(e => filter == null || filter.Matches(e)).ToList());
-        public PromptSelectionResult SelectImplied() => new PromptSelectionResult(PromptStatus.Error, null);
+        public PromptSelectionResult SelectImplied() { var ids = implied.Where(i => !i.IsErased).ToArray(); return ids.Length == 0 ? new PromptSelectionResult(PromptStatus.Error, null) : new PromptSelectionResult(PromptStatus.OK, new SelectionSet(ids)); }
         public PromptSelectionResult SelectPrevious() => lastSelection.Length == 0 ? new PromptSelectionResult(PromptStatus.Error, null) : new PromptSelectionResult(PromptStatus.OK, new SelectionSet(lastSelection.Where(i => !i.IsErased)));
         public PromptSelectionResult SelectLast() { var l = ModelSpace().LastOrDefault(); return l == null ? new PromptSelectionResult(PromptStatus.Error, null) : Result(new[] { l }); }
         private static bool InBox(Extents3d e, Point3d a, Point3d b, bool crossing)
@@ -585,8 +586,8 @@ namespace Autodesk.AutoCAD.EditorInput
             for (int i = 0; i + 1 < fence.Count; i++) segs.Add(new LineSegment3d(fence[i], fence[i + 1]));
             return Result(ModelSpace().Where(e => (f == null || f.Matches(e)) && e.GeCurves(false).Any(c => segs.Any(s => new CurveCurveIntersector3d(c, s, Vector3d.ZAxis).NumberOfIntersectionPoints > 0))).ToList());
         }
-        public void SetImpliedSelection(ObjectId[] ids) => lastSelection = ids;
-        public void SetImpliedSelection(SelectionSet set) => lastSelection = set?.GetObjectIds() ?? new ObjectId[0];
+        public void SetImpliedSelection(ObjectId[] ids) { implied = ids ?? new ObjectId[0]; document.OnImpliedSelectionChanged(); }
+        public void SetImpliedSelection(SelectionSet set) => SetImpliedSelection(set?.GetObjectIds());
 
         internal static string DxfName(Entity e)
         {

@@ -11,6 +11,7 @@ namespace Autodesk.AutoCAD.Geometry
         public double EqualPoint { get; }
         public static Tolerance Global { get; set; } = new Tolerance(1e-12, 1e-10);
         public static Tolerance Ref => Global;
+        public bool IsEqual(double a, double b) => Math.Abs(a - b) <= EqualPoint;
         public override string ToString() => "(" + EqualVector + "," + EqualPoint + ")";
     }
 
@@ -231,6 +232,7 @@ namespace Autodesk.AutoCAD.Geometry
         public Vector3d RotateBy(double angle, Vector3d axis) => Matrix3d.Rotation(angle, axis, Point3d.Origin).Apply(this);
         public Vector3d Mirror(Vector3d normal) { var n = normal.GetNormal(); return this - n * (2 * DotProduct(n)); }
         public Vector3d OrthoProject(Vector3d normal) { var n = normal.GetNormal(); return this - n * DotProduct(n); }
+        public Vector3d OrthoProjectTo(Vector3d normal) => OrthoProject(normal);
         public Vector3d ProjectTo(Vector3d normal, Vector3d dir)
         {
             var n = normal.GetNormal(); double d = dir.DotProduct(n);

@@ -29,6 +29,7 @@ namespace Autodesk.AutoCAD.Colors
             int rgb = index >= 0 && index < Aci.Length ? Aci[index] : 0x808080;
             return new Color(method, index, (byte)(rgb >> 16), (byte)(rgb >> 8), (byte)rgb);
         }
+        public static Color FromColorIndex(int index) => FromColorIndex(ColorMethod.ByAci, (short)index);
         public static Color FromRgb(byte r, byte g, byte b) => new Color(ColorMethod.ByColor, Nearest(r, g, b), r, g, b);
         public static Color FromColor(System.Drawing.Color c) => FromRgb(c.R, c.G, c.B);
         public static Color FromNames(string name, string book) => short.TryParse(name, out var i) ? FromColorIndex(ColorMethod.ByAci, i) : FromColorIndex(ColorMethod.ByLayer, 256);
