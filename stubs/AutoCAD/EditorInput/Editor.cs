@@ -589,6 +589,7 @@ namespace Autodesk.AutoCAD.EditorInput
         public void SetImpliedSelection(ObjectId[] ids) { implied = ids ?? new ObjectId[0]; document.OnImpliedSelectionChanged(); }
         public void SetImpliedSelection(SelectionSet set) => SetImpliedSelection(set?.GetObjectIds());
 
+        public static string DxfNameOf(Entity e) => e == null ? "" : DxfName(e);
         internal static string DxfName(Entity e)
         {
             switch (e)

@@ -153,7 +153,12 @@ namespace Acad
                 else
                 {
                     var name = text.Split(' ')[0];
-                    if (!commands.TryGetValue(name, out var c))
+                    if (!commands.TryGetValue(name, out var c) && string.Equals(name, "list", StringComparison.OrdinalIgnoreCase))
+                    {
+                        HostList();
+                        return;
+                    }
+                    if (c == null)
                     {
                         Console.WriteLine("Unknown command \"" + name.ToUpperInvariant() + "\".  Press F1 for help.");
                         return;
@@ -164,6 +169,28 @@ namespace Acad
             catch (System.Exception e)
             {
                 Report(e);
+            }
+        }
+
+        /// <summary>The host's LIST command: the properties of the selected entities.</summary>
+        private static void HostList()
+        {
+            var ed = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Editor;
+            var r = ed.GetSelection();
+            if (r.Status != PromptStatus.OK) return;
+            foreach (var id in r.Value.GetObjectIds())
+            {
+                var e = id.GetObject(OpenMode.ForRead);
+                Console.WriteLine(Editor.DxfNameOf(e as Entity) + "  handle = " + e.Handle);
+                foreach (var p in e.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance).OrderBy(p => p.Name))
+                {
+                    var t = p.PropertyType;
+                    if (p.GetIndexParameters().Length > 0 || !(t.IsPrimitive || t.IsEnum || t == typeof(string) || t == typeof(Point3d) || t == typeof(Vector3d) || t == typeof(Point2d))) continue;
+                    if (p.DeclaringType == typeof(DBObject) || p.DeclaringType.IsSubclassOf(typeof(DBObject)) == false) continue;
+                    object v;
+                    try { v = p.GetValue(e); } catch (System.Exception) { continue; }
+                    Console.WriteLine("    " + p.Name + " = " + Convert.ToString(v, CultureInfo.InvariantCulture));
+                }
             }
         }
 
