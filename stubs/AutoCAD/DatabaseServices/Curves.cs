@@ -27,7 +27,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public override void TransformBy(Matrix3d m) { StartPoint = m.Apply(StartPoint); EndPoint = m.Apply(EndPoint); }
         public override DBObjectCollection GetOffsetCurves(double d)
         {
-            var n = Delta.CrossProduct(Normal).GetNormal() * -d;
+            // positive distances go to the right of the direction of travel, as for arcs (outward) and polylines
+            var n = Delta.CrossProduct(Normal).GetNormal() * d;
             return new DBObjectCollection { new Line(StartPoint + n, EndPoint + n) { } }.WithProperties(this);
         }
         public override DBObjectCollection GetSplitCurves(DoubleCollection ps)
@@ -272,31 +273,84 @@ namespace Autodesk.AutoCAD.DatabaseServices
             set.WithProperties(this);
         }
         private static Arc Flip(Arc a) { var n = new Arc(a.Center, -a.Normal, a.Radius, 0, 0); var s = a.StartPoint; var e = a.EndPoint; n.Normal = Vector3d.ZAxis; n.StartAngle = Math.Atan2(e.Y - a.Center.Y, e.X - a.Center.X); n.EndAngle = Math.Atan2(s.Y - a.Center.Y, s.X - a.Center.X); return n; }
+        /// <summary>
+        /// Each segment moved by d to the right of the direction of travel (outward for a
+        /// counterclockwise shape): lines shifted, arcs kept on their centre with the radius changed;
+        /// neighbouring segments are joined where they meet, nearest to the original vertex.
+        /// </summary>
         public override DBObjectCollection GetOffsetCurves(double d)
         {
             int n = vertices.Count; if (n < 2) throw new Runtime.Exception(ErrorStatus.InvalidInput);
-            // each segment moved to its left by -d (to the right for positive d, as the host does for counterclockwise shapes), corners joined
-            var segs = Enumerable.Range(0, SegmentCount).Where(i => GetSegmentType(i) != SegmentType.Coincident).ToList();
-            var lines = segs.Select(i =>
+            var segs = new List<(bool arc, Point2d a, Point2d b, Point2d c, double r, bool ccw)>();
+            var corners = new List<Point2d>();
+            for (int i = 0; i < SegmentCount; i++)
             {
-                var a = vertices[i].pt; var b = vertices[(i + 1) % n].pt; var dir = (b - a).GetNormal(); var nrm = new Vector2d(dir.Y, -dir.X) * d;
-                return (a + nrm, b + nrm);
-            }).ToList();
-            var pl = new Polyline(); pl.SetPropertiesFrom(this); pl.Elevation = Elevation; pl.Closed = closed;
-            for (int k = 0; k < lines.Count; k++)
-            {
-                Point2d p;
-                if (k == 0 && !closed) p = lines[0].Item1;
+                var t = GetSegmentType(i);
+                if (t == SegmentType.Coincident) continue;
+                var a = vertices[i].pt; var b = vertices[(i + 1) % n].pt;
+                if (t == SegmentType.Line)
+                {
+                    var dir = (b - a).GetNormal(); var off = new Vector2d(dir.Y, -dir.X) * d;
+                    segs.Add((false, a + off, b + off, Point2d.Origin, 0, false));
+                }
                 else
                 {
-                    var prev = lines[(k - 1 + lines.Count) % lines.Count];
-                    var x = new CurveCurveIntersector2d(new Line2d(prev.Item1, prev.Item2), new Line2d(lines[k].Item1, lines[k].Item2));
-                    p = x.NumberOfIntersectionPoints > 0 ? x.GetIntersectionPoint(0) : lines[k].Item1;
+                    var arc = GetArcSegmentAt(i); var c = new Point2d(arc.Center.X, arc.Center.Y);
+                    bool ccw = vertices[i].bulge > 0; double r = arc.Radius + (ccw ? d : -d);
+                    if (r <= 0) throw new Runtime.Exception(ErrorStatus.InvalidInput);
+                    segs.Add((true, c + (a - c).GetNormal() * r, c + (b - c).GetNormal() * r, c, r, ccw));
                 }
-                pl.AddVertexAt(pl.NumberOfVertices, p, 0, 0, 0);
+                corners.Add(a);
             }
-            if (!closed) pl.AddVertexAt(pl.NumberOfVertices, lines[lines.Count - 1].Item2, 0, 0, 0);
+            var starts = segs.Select(s => s.a).ToList(); var ends = segs.Select(s => s.b).ToList();
+            for (int k = 0; k < segs.Count; k++)
+            {
+                if (k == 0 && !closed) continue;
+                int p = (k - 1 + segs.Count) % segs.Count;
+                var x = Meet(segs[p], segs[k], corners[k]);
+                if (x.HasValue) { ends[p] = x.Value; starts[k] = x.Value; }
+            }
+            var pl = new Polyline(); pl.SetPropertiesFrom(this); pl.Elevation = Elevation; pl.Closed = closed;
+            for (int k = 0; k < segs.Count; k++)
+            {
+                double bulge = 0;
+                if (segs[k].arc)
+                {
+                    var c = segs[k].c; double sa = Math.Atan2(starts[k].Y - c.Y, starts[k].X - c.X), ea = Math.Atan2(ends[k].Y - c.Y, ends[k].X - c.X);
+                    double sweep = segs[k].ccw ? ea - sa : sa - ea; while (sweep <= 0) sweep += 2 * Math.PI; while (sweep > 2 * Math.PI) sweep -= 2 * Math.PI;
+                    bulge = Math.Tan(sweep / 4) * (segs[k].ccw ? 1 : -1);
+                }
+                pl.AddVertexAt(pl.NumberOfVertices, starts[k], bulge, 0, 0);
+            }
+            if (!closed) pl.AddVertexAt(pl.NumberOfVertices, ends[segs.Count - 1], 0, 0, 0);
             return new DBObjectCollection { pl };
+        }
+        private static Point2d? Meet((bool arc, Point2d a, Point2d b, Point2d c, double r, bool ccw) s, (bool arc, Point2d a, Point2d b, Point2d c, double r, bool ccw) t, Point2d near)
+        {
+            var found = new List<Point2d>();
+            if (!s.arc && !t.arc)
+            {
+                var x = new CurveCurveIntersector2d(new Line2d(s.a, s.b), new Line2d(t.a, t.b));
+                if (x.NumberOfIntersectionPoints > 0) found.Add(x.GetIntersectionPoint(0));
+            }
+            else if (s.arc && t.arc) found.AddRange(CircleCircle(s.c, s.r, t.c, t.r));
+            else
+            {
+                var l = s.arc ? t : s; var c = s.arc ? s : t;
+                var dir = (l.b - l.a).GetNormal(); var f = l.a - c.c; double bq = f.DotProduct(dir), cq = f.DotProduct(f) - c.r * c.r, disc = bq * bq - cq;
+                if (disc >= 0) { found.Add(l.a + dir * (-bq + Math.Sqrt(disc))); found.Add(l.a + dir * (-bq - Math.Sqrt(disc))); }
+            }
+            if (found.Count == 0) return null;
+            return found.OrderBy(p => p.DistanceTo(near)).First();
+        }
+        private static IEnumerable<Point2d> CircleCircle(Point2d c0, double r0, Point2d c1, double r1)
+        {
+            double dd = c0.DistanceTo(c1);
+            if (dd == 0 || dd > r0 + r1 || dd < Math.Abs(r0 - r1)) yield break;
+            double a = (r0 * r0 - r1 * r1 + dd * dd) / (2 * dd), h = Math.Sqrt(Math.Max(0, r0 * r0 - a * a));
+            var u = (c1 - c0) / dd; var m = c0 + u * a;
+            yield return m + new Vector2d(-u.Y, u.X) * h;
+            yield return m - new Vector2d(-u.Y, u.X) * h;
         }
         public override void ReverseCurve() { vertices.Reverse(); var b = vertices.Select(v => -v.bulge).ToList(); for (int i = 0; i < vertices.Count; i++) vertices[i] = (vertices[i].pt, i + 1 < b.Count ? b[i + 1] : 0, vertices[i].sw, vertices[i].ew); }
         public void ConvertFrom(Entity e, bool transferId) { }

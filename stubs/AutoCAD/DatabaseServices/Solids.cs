@@ -68,7 +68,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         private static IEnumerable<Point3d> Sample(Curve3d g)
         {
             var iv = g.GetInterval();
-            int n = g is LinearEntity3d ? 1 : g is PolylineCurve3d p ? 0 : 128;
+            int n = g is LinearEntity3d ? 1 : g is PolylineCurve3d p ? 0 : 720;
             if (n == 0) return g.GetSamplePoints(0);
             return Enumerable.Range(0, n + 1).Select(k => g.EvaluatePoint(iv.LowerBound + iv.Length * k / n));
         }
