@@ -78,7 +78,10 @@ namespace NorreLia.Civil
     }
     public enum LightWeightConcrete
     {
-        Light, Normal
+        Light, Normal,
+        // The names the codes, forms and Lisp functions use for the same two cases.
+        LightWeight = Light, Coarse = Light, LwConcrete = Light, Yes = Light,
+        NormalWeightConcrete = Normal, No = Normal
     }
     /// <summary>
     /// Bar position factor: 1.3 for top bars, 1 for bottom bars.

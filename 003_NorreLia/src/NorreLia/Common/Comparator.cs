@@ -14,12 +14,12 @@ namespace NorreLia.Common
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static int CompareLength(double value1, double value2)
+        public static int CompareLength(this double value1, double value2)
         {
             return Comparator.CompareLength(value1, value2, toleranceFactor: 1);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static int CompareLength(double value1, double value2, double toleranceFactor)
+        public static int CompareLength(this double value1, double value2, double toleranceFactor)
         {
             // The difference must be strictly less than the tolerance. A factor of 0 gives a
             // tolerance of 0, so values are never equal.
