@@ -1,4 +1,3 @@
-using ACADTool;
 using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.Runtime;
 using System;

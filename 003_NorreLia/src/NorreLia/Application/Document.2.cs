@@ -1,6 +1,6 @@
 using NorreLia.Application;
 using System;
-using Detail = LanraRix.Application;
+using Detail = Lanrarix.Application;
 
 namespace NorreLia.Application
 {
@@ -207,7 +207,6 @@ namespace NorreLia.Application
         /// </summary>
         Keyword = -5005, Cancel = -5002, Error = -5001, None = 5000, Modeless = 5027, Other = 5028, OK = 5100
     }
-    public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs args);
     public enum Side
     {
         /// <summary>

@@ -164,7 +164,7 @@ namespace NorreLia.Application
         #region Editor Setting
         [Editable(true)]
         [Category("Drawing")]
-        [Editor(typeof(ColorEditor), typeof(UITypeEditor))]
+        [Editor(typeof(Setting.ColorEditor), typeof(UITypeEditor))]
         [Description("Edit color of entity")]
         public Color Color
         {
