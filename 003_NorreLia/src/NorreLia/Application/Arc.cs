@@ -19,6 +19,10 @@ namespace NorreLia.Application
             setRefrence(center, radius, startAngle, endAngle, normal);
         }
 
+        public Arc(Point center, double radius, double startAngle, double endAngle) : this(center, radius, startAngle, endAngle, Vector.ZAxis) { }
+
+        public Arc(double radius, double startAngle, double endAngle) : this(Point.Origin, radius, startAngle, endAngle) { }
+
         public Arc(double startAngle, double endAngle)
             : this(1, startAngle, endAngle)
         { }

@@ -17,6 +17,10 @@ namespace NorreLia.Application
             this.Refrence = new Autodesk.AutoCAD.DatabaseServices.Circle(centerPoint, normalVector, radius);
         }
 
+        public Circle(Point center, double radius) : this(center, radius, Vector.ZAxis) { }
+
+        public Circle(double radius) : this(Point.Origin, radius) { }
+
         public Circle() : this(1)
         {
         }

@@ -22,6 +22,7 @@ namespace NorreLia.Application
         /// An index alone is taken as an explicit by-color value.
         /// </summary>
         public Color(short index):this(ColorMethod.ByColor, index) { }
+        public Color(ColorName name) : this((short)name) { }
         internal Color(Autodesk.AutoCAD.Colors.Color autoCADColor) { Refrence = autoCADColor; }
         public int Index { get => Refrence.ColorIndex; }
         public byte R { get => Refrence.Red; }

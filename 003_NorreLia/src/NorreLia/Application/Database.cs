@@ -71,7 +71,7 @@ namespace NorreLia.Application
             this.transaction.AddNewlyCreatedDBObject(dbObject.Refrence, true);
         }
 
-        internal DBObject[] ObjectIdsToDBObjects(IEnumerable<ObjectId> objectIds)
+        internal DBObject[] ObjectIdsToDBObjects(IEnumerable<Autodesk.AutoCAD.DatabaseServices.ObjectId> objectIds)
         {
             List<DBObject> result = new List<DBObject>();
 
@@ -99,11 +99,11 @@ namespace NorreLia.Application
             return result.ToArray();
         }
 
-        internal DBObject ObjectIdToDBObject(ObjectId objectId)
+        internal DBObject ObjectIdToDBObject(Autodesk.AutoCAD.DatabaseServices.ObjectId objectId)
         {
             DBObject result = null;
 
-            var results = this.ObjectIdsToDBObjects(new ObjectId[] { objectId });
+            var results = this.ObjectIdsToDBObjects(new Autodesk.AutoCAD.DatabaseServices.ObjectId[] { objectId });
 
             // A null id yields an empty result, and the caller then gets null.
             if (results.Length == 1)
@@ -259,7 +259,7 @@ namespace NorreLia.Application
 
             Entity[] entities = this.Get<Entity>();
 
-            ObjectId[] selectedEntitiesObjectIds = entities.Select(p => (p as Entity).Refrence.ObjectId).ToArray();
+            Autodesk.AutoCAD.DatabaseServices.ObjectId[] selectedEntitiesObjectIds = entities.Select(p => (p as Entity).Refrence.ObjectId).ToArray();
 
             ObjectIdCollection objectIdCollection = new ObjectIdCollection(selectedEntitiesObjectIds);
 
@@ -289,7 +289,7 @@ namespace NorreLia.Application
 
         private T getTable<T>() where T : DBTable
         {
-            ObjectId objectId;
+            Autodesk.AutoCAD.DatabaseServices.ObjectId objectId;
 
             var type = typeof(T);
 

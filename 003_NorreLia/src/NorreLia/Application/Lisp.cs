@@ -265,10 +265,10 @@ namespace NorreLia.Application
                 List<object> values = null;
 
                 Int64 v = Convert.ToInt64(hand, 16);
-                Handle handle = new Handle(v);
+                Autodesk.AutoCAD.DatabaseServices.Handle handle = new Autodesk.AutoCAD.DatabaseServices.Handle(v);
                 // The last two arguments are 0 and false, so no new id is created for an unknown
                 // handle.
-                ObjectId objectId = AutoCAD.Database.Refrence.GetObjectId((bool)false, (Handle)handle, (int)0);
+                Autodesk.AutoCAD.DatabaseServices.ObjectId objectId = AutoCAD.Database.Refrence.GetObjectId((bool)false, (Autodesk.AutoCAD.DatabaseServices.Handle)handle, (int)0);
 
                 values = EvaluateLispExpression("LispLdataGet", new object[] { objectId, key });
                 return values;

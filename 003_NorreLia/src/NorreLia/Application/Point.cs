@@ -16,7 +16,7 @@ namespace NorreLia.Application
     {
         private readonly AcadPoint3d _Refrence;
 
-        public Point(double x, double y, double z)
+        public Point(double x, double y, double z = 0)
         {
             _Refrence = new AcadPoint3d(x, y, z);
         }

@@ -146,7 +146,7 @@ namespace NorreLia.Application
             if (Refrence != null)
             {
                 Database database = Result.Editor.Document.Database;
-                ObjectId[] objectIds = Refrence.GetObjectIds();
+                Autodesk.AutoCAD.DatabaseServices.ObjectId[] objectIds = Refrence.GetObjectIds();
                 DBObject[] dBObjects = database.ObjectIdsToDBObjects(objectIds);
                 return dBObjects;
             }

@@ -13,7 +13,7 @@ namespace NorreLia.Application
         private TextAlign drg;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public Text(string value, Point position)
+        public Text(string value = "", Point position = default)
         {
             // The DBText must exist before any other assignment, because Value, Height, Align and
             // Position all dereference Refrence.

@@ -46,7 +46,7 @@ namespace NorreLia.Application.Setting
             var entity = source as Entity;
             // The value is read as an AutoCAD colour index, so 1 gives an index colour rather than
             // a true colour.
-            entity.Color = Autodesk.AutoCAD.Colors.Color.FromColorIndex(value.ToInt());
+            entity.Color = Color.FromColorIndex(value.ToInt());
         }
 
         [GettingMethod("COLOR")]
@@ -280,8 +280,8 @@ namespace NorreLia.Application.Setting
             SettingMLeader entityMLeader = source as SettingMLeader;
             var entityAlignedDimension = source as SettingAlignedDimension;
             // The integer is taken as a colour index for dimension text and MLeader text alike.
-            if (entityAlignedDimension != null) entityAlignedDimension.TextColor = Autodesk.AutoCAD.Colors.Color.FromColorIndex(value.ToInt()); ;
-            if (entityMLeader != null) entityMLeader.TextColor = Autodesk.AutoCAD.Colors.Color.FromColorIndex(value.ToInt()); ;
+            if (entityAlignedDimension != null) entityAlignedDimension.TextColor = Color.FromColorIndex(value.ToInt()); ;
+            if (entityMLeader != null) entityMLeader.TextColor = Color.FromColorIndex(value.ToInt()); ;
         }
 
         [GettingMethod("TEXTCOLOR")]
@@ -304,8 +304,8 @@ namespace NorreLia.Application.Setting
             var entityAlignedDimension = source as SettingAlignedDimension;
             // Only leaders and aligned dimensions carry a dimension line colour; other sources are
             // ignored.
-            if (entityLeader != null) entityLeader.DimensionLineColor = Autodesk.AutoCAD.Colors.Color.FromColorIndex(value.ToInt());
-            else if (entityAlignedDimension != null) entityAlignedDimension.DimensionLineColor = Autodesk.AutoCAD.Colors.Color.FromColorIndex(value.ToInt());
+            if (entityLeader != null) entityLeader.DimensionLineColor = Color.FromColorIndex(value.ToInt());
+            else if (entityAlignedDimension != null) entityAlignedDimension.DimensionLineColor = Color.FromColorIndex(value.ToInt());
         }
 
         [GettingMethod("DIMENSIONLINECOLOR")]
@@ -325,7 +325,7 @@ namespace NorreLia.Application.Setting
         {
             var entityAlignedDimension = source as SettingAlignedDimension;
             // Only aligned dimensions have extension lines; other sources are skipped.
-            if (entityAlignedDimension != null) entityAlignedDimension.ExtensionLineColor = Autodesk.AutoCAD.Colors.Color.FromColorIndex(value.ToInt());
+            if (entityAlignedDimension != null) entityAlignedDimension.ExtensionLineColor = Color.FromColorIndex(value.ToInt());
         }
 
         [GettingMethod("EXTENSIONLINECOLOR")]
@@ -343,7 +343,7 @@ namespace NorreLia.Application.Setting
         {
             SettingMLeader entityMLeader = source as SettingMLeader;
             // The tag name says LEADERLINECOLOR but it targets only MLeader objects.
-            if (entityMLeader != null) entityMLeader.LeaderLineColor = Autodesk.AutoCAD.Colors.Color.FromColorIndex(value.ToInt());
+            if (entityMLeader != null) entityMLeader.LeaderLineColor = Color.FromColorIndex(value.ToInt());
         }
 
         [GettingMethod("LEADERLINECOLOR")]
