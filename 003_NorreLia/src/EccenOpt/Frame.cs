@@ -7,7 +7,7 @@ namespace EccenOpt {
     public double PositiveParticipation;
     public double NegativeParticipation;
     public System.Collections.Generic.List<EccenOpt.FrameElement> Elements;
-    private MyMathematics.Matrix guassResult;
+    private EccenOpt.Matrix guassResult;
     private bool beshmar;
     public Frame(System.Collections.Generic.List<EccenOpt.FrameElement> elements, System.Collections.Generic.List<EccenOpt.Node> diaphNodes) {
       this.beshmar = false;
@@ -64,9 +64,9 @@ namespace EccenOpt {
     /// Element blocks are added at the global indices from GlFree, so shared freedoms sum their
     /// stiffness.
     /// </summary>
-    public MyMathematics.Matrix StiffnessMatrix() {
+    public EccenOpt.Matrix StiffnessMatrix() {
       int size = this.NDeg;
-      MyMathematics.Matrix stiffness = new MyMathematics.Matrix(size, size);
+      EccenOpt.Matrix stiffness = new EccenOpt.Matrix(size, size);
       for (int element = 0; element < this.Elements.Count; element++) {
         for (int row = 0; row < 6; row++) {
           for (int col = 0; col < 6; col++) {
@@ -84,12 +84,12 @@ namespace EccenOpt {
     /// Leaves WhatSection of the chosen element set to sectionId after returning, so later
     /// GlobalStiffness calls on it keep the swapped section.
     /// </summary>
-    public MyMathematics.Matrix ArbitraryStiffnessMatrix(int elementId, int sectionId) {
+    public EccenOpt.Matrix ArbitraryStiffnessMatrix(int elementId, int sectionId) {
       int size = this.NDeg;
-      MyMathematics.Matrix stiffness = new MyMathematics.Matrix(size, size);
+      EccenOpt.Matrix stiffness = new EccenOpt.Matrix(size, size);
       this.Elements[elementId].WhatSection = sectionId;
       for (int element = 0; element < this.Elements.Count; element++) {
-        MyMathematics.Matrix elementStiffness = this.Elements[element].GlobalStiffness();
+        EccenOpt.Matrix elementStiffness = this.Elements[element].GlobalStiffness();
         for (int row = 0; row < 6; row++) {
           for (int col = 0; col < 6; col++) {
             int globalRow = this.Connectivities[element, row];
@@ -123,9 +123,9 @@ namespace EccenOpt {
     private System.Collections.Generic.List<int> SortedSupports() {
       return System.Linq.Enumerable.ToList(System.Linq.Enumerable.OrderByDescending(this.Supports, dof => dof));
     }
-    public MyMathematics.Matrix ModifiedStiffnessMatrix() {
+    public EccenOpt.Matrix ModifiedStiffnessMatrix() {
       System.Collections.Generic.List<int> supports = this.SortedSupports();
-      MyMathematics.Matrix reduced = null;
+      EccenOpt.Matrix reduced = null;
       for (int index = 0; index < supports.Count; index++) {
         if (index == 0) {
           // The first pass starts from the full matrix; each later pass shrinks the previous
@@ -142,17 +142,17 @@ namespace EccenOpt {
     /// Supports are imposed by a large diagonal penalty rather than by removing rows, so the matrix
     /// size still matches NDeg and Forces.
     /// </summary>
-    public MyMathematics.Matrix SetBC() {
+    public EccenOpt.Matrix SetBC() {
       System.Collections.Generic.List<int> supports = this.SortedSupports();
-      MyMathematics.Matrix stiffness = this.StiffnessMatrix();
+      EccenOpt.Matrix stiffness = this.StiffnessMatrix();
       for (int index = 0; index < supports.Count; index++) {
         stiffness.SetBC(supports[index], supports[index], 1e+06);
       }
       return stiffness;
     }
-    public MyMathematics.Matrix ArbirarySetBc(int elementId, int sectionId) {
+    public EccenOpt.Matrix ArbirarySetBc(int elementId, int sectionId) {
       System.Collections.Generic.List<int> supports = this.SortedSupports();
-      MyMathematics.Matrix stiffness = this.ArbitraryStiffnessMatrix(elementId, sectionId);
+      EccenOpt.Matrix stiffness = this.ArbitraryStiffnessMatrix(elementId, sectionId);
       for (int index = 0; index < supports.Count; index++) {
         stiffness.SetBC(supports[index], supports[index], 1e+06);
       }
@@ -174,26 +174,26 @@ namespace EccenOpt {
             dofs[1] = counter + 1;
             dofs[2] = counter + 2;
             counter += 2;
-            nodes[index].DummyDofs = dofs;
+            nodes[index].GlFree = dofs;
           } else {
             int[] dofs = new int[3];
             dofs[0] = counter + 1;
             dofs[1] = counter + 2;
             dofs[2] = counter + 3;
             counter += 3;
-            nodes[index].DummyDofs = dofs;
+            nodes[index].GlFree = dofs;
           }
         }
       }
     }
-    public MyMathematics.Matrix Forces { get; set; }
+    public EccenOpt.Matrix Forces { get; set; }
     /// <summary>
     /// Removes the same rows from Forces as ModifiedStiffnessMatrix removes from stiffness, in the
     /// same descending order, so the two stay aligned.
     /// </summary>
-    public MyMathematics.Matrix ModeifiedForces() {
+    public EccenOpt.Matrix ModeifiedForces() {
       System.Collections.Generic.List<int> supports = this.SortedSupports();
-      MyMathematics.Matrix reduced = null;
+      EccenOpt.Matrix reduced = null;
       for (int index = 0; index < supports.Count; index++) {
         if (index == 0) {
           reduced = this.Forces.Minor(supports[index], 0);
@@ -207,15 +207,15 @@ namespace EccenOpt {
     /// Both solvers store their result so SetDisplacementResultOnNodes can read it; that call must
     /// come after Solve or SolveGuass.
     /// </summary>
-    public MyMathematics.Matrix Solve() {
-      MyMathematics.Matrix stiffness = this.SetBC();
-      MyMathematics.Matrix result = stiffness.LDUSkyLine(this.Forces);
+    public EccenOpt.Matrix Solve() {
+      EccenOpt.Matrix stiffness = this.SetBC();
+      EccenOpt.Matrix result = stiffness.LDUSkyLine(this.Forces);
       this.guassResult = result;
       return result;
     }
-    public MyMathematics.Matrix SolveGuass() {
-      MyMathematics.Matrix stiffness = this.SetBC();
-      MyMathematics.Matrix result = stiffness.Guass_Gordan(this.Forces);
+    public EccenOpt.Matrix SolveGuass() {
+      EccenOpt.Matrix stiffness = this.SetBC();
+      EccenOpt.Matrix result = stiffness.Guass_Gordan(this.Forces);
       this.guassResult = result;
       return result;
     }
@@ -229,7 +229,7 @@ namespace EccenOpt {
       int[] columnEnds = new int[size + 1];
       EccenOpt.PairRecord firstNonZero = new EccenOpt.PairRecord();
       EccenOpt.PairRecord columnHeights = new EccenOpt.PairRecord();
-      MyMathematics.Matrix stiffness = this.SetBC();
+      EccenOpt.Matrix stiffness = this.SetBC();
       System.Collections.Generic.List<double> values = new System.Collections.Generic.List<double>();
       for (int col = 0; col < size; col++) {
         int count = 0;
@@ -305,24 +305,24 @@ namespace EccenOpt {
     /// per unit shared lateral displacement.
     /// </summary>
     public double LateralStiffness() {
-      MyMathematics.Matrix stiffness = this.SetBC();
-      MyMathematics.Matrix condensed = stiffness.Minor(0, 0);
-      MyMathematics.Matrix firstColumn = stiffness.Column(0);
-      MyMathematics.Matrix coupling = firstColumn.Minor(0, 0);
-      MyMathematics.Matrix load = coupling.ScalarMultiply(-1d);
-      MyMathematics.Matrix displacements = condensed.Guass_Gordan(load);
-      MyMathematics.Matrix correction = coupling.Transpose().Multiply(displacements);
+      EccenOpt.Matrix stiffness = this.SetBC();
+      EccenOpt.Matrix condensed = stiffness.Minor(0, 0);
+      EccenOpt.Matrix firstColumn = stiffness.Column(0);
+      EccenOpt.Matrix coupling = firstColumn.Minor(0, 0);
+      EccenOpt.Matrix load = coupling.ScalarMultiply(-1d);
+      EccenOpt.Matrix displacements = condensed.Guass_Gordan(load);
+      EccenOpt.Matrix correction = coupling.Transpose().Multiply(displacements);
       double lateral = stiffness.GetArray(0, 0) - correction.GetArray(0, 0);
       return lateral;
     }
     public double ArbiraryLateralStiffness(int elementId, int sectionId) {
-      MyMathematics.Matrix stiffness = this.ArbirarySetBc(elementId, sectionId);
-      MyMathematics.Matrix condensed = stiffness.Minor(0, 0);
-      MyMathematics.Matrix firstColumn = stiffness.Column(0);
-      MyMathematics.Matrix coupling = firstColumn.Minor(0, 0);
-      MyMathematics.Matrix load = coupling.ScalarMultiply(-1d);
-      MyMathematics.Matrix displacements = condensed.LDUSkyLine(load);
-      MyMathematics.Matrix correction = coupling.Transpose().Multiply(displacements);
+      EccenOpt.Matrix stiffness = this.ArbirarySetBc(elementId, sectionId);
+      EccenOpt.Matrix condensed = stiffness.Minor(0, 0);
+      EccenOpt.Matrix firstColumn = stiffness.Column(0);
+      EccenOpt.Matrix coupling = firstColumn.Minor(0, 0);
+      EccenOpt.Matrix load = coupling.ScalarMultiply(-1d);
+      EccenOpt.Matrix displacements = condensed.LDUSkyLine(load);
+      EccenOpt.Matrix correction = coupling.Transpose().Multiply(displacements);
       // The correction is forced positive, so the result is never larger than the diagonal term
       // K00.
       if (correction.GetArray(0, 0) < 0d) {

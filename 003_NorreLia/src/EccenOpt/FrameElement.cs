@@ -55,8 +55,8 @@ namespace EccenOpt {
         return this.startJoint.Distance(this.endJoint);
       }
     }
-    private static MyMathematics.Matrix ToMatrix(double[,] values) {
-      MyMathematics.Matrix matrix = new MyMathematics.Matrix(6, 6);
+    private static EccenOpt.Matrix ToMatrix(double[,] values) {
+      EccenOpt.Matrix matrix = new EccenOpt.Matrix(6, 6);
       for (int row = 0; row < 6; row++) {
         for (int col = 0; col < 6; col++) {
           matrix.SetArray(row, col, values[row, col]);
@@ -67,7 +67,7 @@ namespace EccenOpt {
     /// <summary>
     /// Local-axis stiffness, with no rotation applied.
     /// </summary>
-    public MyMathematics.Matrix ElementStiffness() {
+    public EccenOpt.Matrix ElementStiffness() {
       double elasticity = this.section.Material.Elasticity;
       double axial = elasticity * this.section.Area / this.Length;
       double flexural = elasticity * this.section.Ixx / this.Length;
@@ -87,7 +87,7 @@ namespace EccenOpt {
     /// Member stiffness rotated into global axes by Angle; NextSection or PrevSection must be set
     /// before WhatSection selects them.
     /// </summary>
-    public MyMathematics.Matrix GlobalStiffness() {
+    public EccenOpt.Matrix GlobalStiffness() {
       EccenOpt.FrameSection current = this.section;
       switch (this.WhatSection) {
         case 0:
@@ -127,7 +127,7 @@ namespace EccenOpt {
       };
       return ToMatrix(values);
     }
-    public MyMathematics.Matrix es {
+    public EccenOpt.Matrix es {
       get {
         return this.ElementStiffness();
       }
@@ -146,7 +146,7 @@ namespace EccenOpt {
         return this.Angle * 180d / System.Math.PI;
       }
     }
-    public MyMathematics.Matrix Transform() {
+    public EccenOpt.Matrix Transform() {
       double cos = System.Math.Cos(this.Angle);
       double sin = System.Math.Sin(this.Angle);
       double[,] values = {
@@ -159,12 +159,12 @@ namespace EccenOpt {
       };
       return ToMatrix(values);
     }
-    public MyMathematics.Matrix T {
+    public EccenOpt.Matrix T {
       get {
         return this.Transform();
       }
     }
-    public MyMathematics.Matrix GS {
+    public EccenOpt.Matrix GS {
       get {
         return this.GlobalStiffness();
       }
