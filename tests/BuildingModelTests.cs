@@ -33,9 +33,26 @@ $ STORIES - IN SEQUENCE FROM TOP
   STORY ""Story1""  HEIGHT 3
   STORY ""Base""  ELEV 0
 
+$ MATERIAL PROPERTIES
+  MATERIAL  ""C30""  TYPE ""Concrete""  WEIGHTPERVOLUME 24
+  MATERIAL  ""C30""  SYMTYPE ""Isotropic""  E 30000000  U 0.2  A 1E-05
+  MATERIAL  ""C30""  FC 30000
+
+$ FRAME SECTIONS
+  FRAMESECTION  ""C40X60""  MATERIAL ""C30""  SHAPE ""Concrete Rectangular""  D 0.6  B 0.4
+
+$ CONCRETE SECTIONS
+  CONCRETESECTION  ""C40X60""  LONGBARMATERIAL ""C30""  CONFINEBARMATERIAL ""C30""  TYPE ""COLUMN""  PATTERN ""R3-2""  COVER 0.04
+
 $ POINT COORDINATES
   POINT ""1""  0  0
   POINT ""2""  6  0
+
+$ LINE CONNECTIVITIES
+  LINE  ""C1""  COLUMN  ""1""  ""1""  1
+
+$ LINE ASSIGNS
+  LINEASSIGN  ""C1""  ""Story1""  SECTION ""C40X60""
 
 $ END OF MODEL FILE
 ";
@@ -60,6 +77,14 @@ $ END OF MODEL FILE
             Assert.Equal(new[] { "Story2", "Story1", "Base" }, wrapper.Building.Stories.Select(s => s.Name).ToArray());
             Assert.Equal(6.5, wrapper.Building.Stories[0].Elevation, 9);
             Assert.Equal(3, wrapper.Building.Stories[1].Elevation, 9);
+
+            var concrete = Assert.IsType<BuildingModel.Material.Concrete>(wrapper.Building.Materials.Single(m => m.Name == "C30"));
+            Assert.Equal(30000, concrete.Fc);
+            var section = wrapper.Building.FrameSections.Single(f => f.Name == "C40X60");
+            var column = wrapper.Building.Stories[1].Columns.Single();
+            Assert.Equal("C1", column.Label);
+            Assert.Same(section, column.AnalysisSection);
+            Assert.Equal(new[] { "1", "1" }, new[] { column.NodeI.Label, column.NodeJ.Label });
         }
 
         [Fact]
