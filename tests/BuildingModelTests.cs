@@ -44,15 +44,26 @@ $ FRAME SECTIONS
 $ CONCRETE SECTIONS
   CONCRETESECTION  ""C40X60""  LONGBARMATERIAL ""C30""  CONFINEBARMATERIAL ""C30""  TYPE ""COLUMN""  PATTERN ""R3-2""  COVER 0.04
 
+$ SLAB PROPERTIES
+  SHELLPROP  ""Slab1""  PROPTYPE  ""Slab""  MATERIAL ""C30""  TYPE ""SHELL""  PLATETYPE ""THIN""  TM 0.2
+
 $ POINT COORDINATES
   POINT ""1""  0  0
   POINT ""2""  6  0
+  POINT ""3""  6  5
+  POINT ""4""  0  5
 
 $ LINE CONNECTIVITIES
   LINE  ""C1""  COLUMN  ""1""  ""1""  1
 
+$ AREA CONNECTIVITIES
+  AREA ""F1""  FLOOR  4  ""1""  ""2""  ""3""  ""4""  0  0  0  0
+
 $ LINE ASSIGNS
   LINEASSIGN  ""C1""  ""Story1""  SECTION ""C40X60""
+
+$ AREA ASSIGNS
+  AREAASSIGN  ""F1""  ""Story1""  SECTION ""Slab1""
 
 $ END OF MODEL FILE
 ";
@@ -85,6 +96,11 @@ $ END OF MODEL FILE
             Assert.Equal("C1", column.Label);
             Assert.Same(section, column.AnalysisSection);
             Assert.Equal(new[] { "1", "1" }, new[] { column.NodeI.Label, column.NodeJ.Label });
+
+            // Line and area connectivities are read from their own blocks alike.
+            var floor = wrapper.Building.Stories[1].Floors.Single();
+            Assert.Equal(0.2, floor.Section.Thickness);
+            Assert.Equal(new[] { "1", "2", "3", "4" }, floor.Nodes.Select(n => n.Label).ToArray());
         }
 
         [Fact]

@@ -7,7 +7,9 @@ namespace BuildingModel.Wrappers.CsiWrapper
     /// <summary>
     /// A text model file (.e2k) split into its blocks. Each block starts at a line beginning with
     /// "$"; the lines up to the next such line, trimmed and not empty, are its body. A block is
-    /// named by its header without the "$", or by the short name the readers look it up by.
+    /// named by its header without the "$", or by the short name the readers look it up by;
+    /// blocks that share a short name (line and area connectivities, slab, deck and wall
+    /// properties) are read as one.
     /// </summary>
     public class E2k
     {
@@ -17,8 +19,12 @@ namespace BuildingModel.Wrappers.CsiWrapper
             { "STORIES - IN SEQUENCE FROM TOP", "STORIES" },
             { "POINT COORDINATES", "POINT" },
             { "LINE CONNECTIVITIES", "CONNECTIVITY" },
+            { "AREA CONNECTIVITIES", "CONNECTIVITY" },
             { "POINT ASSIGNS", "POINTASSIGN" },
             { "SHELL PROPERTIES", "AREASECTION" },
+            { "SLAB PROPERTIES", "AREASECTION" },
+            { "DECK PROPERTIES", "AREASECTION" },
+            { "WALL PROPERTIES", "AREASECTION" },
             { "WALL/SLAB/DECK PROPERTIES", "AREASECTION" },
             { "LOAD COMBINATIONS", "COMBO" },
         };
@@ -37,16 +43,25 @@ namespace BuildingModel.Wrappers.CsiWrapper
                     continue;
                 if (line.StartsWith("$"))
                 {
-                    string title = line.Substring(1).Trim();
-                    block = new E2kBlock();
-                    block.Header = line;
-                    block.Name = ShortNames.TryGetValue(title, out string name) ? name : title;
-                    _blocks.Add(block);
+                    string name = NameOf(line.Substring(1).Trim());
+                    block = _blocks.Find(b => b.Name == name);
+                    if (block == null)
+                    {
+                        block = new E2kBlock();
+                        block.Header = line;
+                        block.Name = name;
+                        _blocks.Add(block);
+                    }
                     continue;
                 }
                 if (block != null)
                     block.Body.Add(line);
             }
+        }
+
+        private static string NameOf(string title)
+        {
+            return ShortNames.TryGetValue(title, out string name) ? name : title;
         }
 
         /// <summary>
@@ -55,7 +70,8 @@ namespace BuildingModel.Wrappers.CsiWrapper
         /// </summary>
         public string FindLineFromBlock<T>(string blockTitle, string keyword, T value)
         {
-            E2kBlock block = _blocks.Find(b => b.Name == blockTitle || b.Header.Substring(1).Trim() == blockTitle);
+            string name = NameOf(blockTitle);
+            E2kBlock block = _blocks.Find(b => b.Name == name);
             if (block == null)
                 return "";
             foreach (string line in block.Body)

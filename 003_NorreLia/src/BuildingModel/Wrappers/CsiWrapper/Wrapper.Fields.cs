@@ -8,9 +8,10 @@ namespace BuildingModel.Wrappers.CsiWrapper
     public partial class Wrapper
     {
         // Names of the longitudinal and confinement rebar materials of a version-9 model's
-        // deck and wall sections.
-        private const string LongeLeg_M1 = "LongeLeg_M1";
-        private const string LongeLeg_M2 = "LongeLeg_M2";
+        // deck and wall sections, the names its slab sections take them by
+        // (E2kFillWallSlabDeckProperties).
+        private const string LongeLeg_M1 = "RB1";
+        private const string LongeLeg_M2 = "RB2";
 
         // Backing fields of the properties declared in the other parts.
         private Building eto;
