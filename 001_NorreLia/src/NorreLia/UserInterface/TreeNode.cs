@@ -1,4 +1,3 @@
-using NorreLia.Skins;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;

@@ -5,7 +5,7 @@ using System.ComponentModel;
 
 namespace NorreLia.UserInterface
 {
-    public abstract class TreeViewBase :TreeView, IControl, IBaseControl, INotifyPropertyChanged
+    public abstract class TreeViewBase :System.Windows.Forms.TreeView, IControl, IBaseControl, INotifyPropertyChanged
     {
         #region Control Property
         [Browsable(false)]

@@ -11,11 +11,11 @@ namespace NorreLia.UserInterface
     /// </summary>
     class Detailing : WizardPage
     {
-        private System.Windows.Forms.RadioButton rdo_DetailFoundation;
-        private System.Windows.Forms.RadioButton rdo_DetailShearWall;
-        private System.Windows.Forms.RadioButton rdo_DetailFloorSlab;
-        private System.Windows.Forms.RadioButton rdo_DetailFrame;
-        private Label lblMessage;
+        private RadioButton rdo_DetailFoundation;
+        private RadioButton rdo_DetailShearWall;
+        private RadioButton rdo_DetailFloorSlab;
+        private RadioButton rdo_DetailFrame;
+        private System.Windows.Forms.Label lblMessage;
         private GroupBoxWizard grb;
         public Detailing()
             : base()
@@ -110,10 +110,10 @@ namespace NorreLia.UserInterface
         private void InitializeComponent()
         {
             this.grb = new NorreLia.UserInterface.GroupBoxWizard();
-            this.rdo_DetailFoundation = new System.Windows.Forms.RadioButton();
-            this.rdo_DetailShearWall = new System.Windows.Forms.RadioButton();
-            this.rdo_DetailFloorSlab = new System.Windows.Forms.RadioButton();
-            this.rdo_DetailFrame = new System.Windows.Forms.RadioButton();
+            this.rdo_DetailFoundation = new RadioButton();
+            this.rdo_DetailShearWall = new RadioButton();
+            this.rdo_DetailFloorSlab = new RadioButton();
+            this.rdo_DetailFrame = new RadioButton();
             this.lblMessage = new System.Windows.Forms.Label();
             this.grb.SuspendLayout();
             this.SuspendLayout();

@@ -8,11 +8,11 @@ namespace NorreLia.UserInterface
     class DetailingElements : WizardPage
     {
         private System.Windows.Forms.Label lblMessage;
-        private System.Windows.Forms.RadioButton rdo_DetailJoists;
-        private System.Windows.Forms.RadioButton rdo_DetailBeams;
-        private System.Windows.Forms.RadioButton rdo_DetailPlans;
-        private System.Windows.Forms.RadioButton rdo_DetailColumns;
-        private System.Windows.Forms.RadioButton rdo_DetailStairs;
+        private RadioButton rdo_DetailJoists;
+        private RadioButton rdo_DetailBeams;
+        private RadioButton rdo_DetailPlans;
+        private RadioButton rdo_DetailColumns;
+        private RadioButton rdo_DetailStairs;
         private GroupBoxWizard grb;
 
         public DetailingElements()
@@ -76,11 +76,11 @@ namespace NorreLia.UserInterface
         private void InitializeComponent()
         {
             this.grb = new NorreLia.UserInterface.GroupBoxWizard();
-            this.rdo_DetailStairs = new System.Windows.Forms.RadioButton();
-            this.rdo_DetailJoists = new System.Windows.Forms.RadioButton();
-            this.rdo_DetailBeams = new System.Windows.Forms.RadioButton();
-            this.rdo_DetailPlans = new System.Windows.Forms.RadioButton();
-            this.rdo_DetailColumns = new System.Windows.Forms.RadioButton();
+            this.rdo_DetailStairs = new RadioButton();
+            this.rdo_DetailJoists = new RadioButton();
+            this.rdo_DetailBeams = new RadioButton();
+            this.rdo_DetailPlans = new RadioButton();
+            this.rdo_DetailColumns = new RadioButton();
             this.lblMessage = new System.Windows.Forms.Label();
             this.grb.SuspendLayout();
             this.SuspendLayout();

@@ -572,7 +572,7 @@ namespace NorreLia.UserInterface
 	        this.radioTopBar = new System.Windows.Forms.RadioButton();
 	        this.radioBotBar = new System.Windows.Forms.RadioButton();
 	        this.splitContainer1 = new System.Windows.Forms.SplitContainer();
-	        this.diagram1 = new NorreLia.UserInterface.myDiagram.Diagram();
+	        this.diagram1 = new NorreLia.UserInterface.Diagram();
 	        this.reportPage1 = new ReportPage();
 	        this.cancel = new System.Windows.Forms.Button();
             this.btn_Help = new Button();

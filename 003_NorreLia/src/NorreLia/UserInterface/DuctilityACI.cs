@@ -7,8 +7,8 @@ namespace NorreLia.UserInterface
     class DuctilityACI : WizardPage
     {
         private System.Windows.Forms.Label lable1;
-        private System.Windows.Forms.RadioButton rdo_DuctilityACIDuctile;
-        private System.Windows.Forms.RadioButton rdo_DuctilityACINonDuctile;
+        private RadioButton rdo_DuctilityACIDuctile;
+        private RadioButton rdo_DuctilityACINonDuctile;
         private GroupBoxWizard grb;
 
         public DuctilityACI()
@@ -45,8 +45,8 @@ namespace NorreLia.UserInterface
         private void InitializeComponent()
         {
             this.grb = new NorreLia.UserInterface.GroupBoxWizard();
-            this.rdo_DuctilityACIDuctile = new System.Windows.Forms.RadioButton();
-            this.rdo_DuctilityACINonDuctile = new System.Windows.Forms.RadioButton();
+            this.rdo_DuctilityACIDuctile = new RadioButton();
+            this.rdo_DuctilityACINonDuctile = new RadioButton();
             this.lable1 = new System.Windows.Forms.Label();
             this.grb.SuspendLayout();
             this.SuspendLayout();

@@ -11,8 +11,8 @@ namespace NorreLia.UserInterface
     class DuctilityEdit : WizardPage
     {
         private System.Windows.Forms.Label lable1;
-        private System.Windows.Forms.RadioButton rdo_DuctilityEditNo;
-        private System.Windows.Forms.RadioButton rdo_DuctilityEditYes;
+        private RadioButton rdo_DuctilityEditNo;
+        private RadioButton rdo_DuctilityEditYes;
         private GroupBoxWizard grb;
 
         public DuctilityEdit()
@@ -64,8 +64,8 @@ namespace NorreLia.UserInterface
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DuctilityEdit));
             this.grb = new NorreLia.UserInterface.GroupBoxWizard();
-            this.rdo_DuctilityEditNo = new System.Windows.Forms.RadioButton();
-            this.rdo_DuctilityEditYes = new System.Windows.Forms.RadioButton();
+            this.rdo_DuctilityEditNo = new RadioButton();
+            this.rdo_DuctilityEditYes = new RadioButton();
             this.lable1 = new System.Windows.Forms.Label();
             this.grb.SuspendLayout();
             this.SuspendLayout();

@@ -7,8 +7,8 @@ namespace NorreLia.UserInterface
     class DuctilitySubject9 : WizardPage
     {
         private System.Windows.Forms.Label lable1;
-        private System.Windows.Forms.RadioButton rdo_DuctilitySubject9High;
-        private System.Windows.Forms.RadioButton rdo_DuctilitySubject9Medium;
+        private RadioButton rdo_DuctilitySubject9High;
+        private RadioButton rdo_DuctilitySubject9Medium;
         private GroupBoxWizard grb;
 
         public DuctilitySubject9()
@@ -45,8 +45,8 @@ namespace NorreLia.UserInterface
         private void InitializeComponent()
         {
             this.grb = new NorreLia.UserInterface.GroupBoxWizard();
-            this.rdo_DuctilitySubject9High = new System.Windows.Forms.RadioButton();
-            this.rdo_DuctilitySubject9Medium = new System.Windows.Forms.RadioButton();
+            this.rdo_DuctilitySubject9High = new RadioButton();
+            this.rdo_DuctilitySubject9Medium = new RadioButton();
             this.lable1 = new System.Windows.Forms.Label();
             this.grb.SuspendLayout();
             this.SuspendLayout();

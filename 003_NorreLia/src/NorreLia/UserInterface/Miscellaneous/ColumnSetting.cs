@@ -140,29 +140,29 @@ public class ColumnSetting : Form
         // Each control here is enabled only while its radio button is checked. This must run after
         // base.OnRun so the bindings apply to a live form; the cover field follows the Custom
         // cover option, and the column size field follows the custom-size option.
-        this.col_cl_cov_text.Bind("enabled", this.rdo_column_cover_mode1);
-        this.dbl_col_clear_cover.Bind("enabled", this.rdo_column_cover_mode1);
-        this.Label15.Bind("enabled", this.rdo_constant_kham1);
-        this.Label16.Bind("enabled", this.rdo_constant_kham1);
-        this.Label18.Bind("enabled", this.rdo_constant_kham1);
-        this.Label19.Bind("enabled", this.rdo_constant_kham1);
-        this.panel1.Bind("enabled", this.rdo_constant_kham1);
-        this.chk_khamsize.Bind("enabled", this.rdo_constant_kham1);
-        this.dbl_mini_s_dist_col.Bind("enabled", this.rdo_constant_kham1);
-        this.int_kham_round_off.Bind("enabled", this.rdo_constant_kham1);
+        Binder.Bind(this.col_cl_cov_text, "enabled", this.rdo_column_cover_mode1);
+        Binder.Bind(this.dbl_col_clear_cover, "enabled", this.rdo_column_cover_mode1);
+        Binder.Bind(this.Label15, "enabled", this.rdo_constant_kham1);
+        Binder.Bind(this.Label16, "enabled", this.rdo_constant_kham1);
+        Binder.Bind(this.Label18, "enabled", this.rdo_constant_kham1);
+        Binder.Bind(this.Label19, "enabled", this.rdo_constant_kham1);
+        Binder.Bind(this.panel1, "enabled", this.rdo_constant_kham1);
+        Binder.Bind(this.chk_khamsize, "enabled", this.rdo_constant_kham1);
+        Binder.Bind(this.dbl_mini_s_dist_col, "enabled", this.rdo_constant_kham1);
+        Binder.Bind(this.int_kham_round_off, "enabled", this.rdo_constant_kham1);
         // The custom stirrup bar size, spacing and middle spacing are enabled only with the Custom
         // Stirrup option, the opposite group to the ductility-requirement controls above.
-        this.Label20.Bind("enabled", this.rdo_constant_kham);
-        this.Label21.Bind("enabled", this.rdo_constant_kham);
-        this.Label22.Bind("enabled", this.rdo_constant_kham);
-        this.Label23.Bind("enabled", this.rdo_constant_kham);
-        this.Label24.Bind("enabled", this.rdo_constant_kham);
-        this.Label25.Bind("enabled", this.rdo_constant_kham);
-        this.cmb_kham_size.Bind("enabled", this.rdo_constant_kham);
-        this.dbl_kham_dist.Bind("enabled", this.rdo_constant_kham);
-        this.dbl_kham_dist_mid.Bind("enabled", this.rdo_constant_kham);
-        this.dbl_col_size.Bind("enabled", this.rdo_inccol2);
-        this.Label28.Bind("enabled", this.rdo_inccol2);
+        Binder.Bind(this.Label20, "enabled", this.rdo_constant_kham);
+        Binder.Bind(this.Label21, "enabled", this.rdo_constant_kham);
+        Binder.Bind(this.Label22, "enabled", this.rdo_constant_kham);
+        Binder.Bind(this.Label23, "enabled", this.rdo_constant_kham);
+        Binder.Bind(this.Label24, "enabled", this.rdo_constant_kham);
+        Binder.Bind(this.Label25, "enabled", this.rdo_constant_kham);
+        Binder.Bind(this.cmb_kham_size, "enabled", this.rdo_constant_kham);
+        Binder.Bind(this.dbl_kham_dist, "enabled", this.rdo_constant_kham);
+        Binder.Bind(this.dbl_kham_dist_mid, "enabled", this.rdo_constant_kham);
+        Binder.Bind(this.dbl_col_size, "enabled", this.rdo_inccol2);
+        Binder.Bind(this.Label28, "enabled", this.rdo_inccol2);
         }
 
         public override void OnReady()

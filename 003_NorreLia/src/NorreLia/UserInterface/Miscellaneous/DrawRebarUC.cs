@@ -164,12 +164,12 @@ namespace NorreLia.UserInterface.Miscellaneous
             this.label3 = new Label();
             this.cmb_quarelixRebarScale = new ComboBox();
             this.groupBox1 = new GroupBox();
-            this.dbl_quarelixVisHook = new NorreLia.UserInterface.Miscellaneous.DoubleBox();
+            this.dbl_quarelixVisHook = new NorreLia.UserInterface.DoubleBox();
             this.label7 = new Label();
             this.groupBox2 = new GroupBox();
             this.cmb_quarelixRebarLUnit = new ComboBox();
             this.label5 = new Label();
-            this.dbl_quarelixRebarTime = new NorreLia.UserInterface.Miscellaneous.IntBox();
+            this.dbl_quarelixRebarTime = new NorreLia.UserInterface.IntBox();
             this.label4 = new Label();
             this.chk_quarelixAskLeaderPos = new CheckBox();
             this.btn_DrawRebar = new Button();

@@ -155,31 +155,31 @@ namespace NorreLia.UserInterface.Miscellaneous
             // Everything from here to panel1 and the two size lists is enabled only under
             // "Ductility & Output Requirements". The block below it is enabled only under
             // "Custom", so the two option sets never accept input at the same time.
-            this.Binder.Bind(lable1, "enabled", rdo_wall_constant_kham1);
-            this.Binder.Bind(lable2, "enabled", rdo_wall_constant_kham1);
-            this.Binder.Bind(lable3, "enabled", rdo_wall_constant_kham1);
-            this.Binder.Bind(lable4, "enabled", rdo_wall_constant_kham1);
-            this.Binder.Bind(lable23, "enabled", rdo_wall_constant_kham1);
-            this.Binder.Bind(panel1, "enabled", rdo_wall_constant_kham1);
-            this.Binder.Bind(dbl_mini_s_dist_wall, "enabled", rdo_wall_constant_kham1);
-            this.Binder.Bind(dbl_wall_kham_round_off, "enabled", rdo_wall_constant_kham1);
-            this.Binder.Bind(chl_wall_khamsize, "enabled", rdo_wall_constant_kham1);
-            this.Binder.Bind(chl_horizontal_bars, "enabled", rdo_wall_constant_kham1);
+            Binder.Bind(lable1, "enabled", rdo_wall_constant_kham1);
+            Binder.Bind(lable2, "enabled", rdo_wall_constant_kham1);
+            Binder.Bind(lable3, "enabled", rdo_wall_constant_kham1);
+            Binder.Bind(lable4, "enabled", rdo_wall_constant_kham1);
+            Binder.Bind(lable23, "enabled", rdo_wall_constant_kham1);
+            Binder.Bind(panel1, "enabled", rdo_wall_constant_kham1);
+            Binder.Bind(dbl_mini_s_dist_wall, "enabled", rdo_wall_constant_kham1);
+            Binder.Bind(dbl_wall_kham_round_off, "enabled", rdo_wall_constant_kham1);
+            Binder.Bind(chl_wall_khamsize, "enabled", rdo_wall_constant_kham1);
+            Binder.Bind(chl_horizontal_bars, "enabled", rdo_wall_constant_kham1);
 
 
             // Fixed stirrup and horizontal sizes and spacings, active only while the "Custom"
             // radio is checked.
-            this.Binder.Bind(Stirrups, "enabled", rdo_wall_constant_kham);
-            this.Binder.Bind(lable5, "enabled", rdo_wall_constant_kham);
-            this.Binder.Bind(lable6, "enabled", rdo_wall_constant_kham);
-            this.Binder.Bind(lable8, "enabled", rdo_wall_constant_kham);
-            this.Binder.Bind(lable7, "enabled", rdo_wall_constant_kham);
-            this.Binder.Bind(lable9, "enabled", rdo_wall_constant_kham);
-            this.Binder.Bind(lable10, "enabled", rdo_wall_constant_kham);
-            this.Binder.Bind(cmb_wall_kham_size, "enabled", rdo_wall_constant_kham);
-            this.Binder.Bind(cmb_kham_size_nb_zone, "enabled", rdo_wall_constant_kham);
-            this.Binder.Bind(dbl_stirrups_dist, "enabled", rdo_wall_constant_kham);
-            this.Binder.Bind(dbl_hor_dist, "enabled", rdo_wall_constant_kham);
+            Binder.Bind(Stirrups, "enabled", rdo_wall_constant_kham);
+            Binder.Bind(lable5, "enabled", rdo_wall_constant_kham);
+            Binder.Bind(lable6, "enabled", rdo_wall_constant_kham);
+            Binder.Bind(lable8, "enabled", rdo_wall_constant_kham);
+            Binder.Bind(lable7, "enabled", rdo_wall_constant_kham);
+            Binder.Bind(lable9, "enabled", rdo_wall_constant_kham);
+            Binder.Bind(lable10, "enabled", rdo_wall_constant_kham);
+            Binder.Bind(cmb_wall_kham_size, "enabled", rdo_wall_constant_kham);
+            Binder.Bind(cmb_kham_size_nb_zone, "enabled", rdo_wall_constant_kham);
+            Binder.Bind(dbl_stirrups_dist, "enabled", rdo_wall_constant_kham);
+            Binder.Bind(dbl_hor_dist, "enabled", rdo_wall_constant_kham);
 
             // The designer always starts with the solid image, so the preview is rebuilt here to
             // match the loaded hatch and tie values.
@@ -1243,7 +1243,7 @@ namespace NorreLia.UserInterface.Miscellaneous
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Image = global::NorreLia.UserInterface.Miscellaneous.Resource.secSolid;
+            this.pictureBox2.Image = global::NorreLia.UserInterface.Resource.secSolid;
             this.pictureBox2.Location = new System.Drawing.Point(6, 15);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(261, 217);
@@ -1263,7 +1263,7 @@ namespace NorreLia.UserInterface.Miscellaneous
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Image = global::NorreLia.UserInterface.Miscellaneous.Resource.wall_3d;
+            this.pictureBox1.Image = global::NorreLia.UserInterface.Resource.wall_3d;
             this.pictureBox1.Location = new System.Drawing.Point(6, 15);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(281, 217);

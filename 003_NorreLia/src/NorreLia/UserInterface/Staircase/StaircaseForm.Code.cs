@@ -24,7 +24,7 @@ namespace NorreLia.UserInterface.Staircase
             // The unit default is set before the manager is handed to UCBase, so the pages created
             // later use Kgf_m.
             unitManager.Default = NorreLia.Physics.Unit.Kgf_m;
-            UC.UCBase.UnManager = unitManager;
+            UCBase.UnManager = unitManager;
             treeView_Properties.SetPagesTabIndex(10);
             TreeView = treeView_Properties;
         }
