@@ -83,6 +83,6 @@ namespace NorreLia.UserInterface
         private System.Windows.Forms.RadioButton radioButton4;
         private System.Windows.Forms.RadioButton radioButton5;
         private NorreLia.UserInterface.Label lblHelp;
-        private ControlGroups.DockedGroupBox groupBox;
+        private DockedGroupBoxUi.DockedGroupBox groupBox;
     }
 }
