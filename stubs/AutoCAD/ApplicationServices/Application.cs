@@ -40,7 +40,7 @@ namespace Autodesk.AutoCAD.ApplicationServices.Core
 
         public static DocumentCollection DocumentManager { get; } = new DocumentCollection();
         public static Version Version => new Version(24, 0);
-        public static string RegistryProductRootKey => @"Software\Autodesk\AutoCAD\R24.0\ACAD-4101:409";
+        public static string RegistryProductRootKey => @"SOFTWARE\Autodesk\AutoCAD\R24.0\ACAD-4101:409";
         public static string MachineRegistryProductRootKey => RegistryProductRootKey;
         public static string UserRegistryProductRootKey => RegistryProductRootKey;
         public static System.Windows.Forms.IWin32Window MainWindow => null;

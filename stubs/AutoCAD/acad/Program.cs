@@ -77,6 +77,8 @@ namespace Acad
                 if (line.Trim().Length == 0) continue;
                 Console.WriteLine("Command: " + line);
                 Run(line);
+                System.Windows.Forms.Application.DoEvents();
+                Dialogs.ShowModeless();
             }
 
             foreach (var app in extensions)
@@ -432,6 +434,17 @@ namespace Acad
                 Drive(form);
             }
             finally { busy = false; }
+        }
+
+        /// <summary>Windows left open by a command (not modal) are described once; they stay open.</summary>
+        internal static void ShowModeless()
+        {
+            foreach (var form in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Visible && !f.Modal && !announced.Contains(f)).ToList())
+            {
+                announced.Add(form);
+                form.FormClosed += (s, e) => announced.Remove(form);
+                Describe(form);
+            }
         }
 
         private static IEnumerable<Control> All(Control c)
