@@ -40,11 +40,8 @@ namespace Autodesk.AutoCAD.ApplicationServices.Core
 
         public static DocumentCollection DocumentManager { get; } = new DocumentCollection();
         public static Version Version => new Version(24, 0);
-        public static string RegistryProductRootKey => @"SOFTWARE\Autodesk\AutoCAD\R24.0\ACAD-4101:409";
+        internal static string RegistryProductRootKey => @"SOFTWARE\Autodesk\AutoCAD\R24.0\ACAD-4101:409";
         public static string MachineRegistryProductRootKey => RegistryProductRootKey;
-        public static string UserRegistryProductRootKey => RegistryProductRootKey;
-        public static System.Windows.Forms.IWin32Window MainWindow => null;
-        public static bool IsQuiescent => true;
 
         public static object GetSystemVariable(string name)
         {
@@ -69,17 +66,10 @@ namespace Autodesk.AutoCAD.ApplicationServices.Core
             variables[name] = value;
         }
         public static void UpdateScreen() { }
-        public static void ShowAlertDialog(string message) => Console.WriteLine(message);
         public static System.Windows.Forms.DialogResult ShowModalDialog(System.Windows.Forms.Form form) => form.ShowDialog();
         public static System.Windows.Forms.DialogResult ShowModalDialog(System.Windows.Forms.IWin32Window owner, System.Windows.Forms.Form form) => form.ShowDialog(owner);
         public static System.Windows.Forms.DialogResult ShowModalDialog(System.Windows.Forms.IWin32Window owner, System.Windows.Forms.Form form, bool persist) => form.ShowDialog(owner);
-        public static void ShowModelessDialog(System.Windows.Forms.Form form) => form.Show();
-        public static void ShowModelessDialog(System.Windows.Forms.IWin32Window owner, System.Windows.Forms.Form form) => form.Show(owner);
-        public static void ShowModelessDialog(System.Windows.Forms.IWin32Window owner, System.Windows.Forms.Form form, bool persist) => form.Show(owner);
         public static object AcadApplication => null;
-        public static event EventHandler Idle { add { } remove { } }
-        public static event EventHandler QuitWillStart { add { } remove { } }
-        public static event EventHandler BeginQuit { add { } remove { } }
     }
 }
 
@@ -90,24 +80,15 @@ namespace Autodesk.AutoCAD.ApplicationServices
     {
         public static DocumentCollection DocumentManager => Core.Application.DocumentManager;
         public static Version Version => Core.Application.Version;
-        public static string RegistryProductRootKey => Core.Application.RegistryProductRootKey;
-        public static System.Windows.Forms.IWin32Window MainWindow => Core.Application.MainWindow;
-        public static bool IsQuiescent => true;
+        internal static string RegistryProductRootKey => Core.Application.RegistryProductRootKey;
         public static object GetSystemVariable(string name) => Core.Application.GetSystemVariable(name);
         public static object TryGetSystemVariable(string name) => Core.Application.TryGetSystemVariable(name);
         public static void SetSystemVariable(string name, object value) => Core.Application.SetSystemVariable(name, value);
         public static void UpdateScreen() { }
-        public static void ShowAlertDialog(string message) => Console.WriteLine(message);
         public static System.Windows.Forms.DialogResult ShowModalDialog(System.Windows.Forms.Form form) => form.ShowDialog();
         public static System.Windows.Forms.DialogResult ShowModalDialog(System.Windows.Forms.IWin32Window owner, System.Windows.Forms.Form form) => form.ShowDialog(owner);
         public static System.Windows.Forms.DialogResult ShowModalDialog(System.Windows.Forms.IWin32Window owner, System.Windows.Forms.Form form, bool persist) => form.ShowDialog(owner);
-        public static void ShowModelessDialog(System.Windows.Forms.Form form) => form.Show();
-        public static void ShowModelessDialog(System.Windows.Forms.IWin32Window owner, System.Windows.Forms.Form form) => form.Show(owner);
-        public static void ShowModelessDialog(System.Windows.Forms.IWin32Window owner, System.Windows.Forms.Form form, bool persist) => form.Show(owner);
         public static object AcadApplication => null;
-        public static event EventHandler Idle { add { } remove { } }
-        public static event EventHandler QuitWillStart { add { } remove { } }
-        public static event EventHandler BeginQuit { add { } remove { } }
     }
 
     public partial class DocumentCollectionEventArgs : EventArgs
@@ -118,7 +99,6 @@ namespace Autodesk.AutoCAD.ApplicationServices
     public delegate void DocumentCollectionEventHandler(object sender, DocumentCollectionEventArgs e);
     public partial class DocumentBeginCloseEventArgs : EventArgs
     {
-        public void Veto() { Vetoed = true; }
         internal bool Vetoed { get; private set; }
     }
     public delegate void DocumentBeginCloseEventHandler(object sender, DocumentBeginCloseEventArgs e);
@@ -134,10 +114,8 @@ namespace Autodesk.AutoCAD.ApplicationServices
             get { if (active == null) { active = new Document(new Database(), "Drawing1.dwg"); documents.Add(active); } return active; }
             set { if (value != null && !documents.Contains(value)) documents.Add(value); active = value; DocumentActivated?.Invoke(this, new DocumentCollectionEventArgs(value)); }
         }
-        public Document CurrentDocument => MdiActiveDocument;
         public int Count { get { var _ = MdiActiveDocument; return documents.Count; } }
         public bool IsApplicationContext => false;
-        public bool DocumentActivationEnabled { get; set; } = true;
         public Document GetDocument(Database db) { var _ = MdiActiveDocument; return documents.FirstOrDefault(d => d.Database == db); }
         public Document Add(string template) { var d = new Document(new Database(), "Drawing" + (documents.Count + 1) + ".dwg"); documents.Add(d); DocumentCreated?.Invoke(this, new DocumentCollectionEventArgs(d)); return d; }
         public Document Open(string fileName) => Open(fileName, false, null);
@@ -149,16 +127,11 @@ namespace Autodesk.AutoCAD.ApplicationServices
             var d = new Document(db, fileName); documents.Add(d); DocumentCreated?.Invoke(this, new DocumentCollectionEventArgs(d)); return d;
         }
         internal void Remove(Document d) { documents.Remove(d); if (active == d) active = documents.LastOrDefault(); DocumentDestroyed?.Invoke(this, new DocumentCollectionEventArgs(d)); }
-        public void ExecuteInApplicationContext(Action<object> callback, object data) => callback(data);
         public IEnumerator<Document> GetEnumerator() { var _ = MdiActiveDocument; return documents.ToList().GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
-        public event DocumentCollectionEventHandler DocumentActivated;
-        public event DocumentCollectionEventHandler DocumentCreated;
-        public event DocumentCollectionEventHandler DocumentDestroyed;
-        public event DocumentCollectionEventHandler DocumentToBeDestroyed { add { } remove { } }
-        public event DocumentCollectionEventHandler DocumentBecameCurrent { add { } remove { } }
-        public event DocumentCollectionEventHandler DocumentToBeActivated { add { } remove { } }
-        public event DocumentCollectionEventHandler DocumentToBeDeactivated { add { } remove { } }
+        internal event DocumentCollectionEventHandler DocumentActivated;
+        internal event DocumentCollectionEventHandler DocumentCreated;
+        internal event DocumentCollectionEventHandler DocumentDestroyed;
     }
 
     public enum DocumentLockMode { NotLocked = 0, Read = 1, ProtectedAutoWrite = 2, AutoWrite = 4, Write = 8, ExclusiveWrite = 16 }
@@ -179,12 +152,7 @@ namespace Autodesk.AutoCAD.ApplicationServices
         public string Name { get; }
         public TransactionManager TransactionManager => Database.TransactionManager;
         public bool IsReadOnly => false;
-        public bool IsActive => Application.DocumentManager.MdiActiveDocument == this;
-        public string CommandInProgress => "";
         internal int LockCount { get; set; }
-        public DocumentLockMode LockMode() => LockCount > 0 ? DocumentLockMode.Write : DocumentLockMode.NotLocked;
-        public System.Collections.Hashtable UserData { get; } = new System.Collections.Hashtable();
-        public object AcadDocument => null;
         public DocumentLock LockDocument() => new DocumentLock(this);
         public DocumentLock LockDocument(DocumentLockMode mode, string globalCommand, string localCommand, bool promptIfFails) => new DocumentLock(this);
         /// <summary>Runs the text as typed input: a command name (and following lines) or a Lisp call.</summary>
@@ -195,15 +163,8 @@ namespace Autodesk.AutoCAD.ApplicationServices
         }
         /// <summary>Set by the host's console: runs typed input.</summary>
         public static Action<string> Runner { get; set; }
-        public void CloseAndDiscard() { BeginDocumentClose?.Invoke(this, new DocumentBeginCloseEventArgs()); Application.DocumentManager.Remove(this); }
-        public void CloseAndSave(string fileName) { Database.SaveAs(fileName, DwgVersion.Current); CloseAndDiscard(); }
         public void Dispose() { }
         public event DocumentBeginCloseEventHandler BeginDocumentClose;
-        public event EventHandler CommandEnded { add { } remove { } }
-        public event EventHandler CommandWillStart { add { } remove { } }
-        public event EventHandler CommandCancelled { add { } remove { } }
-        public event EventHandler LispEnded { add { } remove { } }
-        public event EventHandler LispWillStart { add { } remove { } }
         public event EventHandler ImpliedSelectionChanged;
         internal void OnImpliedSelectionChanged() => ImpliedSelectionChanged?.Invoke(this, EventArgs.Empty);
     }

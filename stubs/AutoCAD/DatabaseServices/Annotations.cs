@@ -21,10 +21,10 @@ namespace Autodesk.AutoCAD.DatabaseServices
     public partial class DBText : Entity
     {
         public Point3d Position { get; set; }
-        public Point3d AlignmentPoint { get; set; }
+        internal Point3d AlignmentPoint { get; set; }
         public string TextString { get; set; } = "";
         public double Height { get; set; } = 2.5;
-        public double WidthFactor { get; set; } = 1;
+        internal double WidthFactor { get; set; } = 1;
         public double Rotation { get; set; }
         public double Oblique { get; set; }
         public double Thickness { get; set; }
@@ -34,11 +34,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public TextHorizontalMode HorizontalMode { get; set; }
         public TextVerticalMode VerticalMode { get; set; }
         public AttachmentPoint Justify { get; set; } = AttachmentPoint.BaseLeft;
-        public bool IsMirroredInX { get; set; }
-        public bool IsMirroredInY { get; set; }
-        public bool IsDefaultAlignment => HorizontalMode == TextHorizontalMode.TextLeft && VerticalMode == TextVerticalMode.TextBase;
-        public void AdjustAlignment(Database db) { if (IsDefaultAlignment) AlignmentPoint = Position; }
-        public string TextStringFormatted => TextString;
         internal override void OnAppended(Database db) { base.OnAppended(db); if (TextStyleId.IsNull) TextStyleId = db.Textstyle; }
         public override void TransformBy(Matrix3d m)
         {
@@ -62,11 +57,9 @@ namespace Autodesk.AutoCAD.DatabaseServices
         { Position = position; TextString = text; Tag = tag; Prompt = prompt; TextStyleId = style; }
         public string Tag { get; set; } = "";
         public string Prompt { get; set; } = "";
-        public bool Invisible { get; set; }
+        internal bool Invisible { get; set; }
         public bool Constant { get; set; }
-        public bool Verifiable { get; set; }
         public bool Preset { get; set; }
-        public bool LockPositionInBlock { get; set; }
     }
 
     public partial class AttributeReference : DBText
@@ -74,7 +67,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public AttributeReference() { }
         public AttributeReference(Point3d position, string text, string tag, ObjectId style) { Position = position; TextString = text; Tag = tag; TextStyleId = style; }
         public string Tag { get; set; } = "";
-        public bool Invisible { get; set; }
+        internal bool Invisible { get; set; }
         public void SetAttributeFromBlock(Matrix3d m)
         {
         }
@@ -108,30 +101,18 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public Vector3d Direction { get => new Vector3d(Math.Cos(Rotation), Math.Sin(Rotation), 0); set => Rotation = Math.Atan2(value.Y, value.X); }
         public Vector3d Normal { get; set; } = Vector3d.ZAxis;
         public AttachmentPoint Attachment { get; set; } = AttachmentPoint.TopLeft;
-        public FlowDirection FlowDirection { get; set; } = FlowDirection.LeftToRight;
         public ObjectId TextStyleId { get; set; }
         public string TextStyleName => TextStyleId.Object is TextStyleTableRecord r ? r.Name : "Standard";
-        public double LineSpacingFactor { get; set; } = 1;
-        public double LineSpaceDistance { get; set; }
-        public LineSpacingStyle LineSpacingStyle { get; set; } = LineSpacingStyle.AtLeast;
-        public bool BackgroundFill { get; set; }
-        public bool UseBackgroundColor { get; set; }
-        public double BackgroundScaleFactor { get; set; } = 1.5;
-        public Colors.Color BackgroundFillColor { get; set; }
         public double ActualHeight => TextHeight * Math.Max(1, Contents.Split('\n').Length + System.Text.RegularExpressions.Regex.Matches(Contents, @"\\P").Count);
-        public double ActualWidth => TextHeight * 0.8 * Contents.Split('\n').Max(l => l.Length);
+        internal double ActualWidth => TextHeight * 0.8 * Contents.Split('\n').Max(l => l.Length);
         public string ContentsRTF { get => Contents; set => Contents = value; }
         internal override void OnAppended(Database db) { base.OnAppended(db); if (TextStyleId.IsNull) TextStyleId = db.Textstyle; }
-        public void SetAttachmentMovingLocation(AttachmentPoint a) => Attachment = a;
         public override void TransformBy(Matrix3d m)
         {
             var d = m.Apply(Direction); TextHeight *= m.Apply(Vector3d.YAxis).Length; Location = m.Apply(Location); Direction = d;
         }
         internal override IEnumerable<Point3d> ExtentPoints() => new[] { Location, Location + new Vector3d(ActualWidth, -ActualHeight, 0) };
         public override void Explode(DBObjectCollection set) => set.Add(new DBText { Position = Location, TextString = Contents, Height = TextHeight, Rotation = Rotation, TextStyleId = TextStyleId });
-        public static string BlockEditor => "\\";
-        public const string ParagraphBreak = "\\P";
-        public const string LineBreak = "\\P";
     }
 
     public enum DimensionType { }
@@ -145,59 +126,26 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public string DimensionText { get; set; } = "";
         public Point3d TextPosition { get; set; }
         public double TextRotation { get; set; }
-        public bool UsingDefaultTextPosition { get; set; } = true;
-        public double Measurement => Measure();
         protected abstract double Measure();
         public Vector3d Normal { get; set; } = Vector3d.ZAxis;
         public double Elevation { get; set; }
-        public double HorizontalRotation { get; set; }
-        public ObjectId DimBlockId { get; set; }
-        public Point3d DimBlockPosition { get; set; }
-        public AttachmentPoint TextAttachment { get; set; } = AttachmentPoint.MiddleCenter;
-        public double TextLineSpacingFactor { get; set; } = 1;
         public string Prefix { get; set; } = "";
-        public string Suffix { get; set; } = "";
-        public double Dimscale { get; set; } = 1;
         public double Dimtxt { get; set; } = 2.5;
         public double Dimasz { get; set; } = 2.5;
-        public double Dimexe { get; set; } = 1.25;
-        public double Dimexo { get; set; } = 0.625;
-        public double Dimgap { get; set; } = 0.625;
         public double Dimlfac { get; set; } = 1;
-        public double Dimdle { get; set; }
-        public double Dimrnd { get; set; }
-        public int Dimdec { get; set; } = 2;
         public int Dimtad { get; set; } = 1;
-        public int Dimzin { get; set; }
         public int Dimtmove { get; set; }
         public int Dimjust { get; set; }
-        public int Dimatfit { get; set; } = 3;
-        public bool Dimtih { get; set; }
-        public bool Dimtoh { get; set; }
-        public bool Dimtofl { get; set; }
         public bool Dimsah { get; set; }
         public bool Dimse1 { get; set; }
         public bool Dimse2 { get; set; }
-        public bool Dimsd1 { get; set; }
-        public bool Dimsd2 { get; set; }
-        public bool Dimtix { get; set; }
-        public double Dimtsz { get; set; }
-        public string Dimpost { get; set; } = "";
-        public ObjectId Dimtxsty { get; set; }
-        public ObjectId Dimblk { get; set; }
+        internal ObjectId Dimtxsty { get; set; }
         public ObjectId Dimblk1 { get; set; }
         public ObjectId Dimblk2 { get; set; }
-        public ObjectId Dimldrblk { get; set; }
         public Colors.Color Dimclrd { get; set; }
         public Colors.Color Dimclre { get; set; }
         public Colors.Color Dimclrt { get; set; }
-        public LineWeight Dimlwd { get; set; }
-        public LineWeight Dimlwe { get; set; }
         internal override void OnAppended(Database db) { base.OnAppended(db); if (DimensionStyle.IsNull) DimensionStyle = db.Dimstyle; }
-        public void RecomputeDimensionBlock(bool forceUpdate) { }
-        public string FormatMeasurement(double m, string format) => m.ToString("F" + Dimdec);
-        public string GetFormattedMeasurement() => Measurement.ToString("F" + Dimdec);
-        public void GenerateLayout() { }
         public override void Explode(DBObjectCollection set) { foreach (var c in GeCurves(false)) set.Add(Curve.CreateFromGeCurve(c)); }
     }
 
@@ -247,10 +195,10 @@ namespace Autodesk.AutoCAD.DatabaseServices
     public partial class HatchLoop
     {
         public HatchLoop(HatchLoopTypes type) { LoopType = type; }
-        public HatchLoopTypes LoopType { get; }
+        internal HatchLoopTypes LoopType { get; }
         public Curve2dCollection Curves { get; } = new Curve2dCollection();
         public BulgeVertexCollection Polyline { get; } = new BulgeVertexCollection();
-        public bool IsPolyline => (LoopType & HatchLoopTypes.Polyline) != 0;
+        internal bool IsPolyline => (LoopType & HatchLoopTypes.Polyline) != 0;
     }
 
     public partial class Curve2dCollection : List<Curve2d> { }
@@ -267,24 +215,15 @@ namespace Autodesk.AutoCAD.DatabaseServices
         private List<HatchLoop> loops = new List<HatchLoop>();
         private List<ObjectIdCollection> loopIds = new List<ObjectIdCollection>();
         public string PatternName { get; private set; } = "SOLID";
-        public HatchPatternType PatternType { get; private set; } = HatchPatternType.PreDefined;
+        internal HatchPatternType PatternType { get; private set; } = HatchPatternType.PreDefined;
         public void SetHatchPattern(HatchPatternType type, string name) { PatternType = type; PatternName = name; }
         public double PatternScale { get; set; } = 1;
         public double PatternAngle { get; set; }
-        public double PatternSpace { get; set; } = 1;
-        public bool PatternDouble { get; set; }
-        public bool IsSolidFill => string.Equals(PatternName, "SOLID", StringComparison.OrdinalIgnoreCase);
         public bool Associative { get; set; }
         public HatchStyle HatchStyle { get; set; }
-        public HatchObjectType HatchObjectType { get; set; }
         public Vector3d Normal { get; set; } = Vector3d.ZAxis;
         public double Elevation { get; set; }
         public Point2d Origin { get; set; }
-        public int NumberOfLoops => loops.Count;
-        public HatchLoop GetLoopAt(int i) => loops[i];
-        public HatchLoopTypes LoopTypeAt(int i) => loops[i].LoopType;
-        public ObjectIdCollection GetAssociatedObjectIdsAt(int i) => loopIds[i];
-        public ObjectIdCollection GetAssociatedObjectIds() { var r = new ObjectIdCollection(); foreach (var l in loopIds) r.AddRange(l); return r; }
         public void AppendLoop(HatchLoopTypes type, ObjectIdCollection ids)
         {
             var loop = new HatchLoop(type);
@@ -303,15 +242,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
             for (int i = 0; i < vertices.Count; i++) l.Polyline.Add(new BulgeVertex(vertices[i], bulges != null && i < bulges.Count ? bulges[i] : 0));
             AppendLoop(l);
         }
-        public void InsertLoopAt(int index, HatchLoopTypes type, ObjectIdCollection ids) { AppendLoop(type, ids); var l = loops[loops.Count - 1]; loops.RemoveAt(loops.Count - 1); loops.Insert(index, l); var d = loopIds[loopIds.Count - 1]; loopIds.RemoveAt(loopIds.Count - 1); loopIds.Insert(index, d); }
-        public void RemoveLoopAt(int i) { loops.RemoveAt(i); loopIds.RemoveAt(i); }
         public void EvaluateHatch(bool underEstimateNumLines) { }
-        public void SetGradient(GradientPatternType type, string name) { HatchObjectType = HatchObjectType.GradientObject; PatternName = name; }
-        public void SetGradientColors(Colors.GradientColor[] colors) { }
-        public double GradientAngle { get; set; }
-        public float GradientShift { get; set; }
-        public bool GradientOneColorMode { get; set; }
-        public Colors.Color BackgroundColor { get; set; }
         private IEnumerable<Point2d> LoopPoints(HatchLoop l) =>
             l.IsPolyline ? l.Polyline.Select(b => b.Vertex) : l.Curves.SelectMany(c => { var iv = c.GetInterval(); return Enumerable.Range(0, 33).Select(k => c.EvaluatePoint(iv.LowerBound + iv.Length * k / 32)); });
         public double Area
@@ -361,24 +292,15 @@ namespace Autodesk.AutoCAD.DatabaseServices
         private List<Point3d> vertices = new List<Point3d>();
         public int NumVertices => vertices.Count;
         public int AppendVertex(Point3d p) { vertices.Add(p); return vertices.Count - 1; }
-        public void SetVertexAt(int i, Point3d p) => vertices[i] = p;
         public Point3d VertexAt(int i) => vertices[i];
-        public void RemoveLastVertex() => vertices.RemoveAt(vertices.Count - 1);
-        public bool HasArrowHead { get; set; } = true;
         public Point3d FirstVertex { get => vertices[0]; set { if (vertices.Count == 0) vertices.Add(value); else vertices[0] = value; } }
         public Point3d LastVertex { get => vertices[vertices.Count - 1]; set { if (vertices.Count == 0) vertices.Add(value); else vertices[vertices.Count - 1] = value; } }
         public Vector3d AnnotationOffset { get; set; }
         public int Dimtad { get; set; } = 1;
-        public bool HasHookLine => false;
-        public bool IsSplined { get; set; }
         public ObjectId Annotation { get; set; }
-        public AnnotationType AnnoType => Annotation.Object is MText ? AnnotationType.MText : Annotation.Object is BlockReference ? AnnotationType.BlockReference : AnnotationType.NoAnnotation;
         public ObjectId DimensionStyle { get; set; }
         public double Dimasz { get; set; } = 2.5;
-        public double Dimgap { get; set; } = 0.625;
-        public ObjectId Dimldrblk { get; set; }
         public Colors.Color Dimclrd { get; set; }
-        public void EvaluateLeader() { }
         public override Curve3d GetGeCurve() => new PolylineCurve3d(new Point3dCollection(vertices.ToArray()));
         public override void TransformBy(Matrix3d m) => vertices = vertices.Select(m.Apply).ToList();
         internal override void OnAppended(Database db) { base.OnAppended(db); if (DimensionStyle.IsNull) DimensionStyle = db.Dimstyle; }
@@ -396,39 +318,18 @@ namespace Autodesk.AutoCAD.DatabaseServices
         private List<List<List<Point3d>>> leaders = new List<List<List<Point3d>>>();
         public ContentType ContentType { get; set; } = ContentType.MTextContent;
         public MText MText { get; set; }
-        public LeaderType LeaderLineType { get; set; } = LeaderType.StraightLeader;
-        public ObjectId MLeaderStyle { get; set; }
+        internal ObjectId MLeaderStyle { get; set; }
         public double ArrowSize { get; set; } = 4;
-        public ObjectId ArrowSymbolId { get; set; }
-        public double LandingGap { get; set; } = 2;
-        public double DoglegLength { get; set; } = 8;
-        public bool EnableDogleg { get; set; } = true;
-        public bool EnableLanding { get; set; } = true;
-        public bool EnableFrameText { get; set; }
         public double TextHeight { get; set; } = 4;
         public ObjectId TextStyleId { get; set; }
-        public Point3d TextLocation { get => MText?.Location ?? Point3d.Origin; set { if (MText != null) MText.Location = value; } }
-        public TextAttachmentType TextAttachmentType { get; set; }
         public Colors.Color LeaderLineColor { get; set; }
-        public ObjectId BlockContentId { get; set; }
-        public Point3d BlockPosition { get; set; }
-        public int LeaderCount => leaders.Count;
         public int AddLeader() { leaders.Add(new List<List<Point3d>>()); return leaders.Count - 1; }
         public int AddLeaderLine(int leaderIndex) { leaders[leaderIndex].Add(new List<Point3d>()); return LineIndex(leaderIndex, leaders[leaderIndex].Count - 1); }
         public int AddLeaderLine(Point3d p) { if (leaders.Count == 0) AddLeader(); int i = AddLeaderLine(0); AddFirstVertex(i, p); return i; }
         private int LineIndex(int leader, int line) { int n = 0; for (int i = 0; i < leader; i++) n += leaders[i].Count; return n + line; }
         private List<Point3d> Line(int index) { foreach (var l in leaders) { if (index < l.Count) return l[index]; index -= l.Count; } throw new Runtime.Exception(ErrorStatus.InvalidIndex); }
         public void AddFirstVertex(int line, Point3d p) => Line(line).Insert(0, p);
-        public void AddLastVertex(int line, Point3d p) => Line(line).Add(p);
-        public void SetFirstVertex(int line, Point3d p) { var l = Line(line); if (l.Count == 0) l.Add(p); else l[0] = p; }
-        public void SetLastVertex(int line, Point3d p) { var l = Line(line); if (l.Count == 0) l.Add(p); else l[l.Count - 1] = p; }
-        public Point3d GetFirstVertex(int line) => Line(line)[0];
         public Point3d GetLastVertex(int line) => Line(line)[Line(line).Count - 1];
-        public int VerticesCount(int line) => Line(line).Count;
-        public Point3d GetVertex(int line, int i) => Line(line)[i];
-        public void SetDogleg(int leader, Vector3d v) { }
-        public void SetTextAttachmentType(TextAttachmentType t, LeaderDirectionType d) => TextAttachmentType = t;
-        public System.Collections.ArrayList GetLeaderIndexes() => new System.Collections.ArrayList(Enumerable.Range(0, leaders.Count).ToList());
         internal override void OnAppended(Database db) { base.OnAppended(db); if (MLeaderStyle.IsNull) MLeaderStyle = db.MLeaderstyle; }
         internal override IEnumerable<Point3d> ExtentPoints() => leaders.SelectMany(l => l.SelectMany(x => x)).Concat(MText != null ? MText.ExtentPoints() : Enumerable.Empty<Point3d>());
         public override void TransformBy(Matrix3d m)
@@ -445,12 +346,9 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public BlockReference(Point3d position, ObjectId blockTableRecord) { Position = position; BlockTableRecord = blockTableRecord; }
         public Point3d Position { get; set; }
         public ObjectId BlockTableRecord { get; set; }
-        public ObjectId DynamicBlockTableRecord => BlockTableRecord;
-        public ObjectId AnonymousBlockTableRecord => ObjectId.Null;
-        public bool IsDynamicBlock => false;
         public string Name => BlockTableRecord.Object is BlockTableRecord r ? r.Name : "";
         public double Rotation { get; set; }
-        public Scale3d ScaleFactors { get; set; } = new Scale3d(1);
+        internal Scale3d ScaleFactors { get; set; } = new Scale3d(1);
         public Vector3d Normal { get; set; } = Vector3d.ZAxis;
         public Matrix3d BlockTransform
         {
@@ -460,10 +358,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
             set { Position = value.Apply(Point3d.Origin); var x = value.Apply(Vector3d.XAxis); Rotation = Math.Atan2(x.Y, x.X); ScaleFactors = new Scale3d(x.Length, value.Apply(Vector3d.YAxis).Length, value.Apply(Vector3d.ZAxis).Length); }
         }
         public AttributeCollection AttributeCollection => attributes ?? (attributes = new AttributeCollection { owner = this });
-        public DynamicBlockReferencePropertyCollection DynamicBlockReferencePropertyCollection { get; } = new DynamicBlockReferencePropertyCollection();
         private IEnumerable<Entity> Content() => BlockTableRecord.Object is BlockTableRecord r ? r.Cast<ObjectId>().Select(i => i.Object).OfType<Entity>() : Enumerable.Empty<Entity>();
         public override void Explode(DBObjectCollection set) { var m = BlockTransform; foreach (var e in Content()) set.Add(e.GetTransformedCopy(m)); }
-        public void ExplodeToOwnerSpace() { var owner = OwnerId.Object as BlockTableRecord; var s = new DBObjectCollection(); Explode(s); foreach (Entity e in s) owner?.AppendEntity(e); }
         internal override IEnumerable<Point3d> ExtentPoints()
         {
             var m = BlockTransform; var pts = new List<Point3d> { Position };
@@ -472,7 +368,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         }
         internal override IEnumerable<Curve3d> GeCurves(bool extend) { var s = new DBObjectCollection(); Explode(s); return s.Cast<Entity>().SelectMany(e => e.GeCurves(extend)); }
         public override void TransformBy(Matrix3d m) => BlockTransform = m * BlockTransform * Matrix3d.Displacement((BlockTableRecord.Object is BlockTableRecord r ? r.Origin : Point3d.Origin).GetAsVector());
-        public void ResetBlock() { }
         protected override void CloneParts(DBObject source) => attributes = null;
     }
 
@@ -509,8 +404,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         private Point3d[] pts = new Point3d[4];
         public Face() { }
         public Face(Point3d p0, Point3d p1, Point3d p2, Point3d p3, bool e0, bool e1, bool e2, bool e3) { pts = new[] { p0, p1, p2, p3 }; }
-        public Point3d GetVertexAt(short i) => pts[i];
-        public void SetVertexAt(short i, Point3d p) => pts[i] = p;
         internal override IEnumerable<Point3d> ExtentPoints() => pts;
         public override void TransformBy(Matrix3d m) => pts = pts.Select(m.Apply).ToArray();
         protected override void CloneParts(DBObject source) => pts = (Point3d[])pts.Clone();

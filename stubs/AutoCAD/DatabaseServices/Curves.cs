@@ -108,7 +108,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public double Thickness { get; set; }
         private double Sweep { get { double s = EndAngle - StartAngle; while (s <= 0) s += 2 * Math.PI; while (s > 2 * Math.PI) s -= 2 * Math.PI; return s; } }
         public double TotalAngle => Sweep;
-        public double ArcLength => Sweep * Radius;
         public override double Area => Radius * Radius * (Sweep - Math.Sin(Sweep)) / 2;
         public override Curve3d GetGeCurve() => new CircularArc3d(Center, Normal, Circle.Refvec(Normal), Radius, StartAngle, StartAngle + Sweep);
         protected override Curve3d ExtendedGeCurve() => new CircularArc3d(Center, Normal, Circle.Refvec(Normal), Radius, 0, 2 * Math.PI);
@@ -165,10 +164,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
             Degree = degree;
         }
         public int Degree { get; set; } = 3;
-        public int NumFitPoints => curve.NumFitPoints;
-        public int NumControlPoints => curve.NumberOfControlPoints;
-        public Point3d GetFitPointAt(int i) => curve.FitPointAt(i);
-        public Point3d GetControlPointAt(int i) => curve.ControlPointAt(i);
         public override Curve3d GetGeCurve() => curve;
         public override void TransformBy(Matrix3d m) => curve.TransformBy(m);
         protected override void CloneParts(DBObject source) => curve = (NurbCurve3d)curve.Clone();
@@ -188,19 +183,13 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public double Elevation { get; set; }
         public double Thickness { get; set; }
         public double ConstantWidth { get => vertices.Count > 0 ? vertices[0].sw : 0; set { for (int i = 0; i < vertices.Count; i++) vertices[i] = (vertices[i].pt, vertices[i].bulge, value, value); } }
-        public bool HasBulges => vertices.Any(v => v.bulge != 0);
-        public bool HasWidth => vertices.Any(v => v.sw != 0 || v.ew != 0);
-        public bool IsOnlyLines => !HasBulges;
-        public bool Plinegen { get; set; }
         public void AddVertexAt(int index, Point2d pt, double bulge, double startWidth, double endWidth) => vertices.Insert(index, (pt, bulge, startWidth, endWidth));
         public void RemoveVertexAt(int index) => vertices.RemoveAt(index);
-        public Point2d GetPoint2dAt(int i) => vertices[i].pt;
         public Point3d GetPoint3dAt(int i) => ToWcs(vertices[i].pt);
         public void SetPointAt(int i, Point2d p) => vertices[i] = (p, vertices[i].bulge, vertices[i].sw, vertices[i].ew);
         public double GetBulgeAt(int i) => vertices[i].bulge;
         public void SetBulgeAt(int i, double b) => vertices[i] = (vertices[i].pt, b, vertices[i].sw, vertices[i].ew);
         public double GetStartWidthAt(int i) => vertices[i].sw;
-        public double GetEndWidthAt(int i) => vertices[i].ew;
         public void SetStartWidthAt(int i, double w) => vertices[i] = (vertices[i].pt, vertices[i].bulge, w, vertices[i].ew);
         public void SetEndWidthAt(int i, double w) => vertices[i] = (vertices[i].pt, vertices[i].bulge, vertices[i].sw, w);
         private Point3d ToWcs(Point2d p) => new Point3d(p.X, p.Y, Elevation);
@@ -213,7 +202,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
             return vertices[i].bulge == 0 ? SegmentType.Line : SegmentType.Arc;
         }
         public LineSegment3d GetLineSegmentAt(int i) => new LineSegment3d(GetPoint3dAt(i), GetPoint3dAt((i + 1) % vertices.Count));
-        public LineSegment2d GetLineSegment2dAt(int i) => new LineSegment2d(vertices[i].pt, vertices[(i + 1) % vertices.Count].pt);
         public CircularArc3d GetArcSegmentAt(int i)
         {
             var a = GetPoint3dAt(i); var b = GetPoint3dAt((i + 1) % vertices.Count); double bulge = vertices[i].bulge;
@@ -355,9 +343,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public override void ReverseCurve() { vertices.Reverse(); var b = vertices.Select(v => -v.bulge).ToList(); for (int i = 0; i < vertices.Count; i++) vertices[i] = (vertices[i].pt, i + 1 < b.Count ? b[i + 1] : 0, vertices[i].sw, vertices[i].ew); }
         public void ConvertFrom(Entity e, bool transferId) { }
         public void Reset(bool reuse, int vertices) { if (!reuse) this.vertices.Clear(); }
-        public void MinimizeMemory() { }
-        public void MaximizeMemory() { }
-        public bool OnSegmentAt(int i, Point2d p, double param) => GetLineSegment2dAt(i).IsOn(p);
         protected override void CloneParts(DBObject source) => vertices = new List<(Point2d, double, double, double)>(vertices);
     }
 
@@ -429,7 +414,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
             PolyType = type; this.closed = closed;
             foreach (Point3d p in points) vertices.Add(new PolylineVertex3d(p));
         }
-        public Poly3dType PolyType { get; set; }
+        internal Poly3dType PolyType { get; set; }
         public override bool Closed { get => closed; set => closed = value; }
         public ObjectId AppendVertex(PolylineVertex3d v)
         {
@@ -459,7 +444,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public Point3d Position { get; set; }
         public Vector3d Normal { get; set; } = Vector3d.ZAxis;
         public double Thickness { get; set; }
-        public double EcsRotation { get; set; }
         public override void TransformBy(Matrix3d m) => Position = m.Apply(Position);
         internal override IEnumerable<Point3d> ExtentPoints() => new[] { Position };
         internal override IEnumerable<Curve3d> GeCurves(bool extend) => new[] { new LineSegment3d(Position, Position) };

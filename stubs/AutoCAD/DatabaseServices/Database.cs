@@ -32,16 +32,9 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public Database Database { get; }
         public static ObjectId Null => new ObjectId();
         public bool IsNull => Database == null || HandleValue == 0;
-        public bool IsValid => !IsNull && Database.Lookup(HandleValue) != null;
         public bool IsErased => IsNull || Database.Lookup(HandleValue)?.IsErased != false;
-        public bool IsEffectivelyErased => IsErased;
-        public bool IsResident => IsValid;
-        public bool IsWellBehaved => IsValid;
         public Handle Handle => new Handle(HandleValue);
-        public long OldIdPtr => HandleValue;
-        public IntPtr OldId => new IntPtr(HandleValue);
-        public Database OriginalDatabase => Database;
-        public RXClass ObjectClass => IsNull ? null : RXClass.GetClass(Database.Lookup(HandleValue)?.GetType() ?? typeof(DBObject));
+        internal Database OriginalDatabase => Database;
         internal DBObject Object => IsNull ? null : Database.Lookup(HandleValue);
         public DBObject GetObject(OpenMode mode) => GetObject(mode, false);
         public DBObject GetObject(OpenMode mode, bool openErased) => GetObject(mode, openErased, false);
@@ -86,8 +79,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public ObjectId Key { get; }
         public ObjectId Value { get; }
         public bool IsCloned { get; }
-        public bool IsPrimary { get; }
-        public bool IsOwnerXlated { get; }
+        internal bool IsPrimary { get; }
+        internal bool IsOwnerXlated { get; }
     }
 
     /// <summary>Pairs of source and clone ids from a clone operation.</summary>
@@ -97,8 +90,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public void Add(IdPair pair) => pairs.Add(pair);
         public IdPair this[ObjectId key] => pairs.First(p => p.Key == key);
         public bool Contains(ObjectId key) => pairs.Any(p => p.Key == key);
-        public Database OriginalDatabase { get; internal set; }
-        public Database DestinationDatabase { get; internal set; }
+        internal Database OriginalDatabase { get; set; }
+        internal Database DestinationDatabase { get; set; }
         public IEnumerator<IdPair> GetEnumerator() => pairs.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
         public void Dispose() { }
@@ -173,60 +166,31 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public ObjectId TextStyleTableId { get; }
         public ObjectId DimStyleTableId { get; }
         public ObjectId RegAppTableId { get; }
-        public ObjectId ViewTableId { get; }
-        public ObjectId ViewportTableId { get; }
-        public ObjectId UcsTableId { get; }
+        internal ObjectId ViewTableId { get; }
+        internal ObjectId ViewportTableId { get; }
+        internal ObjectId UcsTableId { get; }
         public ObjectId NamedObjectsDictionaryId { get; }
-        public ObjectId GroupDictionaryId { get; }
-        public ObjectId LayoutDictionaryId { get; }
-        public ObjectId MLeaderStyleDictionaryId { get; }
-        public ObjectId TableStyleDictionaryId { get; }
-        public ObjectId ContinuousLinetype { get; }
-        public ObjectId ByLayerLinetype => ((LinetypeTable)LinetypeTableId.Object)["ByLayer"];
-        public ObjectId ByBlockLinetype => ((LinetypeTable)LinetypeTableId.Object)["ByBlock"];
+        internal ObjectId GroupDictionaryId { get; }
+        internal ObjectId LayoutDictionaryId { get; }
+        internal ObjectId MLeaderStyleDictionaryId { get; }
+        internal ObjectId TableStyleDictionaryId { get; }
+        internal ObjectId ContinuousLinetype { get; }
         public ObjectId CurrentSpaceId => ((BlockTable)BlockTableId.Object)[BlockTableRecord.ModelSpace];
-        public ObjectId Clayer { get; set; }
-        public ObjectId Celtype { get; set; }
-        public ObjectId Textstyle { get; set; }
-        public ObjectId Dimstyle { get; set; }
-        public ObjectId MLeaderstyle { get; set; }
-        public ObjectId Tablestyle { get; set; }
-        public double Celtscale { get; set; } = 1;
-        public double Ltscale { get; set; } = 1;
-        public LineWeight Celweight { get; set; } = LineWeight.ByLayer;
-        public Colors.Color Cecolor { get; set; } = Colors.Color.FromColorIndex(Colors.ColorMethod.ByLayer, 256);
-        public double Textsize { get; set; } = 2.5;
-        public double Dimscale { get; set; } = 1;
-        public int Pdmode { get; set; }
-        public double Pdsize { get; set; }
-        public bool LineWeightDisplay { get; set; }
-        public int Lunits { get; set; } = 2;
-        public int Luprec { get; set; } = 4;
-        public int Auprec { get; set; }
-        public int Aunits { get; set; }
-        public UnitsValue Insunits { get; set; } = UnitsValue.Millimeters;
-        public Point3d Insbase { get; set; }
-        public Point3d Extmin { get; set; }
-        public Point3d Extmax { get; set; }
-        public Point2d Limmin { get; set; }
-        public Point2d Limmax { get; set; } = new Point2d(420, 297);
-        public bool TileMode { get; set; } = true;
-        public string Filename { get; internal set; } = "";
-        public string OriginalFileName => Filename;
-        public bool Orthomode { get; set; }
-        public Point3d Ucsorg => Point3d.Origin;
-        public Vector3d Ucsxdir => Vector3d.XAxis;
-        public Vector3d Ucsydir => Vector3d.YAxis;
-        public int Measurement { get; set; } = 1;
-        public double Angbase { get; set; }
-        public bool Angdir { get; set; }
+        internal ObjectId Clayer { get; set; }
+        internal ObjectId Celtype { get; set; }
+        internal ObjectId Textstyle { get; set; }
+        internal ObjectId Dimstyle { get; set; }
+        internal ObjectId MLeaderstyle { get; set; }
+        internal ObjectId Tablestyle { get; set; }
+        internal double Celtscale { get; set; } = 1;
+        internal LineWeight Celweight { get; set; } = LineWeight.ByLayer;
+        internal Colors.Color Cecolor { get; set; } = Colors.Color.FromColorIndex(Colors.ColorMethod.ByLayer, 256);
+        internal Point3d Extmin { get; set; }
+        internal Point3d Extmax { get; set; }
+        internal string Filename { get; set; } = "";
         public double Elevation { get; set; }
         public double Thickness { get; set; }
-        public int Maxactvp { get; set; } = 64;
-        public double Facetres { get; set; } = 0.5;
-        public int Isolines { get; set; } = 4;
 
-        public static Database FromObjects => null;
 
         public void UpdateExt(bool b)
         {
@@ -255,7 +219,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
             foreach (var e in objects.Values.OfType<Entity>().Where(x => !x.IsErased)) { used.Add(e.LayerId); used.Add(e.LinetypeId); }
             foreach (var id in ids.ToArray()) if (used.Contains(id)) ids.Remove(id);
         }
-        public void Purge(ObjectIdGraph graph) { }
 
         public IdMapping WblockCloneObjects(ObjectIdCollection ids, ObjectId owner, IdMapping map, DuplicateRecordCloning cloning, bool deferTranslation)
         {
@@ -276,7 +239,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
             Filename = fileName;
         }
         public void ReadDwgFile(string fileName, FileOpenMode mode, bool allowCPConversion, string password) => ReadDwgFile(fileName, System.IO.FileShare.Read, allowCPConversion, password);
-        public void CloseInput(bool b) { }
         public ObjectId Insert(string blockName, Database source, bool preserveSourceDatabase)
         {
             var bt = (BlockTable)BlockTableId.Object;
@@ -312,8 +274,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
             if (System.IO.File.Exists(fileName)) return System.IO.Path.GetFullPath(fileName);
             throw new Runtime.Exception(ErrorStatus.FilerError);
         }
-        public string GetRegistryProductRootKey() => ApplicationServices.Application.RegistryProductRootKey;
-        public string UserRegistryProductRootKey => ApplicationServices.Application.RegistryProductRootKey;
         public string MachineRegistryProductRootKey => ApplicationServices.Application.RegistryProductRootKey;
         public string Program => "acad";
         public string Product => "AutoCAD";
@@ -341,7 +301,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
             if (add && obj.ObjectId.IsNull) manager.Database.AddDBObject(obj);
             opened.Add(obj);
         }
-        public ObjectId[] GetAllObjects() => opened.Select(o => o.ObjectId).ToArray();
         public void Commit() { manager.End(this); }
         public void Abort() { manager.End(this); }
         public new void Dispose() { manager.End(this); }
@@ -358,16 +317,12 @@ namespace Autodesk.AutoCAD.DatabaseServices
         internal TransactionManager(Database db) { Database = db; }
         internal Database Database { get; }
         public Transaction StartTransaction() { var t = new Transaction(this); stack.Add(t); return t; }
-        public Transaction StartOpenCloseTransaction() => StartTransaction();
         public Transaction TopTransaction => stack.LastOrDefault();
-        public int NumberOfActiveTransactions => stack.Count;
         internal void End(Transaction t) => stack.Remove(t);
         public DBObject GetObject(ObjectId id, OpenMode mode) => id.GetObject(mode);
         public DBObject GetObject(ObjectId id, OpenMode mode, bool openErased) => id.GetObject(mode, openErased);
         public DBObject GetObject(ObjectId id, OpenMode mode, bool openErased, bool forceOpenOnLockedLayer) => id.GetObject(mode, openErased);
         public void AddNewlyCreatedDBObject(DBObject obj, bool add) { if (add && obj.ObjectId.IsNull) Database.AddDBObject(obj); }
-        public void QueueForGraphicsFlush() { }
         public void FlushGraphics() { }
-        public void EnableGraphicsFlush(bool b) { }
     }
 }

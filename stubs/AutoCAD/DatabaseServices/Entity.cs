@@ -32,7 +32,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
     {
         public FullSubentityPath(ObjectId[] ids, SubentityId sub) { GetObjectIds = ids; SubentId = sub; }
         public ObjectId[] GetObjectIds { get; }
-        public SubentityId SubentId { get; }
+        internal SubentityId SubentId { get; }
     }
 
     /// <summary>Anything in a block: keeps its layer, colour, linetype and weight; its geometry lives in the subclasses.</summary>
@@ -56,27 +56,17 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public LineWeight LineWeight { get; set; } = LineWeight.ByLayer;
         public Color Color { get; set; } = Color.FromColorIndex(ColorMethod.ByLayer, 256);
         public int ColorIndex { get => Color.ColorIndex; set => Color = Color.FromColorIndex(ColorMethod.ByAci, (short)value); }
-        public EntityColor EntityColor => new EntityColor(Color.ColorMethod, Color.ColorIndex);
-        public Transparency Transparency { get; set; }
+        internal Transparency Transparency { get; set; }
         public bool Visible { get; set; } = true;
-        public string PlotStyleName { get; set; } = "ByLayer";
-        public ObjectId MaterialId { get; set; }
         public string Material { get; set; } = "ByLayer";
-        public bool CastShadows { get; set; }
-        public bool ReceiveShadows { get; set; }
         public ObjectId BlockId => OwnerId;
-        public string BlockName => OwnerId.Object is BlockTableRecord b ? b.Name : "";
         public bool IsPlanar => true;
-        public bool CloneMeForDragging => true;
-        public Matrix3d Ecs => Matrix3d.Identity;
-        public bool Annotative { get; set; }
 
         internal virtual void OnAppended(Database db)
         {
             if (Layer == "0" && db.Clayer.Object is LayerTableRecord cl) layer = cl.Name;
         }
 
-        public void SetDatabaseDefaults() => SetDatabaseDefaults(HostApplicationServices.WorkingDatabase);
         public void SetDatabaseDefaults(Database db)
         {
             if (db.Clayer.Object is LayerTableRecord l) layer = l.Name;
@@ -124,13 +114,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         /// <summary>The entity's geometry as curves, for intersections.</summary>
         internal virtual IEnumerable<Curve3d> GeCurves(bool extend) => Enumerable.Empty<Curve3d>();
 
-        public void GetGripPoints(Point3dCollection grips, IntegerCollection snapModes, IntegerCollection geometryIds) { foreach (var p in ExtentPoints()) grips.Add(p); }
-        public void Highlight() { }
-        public void Unhighlight() { }
         public void Draw() { }
-        public void RecordGraphicsModified(bool b) { }
-        public void GetStretchPoints(Point3dCollection points) { foreach (var p in ExtentPoints()) points.Add(p); }
-        public void MoveStretchPointsAt(IntegerCollection indices, Vector3d offset) => TransformBy(Matrix3d.Displacement(offset));
         public virtual DBObjectCollection GetSubentity(FullSubentityPath path) => new DBObjectCollection();
     }
 
@@ -190,7 +174,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
             for (int i = 0; i <= 64; i++) yield return c.EvaluatePoint(iv.LowerBound + iv.Length * i / 64);
         }
         public virtual DBObjectCollection GetOffsetCurves(double distance) => throw new Runtime.Exception(ErrorStatus.NotApplicable);
-        public DBObjectCollection GetOffsetCurvesGivenPlaneNormal(Vector3d normal, double distance) => GetOffsetCurves(distance);
         public virtual DBObjectCollection GetSplitCurves(DoubleCollection parameters) => throw new Runtime.Exception(ErrorStatus.NotApplicable);
         public DBObjectCollection GetSplitCurves(Point3dCollection points)
         {
@@ -201,7 +184,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         }
         public virtual void ReverseCurve() => throw new Runtime.Exception(ErrorStatus.NotApplicable);
         public Curve GetOrthoProjectedCurve(Plane plane) { var c = (Curve)Clone(); c.TransformBy(Matrix3d.Projection(plane, plane.Normal)); return c; }
-        public Curve GetProjectedCurve(Plane plane, Vector3d dir) { var c = (Curve)Clone(); c.TransformBy(Matrix3d.Projection(plane, dir)); return c; }
         public override Plane GetPlane() => new Plane(StartPoint, Normal);
         public static Curve CreateFromGeCurve(Curve3d c)
         {

@@ -14,23 +14,15 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public ObjectId ObjectId { get; private set; }
         public override ObjectId Id => ObjectId;
         public Handle Handle => ObjectId.Handle;
-        public ObjectId OwnerId { get; internal set; }
+        internal ObjectId OwnerId { get; set; }
         public Database Database => ObjectId.Database;
         public bool IsErased { get; private set; }
         public bool IsNewObject => ObjectId.IsNull;
-        public bool IsWriteEnabled => OpenedFor == OpenMode.ForWrite;
-        public bool IsReadEnabled => true;
-        public bool IsNotifyEnabled => OpenedFor == OpenMode.ForNotify;
-        public bool IsModified { get; internal set; }
         internal OpenMode OpenedFor { get; set; } = OpenMode.ForWrite;
         internal void SetId(ObjectId id) => ObjectId = id;
         public ObjectId ExtensionDictionary { get; private set; }
-        public bool HasSaveVersionOverride => false;
 
         public void UpgradeOpen() => OpenedFor = OpenMode.ForWrite;
-        public void DowngradeOpen() => OpenedFor = OpenMode.ForRead;
-        public void UpgradeFromNotify() { }
-        public void DowngradeToNotify(bool wasWritten) { }
         public void Erase() => Erase(true);
         public virtual void Erase(bool erasing) { IsErased = erasing; }
         public void Close() { }
@@ -90,11 +82,9 @@ namespace Autodesk.AutoCAD.DatabaseServices
             var d = new DBDictionary { OwnerId = ObjectId };
             ExtensionDictionary = (Database ?? HostApplicationServices.WorkingDatabase).AddDBObject(d);
         }
-        public void ReleaseExtensionDictionary() => ExtensionDictionary = ObjectId.Null;
 
         public virtual DBObject DeepClone(DBObject owner, IdMapping map, bool primary) => (DBObject)Clone();
         public virtual DBObject WblockClone(RXObject owner, IdMapping map, bool primary) => (DBObject)Clone();
-        public void SwapIdWith(ObjectId other, bool swapXdata, bool swapExtDict) { }
         public virtual void Dispose() { }
         /// <summary>A copy that is not in any database.</summary>
         public override object Clone()
@@ -178,7 +168,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         }
         public IEnumerator<ObjectId> GetEnumerator() => records.Where(r => !r.IsErased).ToList().GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
-        public SymbolTable IncludingErased => this;
         
     }
 
@@ -190,15 +179,12 @@ namespace Autodesk.AutoCAD.DatabaseServices
             get => name;
             set { if (OwnerId.Object is SymbolTable t && t.Has(value) && t[value] != ObjectId) throw new Runtime.Exception(ErrorStatus.DuplicateRecordName); name = value; }
         }
-        public bool IsDependent => name.Contains("|");
-        public bool IsResolved => true;
         public override string ToString() => name;
     }
 
     public partial class BlockTable : SymbolTable { }
     public partial class LayerTable : SymbolTable
     {
-        public void GenerateUsageData() { }
     }
     public partial class LinetypeTable : SymbolTable { }
     public partial class TextStyleTable : SymbolTable { }
@@ -214,17 +200,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public const string PaperSpace = "*Paper_Space";
         private readonly List<ObjectId> entities = new List<ObjectId>();
         public Point3d Origin { get; set; }
-        public string Comments { get; set; } = "";
-        public bool IsLayout => Name.StartsWith("*Model_Space", StringComparison.OrdinalIgnoreCase) || Name.StartsWith("*Paper_Space", StringComparison.OrdinalIgnoreCase);
-        public bool IsAnonymous => Name.StartsWith("*") && !IsLayout;
-        public bool IsFromExternalReference => false;
-        public bool IsFromOverlayReference => false;
-        public bool HasAttributeDefinitions => entities.Any(e => e.Object is AttributeDefinition && !e.IsErased);
-        public bool Explodable { get; set; } = true;
-        public BlockScaling BlockScaling { get; set; }
         public UnitsValue Units { get; set; }
-        public ObjectId LayoutId { get; set; }
-        public string PathName { get; set; } = "";
         public ObjectId AppendEntity(Entity entity)
         {
             if (!entity.OwnerId.IsNull) throw new Runtime.Exception(ErrorStatus.AlreadyInDb);
@@ -237,10 +213,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
         }
         public IEnumerator<ObjectId> GetEnumerator() => entities.Where(e => !e.IsErased).ToList().GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
-        public BlockTableRecord IncludingErased => this;
         public ObjectIdCollection GetBlockReferenceIds(bool directOnly, bool forceValidity) =>
             new ObjectIdCollection((Database?.AllObjects ?? Enumerable.Empty<DBObject>()).OfType<BlockReference>().Where(b => !b.IsErased && b.BlockTableRecord == ObjectId).Select(b => b.ObjectId).ToArray());
-        public ObjectIdCollection GetAnonymousBlockIds() => new ObjectIdCollection();
         protected override void CloneParts(DBObject source) { }
     }
 
@@ -249,113 +223,56 @@ namespace Autodesk.AutoCAD.DatabaseServices
     public partial class LayerTableRecord : SymbolTableRecord
     {
         public Colors.Color Color { get; set; } = Colors.Color.FromColorIndex(Colors.ColorMethod.ByAci, 7);
-        public ObjectId LinetypeObjectId { get; set; }
+        internal ObjectId LinetypeObjectId { get; set; }
         public LineWeight LineWeight { get; set; } = LineWeight.ByLineWeightDefault;
         public bool IsOff { get; set; }
         public bool IsFrozen { get; set; }
         public bool IsLocked { get; set; }
-        public bool IsPlottable { get; set; } = true;
         public bool IsHidden { get; set; }
-        public bool IsUsed => true;
-        public bool ViewportVisibilityDefault { get; set; }
         public string Description { get; set; } = "";
-        public Colors.Transparency Transparency { get; set; }
-        public string PlotStyleName { get; set; } = "";
+        internal Colors.Transparency Transparency { get; set; }
     }
 
     public partial class LinetypeTableRecord : SymbolTableRecord
     {
         private readonly List<double> dashes = new List<double>();
         public string AsciiDescription { get; set; } = "";
-        public string Comments { get; set; } = "";
         public double PatternLength { get; set; }
-        public bool IsScaledToFit { get; set; }
         public int NumDashes
         {
             get => dashes.Count;
             set { while (dashes.Count < value) dashes.Add(0); while (dashes.Count > value) dashes.RemoveAt(dashes.Count - 1); }
         }
         public void SetDashLengthAt(int i, double v) => dashes[i] = v;
-        public double DashLengthAt(int i) => dashes[i];
-        public void SetShapeStyleAt(int i, ObjectId style) { }
-        public void SetShapeNumberAt(int i, int n) { }
-        public void SetShapeOffsetAt(int i, Vector2d v) { }
-        public void SetShapeScaleAt(int i, double s) { }
-        public void SetShapeIsUcsOrientedAt(int i, bool b) { }
-        public void SetShapeRotationAt(int i, double a) { }
-        public void SetTextAt(int i, string text) { }
         protected override void CloneParts(DBObject source) { }
     }
 
     public partial class TextStyleTableRecord : SymbolTableRecord
     {
         public string FileName { get; set; } = "";
-        public string BigFontFileName { get; set; } = "";
         public double TextSize { get; set; }
         public double XScale { get; set; } = 1;
         public double ObliquingAngle { get; set; }
-        public double PriorSize { get; set; } = 2.5;
-        public bool IsShapeFile { get; set; }
-        public bool IsVertical { get; set; }
-        public int FlagBits { get; set; }
         public GraphicsInterface.FontDescriptor Font { get; set; } = new GraphicsInterface.FontDescriptor("", false, false, 0, 0);
-        public bool Annotative { get; set; }
     }
 
     public partial class DimStyleTableRecord : SymbolTableRecord
     {
         public double Dimasz { get; set; } = 2.5;
         public double Dimtxt { get; set; } = 2.5;
-        public double Dimexe { get; set; } = 1.25;
-        public double Dimexo { get; set; } = 0.625;
-        public double Dimgap { get; set; } = 0.625;
-        public double Dimscale { get; set; } = 1;
         public double Dimlfac { get; set; } = 1;
-        public double Dimcen { get; set; } = 2.5;
-        public double Dimdli { get; set; } = 3.75;
-        public double Dimtsz { get; set; }
-        public double Dimtvp { get; set; }
-        public double Dimrnd { get; set; }
-        public double Dimtm { get; set; }
-        public double Dimtp { get; set; }
-        public int Dimdec { get; set; } = 2;
-        public int Dimadec { get; set; }
         public int Dimtad { get; set; } = 1;
         public int Dimjust { get; set; }
-        public int Dimlunit { get; set; } = 2;
         public int Dimtmove { get; set; }
-        public int Dimatfit { get; set; } = 3;
-        public int Dimzin { get; set; } = 8;
-        public int Dimaunit { get; set; }
-        public int Dimfrac { get; set; }
-        public bool Dimtih { get; set; }
-        public bool Dimtoh { get; set; }
-        public bool Dimtofl { get; set; }
         public bool Dimsah { get; set; }
         public bool Dimse1 { get; set; }
         public bool Dimse2 { get; set; }
-        public bool Dimsd1 { get; set; }
-        public bool Dimsd2 { get; set; }
-        public bool Dimtix { get; set; }
-        public bool Dimsoxd { get; set; }
-        public bool Dimfxlenon { get; set; }
-        public double Dimfxlen { get; set; }
-        public char Dimdsep { get; set; } = '.';
-        public string Dimpost { get; set; } = "";
-        public string Dimblk { get; set; } = "";
-        public ObjectId Dimtxsty { get; set; }
+        internal ObjectId Dimtxsty { get; set; }
         public ObjectId Dimblk1 { get; set; }
         public ObjectId Dimblk2 { get; set; }
-        public ObjectId Dimldrblk { get; set; }
-        public ObjectId Dimltype { get; set; }
-        public ObjectId Dimltex1 { get; set; }
-        public ObjectId Dimltex2 { get; set; }
         public Colors.Color Dimclrd { get; set; } = Colors.Color.FromColorIndex(Colors.ColorMethod.ByBlock, 0);
         public Colors.Color Dimclre { get; set; } = Colors.Color.FromColorIndex(Colors.ColorMethod.ByBlock, 0);
         public Colors.Color Dimclrt { get; set; } = Colors.Color.FromColorIndex(Colors.ColorMethod.ByBlock, 0);
-        public LineWeight Dimlwd { get; set; } = LineWeight.ByBlock;
-        public LineWeight Dimlwe { get; set; } = LineWeight.ByBlock;
-        public bool Annotative { get; set; }
         public ObjectId GetArrowId(DimArrowFlag which) => which == DimArrowFlag.FirstArrow ? Dimblk1 : Dimblk2;
     }
 
@@ -370,9 +287,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public double Width { get; set; } = 420;
         public Point3d Target { get; set; }
         public Vector3d ViewDirection { get; set; } = Vector3d.ZAxis;
-        public double ViewTwist { get; set; }
-        public double LensLength { get; set; } = 50;
-        public bool PerspectiveEnabled { get; set; }
     }
     public partial class ViewTableRecord : AbstractViewTableRecord { }
     public partial class ViewportTableRecord : AbstractViewTableRecord { }
@@ -390,7 +304,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public DBDictionaryEntry(string key, ObjectId value) { Key = key; Value = value; }
         public string Key { get; }
         public ObjectId Value { get; }
-        public DBDictionaryEntry m_key => this;
     }
 
     public partial class DBDictionary : DBObject, IEnumerable<DBDictionaryEntry>, IEnumerable
@@ -421,14 +334,13 @@ namespace Autodesk.AutoCAD.DatabaseServices
             var id = entries[i].Value; entries.RemoveAt(i); return id;
         }
         public void Remove(ObjectId id) => entries.RemoveAll(e => e.Value == id);
-        public string NameAt(ObjectId id) => entries.FirstOrDefault(e => e.Value == id).Key;
+        internal string NameAt(ObjectId id) => entries.FirstOrDefault(e => e.Value == id).Key;
         public bool SetName(string oldName, string newName)
         {
             int i = entries.FindIndex(e => string.Equals(e.Key, oldName, StringComparison.OrdinalIgnoreCase));
             if (i < 0) return false;
             entries[i] = new DBDictionaryEntry(newName, entries[i].Value); return true;
         }
-        public bool TreatElementsAsHard { get; set; }
         public IEnumerator<DBDictionaryEntry> GetEnumerator() => entries.Where(e => !e.Value.IsErased).ToList().GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
         
@@ -438,8 +350,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
     {
         private ResultBuffer data;
         public ResultBuffer Data { get => data == null ? null : new ResultBuffer(data.AsArray()); set => data = value == null ? null : new ResultBuffer(value.AsArray()); }
-        public bool XlateReferences { get; set; }
-        public Runtime.ErrorStatus MergeStyle { get; set; }
     }
 
     public partial class MLeaderStyle : DBObject
@@ -447,9 +357,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public string Name { get; set; } = "";
         public double ArrowSize { get; set; } = 4;
         public double TextHeight { get; set; } = 4;
-        public double LandingGap { get; set; } = 2;
         public ObjectId TextStyleId { get; set; }
-        public ObjectId ArrowSymbolId { get; set; }
         public ObjectId PostMLeaderStyleToDb(Database db, string name)
         {
             var d = (DBDictionary)db.MLeaderStyleDictionaryId.Object;
@@ -470,11 +378,9 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public string Name => OwnerId.Object is DBDictionary d ? d.NameAt(ObjectId) : "";
         public string Description { get; set; } = "";
         public bool Selectable { get; set; } = true;
-        public int NumEntities => ids.Count;
         public void Append(ObjectId id) => ids.Add(id);
         public void Append(ObjectIdCollection col) => ids.AddRange(col);
         public void Remove(ObjectId id) => ids.Remove(id);
-        public ObjectId[] GetAllEntityIds() => ids.ToArray();
         public bool Has(Entity e) => ids.Contains(e.ObjectId);
         public IEnumerator<ObjectId> GetEnumerator() => ids.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
@@ -483,7 +389,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
     public partial class Layout : DBObject
     {
-        public string LayoutName { get; set; } = "";
         public ObjectId BlockTableRecordId { get; set; }
         public int TabOrder { get; set; }
     }

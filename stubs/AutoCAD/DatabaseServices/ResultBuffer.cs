@@ -33,7 +33,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         internal int Count => values.Count;
         public IEnumerator<TypedValue> GetEnumerator() => values.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
-        public ResultBufferEnumerator GetResultBufferEnumerator() => new ResultBufferEnumerator(values);
         public override string ToString() => "(" + string.Join(",", values) + ")";
         public override bool Equals(object o) => o is ResultBuffer r && r.values.SequenceEqual(values);
         public override int GetHashCode() => values.Count;

@@ -264,7 +264,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
             }
             return r;
         }
-        public bool CheckInterference(Solid3d other) => !GeometricExtents.Equals(default(Extents3d)) && Overlap(GeometricExtents, other.GeometricExtents);
         private static bool Overlap(Extents3d a, Extents3d b) => a.MinPoint.X <= b.MaxPoint.X && b.MinPoint.X <= a.MaxPoint.X && a.MinPoint.Y <= b.MaxPoint.Y && b.MinPoint.Y <= a.MaxPoint.Y && a.MinPoint.Z <= b.MaxPoint.Z && b.MinPoint.Z <= a.MaxPoint.Z;
         internal override IEnumerable<Point3d> ExtentPoints() => Prisms.SelectMany(x => x.profile.ExtentPoints().SelectMany(p => new[] { p, p + x.path }));
         public override void TransformBy(Matrix3d m) { foreach (var x in Prisms) x.profile.TransformBy(m); Prisms = Prisms.Select(x => (x.profile, m.Apply(x.path))).ToList(); }
@@ -313,12 +312,10 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public PolyMeshType PolyMeshType { get; set; }
         public short MSize { get; set; }
         public short NSize { get; set; }
-        public bool IsMClosed { get; private set; }
-        public bool IsNClosed { get; private set; }
+        internal bool IsMClosed { get; private set; }
+        internal bool IsNClosed { get; private set; }
         public void MakeMClosed() => IsMClosed = true;
         public void MakeNClosed() => IsNClosed = true;
-        public void MakeMOpen() => IsMClosed = false;
-        public void MakeNOpen() => IsNClosed = false;
         public ObjectId AppendVertex(PolygonMeshVertex v)
         {
             vertices.Add(v);
@@ -341,7 +338,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
     {
         private List<Point3d> vertices = new List<Point3d>();
         public int NumVertices => vertices.Count;
-        public int NumFaces { get; private set; }
         internal override IEnumerable<Point3d> ExtentPoints() => vertices;
         public override void TransformBy(Matrix3d m) => vertices = vertices.Select(m.Apply).ToList();
         protected override void CloneParts(DBObject source) => vertices = vertices.ToList();
@@ -355,7 +351,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public double GetHeight(SectionHeight which) => heights.TryGetValue(which, out var h) ? h : 0;
         public Section(Point3dCollection points, Vector3d verticalDirection) { Points = points; VerticalDirection = verticalDirection; }
         public Point3dCollection Points { get; }
-        public Vector3d VerticalDirection { get; }
+        internal Vector3d VerticalDirection { get; }
         internal override IEnumerable<Point3d> ExtentPoints() => Points.Cast<Point3d>();
     }
 }

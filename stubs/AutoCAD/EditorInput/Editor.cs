@@ -16,7 +16,7 @@ namespace Autodesk.AutoCAD.EditorInput
     {
         public Keyword(string globalName, string localName, string displayName) { GlobalName = globalName; LocalName = localName; DisplayName = displayName; }
         public string GlobalName { get; set; }
-        public string LocalName { get; set; }
+        internal string LocalName { get; set; }
         public string DisplayName { get; set; }
         public bool Enabled { get; set; } = true;
         public bool Visible { get; set; } = true;
@@ -34,7 +34,7 @@ namespace Autodesk.AutoCAD.EditorInput
         public int Count => items.Count;
         public Keyword this[int i] => items[i];
         public string Default { get; set; }
-        public string GetDisplayString(bool showNoDefault) => items.Count == 0 ? "" : "[" + string.Join("/", items.Where(k => k.Visible).Select(k => k.DisplayName)) + "]";
+        internal string GetDisplayString(bool showNoDefault) => items.Count == 0 ? "" : "[" + string.Join("/", items.Where(k => k.Visible).Select(k => k.DisplayName)) + "]";
         internal Keyword Match(string text) =>
             items.FirstOrDefault(k => k.Enabled && (string.Equals(k.LocalName, text, StringComparison.OrdinalIgnoreCase) || string.Equals(k.GlobalName, text, StringComparison.OrdinalIgnoreCase)))
             ?? items.FirstOrDefault(k => k.Enabled && text.Length > 0 && k.LocalName.StartsWith(text, StringComparison.OrdinalIgnoreCase));
@@ -47,7 +47,7 @@ namespace Autodesk.AutoCAD.EditorInput
         protected PromptOptions(string message) { Message = message ?? ""; }
         protected PromptOptions(string messageAndKeywords, string globalKeywords) : this(messageAndKeywords) { SetMessageAndKeywords(messageAndKeywords, globalKeywords); }
         public string Message { get; set; }
-        public KeywordCollection Keywords { get; } = new KeywordCollection();
+        internal KeywordCollection Keywords { get; } = new KeywordCollection();
         public bool AppendKeywordsToMessage { get; set; } = true;
         public bool IsReadOnly => false;
         /// <summary>"Text [A/B]" with global names "A B": the part in brackets names the keywords.</summary>
@@ -102,7 +102,7 @@ namespace Autodesk.AutoCAD.EditorInput
         public bool AllowZero { get; set; } = true;
         public bool AllowNegative { get; set; } = true;
         public bool AllowArbitraryInput { get; set; }
-        public bool UseDefaultValue { get; set; }
+        internal bool UseDefaultValue { get; set; }
     }
 
     public partial class PromptDoubleOptions : PromptNumericalOptions
@@ -119,7 +119,6 @@ namespace Autodesk.AutoCAD.EditorInput
         public Point3d BasePoint { get; set; }
         public bool UseBasePoint { get; set; }
         public bool UseDashedLine { get; set; }
-        public bool Only2d { get; set; }
     }
 
     public partial class PromptAngleOptions : PromptDoubleOptions
@@ -134,16 +133,16 @@ namespace Autodesk.AutoCAD.EditorInput
         public PromptIntegerOptions(string message) : base(message) { }
         public PromptIntegerOptions(string messageAndKeywords, string globalKeywords) : base(messageAndKeywords, globalKeywords) { }
         public int DefaultValue { get; set; }
-        public int LowerLimit { get; set; } = int.MinValue;
-        public int UpperLimit { get; set; } = int.MaxValue;
+        internal int LowerLimit { get; set; } = int.MinValue;
+        internal int UpperLimit { get; set; } = int.MaxValue;
     }
 
     public partial class PromptStringOptions : PromptEditorOptions
     {
         public PromptStringOptions(string message) : base(message) { }
-        public bool AllowSpaces { get; set; }
+        internal bool AllowSpaces { get; set; }
         public string DefaultValue { get; set; } = "";
-        public bool UseDefaultValue { get; set; }
+        internal bool UseDefaultValue { get; set; }
     }
 
     public partial class PromptKeywordOptions : PromptEditorOptions
@@ -160,11 +159,7 @@ namespace Autodesk.AutoCAD.EditorInput
         public PromptEntityOptions(string message) : base(message) { }
         public PromptEntityOptions(string messageAndKeywords, string globalKeywords) : base(messageAndKeywords, globalKeywords) { }
         public bool AllowNone { get; set; }
-        public bool AllowObjectOnLockedLayer { get; set; }
-        public void SetRejectMessage(string message) => RejectMessage = message;
         internal string RejectMessage { get; private set; } = "";
-        public void AddAllowedClass(Type type, bool exactMatch) => allowed.Add((type, exactMatch));
-        public void RemoveAllowedClass(Type type) => allowed.RemoveAll(a => a.type == type);
         internal bool Allows(DBObject o) => allowed.Count == 0 || allowed.Any(a => a.exact ? o.GetType() == a.type : a.type.IsInstanceOfType(o));
     }
 
@@ -175,22 +170,14 @@ namespace Autodesk.AutoCAD.EditorInput
 
     public partial class PromptSelectionOptions
     {
-        public string MessageForAdding { get; set; } = "Select objects: ";
-        public string MessageForRemoval { get; set; } = "Remove objects: ";
-        public bool SingleOnly { get; set; }
-        public bool SinglePickInSpace { get; set; }
-        public bool AllowDuplicates { get; set; }
-        public bool RejectObjectsOnLockedLayers { get; set; }
-        public bool RejectObjectsFromNonCurrentSpace { get; set; }
-        public bool AllowSubSelections { get; set; }
-        public bool ForceSubSelections { get; set; }
-        public KeywordCollection Keywords { get; } = new KeywordCollection();
+        internal string MessageForAdding { get; set; } = "Select objects: ";
+        internal bool SingleOnly { get; set; }
+        internal KeywordCollection Keywords { get; } = new KeywordCollection();
         public void SetKeywords(string keywords, string globalKeywords)
         {
             var g = (globalKeywords ?? "").Split(' '); var l = (keywords ?? "").Split(' ');
             for (int i = 0; i < g.Length; i++) if (g[i].Length > 0) Keywords.Add(g[i], i < l.Length ? l[i] : g[i]);
         }
-        public event SelectionTextInputEventHandler KeywordInput { add { } remove { } }
     }
     public delegate void SelectionTextInputEventHandler(object sender, EventArgs e);
 
@@ -226,13 +213,12 @@ namespace Autodesk.AutoCAD.EditorInput
     {
         internal PromptEntityResult(PromptStatus status, string text, ObjectId id, Point3d picked) : base(status, text) { ObjectId = id; PickedPoint = picked; }
         public ObjectId ObjectId { get; }
-        public Point3d PickedPoint { get; }
+        internal Point3d PickedPoint { get; }
     }
 
     public partial class PromptNestedEntityResult : PromptEntityResult
     {
         internal PromptNestedEntityResult(PromptStatus status, string text, ObjectId id, Point3d picked) : base(status, text, id, picked) { }
-        public ObjectId[] GetContainers() => new ObjectId[0];
         public Matrix3d Transform => Matrix3d.Identity;
     }
 
@@ -249,13 +235,10 @@ namespace Autodesk.AutoCAD.EditorInput
     {
         internal SelectedObject(ObjectId id) { ObjectId = id; }
         public ObjectId ObjectId { get; }
-        public SelectionMethod SelectionMethod => SelectionMethod.NonGraphical;
-        public SelectedSubObject[] GetSubentities() => new SelectedSubObject[0];
     }
 
     public partial class SelectedSubObject
     {
-        public FullSubentityPath FullSubentityPath { get; }
     }
 
     public partial class SelectionSet : IEnumerable<SelectedObject>, IEnumerable
@@ -265,7 +248,6 @@ namespace Autodesk.AutoCAD.EditorInput
         public int Count => ids.Count;
         public SelectedObject this[int i] => new SelectedObject(ids[i]);
         public ObjectId[] GetObjectIds() => ids.ToArray();
-        public static SelectionSet FromObjectIds(ObjectId[] ids) => new SelectionSet(ids);
         public IEnumerator<SelectedObject> GetEnumerator() => ids.Select(i => new SelectedObject(i)).GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
@@ -275,7 +257,6 @@ namespace Autodesk.AutoCAD.EditorInput
     {
         private readonly TypedValue[] values;
         public SelectionFilter(TypedValue[] values) { this.values = values ?? new TypedValue[0]; }
-        public TypedValue[] GetFilter() => values;
         internal bool Matches(Entity e)
         {
             int i = 0;
@@ -342,9 +323,6 @@ namespace Autodesk.AutoCAD.EditorInput
         internal Editor(Document d) { document = d; }
         public Document Document => document;
         internal ViewTableRecord CurrentView { get; private set; } = new ViewTableRecord();
-        public bool IsQuiescent => true;
-        public bool IsDragging => false;
-        public Matrix3d CurrentUserCoordinateSystem { get; set; } = Matrix3d.Identity;
 
         /// <summary>Where the answers come from; the console sets it to its own reader.</summary>
         public static System.IO.TextReader Input { get; set; } = Console.In;
@@ -392,8 +370,6 @@ namespace Autodesk.AutoCAD.EditorInput
         }
         public PromptPointResult GetPoint(string message) => GetPoint(new PromptPointOptions(message));
         public PromptPointResult GetPoint(PromptPointOptions o) => Point(o);
-        public PromptPointResult GetCorner(string message, Point3d basePoint) => GetCorner(new PromptCornerOptions(message, basePoint));
-        public PromptPointResult GetCorner(PromptCornerOptions o) => Point(o);
 
         private PromptDoubleResult Number(PromptDoubleOptions o, Func<string, (bool ok, double v)> parse)
         {
@@ -491,7 +467,6 @@ namespace Autodesk.AutoCAD.EditorInput
         }
 
         /// <summary>An entity: its handle (hex), optionally followed by the picked point.</summary>
-        public PromptEntityResult GetEntity(string message) => GetEntity(new PromptEntityOptions(message));
         public PromptEntityResult GetEntity(PromptEntityOptions o)
         {
             while (true)
@@ -511,7 +486,6 @@ namespace Autodesk.AutoCAD.EditorInput
                 Console.WriteLine("Select object: nothing found");
             }
         }
-        public PromptNestedEntityResult GetNestedEntity(string message) => GetNestedEntity(new PromptNestedEntityOptions(message));
         public PromptNestedEntityResult GetNestedEntity(PromptNestedEntityOptions o)
         {
             var r = GetEntity(o);
@@ -556,8 +530,6 @@ namespace Autodesk.AutoCAD.EditorInput
         public PromptSelectionResult SelectAll() => Result(ModelSpace().ToList());
         public PromptSelectionResult SelectAll(SelectionFilter filter) => Result(ModelSpace().Where(e => filter == null || filter.Matches(e)).ToList());
         public PromptSelectionResult SelectImplied() { var ids = implied.Where(i => !i.IsErased).ToArray(); return ids.Length == 0 ? new PromptSelectionResult(PromptStatus.Error, null) : new PromptSelectionResult(PromptStatus.OK, new SelectionSet(ids)); }
-        public PromptSelectionResult SelectPrevious() => lastSelection.Length == 0 ? new PromptSelectionResult(PromptStatus.Error, null) : new PromptSelectionResult(PromptStatus.OK, new SelectionSet(lastSelection.Where(i => !i.IsErased)));
-        public PromptSelectionResult SelectLast() { var l = ModelSpace().LastOrDefault(); return l == null ? new PromptSelectionResult(PromptStatus.Error, null) : Result(new[] { l }); }
         private static bool InBox(Extents3d e, Point3d a, Point3d b, bool crossing)
         {
             double x0 = Math.Min(a.X, b.X), x1 = Math.Max(a.X, b.X), y0 = Math.Min(a.Y, b.Y), y1 = Math.Max(a.Y, b.Y);
@@ -566,28 +538,17 @@ namespace Autodesk.AutoCAD.EditorInput
         }
         private IEnumerable<Entity> Boxed(Point3d a, Point3d b, bool crossing, SelectionFilter f) =>
             ModelSpace().Where(e => e.Bounds is Extents3d x && InBox(x, a, b, crossing) && (f == null || f.Matches(e)));
-        public PromptSelectionResult SelectWindow(Point3d a, Point3d b) => Result(Boxed(a, b, false, null).ToList());
-        public PromptSelectionResult SelectWindow(Point3d a, Point3d b, SelectionFilter f) => Result(Boxed(a, b, false, f).ToList());
-        public PromptSelectionResult SelectCrossingWindow(Point3d a, Point3d b) => Result(Boxed(a, b, true, null).ToList());
-        public PromptSelectionResult SelectCrossingWindow(Point3d a, Point3d b, SelectionFilter f) => Result(Boxed(a, b, true, f).ToList());
         private IEnumerable<Entity> Polygon(Point3dCollection poly, bool crossing, SelectionFilter f)
         {
             var loop = poly.Cast<Point3d>().ToList();
             return ModelSpace().Where(e => (f == null || f.Matches(e)) && (crossing ? e.ExtentPoints().Any(p => Region.Inside(loop, p)) : e.ExtentPoints().All(p => Region.Inside(loop, p))));
         }
-        public PromptSelectionResult SelectWindowPolygon(Point3dCollection poly) => Result(Polygon(poly, false, null).ToList());
-        public PromptSelectionResult SelectWindowPolygon(Point3dCollection poly, SelectionFilter f) => Result(Polygon(poly, false, f).ToList());
-        public PromptSelectionResult SelectCrossingPolygon(Point3dCollection poly) => Result(Polygon(poly, true, null).ToList());
-        public PromptSelectionResult SelectCrossingPolygon(Point3dCollection poly, SelectionFilter f) => Result(Polygon(poly, true, f).ToList());
-        public PromptSelectionResult SelectFence(Point3dCollection fence) => SelectFence(fence, null);
         public PromptSelectionResult SelectFence(Point3dCollection fence, SelectionFilter f)
         {
             var segs = new List<Curve3d>();
             for (int i = 0; i + 1 < fence.Count; i++) segs.Add(new LineSegment3d(fence[i], fence[i + 1]));
             return Result(ModelSpace().Where(e => (f == null || f.Matches(e)) && e.GeCurves(false).Any(c => segs.Any(s => new CurveCurveIntersector3d(c, s, Vector3d.ZAxis).NumberOfIntersectionPoints > 0))).ToList());
         }
-        public void SetImpliedSelection(ObjectId[] ids) { implied = ids ?? new ObjectId[0]; document.OnImpliedSelectionChanged(); }
-        public void SetImpliedSelection(SelectionSet set) => SetImpliedSelection(set?.GetObjectIds());
 
         public static string DxfNameOf(Entity e) => e == null ? "" : DxfName(e);
         internal static string DxfName(Entity e)
@@ -623,17 +584,8 @@ namespace Autodesk.AutoCAD.EditorInput
 
         public ViewTableRecord GetCurrentView() => (ViewTableRecord)CurrentView.Clone();
         public void SetCurrentView(ViewTableRecord view) => CurrentView = (ViewTableRecord)view.Clone();
-        public void Regen() { }
         public void UpdateScreen() { }
-        public void UpdateTiledViewportsFromDatabase() { }
-        public void UpdateTiledViewportsInDatabase() { }
-        public void SwitchToModelSpace() { }
-        public void SwitchToPaperSpace() { }
         public int Command(params object[] args) { Document.Runner?.Invoke(string.Join(" ", args.Select(a => Convert.ToString(a, CultureInfo.InvariantCulture)))); return 0; }
-        public void PostCommandPrompt() { }
         public System.Windows.Forms.DialogResult ShowModalDialog(System.Windows.Forms.Form f) => f.ShowDialog();
-        public Matrix3d WCS2DCS() => Matrix3d.Identity;
-        public event EventHandler SelectionAdded { add { } remove { } }
-        public event EventHandler PointMonitor { add { } remove { } }
     }
 }

@@ -42,9 +42,9 @@ namespace Autodesk.AutoCAD.Geometry
         public double DistanceTo(Point2d p) => Math.Sqrt((X - p.X) * (X - p.X) + (Y - p.Y) * (Y - p.Y));
         public Vector2d GetVectorTo(Point2d p) => new Vector2d(p.X - X, p.Y - Y);
         public Vector2d GetAsVector() => new Vector2d(X, Y);
-        public Point3d Convert3d() => new Point3d(X, Y, 0);
-        public Point3d Convert3d(Plane plane) => plane.PointOnPlane + plane.XAxisOf * X + plane.YAxisOf * Y;
-        public Point3d Convert3d(PlanarEntity plane) => Convert3d(plane.GetPlane());
+        internal Point3d Convert3d() => new Point3d(X, Y, 0);
+        internal Point3d Convert3d(Plane plane) => plane.PointOnPlane + plane.XAxisOf * X + plane.YAxisOf * Y;
+        internal Point3d Convert3d(PlanarEntity plane) => Convert3d(plane.GetPlane());
         public Point2d Add(Vector2d v) => this + v;
         public Point2d Subtract(Vector2d v) => this - v;
         public Point2d TransformBy(Matrix2d m) => m.Apply(this);
@@ -80,7 +80,7 @@ namespace Autodesk.AutoCAD.Geometry
         public static Vector2d YAxis => new Vector2d(0, 1);
         public double this[int i] => i == 0 ? X : Y;
         public double Length => Math.Sqrt(X * X + Y * Y);
-        public double LengthSqrd => X * X + Y * Y;
+        internal double LengthSqrd => X * X + Y * Y;
         public double Angle { get { double a = Math.Atan2(Y, X); return a < 0 ? a + 2 * Math.PI : a; } }
         public Vector2d GetNormal() { double l = Length; return l == 0 ? this : new Vector2d(X / l, Y / l); }
         public Vector2d GetNormal(Tolerance t) => GetNormal();
@@ -101,11 +101,10 @@ namespace Autodesk.AutoCAD.Geometry
         public bool IsPerpendicularTo(Vector2d v) => Math.Abs(GetNormal().DotProduct(v.GetNormal())) <= Tolerance.Global.EqualVector;
         public bool IsCodirectionalTo(Vector2d v) => IsParallelTo(v) && DotProduct(v) > 0;
         public bool IsZeroLength() => Length <= Tolerance.Global.EqualVector;
-        public bool IsUnitLength() => Math.Abs(Length - 1) <= Tolerance.Global.EqualVector;
         public Vector2d RotateBy(double angle) { double c = Math.Cos(angle), s = Math.Sin(angle); return new Vector2d(X * c - Y * s, X * s + Y * c); }
         public Vector2d Negate() => -this;
         public Vector2d TransformBy(Matrix2d m) => m.Apply(this);
-        public Vector3d Convert3d() => new Vector3d(X, Y, 0);
+        internal Vector3d Convert3d() => new Vector3d(X, Y, 0);
         public double[] ToArray() => new[] { X, Y };
         public bool IsEqualTo(Vector2d v) => IsEqualTo(v, Tolerance.Global);
         public bool IsEqualTo(Vector2d v, Tolerance t) => (this - v).Length <= t.EqualVector;
@@ -190,7 +189,7 @@ namespace Autodesk.AutoCAD.Geometry
         public static Vector3d ZAxis => new Vector3d(0, 0, 1);
         public double this[int i] => i == 0 ? X : i == 1 ? Y : Z;
         public double Length => Math.Sqrt(X * X + Y * Y + Z * Z);
-        public double LengthSqrd => X * X + Y * Y + Z * Z;
+        internal double LengthSqrd => X * X + Y * Y + Z * Z;
         public Vector3d GetNormal() { double l = Length; return l == 0 ? this : this / l; }
         public Vector3d GetNormal(Tolerance t) => GetNormal();
         public Vector3d Normal => GetNormal();
@@ -222,7 +221,6 @@ namespace Autodesk.AutoCAD.Geometry
         public bool IsCodirectionalTo(Vector3d v, Tolerance t) => IsParallelTo(v, t) && DotProduct(v) > 0;
         public bool IsZeroLength() => Length <= Tolerance.Global.EqualVector;
         public bool IsZeroLength(Tolerance t) => Length <= t.EqualVector;
-        public bool IsUnitLength() => Math.Abs(Length - 1) <= Tolerance.Global.EqualVector;
         public Vector3d Negate() => -this;
         public Vector3d MultiplyBy(double s) => this * s;
         public Vector3d DivideBy(double s) => this / s;
@@ -303,12 +301,9 @@ namespace Autodesk.AutoCAD.Geometry
         public double this[int row, int col] => M[row * 4 + col];
         public double[] ToArray() => (double[])M.Clone();
         public static Matrix3d Identity => new Matrix3d(new double[] { 1, 0, 0, 0, 0, 1, 0, 0, 0, 0, 1, 0, 0, 0, 0, 1 });
-        public bool IsUniscaledOrtho() => true;
         public Vector3d Translation => new Vector3d(M[3], M[7], M[11]);
-        public Point3d CoordinateSystem3dOrigin => new Point3d(M[3], M[7], M[11]);
         public CoordinateSystem3d CoordinateSystem3d =>
             new CoordinateSystem3d(new Point3d(M[3], M[7], M[11]), new Vector3d(M[0], M[4], M[8]), new Vector3d(M[1], M[5], M[9]));
-        public double GetScale() => new Vector3d(M[0], M[4], M[8]).Length;
         public static Matrix3d Displacement(Vector3d v) => new Matrix3d(new double[] { 1, 0, 0, v.X, 0, 1, 0, v.Y, 0, 0, 1, v.Z, 0, 0, 0, 1 });
         public static Matrix3d Scaling(double f, Point3d c) =>
             new Matrix3d(new double[] { f, 0, 0, c.X * (1 - f), 0, f, 0, c.Y * (1 - f), 0, 0, f, c.Z * (1 - f), 0, 0, 0, 1 });
@@ -379,7 +374,6 @@ namespace Autodesk.AutoCAD.Geometry
             for (int i = 0; i < 4; i++) for (int j = 0; j < 4; j++) for (int k = 0; k < 4; k++) r[i * 4 + j] += M[i * 4 + k] * b.M[k * 4 + j];
             return new Matrix3d(r);
         }
-        public Matrix3d PreMultiplyBy(Matrix3d b) => b.PostMultiplyBy(this);
         public Matrix3d Transpose()
         {
             var r = new double[16];
@@ -443,16 +437,15 @@ namespace Autodesk.AutoCAD.Geometry
     {
         public CoordinateSystem3d(Point3d origin, Vector3d xAxis, Vector3d yAxis) { Origin = origin; Xaxis = xAxis; Yaxis = yAxis; }
         public Point3d Origin { get; }
-        public Vector3d Xaxis { get; }
-        public Vector3d Yaxis { get; }
-        public Vector3d Zaxis => Xaxis.CrossProduct(Yaxis);
+        internal Vector3d Xaxis { get; }
+        internal Vector3d Yaxis { get; }
     }
 
     public partial struct Interval
     {
         public Interval(double lower, double upper, double tolerance) { LowerBound = lower; UpperBound = upper; Tolerance = tolerance; }
-        public double LowerBound { get; }
-        public double UpperBound { get; }
+        internal double LowerBound { get; }
+        internal double UpperBound { get; }
         public double Tolerance { get; }
         public double Length => UpperBound - LowerBound;
         public bool Contains(double v) => v >= LowerBound - Tolerance && v <= UpperBound + Tolerance;

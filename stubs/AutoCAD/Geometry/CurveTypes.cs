@@ -50,9 +50,6 @@ namespace Autodesk.AutoCAD.Geometry
             if (a <= EndAngle + 1e-12) return a;
             return EvaluatePoint(StartAngle).DistanceTo(p) <= EvaluatePoint(EndAngle).DistanceTo(p) ? StartAngle : EndAngle;
         }
-        public void SetRadius(double r) => Radius = r;
-        public void SetCenter(Point3d c) => Center = c;
-        public void SetAngles(double start, double end) { StartAngle = start; EndAngle = end; }
         public CircularArc3d Set(Point3d center, Vector3d normal, double radius)
         {
             Center = center; Normal = normal.GetNormal(); ReferenceVector = normal.GetPerpendicularVector(); Radius = radius; StartAngle = 0; EndAngle = 2 * Math.PI; return this;
@@ -122,7 +119,6 @@ namespace Autodesk.AutoCAD.Geometry
         public override int NumberOfKnotsOf => vertices.Count;
         public override double KnotAt(int i) => i;
         public Point3d FitPointAt(int i) => vertices[i];
-        public void SetFitPointAt(int i, Point3d p) => vertices[i] = p;
         internal List<LinearEntity3d> Segments()
         {
             var r = new List<LinearEntity3d>();
@@ -173,15 +169,12 @@ namespace Autodesk.AutoCAD.Geometry
         protected List<double> weights = new List<double>();
         public int Degree { get; protected set; } = 3;
         public int NumberOfControlPoints => controlPoints.Count;
-        public Point3d ControlPointAt(int i) => controlPoints[i];
         public int NumberOfKnots => NumberOfKnotsOf;
         public virtual int NumberOfKnotsOf => knots.Count;
         public virtual double KnotAt(int i) => knots[i];
         public double StartParameter => GetInterval().LowerBound;
         public double EndParameter => GetInterval().UpperBound;
         public int Order => Degree + 1;
-        public KnotCollection Knots { get { var k = new KnotCollection(); k.AddRange(knots); return k; } }
-        public bool IsRational => weights.Any(w => w != 1);
         public override Interval GetInterval() => knots.Count == 0 ? new Interval(0, 1, 0) : new Interval(knots[Degree], knots[knots.Count - Degree - 1], 1e-12);
         public override Point3d EvaluatePoint(double u)
         {
@@ -236,10 +229,8 @@ namespace Autodesk.AutoCAD.Geometry
         }
         public NurbCurve3d(int degree, KnotCollection knotCol, Point3dCollection ctrlPts, DoubleCollection weightCol, bool periodic)
             : this(degree, knotCol, ctrlPts, periodic) { weights = weightCol.ToList(); }
-        public List<Point3d> FitPoints { get; private set; } = new List<Point3d>();
-        public int NumFitPoints => FitPoints.Count;
+        internal List<Point3d> FitPoints { get; private set; } = new List<Point3d>();
         public Point3d FitPointAt(int i) => FitPoints[i];
-        public double WeightAt(int i) => weights[i];
     }
 
     public partial class CompositeCurve3d : Curve3d

@@ -37,7 +37,6 @@ namespace Autodesk.AutoCAD.Geometry
         private Point3d min, max;
         public Point3d GetMinimumPoint() => min;
         public Point3d GetMaximumPoint() => max;
-        public bool IsBox => true;
         public bool Contains(Point3d p) => p.X >= min.X && p.Y >= min.Y && p.Z >= min.Z
             && p.X <= max.X && p.Y <= max.Y && p.Z <= max.Z;
         public BoundBlock3d Extend(Point3d p)
@@ -298,7 +297,6 @@ namespace Autodesk.AutoCAD.Geometry
             return new[] { EvaluatePoint(t) };
         }
         internal bool InRange(double t, double eps) => t >= Lower - eps && t <= Upper + eps;
-        public Point3d? ProjectedPoint => null;
         public override Entity3d TransformBy(Matrix3d m)
         {
             var p = m.Apply(PointOnLine); var q = m.Apply(PointOnLine + Direction);
@@ -469,8 +467,6 @@ namespace Autodesk.AutoCAD.Geometry
         public Curve3d Curve2 { get; }
         public int NumberOfIntersectionPoints => points.Count;
         public Point3d GetIntersectionPoint(int i) => points[i];
-        public double[] GetIntersectionParameters(int i) => parameters[i];
-        public PointOnCurve3d[] GetPointOnCurves(int i) => new[] { new PointOnCurve3d(Curve1, parameters[i][0]), new PointOnCurve3d(Curve2, parameters[i][1]) };
     }
 
     public partial class PlanarEntity : Surface
@@ -484,7 +480,7 @@ namespace Autodesk.AutoCAD.Geometry
         internal Vector3d YAxisOf => Normal.CrossProduct(XAxisOf).GetNormal();
         public Point3d ClosestPointTo(Point3d p) => p - Normal * (p - PointOnPlane).DotProduct(Normal);
         public double DistanceTo(Point3d p) => Math.Abs((p - PointOnPlane).DotProduct(Normal));
-        public double SignedDistanceTo(Point3d p) => (p - PointOnPlane).DotProduct(Normal);
+        internal double SignedDistanceTo(Point3d p) => (p - PointOnPlane).DotProduct(Normal);
         public override bool IsOn(Point3d p, Tolerance t) => DistanceTo(p) <= Math.Max(t.EqualPoint, 1e-9);
         public bool IsParallelTo(PlanarEntity o) => Normal.IsParallelTo(o.Normal);
         public bool IsParallelTo(LinearEntity3d l) => Normal.IsPerpendicularTo(l.Direction);

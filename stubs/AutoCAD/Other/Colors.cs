@@ -15,14 +15,9 @@ namespace Autodesk.AutoCAD.Colors
         public byte Green { get; }
         public byte Blue { get; }
         public bool IsByLayer => ColorMethod == ColorMethod.ByLayer || (ColorMethod == ColorMethod.ByAci && ColorIndex == 256);
-        public bool IsByBlock => ColorMethod == ColorMethod.ByBlock || (ColorMethod == ColorMethod.ByAci && ColorIndex == 0);
-        public bool IsByAci => ColorMethod == ColorMethod.ByAci;
-        public bool IsByColor => ColorMethod == ColorMethod.ByColor;
-        public bool IsNone => ColorMethod == ColorMethod.None;
+        internal bool IsByBlock => ColorMethod == ColorMethod.ByBlock || (ColorMethod == ColorMethod.ByAci && ColorIndex == 0);
         public string ColorName => ColorMethod == ColorMethod.ByColor ? Red + "," + Green + "," + Blue : ColorIndex.ToString();
         public string ColorNameForDisplay => IsByLayer ? "BYLAYER" : IsByBlock ? "BYBLOCK" : ColorName;
-        public string BookName => "";
-        public EntityColor EntityColor => new EntityColor(ColorMethod, ColorIndex);
         public static Color FromColorIndex(ColorMethod method, short index)
         {
             if (method == ColorMethod.ByLayer) index = 256; else if (method == ColorMethod.ByBlock) index = 0;
@@ -31,9 +26,6 @@ namespace Autodesk.AutoCAD.Colors
         }
         public static Color FromColorIndex(int index) => FromColorIndex(ColorMethod.ByAci, (short)index);
         public static Color FromRgb(byte r, byte g, byte b) => new Color(ColorMethod.ByColor, Nearest(r, g, b), r, g, b);
-        public static Color FromColor(System.Drawing.Color c) => FromRgb(c.R, c.G, c.B);
-        public static Color FromNames(string name, string book) => short.TryParse(name, out var i) ? FromColorIndex(ColorMethod.ByAci, i) : FromColorIndex(ColorMethod.ByLayer, 256);
-        public static Color FromEntityColor(EntityColor c) => c.ColorMethod == ColorMethod.ByColor ? FromRgb(c.Red, c.Green, c.Blue) : FromColorIndex(c.ColorMethod, c.ColorIndex);
         private static short Nearest(byte r, byte g, byte b)
         {
             int best = 7; long bd = long.MaxValue;
@@ -68,7 +60,7 @@ namespace Autodesk.AutoCAD.Colors
     {
         public Transparency(byte alpha) { Alpha = alpha; IsByAlpha = true; }
         public byte Alpha { get; }
-        public bool IsByAlpha { get; }
+        internal bool IsByAlpha { get; }
     }
 
     public partial struct GradientColor

@@ -21,16 +21,6 @@ namespace Autodesk.AutoCAD.GraphicsInterface
         public int CharacterSet { get; }
         public int PitchAndFamily { get; }
     }
-
-    public enum TransientDrawingMode { DirectShortTerm = 0, DirectTopmost = 1, Main = 2, Highlight = 3, Contrast = 4 }
-
-    public partial class TransientManager
-    {
-        public static TransientManager CurrentTransientManager { get; } = new TransientManager();
-        public bool AddTransient(Drawable d, TransientDrawingMode mode, int subMode, IntegerCollection viewports) => true;
-        public bool EraseTransient(Drawable d, IntegerCollection viewports) => true;
-        public void EraseTransients(TransientDrawingMode mode, int subMode, IntegerCollection viewports) { }
-    }
 }
 
 namespace Autodesk.AutoCAD.GraphicsSystem
@@ -40,12 +30,7 @@ namespace Autodesk.AutoCAD.GraphicsSystem
 
 namespace Autodesk.AutoCAD.BoundaryRepresentation
 {
-    public partial class Brep : IDisposable
-    {
-        public Brep(Entity entity) { Entity = entity; }
-        public Entity Entity { get; }
-        public void Dispose() { }
-    }
+    public partial class Brep { }
 }
 
 namespace Autodesk.AutoCAD.Internal
@@ -53,6 +38,6 @@ namespace Autodesk.AutoCAD.Internal
     public static partial class Utils
     {
         public static void SetFocusToDwgView() { }
-        public static void PostCommandPrompt() { }
+        public static void FlushGraphics() { }
     }
 }

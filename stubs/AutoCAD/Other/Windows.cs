@@ -69,36 +69,25 @@ namespace Autodesk.AutoCAD.Windows
         internal string Command { get; }
         public PaletteSetStyles Style { get; set; }
         public DockSides Dock { get; set; }
-        public DockSides DockEnabled { get; set; } = DockSides.Left | DockSides.Right | DockSides.Top | DockSides.Bottom;
         public Size MinimumSize { get; set; }
-        public bool KeepFocus { get; set; }
-        public bool AutoRollUp { get; set; }
-        public double Opacity { get; set; } = 100;
         public PaletteSetTitleBarLocation TitleBarLocation { get; set; }
-        public bool RolledUp { get; set; }
         public int Count => palettes.Count;
         public Palette this[int i] => palettes[i];
         public Palette Add(string name, Control control) { var p = new Palette(this, name, control); palettes.Add(p); return p; }
         public Palette Add(string name, Uri htmlPage) => Add(name, (Control)null);
         public void Remove(int index) => palettes.RemoveAt(index);
-        public void Activate(int index) { }
-        public Palette Activate(Palette p) => p;
         public void CopyTo(Array array, int index) => ((ICollection)palettes).CopyTo(array, index);
         public IEnumerator GetEnumerator() => palettes.GetEnumerator();
-        public void EnableTransparency(bool enable) { }
-        public void RecalculateDockSiteLayout() { }
         protected override void OnVisibleChanged(bool visible) => StateChanged?.Invoke(this, new PaletteSetStateEventArgs(visible ? StateEventIndex.Show : StateEventIndex.Hide));
         public event PaletteSetStateEventHandler StateChanged;
         public event EventHandler Load { add { } remove { } }
         public event EventHandler Saving { add { } remove { } }
-        public event EventHandler SizeChanged { add { } remove { } }
     }
 
     /// <summary>The host's colour dialog: a WinForms colour dialog giving an ACI or RGB colour.</summary>
     public partial class ColorDialog
     {
         public Colors.Color Color { get; set; } = Colors.Color.FromColorIndex(Colors.ColorMethod.ByAci, 7);
-        public bool IncludeByBlockByLayer { get; set; }
         public DialogResult ShowDialog()
         {
             using (var d = new System.Windows.Forms.ColorDialog { Color = Color.ColorValue })
@@ -108,7 +97,6 @@ namespace Autodesk.AutoCAD.Windows
                 return r;
             }
         }
-        public DialogResult ShowModal() => ShowDialog();
         public void SetDialogTabs(ColorTabs tabs) { }
         [Flags] public enum ColorTabs { ACITab = 1, TrueColorTab = 2, ColorBookTab = 4 }
     }
@@ -117,7 +105,6 @@ namespace Autodesk.AutoCAD.Windows
     public partial class LineWeightDialog
     {
         public DatabaseServices.LineWeight LineWeight { get; set; } = DatabaseServices.LineWeight.ByLayer;
-        public bool IncludeByBlockByLayer { get; set; }
         public DialogResult ShowDialog() => Pick(Enum.GetValues(typeof(DatabaseServices.LineWeight)).Cast<object>().ToArray(), LineWeight, v => LineWeight = (DatabaseServices.LineWeight)v);
         internal static DialogResult Pick(object[] items, object current, Action<object> set)
         {
@@ -138,7 +125,6 @@ namespace Autodesk.AutoCAD.Windows
     public partial class LinetypeDialog
     {
         public DatabaseServices.ObjectId Linetype { get; set; }
-        public bool IncludeByBlockByLayer { get; set; }
         public DialogResult ShowDialog()
         {
             var db = DatabaseServices.HostApplicationServices.WorkingDatabase;
@@ -153,7 +139,7 @@ namespace Autodesk.AutoCAD.Windows
         private readonly System.Windows.Forms.OpenFileDialog dialog;
         public OpenFileDialog(string title, string defaultName, string extension, string dialogName, OpenFileDialogFlags flags)
         { dialog = new System.Windows.Forms.OpenFileDialog { Title = title, FileName = defaultName, Filter = extension + "|*." + extension }; }
-        public string Filename => dialog.FileName;
+        internal string Filename => dialog.FileName;
         public DialogResult ShowDialog() => dialog.ShowDialog();
         [Flags] public enum OpenFileDialogFlags { DefaultIsFolder = 1, ForceDefaultFolder = 2, AllowMultiple = 4, NoUrls = 8, SearchPath = 16 }
     }

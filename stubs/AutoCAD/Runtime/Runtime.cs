@@ -27,9 +27,8 @@ namespace Autodesk.AutoCAD.Runtime
         public CommandMethodAttribute(string groupName, string globalName, string localizedNameId, CommandFlags flags) : this(groupName, globalName, flags) { LocalizedNameId = localizedNameId; }
         public string GlobalName { get; }
         public string GroupName { get; }
-        public string LocalizedNameId { get; }
+        internal string LocalizedNameId { get; }
         public CommandFlags Flags { get; }
-        public string HelpTopic { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Method, AllowMultiple = true)]
@@ -38,7 +37,7 @@ namespace Autodesk.AutoCAD.Runtime
         public LispFunctionAttribute(string globalName) { GlobalName = globalName; }
         public LispFunctionAttribute(string globalName, string localizedNameId) : this(globalName) { LocalizedNameId = localizedNameId; }
         public string GlobalName { get; }
-        public string LocalizedNameId { get; }
+        internal string LocalizedNameId { get; }
     }
 
     [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
@@ -68,14 +67,13 @@ namespace Autodesk.AutoCAD.Runtime
         public Exception() : this(ErrorStatus.NotApplicable) { }
         public Exception(ErrorStatus status) : base(status.ToString()) { ErrorStatus = status; }
         public Exception(ErrorStatus status, string message) : base(message) { ErrorStatus = status; }
-        public ErrorStatus ErrorStatus { get; }
+        internal ErrorStatus ErrorStatus { get; }
     }
 
     public abstract partial class DisposableWrapper : MarshalByRefObject, IDisposable
     {
-        public bool IsDisposed { get; private set; }
+        internal bool IsDisposed { get; private set; }
         public IntPtr UnmanagedObject => IntPtr.Zero;
-        public bool AutoDelete { get; set; } = true;
         public void Dispose() { IsDisposed = true; }
         /// <summary>Wraps a native object; the stand-in has none, so this makes an empty instance of the type.</summary>
         public static DisposableWrapper Create(Type type, IntPtr unmanagedPointer, bool autoDelete) => (DisposableWrapper)Activator.CreateInstance(type, true);
@@ -84,9 +82,6 @@ namespace Autodesk.AutoCAD.Runtime
     public partial class RXObject : DisposableWrapper, ICloneable
     {
         public virtual object Clone() => MemberwiseClone();
-        public RXClass GetRXClass() => RXClass.GetClass(GetType());
-        public static RXClass GetClass(Type t) => RXClass.GetClass(t);
-        public bool IsA(RXClass c) => c.Type.IsAssignableFrom(GetType());
     }
 
     public partial class RXClass : RXObject
@@ -94,10 +89,6 @@ namespace Autodesk.AutoCAD.Runtime
         private RXClass(Type t) { Type = t; }
         internal Type Type { get; }
         public string Name => "AcDb" + Type.Name;
-        public string DxfName => Type.Name.ToUpperInvariant();
-        public RXClass MyParent => Type.BaseType == null ? null : GetClass(Type.BaseType);
-        public static new RXClass GetClass(Type t) => new RXClass(t);
-        public bool IsDerivedFrom(RXClass other) => other.Type.IsAssignableFrom(Type);
         public override bool Equals(object o) => o is RXClass c && c.Type == Type;
         public override int GetHashCode() => Type.GetHashCode();
         public static bool operator ==(RXClass a, RXClass b) => ReferenceEquals(a, b) || (!(a is null) && a.Equals(b));
@@ -114,10 +105,5 @@ namespace Autodesk.AutoCAD.Runtime
         public void MeterProgress() => pos++;
         public void Stop() { }
         public new void Dispose() { }
-    }
-
-    public static partial class Interop
-    {
-        public static object AttachUnmanagedObject(Type type, IntPtr ptr, bool autoDelete) => Activator.CreateInstance(type);
     }
 }
