@@ -121,22 +121,6 @@ namespace Autodesk.AutoCAD.EditorInput
         public bool UseDashedLine { get; set; }
     }
 
-    public partial class PromptAngleOptions : PromptDoubleOptions
-    {
-        public PromptAngleOptions(string message) : base(message) { }
-        public Point3d BasePoint { get; set; }
-        public bool UseBasePoint { get; set; }
-    }
-
-    public partial class PromptIntegerOptions : PromptNumericalOptions
-    {
-        public PromptIntegerOptions(string message) : base(message) { }
-        public PromptIntegerOptions(string messageAndKeywords, string globalKeywords) : base(messageAndKeywords, globalKeywords) { }
-        public int DefaultValue { get; set; }
-        internal int LowerLimit { get; set; } = int.MinValue;
-        internal int UpperLimit { get; set; } = int.MaxValue;
-    }
-
     public partial class PromptStringOptions : PromptEditorOptions
     {
         public PromptStringOptions(string message) : base(message) { }
@@ -161,11 +145,6 @@ namespace Autodesk.AutoCAD.EditorInput
         public bool AllowNone { get; set; }
         internal string RejectMessage { get; private set; } = "";
         internal bool Allows(DBObject o) => allowed.Count == 0 || allowed.Any(a => a.exact ? o.GetType() == a.type : a.type.IsInstanceOfType(o));
-    }
-
-    public partial class PromptNestedEntityOptions : PromptEntityOptions
-    {
-        public PromptNestedEntityOptions(string message) : base(message) { }
     }
 
     public partial class PromptSelectionOptions
@@ -203,23 +182,11 @@ namespace Autodesk.AutoCAD.EditorInput
         public double Value { get; }
     }
 
-    public partial class PromptIntegerResult : PromptResult
-    {
-        internal PromptIntegerResult(PromptStatus status, string text, int value) : base(status, text) { Value = value; }
-        public int Value { get; }
-    }
-
     public partial class PromptEntityResult : PromptResult
     {
         internal PromptEntityResult(PromptStatus status, string text, ObjectId id, Point3d picked) : base(status, text) { ObjectId = id; PickedPoint = picked; }
         public ObjectId ObjectId { get; }
         internal Point3d PickedPoint { get; }
-    }
-
-    public partial class PromptNestedEntityResult : PromptEntityResult
-    {
-        internal PromptNestedEntityResult(PromptStatus status, string text, ObjectId id, Point3d picked) : base(status, text, id, picked) { }
-        public Matrix3d Transform => Matrix3d.Identity;
     }
 
     public partial class PromptSelectionResult
@@ -319,7 +286,6 @@ namespace Autodesk.AutoCAD.EditorInput
     {
         private readonly Document document;
         private ObjectId[] lastSelection = new ObjectId[0];
-        private ObjectId[] implied = new ObjectId[0];
         internal Editor(Document d) { document = d; }
         public Document Document => document;
         internal ViewTableRecord CurrentView { get; private set; } = new ViewTableRecord();
@@ -370,6 +336,7 @@ namespace Autodesk.AutoCAD.EditorInput
         }
         public PromptPointResult GetPoint(string message) => GetPoint(new PromptPointOptions(message));
         public PromptPointResult GetPoint(PromptPointOptions o) => Point(o);
+        public PromptPointResult GetCorner(PromptCornerOptions o) => Point(o);
 
         private PromptDoubleResult Number(PromptDoubleOptions o, Func<string, (bool ok, double v)> parse)
         {
@@ -398,8 +365,6 @@ namespace Autodesk.AutoCAD.EditorInput
             }
         }
         private static (bool, double) ParseDouble(string s) => (double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out var v), v);
-        public PromptDoubleResult GetDouble(string message) => GetDouble(new PromptDoubleOptions(message));
-        public PromptDoubleResult GetDouble(PromptDoubleOptions o) => Number(o, ParseDouble);
         /// <summary>A distance: a number, or two points "x,y;x,y" (or one point from the base point).</summary>
         public PromptDoubleResult GetDistance(string message) => GetDistance(new PromptDistanceOptions(message));
         public PromptDoubleResult GetDistance(PromptDistanceOptions o) => Number(o, s =>
@@ -411,21 +376,6 @@ namespace Autodesk.AutoCAD.EditorInput
             if (parts.Length == 1 && o.UseBasePoint && TryPoint(s, out var c)) return (true, o.BasePoint.DistanceTo(c));
             return (false, 0);
         });
-        /// <summary>An angle in degrees.</summary>
-        public PromptDoubleResult GetAngle(string message) => GetAngle(new PromptAngleOptions(message));
-        public PromptDoubleResult GetAngle(PromptAngleOptions o) => Number(o, s => { var (ok, v) = ParseDouble(s); return (ok, v * Math.PI / 180); });
-        public PromptIntegerResult GetInteger(string message) => GetInteger(new PromptIntegerOptions(message));
-        public PromptIntegerResult GetInteger(PromptIntegerOptions o)
-        {
-            var d = new PromptDoubleOptions(o.Message) { AllowNone = o.AllowNone, AllowZero = o.AllowZero, AllowNegative = o.AllowNegative, UseDefaultValue = o.UseDefaultValue, DefaultValue = o.DefaultValue, AppendKeywordsToMessage = o.AppendKeywordsToMessage, AllowArbitraryInput = o.AllowArbitraryInput };
-            foreach (var k in o.Keywords) d.Keywords.Add(k.GlobalName, k.LocalName, k.DisplayName);
-            while (true)
-            {
-                var r = Number(d, s => { bool ok = int.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out var i); return (ok, i); });
-                if (r.Status == PromptStatus.OK && (r.Value < o.LowerLimit || r.Value > o.UpperLimit)) { Console.WriteLine("Value out of range."); continue; }
-                return new PromptIntegerResult(r.Status, r.StringResult, (int)r.Value);
-            }
-        }
         public PromptResult GetString(string message) => GetString(new PromptStringOptions(message));
         public PromptResult GetString(PromptStringOptions o)
         {
@@ -486,12 +436,6 @@ namespace Autodesk.AutoCAD.EditorInput
                 Console.WriteLine("Select object: nothing found");
             }
         }
-        public PromptNestedEntityResult GetNestedEntity(PromptNestedEntityOptions o)
-        {
-            var r = GetEntity(o);
-            return new PromptNestedEntityResult(r.Status, r.StringResult, r.ObjectId, r.PickedPoint);
-        }
-
         private IEnumerable<Entity> ModelSpace()
         {
             var db = document.Database;
@@ -529,27 +473,8 @@ namespace Autodesk.AutoCAD.EditorInput
         }
         public PromptSelectionResult SelectAll() => Result(ModelSpace().ToList());
         public PromptSelectionResult SelectAll(SelectionFilter filter) => Result(ModelSpace().Where(e => filter == null || filter.Matches(e)).ToList());
-        public PromptSelectionResult SelectImplied() { var ids = implied.Where(i => !i.IsErased).ToArray(); return ids.Length == 0 ? new PromptSelectionResult(PromptStatus.Error, null) : new PromptSelectionResult(PromptStatus.OK, new SelectionSet(ids)); }
-        private static bool InBox(Extents3d e, Point3d a, Point3d b, bool crossing)
-        {
-            double x0 = Math.Min(a.X, b.X), x1 = Math.Max(a.X, b.X), y0 = Math.Min(a.Y, b.Y), y1 = Math.Max(a.Y, b.Y);
-            if (crossing) return e.MinPoint.X <= x1 && e.MaxPoint.X >= x0 && e.MinPoint.Y <= y1 && e.MaxPoint.Y >= y0;
-            return e.MinPoint.X >= x0 && e.MaxPoint.X <= x1 && e.MinPoint.Y >= y0 && e.MaxPoint.Y <= y1;
-        }
-        private IEnumerable<Entity> Boxed(Point3d a, Point3d b, bool crossing, SelectionFilter f) =>
-            ModelSpace().Where(e => e.Bounds is Extents3d x && InBox(x, a, b, crossing) && (f == null || f.Matches(e)));
-        private IEnumerable<Entity> Polygon(Point3dCollection poly, bool crossing, SelectionFilter f)
-        {
-            var loop = poly.Cast<Point3d>().ToList();
-            return ModelSpace().Where(e => (f == null || f.Matches(e)) && (crossing ? e.ExtentPoints().Any(p => Region.Inside(loop, p)) : e.ExtentPoints().All(p => Region.Inside(loop, p))));
-        }
-        public PromptSelectionResult SelectFence(Point3dCollection fence, SelectionFilter f)
-        {
-            var segs = new List<Curve3d>();
-            for (int i = 0; i + 1 < fence.Count; i++) segs.Add(new LineSegment3d(fence[i], fence[i + 1]));
-            return Result(ModelSpace().Where(e => (f == null || f.Matches(e)) && e.GeCurves(false).Any(c => segs.Any(s => new CurveCurveIntersector3d(c, s, Vector3d.ZAxis).NumberOfIntersectionPoints > 0))).ToList());
-        }
-
+        /// <summary>Nothing is picked before a command here, so there is no implied selection.</summary>
+        public PromptSelectionResult SelectImplied() => new PromptSelectionResult(PromptStatus.Error, null);
         public static string DxfNameOf(Entity e) => e == null ? "" : DxfName(e);
         internal static string DxfName(Entity e)
         {
