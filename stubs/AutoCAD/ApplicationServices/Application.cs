@@ -134,8 +134,6 @@ namespace Autodesk.AutoCAD.ApplicationServices
         internal event DocumentCollectionEventHandler DocumentDestroyed;
     }
 
-    public enum DocumentLockMode { NotLocked = 0, Read = 1, ProtectedAutoWrite = 2, AutoWrite = 4, Write = 8, ExclusiveWrite = 16 }
-
     public partial class DocumentLock : IDisposable
     {
         private readonly Document document;
@@ -154,7 +152,6 @@ namespace Autodesk.AutoCAD.ApplicationServices
         public bool IsReadOnly => false;
         internal int LockCount { get; set; }
         public DocumentLock LockDocument() => new DocumentLock(this);
-        public DocumentLock LockDocument(DocumentLockMode mode, string globalCommand, string localCommand, bool promptIfFails) => new DocumentLock(this);
         /// <summary>Runs the text as typed input: a command name (and following lines) or a Lisp call.</summary>
         public void SendStringToExecute(string command, bool activate, bool wrapUpInactiveDoc, bool echoCommand)
         {

@@ -15,9 +15,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         BaseLeft = 10, BaseCenter = 11, BaseRight = 12, BaseAlign = 13, BottomAlign = 14, MiddleAlign = 15, TopAlign = 16, BaseFit = 17,
         BottomFit = 18, MiddleFit = 19, TopFit = 20, BaseMid = 21, BottomMid = 22, MiddleMid = 23, TopMid = 24,
     }
-    public enum FlowDirection { NotSet = 0, LeftToRight = 1, RightToLeft = 2, TopToBottom = 3, BottomToTop = 4, ByStyle = 5 }
-    public enum LineSpacingStyle { AtLeast = 1, Exactly = 2 }
-
     public partial class DBText : Entity
     {
         public Point3d Position { get; set; }
@@ -48,45 +45,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
             return new[] { Position, Position + x * w, Position + y * Height, Position + x * w + y * Height };
         }
         public override void Explode(DBObjectCollection set) => throw new Runtime.Exception(ErrorStatus.NotApplicable);
-    }
-
-    public partial class AttributeDefinition : DBText
-    {
-        public AttributeDefinition() { }
-        public AttributeDefinition(Point3d position, string text, string tag, string prompt, ObjectId style)
-        { Position = position; TextString = text; Tag = tag; Prompt = prompt; TextStyleId = style; }
-        public string Tag { get; set; } = "";
-        public string Prompt { get; set; } = "";
-        internal bool Invisible { get; set; }
-        public bool Constant { get; set; }
-        public bool Preset { get; set; }
-    }
-
-    public partial class AttributeReference : DBText
-    {
-        public AttributeReference() { }
-        public AttributeReference(Point3d position, string text, string tag, ObjectId style) { Position = position; TextString = text; Tag = tag; TextStyleId = style; }
-        public string Tag { get; set; } = "";
-        internal bool Invisible { get; set; }
-        public void SetAttributeFromBlock(Matrix3d m)
-        {
-        }
-        public void SetAttributeFromBlock(AttributeDefinition def, Matrix3d m)
-        {
-            Tag = def.Tag; TextString = def.TextString; Height = def.Height; Rotation = def.Rotation; TextStyleId = def.TextStyleId;
-            Position = m.Apply(def.Position); AlignmentPoint = m.Apply(def.AlignmentPoint); Invisible = def.Invisible;
-            HorizontalMode = def.HorizontalMode; VerticalMode = def.VerticalMode; Layer = def.Layer;
-        }
-    }
-
-    public partial class AttributeCollection : List<ObjectId>
-    {
-        public ObjectId AppendAttribute(AttributeReference a)
-        {
-            var db = owner?.Database ?? HostApplicationServices.WorkingDatabase;
-            var id = db.AddDBObject(a); a.OwnerId = owner?.ObjectId ?? ObjectId.Null; Add(id); return id;
-        }
-        internal BlockReference owner;
     }
 
     public partial class MText : Entity
@@ -189,9 +147,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
     public enum HatchPatternType { UserDefined = 0, PreDefined = 1, CustomDefined = 2 }
     public enum HatchStyle { Normal = 0, Outer = 1, Ignore = 2 }
     [Flags] public enum HatchLoopTypes { Default = 0, External = 1, Polyline = 2, Derived = 4, Textbox = 8, Outermost = 16, NotClosed = 32, SelfIntersecting = 64, TextIsland = 128, Duplicate = 256 }
-    public enum HatchObjectType { HatchObject = 0, GradientObject = 1 }
-    public enum GradientPatternType { PreDefinedGradient = 0, UserDefinedGradient = 1 }
-
     public partial class HatchLoop
     {
         public HatchLoop(HatchLoopTypes type) { LoopType = type; }
@@ -285,8 +240,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         internal void Transform(Matrix3d m) => pts = pts.Select(p => { var q = m.Apply(new Point3d(p.X, p.Y, 0)); return new Point2d(q.X, q.Y); }).ToList();
     }
 
-    public enum AnnotationType { MText = 0, Tolerance = 1, BlockReference = 2, NoAnnotation = 3 }
-
     public partial class Leader : Curve
     {
         private List<Point3d> vertices = new List<Point3d>();
@@ -308,11 +261,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
     }
 
     public enum ContentType { NoneContent = 0, BlockContent = 1, MTextContent = 2, ToleranceContent = 3 }
-    public enum LeaderType { StraightLeader = 1, SplineLeader = 2, InVisibleLeader = 0 }
-    public enum LeaderDirectionType { UnknownLeader = 0, LeftLeader = 1, RightLeader = 2, TopLeader = 3, BottomLeader = 4 }
-    public enum TextAttachmentType { AttachmentTopOfTop = 0, AttachmentMiddleOfTop = 1, AttachmentMiddle = 2, AttachmentBottomOfTop = 3, AttachmentMiddleOfBottom = 4, AttachmentBottomOfBottom = 5, AttachmentBottomLine = 6, AttachmentBottomOfTopLine = 7, AttachmentBottomOfBottomLine = 8, AttachmentAllLine = 9, AttachmentCenter = 10, AttachmentLinedCenter = 11 }
-    public enum TextAttachmentDirection { AttachmentHorizontal = 0, AttachmentVertical = 1 }
-
     public partial class MLeader : Entity
     {
         private List<List<List<Point3d>>> leaders = new List<List<List<Point3d>>>();
@@ -342,7 +290,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
     public partial class BlockReference : Entity
     {
-        private AttributeCollection attributes;
         public BlockReference(Point3d position, ObjectId blockTableRecord) { Position = position; BlockTableRecord = blockTableRecord; }
         public Point3d Position { get; set; }
         public ObjectId BlockTableRecord { get; set; }
@@ -357,7 +304,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
                 * Matrix3d.Displacement(-(BlockTableRecord.Object is BlockTableRecord r ? r.Origin : Point3d.Origin).GetAsVector());
             set { Position = value.Apply(Point3d.Origin); var x = value.Apply(Vector3d.XAxis); Rotation = Math.Atan2(x.Y, x.X); ScaleFactors = new Scale3d(x.Length, value.Apply(Vector3d.YAxis).Length, value.Apply(Vector3d.ZAxis).Length); }
         }
-        public AttributeCollection AttributeCollection => attributes ?? (attributes = new AttributeCollection { owner = this });
         private IEnumerable<Entity> Content() => BlockTableRecord.Object is BlockTableRecord r ? r.Cast<ObjectId>().Select(i => i.Object).OfType<Entity>() : Enumerable.Empty<Entity>();
         public override void Explode(DBObjectCollection set) { var m = BlockTransform; foreach (var e in Content()) set.Add(e.GetTransformedCopy(m)); }
         internal override IEnumerable<Point3d> ExtentPoints()
@@ -368,16 +314,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         }
         internal override IEnumerable<Curve3d> GeCurves(bool extend) { var s = new DBObjectCollection(); Explode(s); return s.Cast<Entity>().SelectMany(e => e.GeCurves(extend)); }
         public override void TransformBy(Matrix3d m) => BlockTransform = m * BlockTransform * Matrix3d.Displacement((BlockTableRecord.Object is BlockTableRecord r ? r.Origin : Point3d.Origin).GetAsVector());
-        protected override void CloneParts(DBObject source) => attributes = null;
     }
-
-    public partial class DynamicBlockReferenceProperty
-    {
-        public string PropertyName { get; set; } = "";
-        public object Value { get; set; }
-        public bool ReadOnly { get; set; }
-    }
-    public partial class DynamicBlockReferencePropertyCollection : List<DynamicBlockReferenceProperty> { }
 
     public partial class Table : BlockReference
     {

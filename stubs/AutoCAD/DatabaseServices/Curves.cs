@@ -169,8 +169,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         protected override void CloneParts(DBObject source) => curve = (NurbCurve3d)curve.Clone();
     }
 
-    public partial struct Vertex2dData { }
-
     /// <summary>Lightweight polyline: vertices with bulges; parameter i is vertex i.</summary>
     public partial class Polyline : Curve
     {
@@ -211,12 +209,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
             double sag = Math.Abs(bulge) * half; // distance from chord midpoint to arc midpoint
             var onArc = mid - perp * (Math.Sign(bulge) * sag);
             return new CircularArc3d(a, onArc, b);
-        }
-        public CircularArc2d GetArcSegment2dAt(int i)
-        {
-            var a = GetArcSegmentAt(i); var c = a.Center;
-            double s = Math.Atan2(a.StartPoint.Y - c.Y, a.StartPoint.X - c.X), e = Math.Atan2(a.EndPoint.Y - c.Y, a.EndPoint.X - c.X);
-            return new CircularArc2d(new Point2d(c.X, c.Y), a.Radius, s, e);
         }
         private Curve3d Segment(int i) => GetSegmentType(i) == SegmentType.Arc ? (Curve3d)GetArcSegmentAt(i) : GetLineSegmentAt(i);
         public override Curve3d GetGeCurve() => new SegmentCurve(Enumerable.Range(0, SegmentCount).Select(Segment).ToList(), vertices.Count > 0 ? GetPoint3dAt(0) : Point3d.Origin);
@@ -389,7 +381,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
     }
 
     public enum Poly3dType { SimplePoly = 0, QuadSplinePoly = 1, CubicSplinePoly = 2 }
-    public enum Poly2dType { SimplePoly = 0, FitCurvePoly = 1, QuadSplinePoly = 2, CubicSplinePoly = 3 }
     public enum Vertex3dType { SimpleVertex = 0, ControlVertex = 1, FitVertex = 2 }
 
     public abstract partial class Vertex : Entity { }

@@ -114,8 +114,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
             DimStyleTableId = AddDBObject(new DimStyleTable());
             RegAppTableId = AddDBObject(new RegAppTable());
             ViewTableId = AddDBObject(new ViewTable());
-            ViewportTableId = AddDBObject(new ViewportTable());
-            UcsTableId = AddDBObject(new UcsTable());
             NamedObjectsDictionaryId = AddDBObject(new DBDictionary());
             var nod = (DBDictionary)NamedObjectsDictionaryId.Object;
             foreach (var name in new[] { "ACAD_GROUP", "ACAD_LAYOUT", "ACAD_MLEADERSTYLE", "ACAD_TABLESTYLE" })
@@ -150,7 +148,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         internal IEnumerable<DBObject> AllObjects => objects.Values;
 
         /// <summary>Gives the object a handle in this database (it becomes database-resident).</summary>
-        public ObjectId AddDBObject(DBObject obj)
+        internal ObjectId AddDBObject(DBObject obj)
         {
             if (!obj.ObjectId.IsNull) return obj.ObjectId;
             long h = nextHandle++;
@@ -167,8 +165,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public ObjectId DimStyleTableId { get; }
         public ObjectId RegAppTableId { get; }
         internal ObjectId ViewTableId { get; }
-        internal ObjectId ViewportTableId { get; }
-        internal ObjectId UcsTableId { get; }
         public ObjectId NamedObjectsDictionaryId { get; }
         internal ObjectId GroupDictionaryId { get; }
         internal ObjectId LayoutDictionaryId { get; }
@@ -192,15 +188,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public double Thickness { get; set; }
 
 
-        public void UpdateExt(bool b)
-        {
-            Extents3d? e = null;
-            foreach (var o in objects.Values.OfType<Entity>().Where(x => !x.IsErased))
-            {
-                try { var g = o.GeometricExtents; if (e == null) e = g; else { var v = e.Value; v.AddExtents(g); e = v; } } catch (System.Exception) { }
-            }
-            if (e != null) { Extmin = e.Value.MinPoint; Extmax = e.Value.MaxPoint; }
-        }
 
         public ObjectId GetObjectId(bool createIfNotFound, Handle handle, int reserved)
         {
@@ -213,12 +200,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
             var o = Lookup(handle.Value); id = o?.ObjectId ?? ObjectId.Null; return o != null;
         }
 
-        public void Purge(ObjectIdCollection ids)
-        {
-            var used = new HashSet<ObjectId>();
-            foreach (var e in objects.Values.OfType<Entity>().Where(x => !x.IsErased)) { used.Add(e.LayerId); used.Add(e.LinetypeId); }
-            foreach (var id in ids.ToArray()) if (used.Contains(id)) ids.Remove(id);
-        }
 
         public IdMapping WblockCloneObjects(ObjectIdCollection ids, ObjectId owner, IdMapping map, DuplicateRecordCloning cloning, bool deferTranslation)
         {
@@ -238,7 +219,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
             if (!System.IO.File.Exists(fileName)) throw new Runtime.Exception(ErrorStatus.FileNotFound);
             Filename = fileName;
         }
-        public void ReadDwgFile(string fileName, FileOpenMode mode, bool allowCPConversion, string password) => ReadDwgFile(fileName, System.IO.FileShare.Read, allowCPConversion, password);
         public ObjectId Insert(string blockName, Database source, bool preserveSourceDatabase)
         {
             var bt = (BlockTable)BlockTableId.Object;
@@ -254,11 +234,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
     }
 
     public enum DwgVersion { Current = 33, AC1015 = 23, AC1021 = 27, AC1024 = 29, AC1027 = 31, AC1032 = 33, Newest = 33, MC0To0 = 0 }
-    public enum FileOpenMode { OpenForReadAndReadShare = 1, OpenForReadAndWriteNoShare = 2, OpenForReadAndAllShare = 3, OpenTryForReadShare = 4 }
     public enum DuplicateRecordCloning { NotApplicable = 0, Ignore = 1, Replace = 2, XrefMangleName = 3, MangleName = 4, Merge = 5 }
     public enum UnitsValue { Undefined = 0, Inches = 1, Feet = 2, Millimeters = 4, Centimeters = 5, Meters = 6 }
-
-    public partial class ObjectIdGraph { }
 
     public partial class HostApplicationServices
     {
@@ -269,17 +246,10 @@ namespace Autodesk.AutoCAD.DatabaseServices
             set => working = value;
         }
         public static HostApplicationServices Current { get; } = new HostApplicationServices();
-        public string FindFile(string fileName, Database db, FindFileHint hint)
-        {
-            if (System.IO.File.Exists(fileName)) return System.IO.Path.GetFullPath(fileName);
-            throw new Runtime.Exception(ErrorStatus.FilerError);
-        }
         public string MachineRegistryProductRootKey => ApplicationServices.Application.RegistryProductRootKey;
         public string Program => "acad";
         public string Product => "AutoCAD";
     }
-
-    public enum FindFileHint { Default = 0, FontFile = 1, CompiledShapeFile = 2, TrueTypeFontFile = 3, EmbeddedImageFile = 4, XRefDrawing = 5, PatternFile = 6, ARXApplication = 7, FontMapFile = 8, UnderlayFile = 9 }
 
     /// <summary>Opens objects by id; the database is in memory, so changes apply at once and Abort keeps them.</summary>
     public partial class Transaction : RXObject, IDisposable
@@ -304,11 +274,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public void Commit() { manager.End(this); }
         public void Abort() { manager.End(this); }
         public new void Dispose() { manager.End(this); }
-    }
-
-    public partial class OpenCloseTransaction : Transaction
-    {
-        public OpenCloseTransaction() : base(HostApplicationServices.WorkingDatabase.TransactionManager) { }
     }
 
     public partial class TransactionManager : RXObject

@@ -28,13 +28,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public IntPtr Index { get; }
     }
 
-    public partial class FullSubentityPath
-    {
-        public FullSubentityPath(ObjectId[] ids, SubentityId sub) { GetObjectIds = ids; SubentId = sub; }
-        public ObjectId[] GetObjectIds { get; }
-        internal SubentityId SubentId { get; }
-    }
-
     /// <summary>Anything in a block: keeps its layer, colour, linetype and weight; its geometry lives in the subclasses.</summary>
     public abstract partial class Entity : DBObject
     {
@@ -56,7 +49,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public LineWeight LineWeight { get; set; } = LineWeight.ByLayer;
         public Color Color { get; set; } = Color.FromColorIndex(ColorMethod.ByLayer, 256);
         public int ColorIndex { get => Color.ColorIndex; set => Color = Color.FromColorIndex(ColorMethod.ByAci, (short)value); }
-        internal Transparency Transparency { get; set; }
         public bool Visible { get; set; } = true;
         public string Material { get; set; } = "ByLayer";
         public ObjectId BlockId => OwnerId;
@@ -76,7 +68,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public void SetPropertiesFrom(Entity other)
         {
             layer = other.layer; linetype = other.linetype; LinetypeScale = other.LinetypeScale; LineWeight = other.LineWeight;
-            Color = other.Color; Visible = other.Visible; Transparency = other.Transparency;
+            Color = other.Color; Visible = other.Visible;
         }
 
         /// <summary>The points whose bounds are the extents; each kind of entity names its own.</summary>
@@ -115,7 +107,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         internal virtual IEnumerable<Curve3d> GeCurves(bool extend) => Enumerable.Empty<Curve3d>();
 
         public void Draw() { }
-        public virtual DBObjectCollection GetSubentity(FullSubentityPath path) => new DBObjectCollection();
     }
 
     public partial class IntegerCollection : List<int>, IDisposable

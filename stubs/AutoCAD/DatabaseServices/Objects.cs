@@ -130,14 +130,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public string ToString(string format, IFormatProvider provider) => "(" + MinPoint.ToString(provider) + "," + MaxPoint.ToString(provider) + ")";
     }
 
-    public partial struct Extents2d
-    {
-        public Extents2d(Point2d min, Point2d max) { MinPoint = min; MaxPoint = max; }
-        public Extents2d(double x1, double y1, double x2, double y2) : this(new Point2d(x1, y1), new Point2d(x2, y2)) { }
-        public Point2d MinPoint { get; }
-        public Point2d MaxPoint { get; }
-    }
-
     // ---- symbol tables ----
 
     public abstract partial class SymbolTable : DBObject, IEnumerable<ObjectId>, IEnumerable
@@ -191,9 +183,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
     public partial class DimStyleTable : SymbolTable { }
     public partial class RegAppTable : SymbolTable { }
     public partial class ViewTable : SymbolTable { }
-    public partial class ViewportTable : SymbolTable { }
-    public partial class UcsTable : SymbolTable { }
-
     public partial class BlockTableRecord : SymbolTableRecord, IEnumerable<ObjectId>
     {
         public const string ModelSpace = "*Model_Space";
@@ -218,8 +207,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         protected override void CloneParts(DBObject source) { }
     }
 
-    public enum BlockScaling { Any = 0, Uniform = 1 }
-
     public partial class LayerTableRecord : SymbolTableRecord
     {
         public Colors.Color Color { get; set; } = Colors.Color.FromColorIndex(Colors.ColorMethod.ByAci, 7);
@@ -230,7 +217,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public bool IsLocked { get; set; }
         public bool IsHidden { get; set; }
         public string Description { get; set; } = "";
-        internal Colors.Transparency Transparency { get; set; }
     }
 
     public partial class LinetypeTableRecord : SymbolTableRecord
@@ -289,14 +275,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public Vector3d ViewDirection { get; set; } = Vector3d.ZAxis;
     }
     public partial class ViewTableRecord : AbstractViewTableRecord { }
-    public partial class ViewportTableRecord : AbstractViewTableRecord { }
-    public partial class UcsTableRecord : SymbolTableRecord
-    {
-        public Point3d Origin { get; set; }
-        public Vector3d XAxis { get; set; } = Vector3d.XAxis;
-        public Vector3d YAxis { get; set; } = Vector3d.YAxis;
-    }
-
     // ---- dictionaries and xrecords ----
 
     public partial struct DBDictionaryEntry
@@ -358,11 +336,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public double ArrowSize { get; set; } = 4;
         public double TextHeight { get; set; } = 4;
         public ObjectId TextStyleId { get; set; }
-        public ObjectId PostMLeaderStyleToDb(Database db, string name)
-        {
-            var d = (DBDictionary)db.MLeaderStyleDictionaryId.Object;
-            Name = name; return d.SetAt(name, this);
-        }
     }
 
     public partial class TableStyle : DBObject

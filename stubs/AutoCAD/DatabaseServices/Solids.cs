@@ -94,11 +94,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
             }
             return at == 0 ? Point3d.Origin : new Point3d(ax / at, ay / at, Outer.Count > 0 && Outer[0].Count > 0 ? Outer[0][0].Z : 0);
         }
-        public RegionAreaProperties AreaProperties(ref Point3d origin, ref Vector3d xAxis, ref Vector3d yAxis)
-        {
-            var c = Centroid();
-            return new RegionAreaProperties(Area, Perimeter, new Point2d(c.X - origin.X, c.Y - origin.Y));
-        }
         /// <summary>Unite keeps both; subtract turns the other's loops inside this into holes; intersect clips against a convex other.</summary>
         public void BooleanOperation(BooleanOperationType op, Region other)
         {
@@ -162,14 +157,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         protected override void CloneParts(DBObject source) { Outer = Outer.Select(l => l.ToList()).ToList(); Holes = Holes.Select(l => l.ToList()).ToList(); }
     }
 
-    public partial struct RegionAreaProperties
-    {
-        public RegionAreaProperties(double area, double perimeter, Point2d centroid) { Area = area; Perimeter = perimeter; Centroid = centroid; }
-        public double Area { get; }
-        public double Perimeter { get; }
-        public Point2d Centroid { get; }
-    }
-
     public partial struct Solid3dMassProperties
     {
         public Solid3dMassProperties(double volume, Point3d centroid, Extents3d extents) { Volume = volume; Centroid = centroid; Extents = extents; }
@@ -193,11 +180,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         {
             var r = (Region)region.Clone();
             Prisms.Add((r, path.EndPoint - path.StartPoint));
-        }
-        public void CreateExtrudedSolid(Entity profile, Vector3d direction, SweepOptions options)
-        {
-            var reg = profile as Region ?? (Region)Region.CreateFromCurves(new DBObjectCollection { profile })[0];
-            Prisms.Add(((Region)reg.Clone(), direction));
         }
         public void CreateBox(double x, double y, double z)
         {
@@ -270,8 +252,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public override void Explode(DBObjectCollection set) { foreach (var (p, v) in Prisms) { set.Add(p.Clone() as Region); var top = (Region)p.Clone(); top.TransformBy(Matrix3d.Displacement(v)); set.Add(top); } }
         protected override void CloneParts(DBObject source) => Prisms = Prisms.Select(x => ((Region)x.profile.Clone(), x.path)).ToList();
     }
-
-    public partial class SweepOptions { }
 
     /// <summary>A surface made from a region; its area is the region's.</summary>
     public partial class Surface : Entity

@@ -51,7 +51,7 @@ namespace Autodesk.AutoCAD.EditorInput
         public bool AppendKeywordsToMessage { get; set; } = true;
         public bool IsReadOnly => false;
         /// <summary>"Text [A/B]" with global names "A B": the part in brackets names the keywords.</summary>
-        public void SetMessageAndKeywords(string messageAndKeywords, string globalKeywords)
+        internal void SetMessageAndKeywords(string messageAndKeywords, string globalKeywords)
         {
             Message = messageAndKeywords ?? "";
             int a = Message.IndexOf('['), b = Message.IndexOf(']');
@@ -152,11 +152,6 @@ namespace Autodesk.AutoCAD.EditorInput
         internal string MessageForAdding { get; set; } = "Select objects: ";
         internal bool SingleOnly { get; set; }
         internal KeywordCollection Keywords { get; } = new KeywordCollection();
-        public void SetKeywords(string keywords, string globalKeywords)
-        {
-            var g = (globalKeywords ?? "").Split(' '); var l = (keywords ?? "").Split(' ');
-            for (int i = 0; i < g.Length; i++) if (g[i].Length > 0) Keywords.Add(g[i], i < l.Length ? l[i] : g[i]);
-        }
     }
     public delegate void SelectionTextInputEventHandler(object sender, EventArgs e);
 
@@ -196,16 +191,10 @@ namespace Autodesk.AutoCAD.EditorInput
         public SelectionSet Value { get; }
     }
 
-    public enum SelectionMethod { Unavailable = -1, NonGraphical = 0, PickPoint = 1, Window = 2, Crossing = 3, Fence = 4, SubEntity = 5 }
-
     public partial class SelectedObject
     {
         internal SelectedObject(ObjectId id) { ObjectId = id; }
         public ObjectId ObjectId { get; }
-    }
-
-    public partial class SelectedSubObject
-    {
     }
 
     public partial class SelectionSet : IEnumerable<SelectedObject>, IEnumerable
@@ -480,7 +469,6 @@ namespace Autodesk.AutoCAD.EditorInput
         {
             switch (e)
             {
-                case AttributeDefinition _: return "ATTDEF";
                 case DBText _: return "TEXT";
                 case MText _: return "MTEXT";
                 case Line _: return "LINE";

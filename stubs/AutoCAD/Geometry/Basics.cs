@@ -231,11 +231,6 @@ namespace Autodesk.AutoCAD.Geometry
         public Vector3d Mirror(Vector3d normal) { var n = normal.GetNormal(); return this - n * (2 * DotProduct(n)); }
         public Vector3d OrthoProject(Vector3d normal) { var n = normal.GetNormal(); return this - n * DotProduct(n); }
         public Vector3d OrthoProjectTo(Vector3d normal) => OrthoProject(normal);
-        public Vector3d ProjectTo(Vector3d normal, Vector3d dir)
-        {
-            var n = normal.GetNormal(); double d = dir.DotProduct(n);
-            return Math.Abs(d) < 1e-15 ? OrthoProject(normal) : this - dir * (DotProduct(n) / d);
-        }
         public Vector2d Convert2d(Plane plane) => new Vector2d(DotProduct(plane.XAxisOf), DotProduct(plane.YAxisOf));
         public Vector2d Convert2d(PlanarEntity plane) => Convert2d(plane.GetPlane());
         public double AngleOnPlane(Plane plane)
@@ -302,8 +297,6 @@ namespace Autodesk.AutoCAD.Geometry
         public double[] ToArray() => (double[])M.Clone();
         public static Matrix3d Identity => new Matrix3d(new double[] { 1, 0, 0, 0, 0, 1, 0, 0, 0, 0, 1, 0, 0, 0, 0, 1 });
         public Vector3d Translation => new Vector3d(M[3], M[7], M[11]);
-        public CoordinateSystem3d CoordinateSystem3d =>
-            new CoordinateSystem3d(new Point3d(M[3], M[7], M[11]), new Vector3d(M[0], M[4], M[8]), new Vector3d(M[1], M[5], M[9]));
         public static Matrix3d Displacement(Vector3d v) => new Matrix3d(new double[] { 1, 0, 0, v.X, 0, 1, 0, v.Y, 0, 0, 1, v.Z, 0, 0, 0, 1 });
         public static Matrix3d Scaling(double f, Point3d c) =>
             new Matrix3d(new double[] { f, 0, 0, c.X * (1 - f), 0, f, 0, c.Y * (1 - f), 0, 0, f, c.Z * (1 - f), 0, 0, 0, 1 });
@@ -354,9 +347,6 @@ namespace Autodesk.AutoCAD.Geometry
             r[15] = 1;
             return new Matrix3d(r);
         }
-        public static Matrix3d AlignCoordinateSystem(Point3d fromOrigin, Vector3d fromX, Vector3d fromY, Vector3d fromZ,
-            Point3d toOrigin, Vector3d toX, Vector3d toY, Vector3d toZ)
-            => PlaneToWorld(toOrigin, toX, toY, toZ) * PlaneToWorld(fromOrigin, fromX, fromY, fromZ).Inverse();
         private static Matrix3d PlaneToWorld(Point3d o, Vector3d x, Vector3d y, Vector3d z) =>
             new Matrix3d(new double[] { x.X, y.X, z.X, o.X, x.Y, y.Y, z.Y, o.Y, x.Z, y.Z, z.Z, o.Z, 0, 0, 0, 1 });
         public static Matrix3d PlaneToWorld(Plane plane)
@@ -437,8 +427,8 @@ namespace Autodesk.AutoCAD.Geometry
     {
         public CoordinateSystem3d(Point3d origin, Vector3d xAxis, Vector3d yAxis) { Origin = origin; Xaxis = xAxis; Yaxis = yAxis; }
         public Point3d Origin { get; }
-        internal Vector3d Xaxis { get; }
-        internal Vector3d Yaxis { get; }
+        public Vector3d Xaxis { get; }
+        public Vector3d Yaxis { get; }
     }
 
     public partial struct Interval

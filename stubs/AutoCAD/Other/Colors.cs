@@ -45,28 +45,4 @@ namespace Autodesk.AutoCAD.Colors
         public override string ToString() => ColorNameForDisplay;
     }
 
-    public partial struct EntityColor
-    {
-        public EntityColor(ColorMethod method, short index) { ColorMethod = method; ColorIndex = index; Red = Green = Blue = 0; }
-        public EntityColor(byte r, byte g, byte b) { ColorMethod = ColorMethod.ByColor; ColorIndex = 0; Red = r; Green = g; Blue = b; }
-        public ColorMethod ColorMethod { get; }
-        public short ColorIndex { get; }
-        public byte Red { get; }
-        public byte Green { get; }
-        public byte Blue { get; }
-    }
-
-    public partial struct Transparency
-    {
-        public Transparency(byte alpha) { Alpha = alpha; IsByAlpha = true; }
-        public byte Alpha { get; }
-        internal bool IsByAlpha { get; }
-    }
-
-    public partial struct GradientColor
-    {
-        public GradientColor(Color color, float value) { Color = color; Value = value; }
-        public Color Color { get; }
-        public float Value { get; }
-    }
 }
