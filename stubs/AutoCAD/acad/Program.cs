@@ -232,6 +232,7 @@ namespace Acad
             if (text[pos] == '\'') { pos++; Skip(); }
             char c = text[pos];
             if (c == '(' && Builtin(into)) return;
+            if (c == '(' && Point(into)) return;
             if (c == '(')
             {
                 pos++;
@@ -279,6 +280,24 @@ namespace Acad
                 into.Add(i >= short.MinValue && i <= short.MaxValue ? new TypedValue((int)LispDataType.Int16, (short)i) : new TypedValue((int)LispDataType.Int32, i));
             else if (double.TryParse(atom, NumberStyles.Float, CultureInfo.InvariantCulture, out var d)) into.Add(new TypedValue((int)LispDataType.Double, d));
             else into.Add(new TypedValue((int)LispDataType.Nil)); // an unbound symbol evaluates to nil
+        }
+
+        /// <summary>A list of two or three numbers reaches the plug-in as a point, as the host passes it.</summary>
+        private bool Point(List<TypedValue> into)
+        {
+            int start = pos;
+            var m = System.Text.RegularExpressions.Regex.Match(text.Substring(pos), @"^\(\s*([-+0-9.eE]+)\s+([-+0-9.eE]+)(?:\s+([-+0-9.eE]+))?\s*\)");
+            if (!m.Success) return false;
+            var v = new List<double>();
+            for (int g = 1; g <= 3; g++)
+            {
+                if (!m.Groups[g].Success) continue;
+                if (!double.TryParse(m.Groups[g].Value, NumberStyles.Float, CultureInfo.InvariantCulture, out var d)) { pos = start; return false; }
+                v.Add(d);
+            }
+            pos += m.Length;
+            into.Add(v.Count == 2 ? new TypedValue((int)LispDataType.Point2d, new Point2d(v[0], v[1])) : new TypedValue((int)LispDataType.Point3d, new Point3d(v[0], v[1], v[2])));
+            return true;
         }
 
         /// <summary>The host's own functions that name entities: (handent "hex") and (entlast).</summary>
