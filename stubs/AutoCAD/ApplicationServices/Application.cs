@@ -40,7 +40,7 @@ namespace Autodesk.AutoCAD.ApplicationServices.Core
 
         public static DocumentCollection DocumentManager { get; } = new DocumentCollection();
         public static Version Version => new Version(24, 0);
-        internal static string RegistryProductRootKey => @"SOFTWARE\Autodesk\AutoCAD\R24.0\ACAD-4101:409";
+        public static string RegistryProductRootKey => @"SOFTWARE\Autodesk\AutoCAD\R24.0\ACAD-4101:409";
         public static string MachineRegistryProductRootKey => RegistryProductRootKey;
 
         public static object GetSystemVariable(string name)
@@ -80,7 +80,7 @@ namespace Autodesk.AutoCAD.ApplicationServices
     {
         public static DocumentCollection DocumentManager => Core.Application.DocumentManager;
         public static Version Version => Core.Application.Version;
-        internal static string RegistryProductRootKey => Core.Application.RegistryProductRootKey;
+        public static string RegistryProductRootKey => Core.Application.RegistryProductRootKey;
         public static object GetSystemVariable(string name) => Core.Application.GetSystemVariable(name);
         public static object TryGetSystemVariable(string name) => Core.Application.TryGetSystemVariable(name);
         public static void SetSystemVariable(string name, object value) => Core.Application.SetSystemVariable(name, value);
@@ -129,9 +129,9 @@ namespace Autodesk.AutoCAD.ApplicationServices
         internal void Remove(Document d) { documents.Remove(d); if (active == d) active = documents.LastOrDefault(); DocumentDestroyed?.Invoke(this, new DocumentCollectionEventArgs(d)); }
         public IEnumerator<Document> GetEnumerator() { var _ = MdiActiveDocument; return documents.ToList().GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
-        internal event DocumentCollectionEventHandler DocumentActivated;
-        internal event DocumentCollectionEventHandler DocumentCreated;
-        internal event DocumentCollectionEventHandler DocumentDestroyed;
+        public event DocumentCollectionEventHandler DocumentActivated;
+        public event DocumentCollectionEventHandler DocumentCreated;
+        public event DocumentCollectionEventHandler DocumentDestroyed;
     }
 
     public partial class DocumentLock : IDisposable

@@ -18,10 +18,10 @@ namespace Autodesk.AutoCAD.DatabaseServices
     public partial class DBText : Entity
     {
         public Point3d Position { get; set; }
-        internal Point3d AlignmentPoint { get; set; }
+        public Point3d AlignmentPoint { get; set; }
         public string TextString { get; set; } = "";
         public double Height { get; set; } = 2.5;
-        internal double WidthFactor { get; set; } = 1;
+        public double WidthFactor { get; set; } = 1;
         public double Rotation { get; set; }
         public double Oblique { get; set; }
         public double Thickness { get; set; }
@@ -62,7 +62,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public ObjectId TextStyleId { get; set; }
         public string TextStyleName => TextStyleId.Object is TextStyleTableRecord r ? r.Name : "Standard";
         public double ActualHeight => TextHeight * Math.Max(1, Contents.Split('\n').Length + System.Text.RegularExpressions.Regex.Matches(Contents, @"\\P").Count);
-        internal double ActualWidth => TextHeight * 0.8 * Contents.Split('\n').Max(l => l.Length);
+        public double ActualWidth => TextHeight * 0.8 * Contents.Split('\n').Max(l => l.Length);
         public string ContentsRTF { get => Contents; set => Contents = value; }
         internal override void OnAppended(Database db) { base.OnAppended(db); if (TextStyleId.IsNull) TextStyleId = db.Textstyle; }
         public override void TransformBy(Matrix3d m)
@@ -97,7 +97,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public bool Dimsah { get; set; }
         public bool Dimse1 { get; set; }
         public bool Dimse2 { get; set; }
-        internal ObjectId Dimtxsty { get; set; }
+        public ObjectId Dimtxsty { get; set; }
         public ObjectId Dimblk1 { get; set; }
         public ObjectId Dimblk2 { get; set; }
         public Colors.Color Dimclrd { get; set; }
@@ -150,10 +150,10 @@ namespace Autodesk.AutoCAD.DatabaseServices
     public partial class HatchLoop
     {
         public HatchLoop(HatchLoopTypes type) { LoopType = type; }
-        internal HatchLoopTypes LoopType { get; }
+        public HatchLoopTypes LoopType { get; }
         public Curve2dCollection Curves { get; } = new Curve2dCollection();
         public BulgeVertexCollection Polyline { get; } = new BulgeVertexCollection();
-        internal bool IsPolyline => (LoopType & HatchLoopTypes.Polyline) != 0;
+        public bool IsPolyline => (LoopType & HatchLoopTypes.Polyline) != 0;
     }
 
     public partial class Curve2dCollection : List<Curve2d> { }
@@ -170,7 +170,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         private List<HatchLoop> loops = new List<HatchLoop>();
         private List<ObjectIdCollection> loopIds = new List<ObjectIdCollection>();
         public string PatternName { get; private set; } = "SOLID";
-        internal HatchPatternType PatternType { get; private set; } = HatchPatternType.PreDefined;
+        public HatchPatternType PatternType { get; private set; } = HatchPatternType.PreDefined;
         public void SetHatchPattern(HatchPatternType type, string name) { PatternType = type; PatternName = name; }
         public double PatternScale { get; set; } = 1;
         public double PatternAngle { get; set; }
@@ -266,7 +266,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         private List<List<List<Point3d>>> leaders = new List<List<List<Point3d>>>();
         public ContentType ContentType { get; set; } = ContentType.MTextContent;
         public MText MText { get; set; }
-        internal ObjectId MLeaderStyle { get; set; }
+        public ObjectId MLeaderStyle { get; set; }
         public double ArrowSize { get; set; } = 4;
         public double TextHeight { get; set; } = 4;
         public ObjectId TextStyleId { get; set; }
@@ -295,7 +295,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public ObjectId BlockTableRecord { get; set; }
         public string Name => BlockTableRecord.Object is BlockTableRecord r ? r.Name : "";
         public double Rotation { get; set; }
-        internal Scale3d ScaleFactors { get; set; } = new Scale3d(1);
+        public Scale3d ScaleFactors { get; set; } = new Scale3d(1);
         public Vector3d Normal { get; set; } = Vector3d.ZAxis;
         public Matrix3d BlockTransform
         {

@@ -405,7 +405,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
             PolyType = type; this.closed = closed;
             foreach (Point3d p in points) vertices.Add(new PolylineVertex3d(p));
         }
-        internal Poly3dType PolyType { get; set; }
+        public Poly3dType PolyType { get; set; }
         public override bool Closed { get => closed; set => closed = value; }
         public ObjectId AppendVertex(PolylineVertex3d v)
         {

@@ -34,7 +34,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public bool IsNull => Database == null || HandleValue == 0;
         public bool IsErased => IsNull || Database.Lookup(HandleValue)?.IsErased != false;
         public Handle Handle => new Handle(HandleValue);
-        internal Database OriginalDatabase => Database;
+        public Database OriginalDatabase => Database;
         internal DBObject Object => IsNull ? null : Database.Lookup(HandleValue);
         public DBObject GetObject(OpenMode mode) => GetObject(mode, false);
         public DBObject GetObject(OpenMode mode, bool openErased) => GetObject(mode, openErased, false);
@@ -79,8 +79,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public ObjectId Key { get; }
         public ObjectId Value { get; }
         public bool IsCloned { get; }
-        internal bool IsPrimary { get; }
-        internal bool IsOwnerXlated { get; }
+        public bool IsPrimary { get; }
+        public bool IsOwnerXlated { get; }
     }
 
     /// <summary>Pairs of source and clone ids from a clone operation.</summary>
@@ -90,8 +90,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public void Add(IdPair pair) => pairs.Add(pair);
         public IdPair this[ObjectId key] => pairs.First(p => p.Key == key);
         public bool Contains(ObjectId key) => pairs.Any(p => p.Key == key);
-        internal Database OriginalDatabase { get; set; }
-        internal Database DestinationDatabase { get; set; }
+        public Database OriginalDatabase { get; set; }
+        public Database DestinationDatabase { get; set; }
         public IEnumerator<IdPair> GetEnumerator() => pairs.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
         public void Dispose() { }
@@ -164,26 +164,26 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public ObjectId TextStyleTableId { get; }
         public ObjectId DimStyleTableId { get; }
         public ObjectId RegAppTableId { get; }
-        internal ObjectId ViewTableId { get; }
+        public ObjectId ViewTableId { get; }
         public ObjectId NamedObjectsDictionaryId { get; }
-        internal ObjectId GroupDictionaryId { get; }
-        internal ObjectId LayoutDictionaryId { get; }
-        internal ObjectId MLeaderStyleDictionaryId { get; }
-        internal ObjectId TableStyleDictionaryId { get; }
-        internal ObjectId ContinuousLinetype { get; }
+        public ObjectId GroupDictionaryId { get; }
+        public ObjectId LayoutDictionaryId { get; }
+        public ObjectId MLeaderStyleDictionaryId { get; }
+        public ObjectId TableStyleDictionaryId { get; }
+        public ObjectId ContinuousLinetype { get; }
         public ObjectId CurrentSpaceId => ((BlockTable)BlockTableId.Object)[BlockTableRecord.ModelSpace];
-        internal ObjectId Clayer { get; set; }
-        internal ObjectId Celtype { get; set; }
-        internal ObjectId Textstyle { get; set; }
-        internal ObjectId Dimstyle { get; set; }
-        internal ObjectId MLeaderstyle { get; set; }
-        internal ObjectId Tablestyle { get; set; }
-        internal double Celtscale { get; set; } = 1;
-        internal LineWeight Celweight { get; set; } = LineWeight.ByLayer;
-        internal Colors.Color Cecolor { get; set; } = Colors.Color.FromColorIndex(Colors.ColorMethod.ByLayer, 256);
-        internal Point3d Extmin { get; set; }
-        internal Point3d Extmax { get; set; }
-        internal string Filename { get; set; } = "";
+        public ObjectId Clayer { get; set; }
+        public ObjectId Celtype { get; set; }
+        public ObjectId Textstyle { get; set; }
+        public ObjectId Dimstyle { get; set; }
+        public ObjectId MLeaderstyle { get; set; }
+        public ObjectId Tablestyle { get; set; }
+        public double Celtscale { get; set; } = 1;
+        public LineWeight Celweight { get; set; } = LineWeight.ByLayer;
+        public Colors.Color Cecolor { get; set; } = Colors.Color.FromColorIndex(Colors.ColorMethod.ByLayer, 256);
+        public Point3d Extmin { get; set; }
+        public Point3d Extmax { get; set; }
+        public string Filename { get; set; } = "";
         public double Elevation { get; set; }
         public double Thickness { get; set; }
 

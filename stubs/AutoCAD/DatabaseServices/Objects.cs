@@ -14,7 +14,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public ObjectId ObjectId { get; private set; }
         public override ObjectId Id => ObjectId;
         public Handle Handle => ObjectId.Handle;
-        internal ObjectId OwnerId { get; set; }
+        public ObjectId OwnerId { get; set; }
         public Database Database => ObjectId.Database;
         public bool IsErased { get; private set; }
         public bool IsNewObject => ObjectId.IsNull;
@@ -210,7 +210,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
     public partial class LayerTableRecord : SymbolTableRecord
     {
         public Colors.Color Color { get; set; } = Colors.Color.FromColorIndex(Colors.ColorMethod.ByAci, 7);
-        internal ObjectId LinetypeObjectId { get; set; }
+        public ObjectId LinetypeObjectId { get; set; }
         public LineWeight LineWeight { get; set; } = LineWeight.ByLineWeightDefault;
         public bool IsOff { get; set; }
         public bool IsFrozen { get; set; }
@@ -253,7 +253,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public bool Dimsah { get; set; }
         public bool Dimse1 { get; set; }
         public bool Dimse2 { get; set; }
-        internal ObjectId Dimtxsty { get; set; }
+        public ObjectId Dimtxsty { get; set; }
         public ObjectId Dimblk1 { get; set; }
         public ObjectId Dimblk2 { get; set; }
         public Colors.Color Dimclrd { get; set; } = Colors.Color.FromColorIndex(Colors.ColorMethod.ByBlock, 0);
@@ -312,7 +312,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
             var id = entries[i].Value; entries.RemoveAt(i); return id;
         }
         public void Remove(ObjectId id) => entries.RemoveAll(e => e.Value == id);
-        internal string NameAt(ObjectId id) => entries.FirstOrDefault(e => e.Value == id).Key;
+        public string NameAt(ObjectId id) => entries.FirstOrDefault(e => e.Value == id).Key;
         public bool SetName(string oldName, string newName)
         {
             int i = entries.FindIndex(e => string.Equals(e.Key, oldName, StringComparison.OrdinalIgnoreCase));

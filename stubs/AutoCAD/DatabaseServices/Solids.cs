@@ -292,8 +292,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public PolyMeshType PolyMeshType { get; set; }
         public short MSize { get; set; }
         public short NSize { get; set; }
-        internal bool IsMClosed { get; private set; }
-        internal bool IsNClosed { get; private set; }
+        public bool IsMClosed { get; private set; }
+        public bool IsNClosed { get; private set; }
         public void MakeMClosed() => IsMClosed = true;
         public void MakeNClosed() => IsNClosed = true;
         public ObjectId AppendVertex(PolygonMeshVertex v)
@@ -331,7 +331,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public double GetHeight(SectionHeight which) => heights.TryGetValue(which, out var h) ? h : 0;
         public Section(Point3dCollection points, Vector3d verticalDirection) { Points = points; VerticalDirection = verticalDirection; }
         public Point3dCollection Points { get; }
-        internal Vector3d VerticalDirection { get; }
+        public Vector3d VerticalDirection { get; }
         internal override IEnumerable<Point3d> ExtentPoints() => Points.Cast<Point3d>();
     }
 }

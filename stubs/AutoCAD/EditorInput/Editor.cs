@@ -16,7 +16,7 @@ namespace Autodesk.AutoCAD.EditorInput
     {
         public Keyword(string globalName, string localName, string displayName) { GlobalName = globalName; LocalName = localName; DisplayName = displayName; }
         public string GlobalName { get; set; }
-        internal string LocalName { get; set; }
+        public string LocalName { get; set; }
         public string DisplayName { get; set; }
         public bool Enabled { get; set; } = true;
         public bool Visible { get; set; } = true;
@@ -34,7 +34,7 @@ namespace Autodesk.AutoCAD.EditorInput
         public int Count => items.Count;
         public Keyword this[int i] => items[i];
         public string Default { get; set; }
-        internal string GetDisplayString(bool showNoDefault) => items.Count == 0 ? "" : "[" + string.Join("/", items.Where(k => k.Visible).Select(k => k.DisplayName)) + "]";
+        public string GetDisplayString(bool showNoDefault) => items.Count == 0 ? "" : "[" + string.Join("/", items.Where(k => k.Visible).Select(k => k.DisplayName)) + "]";
         internal Keyword Match(string text) =>
             items.FirstOrDefault(k => k.Enabled && (string.Equals(k.LocalName, text, StringComparison.OrdinalIgnoreCase) || string.Equals(k.GlobalName, text, StringComparison.OrdinalIgnoreCase)))
             ?? items.FirstOrDefault(k => k.Enabled && text.Length > 0 && k.LocalName.StartsWith(text, StringComparison.OrdinalIgnoreCase));
@@ -47,7 +47,7 @@ namespace Autodesk.AutoCAD.EditorInput
         protected PromptOptions(string message) { Message = message ?? ""; }
         protected PromptOptions(string messageAndKeywords, string globalKeywords) : this(messageAndKeywords) { SetMessageAndKeywords(messageAndKeywords, globalKeywords); }
         public string Message { get; set; }
-        internal KeywordCollection Keywords { get; } = new KeywordCollection();
+        public KeywordCollection Keywords { get; } = new KeywordCollection();
         public bool AppendKeywordsToMessage { get; set; } = true;
         public bool IsReadOnly => false;
         /// <summary>"Text [A/B]" with global names "A B": the part in brackets names the keywords.</summary>
@@ -102,7 +102,7 @@ namespace Autodesk.AutoCAD.EditorInput
         public bool AllowZero { get; set; } = true;
         public bool AllowNegative { get; set; } = true;
         public bool AllowArbitraryInput { get; set; }
-        internal bool UseDefaultValue { get; set; }
+        public bool UseDefaultValue { get; set; }
     }
 
     public partial class PromptDoubleOptions : PromptNumericalOptions
@@ -124,9 +124,9 @@ namespace Autodesk.AutoCAD.EditorInput
     public partial class PromptStringOptions : PromptEditorOptions
     {
         public PromptStringOptions(string message) : base(message) { }
-        internal bool AllowSpaces { get; set; }
+        public bool AllowSpaces { get; set; }
         public string DefaultValue { get; set; } = "";
-        internal bool UseDefaultValue { get; set; }
+        public bool UseDefaultValue { get; set; }
     }
 
     public partial class PromptKeywordOptions : PromptEditorOptions
@@ -149,9 +149,9 @@ namespace Autodesk.AutoCAD.EditorInput
 
     public partial class PromptSelectionOptions
     {
-        internal string MessageForAdding { get; set; } = "Select objects: ";
-        internal bool SingleOnly { get; set; }
-        internal KeywordCollection Keywords { get; } = new KeywordCollection();
+        public string MessageForAdding { get; set; } = "Select objects: ";
+        public bool SingleOnly { get; set; }
+        public KeywordCollection Keywords { get; } = new KeywordCollection();
     }
     public delegate void SelectionTextInputEventHandler(object sender, EventArgs e);
 
@@ -181,7 +181,7 @@ namespace Autodesk.AutoCAD.EditorInput
     {
         internal PromptEntityResult(PromptStatus status, string text, ObjectId id, Point3d picked) : base(status, text) { ObjectId = id; PickedPoint = picked; }
         public ObjectId ObjectId { get; }
-        internal Point3d PickedPoint { get; }
+        public Point3d PickedPoint { get; }
     }
 
     public partial class PromptSelectionResult
@@ -464,6 +464,36 @@ namespace Autodesk.AutoCAD.EditorInput
         public PromptSelectionResult SelectAll(SelectionFilter filter) => Result(ModelSpace().Where(e => filter == null || filter.Matches(e)).ToList());
         /// <summary>Nothing is picked before a command here, so there is no implied selection.</summary>
         public PromptSelectionResult SelectImplied() => new PromptSelectionResult(PromptStatus.Error, null);
+        /// <summary>
+        /// Object snap without a screen: of the points that the named modes give on the model space
+        /// entities ("_end", "_mid", "_cen", "_nea", "_int", comma separated), the one nearest to
+        /// the input point; the input point itself when there is none.
+        /// </summary>
+        public Point3d Snap(string snapMode, Point3d input)
+        {
+            var modes = (snapMode ?? "").ToLowerInvariant().Split(',').Select(m => m.Trim().TrimStart('_')).ToList();
+            bool Has(string m) => modes.Any(x => x.Length >= 3 && m.StartsWith(x.Substring(0, 3)));
+            var curves = ModelSpace().SelectMany(e => e.GeCurves(false)).ToList();
+            var candidates = new List<Point3d>();
+            foreach (var c in curves)
+            {
+                var iv = c.GetInterval();
+                bool bounded = !double.IsInfinity(iv.LowerBound) && !double.IsInfinity(iv.UpperBound);
+                if (Has("endpoint") && bounded) { candidates.Add(c.StartPoint); candidates.Add(c.EndPoint); }
+                if (Has("midpoint") && bounded) candidates.Add(c.EvaluatePoint(c.GetParameterAtLength(iv.LowerBound, c.GetLength(iv.LowerBound, iv.UpperBound) / 2, true, 1e-9)));
+                if (Has("center") && c is CircularArc3d a) candidates.Add(a.Center);
+                if (Has("nearest")) candidates.Add(c.GetClosestPointTo(input).Point);
+            }
+            if (Has("intersection"))
+                for (int i = 0; i < curves.Count; i++)
+                    for (int j = i + 1; j < curves.Count; j++)
+                    {
+                        var x = new CurveCurveIntersector3d(curves[i], curves[j], Vector3d.ZAxis);
+                        for (int k = 0; k < x.NumberOfIntersectionPoints; k++) candidates.Add(x.GetIntersectionPoint(k));
+                    }
+            return candidates.Count == 0 ? input : candidates.OrderBy(p => p.DistanceTo(input)).First();
+        }
+
         public static string DxfNameOf(Entity e) => e == null ? "" : DxfName(e);
         internal static string DxfName(Entity e)
         {

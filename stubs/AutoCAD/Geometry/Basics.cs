@@ -42,9 +42,9 @@ namespace Autodesk.AutoCAD.Geometry
         public double DistanceTo(Point2d p) => Math.Sqrt((X - p.X) * (X - p.X) + (Y - p.Y) * (Y - p.Y));
         public Vector2d GetVectorTo(Point2d p) => new Vector2d(p.X - X, p.Y - Y);
         public Vector2d GetAsVector() => new Vector2d(X, Y);
-        internal Point3d Convert3d() => new Point3d(X, Y, 0);
-        internal Point3d Convert3d(Plane plane) => plane.PointOnPlane + plane.XAxisOf * X + plane.YAxisOf * Y;
-        internal Point3d Convert3d(PlanarEntity plane) => Convert3d(plane.GetPlane());
+        public Point3d Convert3d() => new Point3d(X, Y, 0);
+        public Point3d Convert3d(Plane plane) => plane.PointOnPlane + plane.XAxisOf * X + plane.YAxisOf * Y;
+        public Point3d Convert3d(PlanarEntity plane) => Convert3d(plane.GetPlane());
         public Point2d Add(Vector2d v) => this + v;
         public Point2d Subtract(Vector2d v) => this - v;
         public Point2d TransformBy(Matrix2d m) => m.Apply(this);
@@ -80,7 +80,7 @@ namespace Autodesk.AutoCAD.Geometry
         public static Vector2d YAxis => new Vector2d(0, 1);
         public double this[int i] => i == 0 ? X : Y;
         public double Length => Math.Sqrt(X * X + Y * Y);
-        internal double LengthSqrd => X * X + Y * Y;
+        public double LengthSqrd => X * X + Y * Y;
         public double Angle { get { double a = Math.Atan2(Y, X); return a < 0 ? a + 2 * Math.PI : a; } }
         public Vector2d GetNormal() { double l = Length; return l == 0 ? this : new Vector2d(X / l, Y / l); }
         public Vector2d GetNormal(Tolerance t) => GetNormal();
@@ -104,7 +104,7 @@ namespace Autodesk.AutoCAD.Geometry
         public Vector2d RotateBy(double angle) { double c = Math.Cos(angle), s = Math.Sin(angle); return new Vector2d(X * c - Y * s, X * s + Y * c); }
         public Vector2d Negate() => -this;
         public Vector2d TransformBy(Matrix2d m) => m.Apply(this);
-        internal Vector3d Convert3d() => new Vector3d(X, Y, 0);
+        public Vector3d Convert3d() => new Vector3d(X, Y, 0);
         public double[] ToArray() => new[] { X, Y };
         public bool IsEqualTo(Vector2d v) => IsEqualTo(v, Tolerance.Global);
         public bool IsEqualTo(Vector2d v, Tolerance t) => (this - v).Length <= t.EqualVector;
@@ -189,7 +189,7 @@ namespace Autodesk.AutoCAD.Geometry
         public static Vector3d ZAxis => new Vector3d(0, 0, 1);
         public double this[int i] => i == 0 ? X : i == 1 ? Y : Z;
         public double Length => Math.Sqrt(X * X + Y * Y + Z * Z);
-        internal double LengthSqrd => X * X + Y * Y + Z * Z;
+        public double LengthSqrd => X * X + Y * Y + Z * Z;
         public Vector3d GetNormal() { double l = Length; return l == 0 ? this : this / l; }
         public Vector3d GetNormal(Tolerance t) => GetNormal();
         public Vector3d Normal => GetNormal();
@@ -434,8 +434,8 @@ namespace Autodesk.AutoCAD.Geometry
     public partial struct Interval
     {
         public Interval(double lower, double upper, double tolerance) { LowerBound = lower; UpperBound = upper; Tolerance = tolerance; }
-        internal double LowerBound { get; }
-        internal double UpperBound { get; }
+        public double LowerBound { get; }
+        public double UpperBound { get; }
         public double Tolerance { get; }
         public double Length => UpperBound - LowerBound;
         public bool Contains(double v) => v >= LowerBound - Tolerance && v <= UpperBound + Tolerance;

@@ -229,7 +229,7 @@ namespace Autodesk.AutoCAD.Geometry
         }
         public NurbCurve3d(int degree, KnotCollection knotCol, Point3dCollection ctrlPts, DoubleCollection weightCol, bool periodic)
             : this(degree, knotCol, ctrlPts, periodic) { weights = weightCol.ToList(); }
-        internal List<Point3d> FitPoints { get; private set; } = new List<Point3d>();
+        public List<Point3d> FitPoints { get; private set; } = new List<Point3d>();
         public Point3d FitPointAt(int i) => FitPoints[i];
     }
 

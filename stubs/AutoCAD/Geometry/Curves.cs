@@ -480,7 +480,7 @@ namespace Autodesk.AutoCAD.Geometry
         internal Vector3d YAxisOf => Normal.CrossProduct(XAxisOf).GetNormal();
         public Point3d ClosestPointTo(Point3d p) => p - Normal * (p - PointOnPlane).DotProduct(Normal);
         public double DistanceTo(Point3d p) => Math.Abs((p - PointOnPlane).DotProduct(Normal));
-        internal double SignedDistanceTo(Point3d p) => (p - PointOnPlane).DotProduct(Normal);
+        public double SignedDistanceTo(Point3d p) => (p - PointOnPlane).DotProduct(Normal);
         public override bool IsOn(Point3d p, Tolerance t) => DistanceTo(p) <= Math.Max(t.EqualPoint, 1e-9);
         public bool IsParallelTo(PlanarEntity o) => Normal.IsParallelTo(o.Normal);
         public bool IsParallelTo(LinearEntity3d l) => Normal.IsPerpendicularTo(l.Direction);

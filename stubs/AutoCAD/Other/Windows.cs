@@ -139,7 +139,7 @@ namespace Autodesk.AutoCAD.Windows
         private readonly System.Windows.Forms.OpenFileDialog dialog;
         public OpenFileDialog(string title, string defaultName, string extension, string dialogName, OpenFileDialogFlags flags)
         { dialog = new System.Windows.Forms.OpenFileDialog { Title = title, FileName = defaultName, Filter = extension + "|*." + extension }; }
-        internal string Filename => dialog.FileName;
+        public string Filename => dialog.FileName;
         public DialogResult ShowDialog() => dialog.ShowDialog();
         [Flags] public enum OpenFileDialogFlags { DefaultIsFolder = 1, ForceDefaultFolder = 2, AllowMultiple = 4, NoUrls = 8, SearchPath = 16 }
     }

@@ -27,7 +27,7 @@ namespace Autodesk.AutoCAD.Runtime
         public CommandMethodAttribute(string groupName, string globalName, string localizedNameId, CommandFlags flags) : this(groupName, globalName, flags) { LocalizedNameId = localizedNameId; }
         public string GlobalName { get; }
         public string GroupName { get; }
-        internal string LocalizedNameId { get; }
+        public string LocalizedNameId { get; }
         public CommandFlags Flags { get; }
     }
 
@@ -37,7 +37,7 @@ namespace Autodesk.AutoCAD.Runtime
         public LispFunctionAttribute(string globalName) { GlobalName = globalName; }
         public LispFunctionAttribute(string globalName, string localizedNameId) : this(globalName) { LocalizedNameId = localizedNameId; }
         public string GlobalName { get; }
-        internal string LocalizedNameId { get; }
+        public string LocalizedNameId { get; }
     }
 
     [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
@@ -67,12 +67,12 @@ namespace Autodesk.AutoCAD.Runtime
         public Exception() : this(ErrorStatus.NotApplicable) { }
         public Exception(ErrorStatus status) : base(status.ToString()) { ErrorStatus = status; }
         public Exception(ErrorStatus status, string message) : base(message) { ErrorStatus = status; }
-        internal ErrorStatus ErrorStatus { get; }
+        public ErrorStatus ErrorStatus { get; }
     }
 
     public abstract partial class DisposableWrapper : MarshalByRefObject, IDisposable
     {
-        internal bool IsDisposed { get; private set; }
+        public bool IsDisposed { get; private set; }
         public IntPtr UnmanagedObject => IntPtr.Zero;
         public void Dispose() { IsDisposed = true; }
         /// <summary>Wraps a native object; the stand-in has none, so this makes an empty instance of the type.</summary>
