@@ -55,6 +55,7 @@ namespace Acad
             Collect(types);
             var doc = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument;
 
+            Dialogs.Watch(input);
             var extensions = new List<IExtensionApplication>();
             foreach (var t in types.Where(t => typeof(IExtensionApplication).IsAssignableFrom(t) && !t.IsAbstract && !t.IsInterface))
             {
@@ -70,7 +71,6 @@ namespace Acad
                 }
             }
 
-            Dialogs.Watch(input);
             string line;
             while ((line = input.ReadLine()) != null)
             {
@@ -498,6 +498,8 @@ namespace Acad
                 if (line == null || line.Trim().Length == 0)
                 {
                     form.Close();
+                    // at the end of input a window that refuses to close is closed anyway
+                    if (line == null && form.Visible) form.Dispose();
                     return;
                 }
                 line = line.Trim();
