@@ -54,10 +54,13 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public ObjectId BlockId => OwnerId;
         public bool IsPlanar => true;
 
-        internal virtual void OnAppended(Database db)
+        /// <summary>A new entity takes the current layer of the working database.</summary>
+        protected Entity()
         {
-            if (Layer == "0" && db.Clayer.Object is LayerTableRecord cl) layer = cl.Name;
+            if (HostApplicationServices.WorkingDatabase.Clayer.Object is LayerTableRecord cl) layer = cl.Name;
         }
+
+        internal virtual void OnAppended(Database db) { }
 
         public void SetDatabaseDefaults(Database db)
         {
