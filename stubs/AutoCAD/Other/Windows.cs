@@ -134,13 +134,4 @@ namespace Autodesk.AutoCAD.Windows
         }
     }
 
-    public partial class OpenFileDialog
-    {
-        private readonly System.Windows.Forms.OpenFileDialog dialog;
-        public OpenFileDialog(string title, string defaultName, string extension, string dialogName, OpenFileDialogFlags flags)
-        { dialog = new System.Windows.Forms.OpenFileDialog { Title = title, FileName = defaultName, Filter = extension + "|*." + extension }; }
-        public string Filename => dialog.FileName;
-        public DialogResult ShowDialog() => dialog.ShowDialog();
-        [Flags] public enum OpenFileDialogFlags { DefaultIsFolder = 1, ForceDefaultFolder = 2, AllowMultiple = 4, NoUrls = 8, SearchPath = 16 }
-    }
 }
