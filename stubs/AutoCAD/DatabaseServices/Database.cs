@@ -212,12 +212,22 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
         public DwgVersion OriginalFileVersion => DwgVersion.Current;
         public void Save() => SaveAs(string.IsNullOrEmpty(Filename) ? "Drawing1.dwg" : Filename, DwgVersion.Current);
-        public void SaveAs(string fileName, DwgVersion version) { Filename = fileName; System.IO.File.WriteAllText(fileName, "stand-in drawing: " + objects.Count + " objects\n"); }
+        /// <summary>
+        /// The stand-in writes no DWG: the file lists the drawing's entities, one a line (type,
+        /// handle, layer and the points that bound it), for reading by people.
+        /// </summary>
+        public void SaveAs(string fileName, DwgVersion version)
+        {
+            Filename = fileName;
+            var lines = objects.Values.OfType<Entity>().Where(e => !e.IsErased && e.OwnerId.Object is BlockTableRecord)
+                .Select(e => e.GetType().Name + " " + e.Handle + " layer=" + e.Layer + " block=" + ((BlockTableRecord)e.OwnerId.Object).Name + " points=" + string.Join(" ", e.ExtentPoints()));
+            System.IO.File.WriteAllLines(fileName, lines);
+        }
         public void SaveAs(string fileName, bool bakAndRename, DwgVersion version, object security) => SaveAs(fileName, version);
         public void ReadDwgFile(string fileName, System.IO.FileShare share, bool allowCPConversion, string password)
         {
             if (!System.IO.File.Exists(fileName)) throw new Runtime.Exception(ErrorStatus.FileNotFound);
-            Filename = fileName;
+            throw new Runtime.Exception(ErrorStatus.NotImplementedYet, "the stand-in reads no DWG files: " + fileName);
         }
         public ObjectId Insert(string blockName, Database source, bool preserveSourceDatabase)
         {
