@@ -345,7 +345,7 @@ namespace NorreLia.UserInterface {
         protected override void OnClick(EventArgs e) {
             base.OnClick(e);
             var result = MessageBox.Question("Are you sure you want to exit?");
-            if (result == DialogResult.Yes) {
+            if (result == NorreLia.UserInterface.DialogResult.Yes) {
                 Wizard.Close();
             }
         }

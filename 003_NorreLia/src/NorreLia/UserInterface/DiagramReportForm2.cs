@@ -185,7 +185,7 @@ namespace NorreLia.UserInterface
                                 ApplyDuctility.Reverse();
                             }
                             for (int m = 0; m < station.Count; m++)
-                                diag.Points.Add(new Point(station[m]+lengthAccum, ApplyDuctility[m]));
+                                diag.Points.Add(new NorreLia.Geometric.Point(station[m]+lengthAccum, ApplyDuctility[m]));
                             
                             lengthAccum += len;
                         }

@@ -10,7 +10,7 @@ using System.Text;
 
 namespace NorreLia.UserInterface
 {
-    public class ReportPage : System.Windows.Forms.UserControl
+    public class ReportPage : UserControl
     {
         /// <summary>
         /// Report blocks, rendered in the order they were added when ShowPage runs.

@@ -210,6 +210,14 @@ namespace NorreLia.UserInterface
         }
 
 
+        /// <summary>
+        /// True when the text reads as a number in the current culture.
+        /// </summary>
+        public static bool IsNumeric(this string source)
+        {
+            return double.TryParse(source, out _);
+        }
+
         public static void Add(this System.Windows.Forms.ComboBox.ObjectCollection source, params object[] values)
         {
             source.AddRange(values);

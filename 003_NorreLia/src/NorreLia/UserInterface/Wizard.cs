@@ -88,7 +88,7 @@ namespace NorreLia.UserInterface
 		protected virtual void OnPageChanged(WizardPageChangedArgs e)
 		{
 			// On the last page the next button submits instead of moving on.
-			this.Buttons.btnNext.Action = e.NewPage == this.EndPage ? ButtonNextAction.Submit : ButtonNextAction.Next;
+			this.Buttons.btnNext.Action = e.NewPage == this.EndPage ? ButtonNextAction.Finish : ButtonNextAction.Next;
 			this.Buttons.btnPrevious.Enabled = this.Page != this.StartPage;
 			this.Buttons.btnReturn.Enabled = this.Page != this.StartPage;
 

@@ -38,7 +38,7 @@ namespace NorreLia.UserInterface
         PointF previousPoint;
         PointF previousPointHorizontal;
         private IContainer components = null;
-        private Label title;
+        private System.Windows.Forms.Label title;
 
         public ZValue()
         {
@@ -705,7 +705,7 @@ namespace NorreLia.UserInterface
 
         private void InitializeComponent()
         {
-            this.title = new Label();
+            this.title = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
             // title

@@ -134,7 +134,7 @@ namespace NorreLia.UserInterface.ConcreteVolume
 
             int[] indexes = ElevationIndexes.ToArray();
 
-            Core concrete = Core.Create(AutoCAD.Document.Model, indexes, this.reportHandler);
+            global::NorreLia.Application.Miscellaneous.ConcreteVolume.Core concrete = global::NorreLia.Application.Miscellaneous.ConcreteVolume.Core.Create(AutoCAD.Document.Model, indexes, this.reportHandler);
 
             concrete.RoofProgress = this.progressHandler;
             concrete.ColumnsProgress = this.progressHandler;
@@ -175,7 +175,7 @@ namespace NorreLia.UserInterface.ConcreteVolume
             AutoCAD.DoEvents();
         }
 
-        private void btnDelete3D_Click(object sender, EventArgs e) => Core.Erase3DObjects();
+        private void btnDelete3D_Click(object sender, EventArgs e) => global::NorreLia.Application.Miscellaneous.ConcreteVolume.Core.Erase3DObjects();
 
         private void btnDraw_Click(object sender, EventArgs e)
         {

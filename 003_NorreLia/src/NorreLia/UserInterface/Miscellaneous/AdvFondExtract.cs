@@ -218,7 +218,7 @@ namespace NorreLia.UserInterface.Miscellaneous
             {
                 Name = name,
                 Text = text,
-                Page = (Control)ucStripRenf,
+                Page = ucStripRenf,
                 ForeColor = this.titleNodeColor,
                 ImageKey = "s-off",
                 SelectedImageIndex = 1
@@ -317,7 +317,7 @@ namespace NorreLia.UserInterface.Miscellaneous
             this.close.TabIndex = 4;
             this.close.UseCompatibleTextRendering = true;
             this.close.UseVisualStyleBackColor = true;
-            this.cancel.DialogResult = DialogResult.Cancel;
+            this.cancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.cancel.ImeMode = ImeMode.NoControl;
             this.cancel.Location = new Point(620, 404);
             this.cancel.Name = "cancel";

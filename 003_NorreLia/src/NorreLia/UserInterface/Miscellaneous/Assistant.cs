@@ -49,6 +49,17 @@ namespace NorreLia.UserInterface.Miscellaneous
         }
 
         /// <summary>
+        /// Names the calling method, as "Class.Method", for the caption of an error message.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string GetMethodInfo()
+        {
+            var method = new System.Diagnostics.StackFrame(1).GetMethod();
+            return method == null ? string.Empty : method.DeclaringType?.Name + "." + method.Name;
+        }
+
+
+        /// <summary>
         /// Fire-resistance times as strings, in ascending order. A new array is returned on each
         /// call.
         /// </summary>

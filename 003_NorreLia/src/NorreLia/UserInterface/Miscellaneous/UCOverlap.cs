@@ -210,6 +210,35 @@ namespace NorreLia.UserInterface.Miscellaneous
 			}
 		}
 
+		/// <summary>
+		/// Lays the development and splice table out under its column groups: the bar, its bottom
+		/// and top anchorage and overlap lengths, and its hook lengths. It runs after each new data
+		/// source, because the groups hold the columns of that binding.
+		/// </summary>
+		private void InitializeGrid()
+		{
+			var columnGroupsView = new ColumnGroupsViewDefinition();
+			string[][] groups =
+			{
+				new[] { "Bar", "BarLable", "BarSize" },
+				new[] { "Bottom", "AnchBot", "OvBot" },
+				new[] { "Top", "AnchTop", "OvTop" },
+				new[] { "Hook", "Ldh", "Hook" },
+			};
+			foreach (string[] group in groups)
+			{
+				var columnGroup = new GridViewColumnGroup(group[0]);
+				columnGroup.Rows.Add(new GridViewColumnGroupRow());
+				for (int i = 1; i < group.Length; i++)
+					columnGroup.Rows[0].Columns.Add(gv_Table.Columns[group[i]]);
+				columnGroupsView.ColumnGroups.Add(columnGroup);
+			}
+			gv_Table.ViewDefinition = columnGroupsView;
+			gv_Table.AutoSizeColumnsMode = GridViewAutoSizeColumnsMode.Fill;
+			// The bar label names the row; only the lengths are edited.
+			gv_Table.Columns["BarLable"].ReadOnly = true;
+		}
+
 		private void button1_Click(object sender, EventArgs e)
 		{
 			FillGridview(true);

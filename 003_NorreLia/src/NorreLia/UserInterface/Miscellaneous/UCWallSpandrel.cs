@@ -71,9 +71,9 @@ namespace NorreLia.UserInterface.Miscellaneous
             this.lable29 = new Label();
             this.lable28 = new Label();
             this.lable27 = new Label();
-            this.chl_vertical_barsize = new NorreLia.UserInterface.Parts.CheckedListBox();
-            this.chl_diagonal_barsize = new NorreLia.UserInterface.Parts.CheckedListBox();
-            this.chl_flexural_barsize = new NorreLia.UserInterface.Parts.CheckedListBox();
+            this.chl_vertical_barsize = new NorreLia.UserInterface.CheckedListBox();
+            this.chl_diagonal_barsize = new NorreLia.UserInterface.CheckedListBox();
+            this.chl_flexural_barsize = new NorreLia.UserInterface.CheckedListBox();
             this.lable26 = new Label();
             this.lable25 = new Label();
             this.lable24 = new Label();

@@ -387,8 +387,8 @@ namespace NorreLia.UserInterface.Miscellaneous
             this.groupBox4 = new GroupBox();
             this.pictureBox1 = new PictureBox();
             this.help = new Button();
-            this.close = new NorreLia.Application.ButtonOK();
-            this.cancel = new NorreLia.Application.ButtonCancel();
+            this.close = new NorreLia.UserInterface.ButtonOK();
+            this.cancel = new NorreLia.UserInterface.ButtonCancel();
             this.tabControl1.SuspendLayout();
             this.CodeDuctility.SuspendLayout();
             this.groupBox2.SuspendLayout();
