@@ -326,7 +326,7 @@ namespace NorreLia.UserInterface
 
         private void btn_Help_Click(object sender, EventArgs e)
         {
-            SazeHelp.Show("Report.htm");
+            QuarelixHelp.Show("Report.htm");
         }
 
         protected override void Dispose(bool disposing)

@@ -234,7 +234,7 @@ namespace NorreLia.UserInterface.Miscellaneous
 
         private void help_Click(object sender, EventArgs e)
         {
-            SazeHelp.Show("Extract_design_strips.htm");
+            QuarelixHelp.Show("Extract_design_strips.htm");
         }
 
         private void btn_moreReinfOptions_Click(object sender, EventArgs e)

@@ -349,31 +349,31 @@ namespace NorreLia.UserInterface.Miscellaneous
                 switch (name)
                 {
                     case "general":
-                        SazeHelp.Show("General.htm");
+                        QuarelixHelp.Show("General.htm");
                         break;
                     case "plan":
-                        SazeHelp.Show("Plan.htm");
+                        QuarelixHelp.Show("Plan.htm");
                         break;
                     case "beam":
-                        SazeHelp.Show("Settings1.htm");
+                        QuarelixHelp.Show("Settings1.htm");
                         break;
                     case "column":
-                        SazeHelp.Show("Settings2.htm");
+                        QuarelixHelp.Show("Settings2.htm");
                         break;
                     case "wall":
-                        SazeHelp.Show("Settings3.htm");
+                        QuarelixHelp.Show("Settings3.htm");
                         break;
                     case "advfond":
-                        SazeHelp.Show("Settings4.htm");
+                        QuarelixHelp.Show("Settings4.htm");
                         break;
                     default:
-                        SazeHelp.Show("Settings.htm");
+                        QuarelixHelp.Show("Settings.htm");
                         // Used when the group name has no case, and also when nothing is selected.
                         break;
                 }
             }
             else
-                SazeHelp.Show("Settings.htm");
+                QuarelixHelp.Show("Settings.htm");
         }
     }
 }

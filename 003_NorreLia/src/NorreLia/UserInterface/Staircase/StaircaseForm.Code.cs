@@ -484,7 +484,7 @@ namespace NorreLia.UserInterface.Staircase
 
         private void buttonHelp_Click(object sender, EventArgs e)
         {
-            SazeHelp.Show("Staircase.htm");
+            QuarelixHelp.Show("Staircase.htm");
         }
     }
 }

@@ -150,7 +150,7 @@ namespace NorreLia.UserInterface.Staircase
         /// </summary>
         public DialogResult Command(StaircaseMainForm staircase)
         {
-            Document active = AutoCAD.Document;
+            NorreLia.Application.Document active = AutoCAD.Document;
             DialogResult result = staircase.Open(active);
 
             if (result == DialogResult.Cancel)
