@@ -429,7 +429,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
             entries[i] = new DBDictionaryEntry(newName, entries[i].Value); return true;
         }
         public bool TreatElementsAsHard { get; set; }
-        public IEnumerator<DBDictionaryEntry> GetEnumerator() => entries.Where(e => !e.Value.IsErased).ToList().GetEnumerator();
+        public DbDictionaryEnumerator GetEnumerator() => new DbDictionaryEnumerator(entries.Where(e => !e.Value.IsErased).ToList());
+        IEnumerator<DBDictionaryEntry> IEnumerable<DBDictionaryEntry>.GetEnumerator() => GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
         
     }

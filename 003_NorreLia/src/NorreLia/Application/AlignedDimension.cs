@@ -13,7 +13,7 @@ namespace NorreLia.Application
         /// The reference must exist before the point setters below, since they write straight into
         /// it.
         /// </summary>
-        public AlignedDimension(Point startPoint, Point endPoint, Point dimensionPoint, string text)
+        public AlignedDimension(Point startPoint = default, Point endPoint = default, Point dimensionPoint = default, string text = null)
         {
             this.Refrence = new Autodesk.AutoCAD.DatabaseServices.AlignedDimension();
             StartPoint = startPoint;

@@ -56,7 +56,7 @@ namespace NorreLia.Application
         /// </summary>
         public IEnumerator<Entity> GetEnumerator()
         {
-            var ids = AutoCADBlockRecord.Cast<ObjectId>();
+            var ids = AutoCADBlockRecord.Cast<Autodesk.AutoCAD.DatabaseServices.ObjectId>();
             var objects = Database.ObjectIdsToDBObjects(ids);
             return objects.OfType<Entity>().GetEnumerator();
         }

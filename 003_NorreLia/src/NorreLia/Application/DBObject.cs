@@ -18,6 +18,10 @@ namespace NorreLia.Application
 
         #endregion
         #region Properties
+        /// <summary>
+        /// The host type this wrapper stands for, as the table and record wrappers name it.
+        /// </summary>
+        protected internal System.Type RefrencesType { get; set; }
         protected internal virtual Autodesk.AutoCAD.DatabaseServices.DBObject Refrence
         {
             get { return AutoCADDBObject; }

@@ -86,7 +86,7 @@ namespace NorreLia.Application
         }
         public IEnumerator<DBRecord> GetEnumerator()
         {
-            var objectIDs = this.AutoCADTable.Cast<ObjectId>();
+            var objectIDs = this.AutoCADTable.Cast<Autodesk.AutoCAD.DatabaseServices.ObjectId>();
             DBObject[] _DBObjects = this.Database.ObjectIdsToDBObjects(objectIDs);
             var r = _DBObjects.OfType<DBRecord>();
             return r.GetEnumerator();

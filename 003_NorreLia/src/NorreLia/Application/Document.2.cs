@@ -176,14 +176,17 @@ namespace NorreLia.Application
     }
     public enum PointType
     {
-        Is2d, Is3d
+        Is2d, Is3d,
+        TwoDimensional = Is2d, ThreeDimensional = Is3d
     }
     public enum Polar
     {
         /// <summary>
         /// The sign gives the side: Positive is 1, Negative is -1, Neutral is 0.
         /// </summary>
-        Positive = 1, Negative = -1, Neutral = 0
+        Positive = 1, Negative = -1, Neutral = 0,
+        // Anticlockwise is the positive sense.
+        Anti = Positive, Clock = Negative
     }
     public enum Poly3dType
     {

@@ -4,6 +4,7 @@ using Autodesk.AutoCAD.Runtime;
 using NorreLia.Data;
 using NorreLia.UserInterface;
 using System;
+using Exception = System.Exception;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;

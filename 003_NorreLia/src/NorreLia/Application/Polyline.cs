@@ -24,7 +24,7 @@ namespace NorreLia.Application
         /// </summary>
         /// <param name="vertices">The vertices.</param>
         /// <param name="closed">if set to <c>true</c> [closed].</param>
-        public Polyline(Point[] vertices, bool closed)
+        public Polyline(Point[] vertices, bool closed = false)
         {
             setRefrence();
             for (int i = 0; i < vertices.Length; i++)
@@ -758,7 +758,7 @@ namespace NorreLia.Application
             if (vertices.Length != 0)
             {
                 var V = vertices.ToPoint3dCollection();
-                var Type = Poly3dType.SimplePoly;
+                var Type = Autodesk.AutoCAD.DatabaseServices.Poly3dType.SimplePoly;
                 // A simple 3D polyline keeps straight segments between vertices with no curve
                 // fitting.
                 var HearthOfPolyline = new Autodesk.AutoCAD.DatabaseServices.Polyline3d(Type, V, closed);

@@ -27,7 +27,7 @@ namespace NorreLia.Application
         /// Maps the AutoCAD status onto this library's PromptStatus by way of
         /// Extension.ConvertEnum.
         /// </summary>
-        public PromptStatus Status => Extension.ConvertEnum<PromptStatus>(Refrence.Status);
+        public PromptStatus Status => Data.Extension.ConvertEnum<PromptStatus>(Refrence.Status);
         public string Result => Refrence.StringResult;
         #endregion
 
@@ -95,7 +95,7 @@ namespace NorreLia.Application
 
         #endregion
         #region Properties
-        public PromptStatus Status => Extension.ConvertEnum<PromptStatus>(Refrence.Status);
+        public PromptStatus Status => Data.Extension.ConvertEnum<PromptStatus>(Refrence.Status);
         /// <summary>
         /// Built on first read and cached, so every caller shares one SelectionSet over the same
         /// AutoCAD set.

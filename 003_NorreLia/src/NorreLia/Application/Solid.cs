@@ -51,7 +51,7 @@ namespace NorreLia.Application
          {
             // Copies are taken before every attempt because a failed boolean operation can leave
             // both bodies altered.
-            var thisCopy = Copy();
+            var thisCopy = this.Copy();
             var otherCopy = other.Copy();
             try
             {

@@ -97,7 +97,7 @@ namespace NorreLia.Civil
     {
         public enum ColumnShape
         {
-            Square, Rectangle, Circle
+            Square, Rectangle, Circle, NotRectangle
         }
     }
 }

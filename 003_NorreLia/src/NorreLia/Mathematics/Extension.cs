@@ -20,6 +20,12 @@ namespace NorreLia.Mathematics
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
+        public static double Pow(this double source, double power)
+        {
+            return Math.Pow(source, power);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public static Double ToDegree(this IConvertible source)
         {
             var value = source.ToDouble() * 180 / Math.PI;

@@ -136,7 +136,7 @@ namespace NorreLia.Application.Setting
         [SettingMethod("STYLENAME")]
         public static void SetStyleName(ISettingEntity source, object value)
         {
-            var entity = source as Autodesk.AutoCAD.DatabaseServices.Text;
+            var entity = source as Text;
             // Non-Text sources are skipped on write, while the matching getter dereferences
             // without a check.
             if (entity != null) entity.Style = value.ToString();
@@ -145,14 +145,14 @@ namespace NorreLia.Application.Setting
         [GettingMethod("STYLENAME")]
         public static object GetStyleName(ISettingEntity source)
         {
-            var entity = source as Autodesk.AutoCAD.DatabaseServices.Text;
+            var entity = source as Text;
             return entity.Style;
         }
 
         [SettingMethod("HEIGHT")]
         public static void SetHeight(ISettingEntity source, object value)
         {
-            var entity = source as Autodesk.AutoCAD.DatabaseServices.Text;
+            var entity = source as Text;
             // Only Text entities take a height; other sources are ignored.
             if (entity != null) entity.Height = value.ToDouble();
         }
@@ -160,7 +160,7 @@ namespace NorreLia.Application.Setting
         [GettingMethod("HEIGHT")]
         public static object GetHeight(ISettingEntity source)
         {
-            var entity = source as Autodesk.AutoCAD.DatabaseServices.Text;
+            var entity = source as Text;
             return entity.Height;
         }
 
