@@ -6,6 +6,7 @@ using LanraRix.Application;
 using LanraRix.Models;
 using LanraRix.Geometry;
 using LanraRix.Data;
+using Enum = System.Enum;
 
 namespace LanraRix
 {

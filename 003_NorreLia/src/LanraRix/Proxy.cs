@@ -69,6 +69,15 @@ namespace LanraRix
             return result;
         }
 
+        /// <summary>
+        /// Extension form of Proxy.Construct: wraps the object in a new proxy of type T.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static T Construct<T>(this object source) where T : Proxy
+        {
+            return Proxy.Construct<T>(source);
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static T Cast<T>(this Proxy source) where T : Proxy
         {

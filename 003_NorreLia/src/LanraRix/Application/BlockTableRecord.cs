@@ -9,6 +9,7 @@ namespace LanraRix.Application
   /// </summary>
   public class BlockTableRecord : TableRecord
   {
+    public BlockTableRecord() : this(new Autodesk.AutoCAD.DatabaseServices.BlockTableRecord()) { }
     protected BlockTableRecord(object reference)
     : base(reference)
     {
@@ -33,7 +34,7 @@ namespace LanraRix.Application
       Set<ObjectId> result = new Set<ObjectId>();
       // Arguments are passed as false and true; ids are copied into a Set so callers don't hold
       // the collection.
-      ObjectIdCollection ccoll = Reference.GetBlockReferenceIds(false, true);
+      Autodesk.AutoCAD.DatabaseServices.ObjectIdCollection ccoll = Reference.GetBlockReferenceIds(false, true);
       foreach (object item in ccoll)
       {
         ObjectId objectId = item.Ref<ObjectId>();

@@ -2,7 +2,6 @@ using System.Runtime.CompilerServices;
 using LanraRix.Data;
 using BlockTable = Autodesk.AutoCAD.DatabaseServices.BlockTable;
 using Oblique = Autodesk.AutoCAD.DatabaseServices.Oblique;
-using LineType = Autodesk.AutoCAD.DatabaseServices.LineType;
 
 namespace Lanrarix.Application
 {

@@ -1,3 +1,6 @@
+using AcAp = Autodesk.AutoCAD.ApplicationServices;
+using AcApp = Autodesk.AutoCAD.ApplicationServices;
+using Autodesk.AutoCAD.Internal;
 namespace LanraRix.Application;
 /// <summary>
 /// Wraps the AutoCAD document; layers, dictionaries and registered keys are built once at

@@ -1,3 +1,7 @@
+using WinApp = System.Windows.Forms.Application;
+using AcDb = Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.Geometry;
+using AcEd = Autodesk.AutoCAD.EditorInput;
 using LanraRix.Geometry;
 using System.Reflection;
 

@@ -2,6 +2,7 @@ using System;
 using LanraRix.Data;
 using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.AutoCAD.Runtime;
+using DxfCode = Autodesk.AutoCAD.DatabaseServices.DxfCode;
 
 namespace LanraRix.Application
 {

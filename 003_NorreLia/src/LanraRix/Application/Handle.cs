@@ -12,6 +12,7 @@ namespace LanraRix.Application
     /// </summary>
     public class Handle : XObject
     {
+        public Handle(long value) : this(new Autodesk.AutoCAD.DatabaseServices.Handle(value)) { }
         protected Handle(object reference) : base(reference) { Initialize(); }
         #region property
 

@@ -1,3 +1,5 @@
+using WinApp = System.Windows.Forms.Application;
+using ProgressMeter = Autodesk.AutoCAD.Runtime.ProgressMeter;
 namespace LanraRix.Application;
 /// <summary>
 /// Wraps the AutoCAD progress meter; set the limit and start before increasing.

@@ -1,3 +1,5 @@
+using Point3d = Autodesk.AutoCAD.Geometry.Point3d;
+using AcEd = Autodesk.AutoCAD.EditorInput;
 namespace LanraRix.Application;
 /// <summary>
 /// Corner prompt options; each property reads and writes the wrapped AutoCAD options directly,

@@ -1,3 +1,4 @@
+using AcEd = Autodesk.AutoCAD.EditorInput;
 namespace LanraRix.Application;
 /// <summary>
 /// Wraps AutoCAD prompt options; a base for the more specific prompt kinds.

@@ -1,3 +1,4 @@
+using AcEd = Autodesk.AutoCAD.EditorInput;
 namespace LanraRix.Application;
 /// <summary>
 /// Point prompt options, adding whether the base point is used for rubber-banding.

@@ -10,6 +10,7 @@ namespace LanraRix.Application
     {
         #region Protected Constructors
 
+        public Register() : this(new Autodesk.AutoCAD.DatabaseServices.RegAppTableRecord()) { }
         protected Register(object reference) : base(reference)
         {
             Initialize();

@@ -1,3 +1,5 @@
+using Vector3d = Autodesk.AutoCAD.Geometry.Vector3d;
+using AbstractViewTableRecord = Autodesk.AutoCAD.DatabaseServices.AbstractViewTableRecord;
 namespace LanraRix.Application;
 /// <summary>
 /// Wraps a view record so its viewing direction can be read and set in the add-in's own vector

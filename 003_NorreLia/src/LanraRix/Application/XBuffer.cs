@@ -12,6 +12,7 @@ namespace LanraRix.Application
     /// </summary>
     public class Buffer : Disposable
     {
+        public Buffer(System.Collections.Generic.IEnumerable<Typed> values) : this(new Autodesk.AutoCAD.DatabaseServices.ResultBuffer(values.Select(e => e.Ref<Autodesk.AutoCAD.DatabaseServices.TypedValue>()).ToArray())) { }
         protected Buffer(object reference) : base(reference) { Initialize(); }
         #region property
 
@@ -42,6 +43,7 @@ namespace LanraRix.Application
     /// </summary>
     public class Typed : Disposable
     {
+        public Typed(DxfCode code, object value) : this(new Autodesk.AutoCAD.DatabaseServices.TypedValue((int)code, value)) { }
         protected Typed(object reference) : base(reference) { Initialize(); }
         #region property
 

@@ -1,3 +1,4 @@
+using DxfCode = Autodesk.AutoCAD.DatabaseServices.DxfCode;
 using LanraRix.Data;
 using LanraRix.Geometry;
 using System;

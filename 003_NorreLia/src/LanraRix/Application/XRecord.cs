@@ -16,6 +16,7 @@ namespace LanraRix.Application
 
         #region Protected Constructors
 
+        public XRecord() : this(new Autodesk.AutoCAD.DatabaseServices.Xrecord()) { }
         protected XRecord(object reference) : base(reference)
         {
             Initialize();

@@ -11,6 +11,7 @@ namespace LanraRix.Data
         /// The reference must be a Dictionary&lt;K, V&gt;; each member resolves it through Ref, so
         /// a different object type fails on first use, not at construction.
         /// </summary>
+        public Couple() : this(new Dictionary<K, V>()) { }
         protected Couple(object reference) : base(reference) { }
         private Dictionary<K, V> Reference => Ref<Dictionary<K, V>>();
 

@@ -82,6 +82,7 @@ namespace LanraRix.Data
     {
         #region Constructors
         public Set() : this(new List<T>()) { }
+        public Set(params T[] items) : this(new List<T>(items)) { }
         protected Set(object reference) : base(reference) { }
         #endregion
         #region Essential Methods and Properties

@@ -8,6 +8,7 @@ namespace LanraRix.Drawing
     public class Block : Entity
     {
 
+        public Block(Application.ObjectId blockTableRecordId) : this(new BlockReference(Autodesk.AutoCAD.Geometry.Point3d.Origin, blockTableRecordId.Ref<Autodesk.AutoCAD.DatabaseServices.ObjectId>())) { }
         protected Block(object reference) : base(reference)
         {
             Initialize();

@@ -11,6 +11,7 @@ namespace LanraRix.Drawing
         /// <summary>
         /// The argument is handed straight to the base wrapper.
         /// </summary>
+        public Circle(Point center, double radius) : this(new Autodesk.AutoCAD.DatabaseServices.Circle(center.Ref<Autodesk.AutoCAD.Geometry.Point3d>(), Autodesk.AutoCAD.Geometry.Vector3d.ZAxis, radius)) { }
         protected Circle(object referene) : base(referene)
         {
             Initialize();

@@ -140,6 +140,7 @@ namespace LanraRix.Drawing
 	/// </summary>
 	public class Dot : Entity
 	{
+		public Dot(Geometry.Point position) : this(new Autodesk.AutoCAD.DatabaseServices.DBPoint(position.Ref<Autodesk.AutoCAD.Geometry.Point3d>())) { }
 		protected Dot(object reference) : base(reference)
 		{
 			Initialize();

@@ -5,6 +5,7 @@ namespace LanraRix.Drawing
 	/// </summary>
 	public class Flat : Curve
 	{
+		public Flat(Geometry.Points points, bool closed) : this(GetReference(points, closed)) { }
 		protected Flat(object reference) : base(reference)
 		{
 			Initialize();

@@ -5,6 +5,7 @@ namespace LanraRix.Drawing
 	/// </summary>
 	public class Hatch : Entity
 	{
+		public Hatch() : this(new Autodesk.AutoCAD.DatabaseServices.Hatch()) { }
 		protected Hatch(object reference) : base(reference)
 		{
 			Initialize();

@@ -19,6 +19,7 @@ namespace LanraRix.Drawing
         /// The reference object is handed to the base, which keeps it; the properties below read it
         /// back through Ref as an AutoCAD line.
         /// </summary>
+        public Line(Point start, Point end) : this(new Autodesk.AutoCAD.DatabaseServices.Line(start.Ref<Autodesk.AutoCAD.Geometry.Point3d>(), end.Ref<Autodesk.AutoCAD.Geometry.Point3d>())) { }
         protected Line
         (
             object reference

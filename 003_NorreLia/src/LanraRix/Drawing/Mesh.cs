@@ -20,6 +20,7 @@ namespace LanraRix.Drawing
         /// <summary>
         /// The reference is read back as an AutoCAD PolygonMesh, so it must be one.
         /// </summary>
+        public Mesh(Application.PolyMeshType type, int columns, int rows, Geometry.Points points, bool columnsClosed, bool rowsClosed) : this(new PolygonMesh(type.As<Autodesk.AutoCAD.DatabaseServices.PolyMeshType>(), columns, rows, points.Ref<Autodesk.AutoCAD.Geometry.Point3dCollection>(), columnsClosed, rowsClosed)) { }
         protected Mesh
         (
             object reference

@@ -18,6 +18,7 @@ namespace LanraRix.Drawing
         /// The reference is read as a Polyline3d, so this wrapper covers 3D polylines and not the
         /// 2D lightweight kind.
         /// </summary>
+        public Polyline(System.Collections.Generic.IEnumerable<Geometry.Point> points, bool closed) : this(new Polyline3d(Poly3dType.SimplePoly, new Geometry.Points(points).Ref<Autodesk.AutoCAD.Geometry.Point3dCollection>(), closed)) { }
         protected Polyline
         (
             object reference

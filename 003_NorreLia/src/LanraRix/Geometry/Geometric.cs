@@ -25,6 +25,7 @@ namespace LanraRix.Geometry
 
     public partial class Tolerance : Geometric
     {
+        public Tolerance(double equalVector, double equalPoint) : this(new Autodesk.AutoCAD.Geometry.Tolerance(equalVector, equalPoint)) { }
         protected Tolerance(Object reference) : base(reference) { Initialize(); }
     }
 
@@ -96,14 +97,14 @@ namespace LanraRix.Geometry
         /// </summary>
         public static Matrix Rotation(Double angle, Vector axis, Point center)
         {
-            var @axis = axis.Ref<Autodesk.AutoCAD.Geometry.Vector3d>(); var @center = center.Ref<Autodesk.AutoCAD.Geometry.Point3d>();
-            var result = Autodesk.AutoCAD.Geometry.Matrix3d.Rotation(angle, @axis, @center).Ref<Matrix>();
+            var _axis = axis.Ref<Autodesk.AutoCAD.Geometry.Vector3d>(); var _center = center.Ref<Autodesk.AutoCAD.Geometry.Point3d>();
+            var result = Autodesk.AutoCAD.Geometry.Matrix3d.Rotation(angle, _axis, _center).Ref<Matrix>();
             return result;
         }
         public static Matrix Scaling(Double scale, Point center)
         {
-            var @center = center.Ref<Autodesk.AutoCAD.Geometry.Point3d>();
-            var result = Autodesk.AutoCAD.Geometry.Matrix3d.Scaling(scale, @center).Ref<Matrix>();
+            var _center = center.Ref<Autodesk.AutoCAD.Geometry.Point3d>();
+            var result = Autodesk.AutoCAD.Geometry.Matrix3d.Scaling(scale, _center).Ref<Matrix>();
             return result;
         }
         /// <summary>
@@ -111,8 +112,8 @@ namespace LanraRix.Geometry
         /// </summary>
         public static Matrix WorldToPlane(Vector normal)
         {
-            var @normal = normal.Ref<Autodesk.AutoCAD.Geometry.Vector3d>();
-            var result = Autodesk.AutoCAD.Geometry.Matrix3d.WorldToPlane(@normal).Ref<Matrix>();
+            var _normal = normal.Ref<Autodesk.AutoCAD.Geometry.Vector3d>();
+            var result = Autodesk.AutoCAD.Geometry.Matrix3d.WorldToPlane(_normal).Ref<Matrix>();
             return result;
         }
         public static Matrix WorldToPlane(Space3D.Plane plane)

@@ -12,6 +12,7 @@ namespace LanraRix.Geometry
         /// Used by the Ref/Construct helpers to wrap an existing AutoCAD value instead of building
         /// a new one.
         /// </summary>
+        public Point(double x, double y, double z) : this(new Autodesk.AutoCAD.Geometry.Point3d(x, y, z)) { }
         protected Point(object reference) : base(reference) => Initialize();
 
         /// <summary>

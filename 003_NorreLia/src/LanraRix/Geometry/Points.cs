@@ -5,6 +5,7 @@ namespace LanraRix.Geometry
 {
     public class Points : Geometric
     {
+        public Points(System.Collections.Generic.IEnumerable<Point> points) : this(new Autodesk.AutoCAD.Geometry.Point3dCollection(points.Select(e => e.Ref<Autodesk.AutoCAD.Geometry.Point3d>()).ToArray())) { }
         protected Points(object reference) : base(reference) => Initialize();
 
         private Autodesk.AutoCAD.Geometry.Point3dCollection Reference => this.Ref<Autodesk.AutoCAD.Geometry.Point3dCollection>();

@@ -11,6 +11,7 @@ namespace LanraRix.Geometry
         
         static Vector zAxis;
                 
+        public Vector(double x, double y, double z) : this(new Autodesk.AutoCAD.Geometry.Vector3d(x, y, z)) { }
         protected Vector(object reference) : base(reference) => Initialize();
 
         /// <summary>

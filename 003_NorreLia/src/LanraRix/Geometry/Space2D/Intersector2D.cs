@@ -5,6 +5,7 @@ namespace LanraRix.Geometry.Space2D
 {
     public class Intersector2D : Entity2D
     {
+        [MethodImpl(MethodImplOptions.NoInlining)]public Intersector2D(Curve2D first, Curve2D second) : this(new Autodesk.AutoCAD.Geometry.CurveCurveIntersector2d(first.Ref<Autodesk.AutoCAD.Geometry.Curve2d>(), second.Ref<Autodesk.AutoCAD.Geometry.Curve2d>())) { }
         [MethodImpl(MethodImplOptions.NoInlining)]protected Intersector2D(object reference) : base(reference) { Initialize(); }
         [MethodImpl(MethodImplOptions.NoInlining)]void Initialize() { }
         /// <summary>

@@ -8,6 +8,8 @@ namespace LanraRix.Geometry.Space2D
     /// </summary>
     public class Line2D : Linear2D
     {
+        [MethodImpl(MethodImplOptions.NoInlining)]public Line2D(Point2D first, Point2D second) : this(new Autodesk.AutoCAD.Geometry.LineSegment2d(first.Ref<Autodesk.AutoCAD.Geometry.Point2d>(), second.Ref<Autodesk.AutoCAD.Geometry.Point2d>())) { }
+        [MethodImpl(MethodImplOptions.NoInlining)]public Line2D(Point2D point, Vector2D vector) : this(new Autodesk.AutoCAD.Geometry.LineSegment2d(point.Ref<Autodesk.AutoCAD.Geometry.Point2d>(), point.Ref<Autodesk.AutoCAD.Geometry.Point2d>() + vector.Ref<Autodesk.AutoCAD.Geometry.Vector2d>())) { }
         [MethodImpl(MethodImplOptions.NoInlining)]protected Line2D(object reference) : base(reference) { Initialize(); }
         Autodesk.AutoCAD.Geometry.LineSegment2d Reference => Ref<Autodesk.AutoCAD.Geometry.LineSegment2d>();
         [MethodImpl(MethodImplOptions.NoInlining)]void Initialize() { }

@@ -11,6 +11,7 @@ namespace LanraRix.Geometry.Space2D
         private static Vector2D xAxis;
         private static Vector2D yAxis;
 
+        public Vector2D(double x, double y) : this(new Vector2d(x, y)) { }
         protected Vector2D(object reference) : base(reference)
         {
             Initialize();

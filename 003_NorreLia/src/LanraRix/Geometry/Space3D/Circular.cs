@@ -3,6 +3,7 @@ namespace LanraRix.Geometry.Space3D
     public class Circular : Curve
     {
 
+        public Circular(Point center, Vector normal, double radius) : this(new Autodesk.AutoCAD.Geometry.CircularArc3d(center.Ref<Autodesk.AutoCAD.Geometry.Point3d>(), normal.Ref<Autodesk.AutoCAD.Geometry.Vector3d>(), radius)) { }
         protected Circular(object reference) : base(reference) => Initialize();
 
         /// <summary>

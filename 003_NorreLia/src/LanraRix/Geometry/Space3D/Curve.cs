@@ -2,6 +2,7 @@ namespace LanraRix.Geometry.Space3D
 {
     using System.Linq;
     using Autodesk.AutoCAD.Geometry;
+    using Tolerance = LanraRix.Geometry.Tolerance;
     using LanraRix.Data;
     using OffsetCurveExtensionType = LanraRix.Application.OffsetCurveExtensionType;
 

@@ -1,6 +1,7 @@
 namespace LanraRix.Geometry.Space3D
 {
     using Autodesk.AutoCAD.Geometry;
+    using Tolerance = LanraRix.Geometry.Tolerance;
     /// <summary>
     /// Wraps a curve-curve intersector; results are read from the kernel object whenever a member
     /// is accessed.
@@ -8,6 +9,10 @@ namespace LanraRix.Geometry.Space3D
     public class Intersector : Entity
     {
         
+        public Intersector(Curve first, Curve second, Vector planeNormal, Tolerance tolerance)
+            : this(new CurveCurveIntersector3d(first.Ref<Curve3d>(), second.Ref<Curve3d>(), planeNormal.Ref<Vector3d>(), tolerance.Ref<Autodesk.AutoCAD.Geometry.Tolerance>()))
+        {
+        }
         protected Intersector ( object reference )
             : base ( reference )
         {

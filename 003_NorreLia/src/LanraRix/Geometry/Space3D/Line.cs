@@ -7,6 +7,10 @@ namespace LanraRix.Geometry.Space3D
     public class Line : Linear
     {
         
+        public Line(Point start, Point end)
+            : this(new LineSegment3d(start.Ref<Point3d>(), end.Ref<Point3d>()))
+        {
+        }
         protected Line ( object reference )
             : base ( reference )
         {

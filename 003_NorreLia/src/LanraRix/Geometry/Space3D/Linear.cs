@@ -3,6 +3,7 @@ namespace LanraRix.Geometry.Space3D
     using System.Linq;
     using Data;
     using Autodesk.AutoCAD.Geometry;
+    using Tolerance = LanraRix.Geometry.Tolerance;
     /// <summary>
     /// Shared base for lines, rays and segments.
     /// </summary>

@@ -8,6 +8,10 @@ namespace LanraRix.Geometry.Space3D
     public class PointOnCurve : Dot
     {
         
+        public PointOnCurve(Curve curve, double parameter)
+            : this(new PointOnCurve3d(curve.Ref<Curve3d>(), parameter))
+        {
+        }
         protected PointOnCurve ( object reference )
             : base ( reference )
         {

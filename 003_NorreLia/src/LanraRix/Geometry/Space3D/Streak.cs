@@ -8,6 +8,10 @@ namespace LanraRix.Geometry.Space3D
     public class Streak : Linear
     {
         
+        public Streak(Point first, Point second)
+            : this(new Line3d(first.Ref<Point3d>(), second.Ref<Point3d>()))
+        {
+        }
         protected Streak ( object reference )
             : base ( reference )
         {

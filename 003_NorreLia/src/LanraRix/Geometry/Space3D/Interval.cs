@@ -1,0 +1,22 @@
+namespace LanraRix.Geometry.Space3D
+{
+    /// <summary>
+    /// Wraps a kernel parameter interval, as Curve.Explode takes it.
+    /// </summary>
+    public class Interval : Geometric
+    {
+        protected Interval(object reference) : base(reference) => Initialize();
+
+        public Interval(double lower, double upper, double tolerance) : this(new Autodesk.AutoCAD.Geometry.Interval(lower, upper, tolerance)) { }
+
+        private Autodesk.AutoCAD.Geometry.Interval Reference => this.Ref<Autodesk.AutoCAD.Geometry.Interval>();
+
+        private void Initialize()
+        {
+        }
+
+        public double LowerBound => Reference.LowerBound;
+
+        public double UpperBound => Reference.UpperBound;
+    }
+}
