@@ -31,3 +31,12 @@ namespace Autodesk.AutoCAD.EditorInput
         public Point3d Snap(string snapMode, Point3d input) => input;
     }
 }
+
+namespace Autodesk.AutoCAD.GraphicsInterface
+{
+    public partial struct FontDescriptor
+    {
+        public static bool operator ==(FontDescriptor a, FontDescriptor b) => a.Equals(b);
+        public static bool operator !=(FontDescriptor a, FontDescriptor b) => !a.Equals(b);
+    }
+}

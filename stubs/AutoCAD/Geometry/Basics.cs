@@ -446,7 +446,7 @@ namespace Autodesk.AutoCAD.Geometry
         public Vector3d Zaxis => Xaxis.CrossProduct(Yaxis);
     }
 
-    public partial struct Interval
+    public partial class Interval
     {
         public Interval(double lower, double upper, double tolerance) { LowerBound = lower; UpperBound = upper; Tolerance = tolerance; }
         public double LowerBound { get; }

@@ -3,6 +3,7 @@ using System.Runtime.CompilerServices;
 
 using Autodesk.AutoCAD.Colors;
 using LanraRix.Data;
+using NorreLia.Data;
 
 namespace Lanrarix.Application
 {
@@ -27,6 +28,9 @@ namespace Lanrarix.Application
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public Color(short index) : this(ColorMethod.ByColor, index) { }
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public Color(ColorName name) : this((short)name) { }
 
 		internal new global::Autodesk.AutoCAD.Colors.Color Refrence
 		{

@@ -2,6 +2,7 @@ using DocumentFormat.OpenXml.Vml;
 using System.Runtime.CompilerServices;
 using Lanrarix.Application.Global;
 using LanraRix.Data;
+using NorreLia.Data;
 
 namespace Lanrarix.Application
 {

@@ -3,6 +3,7 @@ using System.Runtime.CompilerServices;
 using Autodesk.AutoCAD.DatabaseServices;
 
 using LanraRix.Data;
+using NorreLia.Data;
 using Lanrarix.Application.Global;
 using Lanrarix.Geometry.Global;
 

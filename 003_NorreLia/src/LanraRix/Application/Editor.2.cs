@@ -39,7 +39,7 @@ namespace Lanrarix.Application
             {
                 Autodesk.AutoCAD.DatabaseServices.ObjectId[] ids = ss.Value.GetObjectIds();
                 IEnumerable<ObjectId> temp = ids.Select(e => e.ToXObject<ObjectId>());
-                result.AddRange(temp);
+                result.Add(temp);
             }
             return result;
         }

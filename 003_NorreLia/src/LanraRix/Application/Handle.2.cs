@@ -15,6 +15,14 @@ namespace Lanrarix.Application
         }
 
         /// <summary>
+        /// A handle from its text form, the hexadecimal digits the host prints.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public Handle(string value) : this(System.Convert.ToInt64(value, 16))
+        {
+        }
+
+        /// <summary>
         /// Kept for creating wrappers around existing handles, where Refrence is set after
         /// construction.
         /// </summary>

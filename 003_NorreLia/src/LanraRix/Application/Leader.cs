@@ -1,5 +1,6 @@
 using Lanrarix.Application.Global;
 using LanraRix.Data;
+using NorreLia.Data;
 using Lanrarix.Geometry.Global;
 
 namespace Lanrarix.Application

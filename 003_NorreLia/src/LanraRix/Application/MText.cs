@@ -2,6 +2,7 @@ using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
 using Lanrarix.Application.Global;
 using LanraRix.Data;
+using NorreLia.Data;
 using Lanrarix.Geometry.Global;
 using DatabaseServices = Autodesk.AutoCAD.DatabaseServices;
 

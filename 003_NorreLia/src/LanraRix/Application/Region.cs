@@ -17,7 +17,7 @@ namespace Lanrarix.Application
         {
             // The host takes a collection of database objects, so each curve is cast before
             // collecting.
-            var segments = curveSegments.Select(e => (DatabaseServices.DBObject)e).ToCollection();
+            var segments = curveSegments.Select(e => (DBObject)e).ToCollection();
             var regions = DatabaseServices.Region.CreateFromCurves(segments);
             // Only the first region is kept; if the curves enclose several loops, the rest are
             // dropped. No region means an index error.

@@ -2,6 +2,7 @@ using Autodesk.AutoCAD.DatabaseServices;
 using System;
 using Lanrarix.Application.Global;
 using LanraRix.Data;
+using NorreLia.Data;
 using DatabaseServices = Autodesk.AutoCAD.DatabaseServices;
 
 namespace Lanrarix.Application

@@ -1,6 +1,7 @@
 using Autodesk.AutoCAD.DatabaseServices;
 using Lanrarix.Application.Global;
 using LanraRix.Data;
+using NorreLia.Data;
 
 namespace Lanrarix.Application
 {

@@ -4,6 +4,7 @@ using System.Runtime.CompilerServices;
 
 using Lanrarix.Geometry.Global;
 using LanraRix.Data;
+using NorreLia.Data;
 
 namespace Lanrarix.Application
 {

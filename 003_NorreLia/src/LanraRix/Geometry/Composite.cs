@@ -95,7 +95,7 @@ namespace Lanrarix.Geometry
                 if (splits
                     .ElementAt(1) is Curve e2)
                     second.Add(e2);
-                second.AddRange(curves
+                second.Add(curves
                     .Where(e => curves.IndexOf(e) > index));
 
                 return new Set<Curve>
@@ -148,7 +148,7 @@ namespace Lanrarix.Geometry
                 {
                     var x = e as Composite;
                     var refCurves = x.GetCurves();
-                    temp.AddRange(refCurves);
+                    temp.Add(refCurves);
                 }
             }
 

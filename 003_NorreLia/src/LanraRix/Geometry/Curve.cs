@@ -1,6 +1,7 @@
 using Lanrarix.Application;
 using Lanrarix.Application.Global;
 using LanraRix.Data;
+using NorreLia.Data;
 using Lanrarix.Geometry.Global;
 using System;
 using System.Linq;
@@ -188,12 +189,12 @@ namespace Lanrarix.Geometry
                 {
                     var refrence = this.Clone<Curve>();
                     result.Add(refrence);
-                    result.Add(null);
+                    result.Add((Curve)null);
                 }
                 else if (t.IsEqual(parameter, StartParameter))
                 {
                     var refrence = this.Clone<Curve>();
-                    result.Add(null);
+                    result.Add((Curve)null);
                     result.Add(refrence);
                 }
                 else
@@ -202,7 +203,7 @@ namespace Lanrarix.Geometry
                     var splits = Refrence.GetSplitCurves(parameter);
                     var curves = splits.Select(e => 
                         e.ToXObject<Curve>());
-                    result.AddRange(curves);
+                    result.Add(curves);
                 }
                 return result;
             }

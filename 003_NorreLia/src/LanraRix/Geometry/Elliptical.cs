@@ -1,5 +1,7 @@
 using AWO = Autodesk.AutoCAD.Geometry;
 using System.Runtime.CompilerServices;
+using Lanrarix.Application.Global;
+using Lanrarix.Geometry.Global;
 
 
 

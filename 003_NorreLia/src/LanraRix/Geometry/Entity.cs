@@ -12,6 +12,8 @@ using S = Lanrarix.Application.Global;
 
 using System;
 using System.Runtime.CompilerServices;
+using Lanrarix.Application.Global;
+using Lanrarix.Geometry.Global;
 
 
 

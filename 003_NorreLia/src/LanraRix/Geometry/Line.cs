@@ -3,6 +3,8 @@ using AWO = Autodesk.AutoCAD.Geometry;
 
 
 using System.Runtime.CompilerServices;
+using Lanrarix.Application.Global;
+using Lanrarix.Geometry.Global;
 using System.Diagnostics;
 
 

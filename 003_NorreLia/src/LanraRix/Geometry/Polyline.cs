@@ -8,6 +8,8 @@ using S = Lanrarix.Application.Global;
 
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
+using Lanrarix.Application.Global;
+using Lanrarix.Geometry.Global;
 
 
 

@@ -7,6 +7,8 @@ using S = Lanrarix.Application.Global;
 
 
 using System.Runtime.CompilerServices;
+using Lanrarix.Application.Global;
+using Lanrarix.Geometry.Global;
 using S1 = System;
 
 

@@ -3,6 +3,8 @@ using AG = Autodesk.AutoCAD.Geometry;
 
 
 using System.Runtime.CompilerServices;
+using Lanrarix.Application.Global;
+using Lanrarix.Geometry.Global;
 using System.Diagnostics;
 using S = Lanrarix.Geometry.Global;
 using LanraRix.Data;
