@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing.Design;
-using Color = NorreLia.Data.Color;
+using Color = NorreLia.Application.Color;
 
 namespace NorreLia.Application.Setting;
 

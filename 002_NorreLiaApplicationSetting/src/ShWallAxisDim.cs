@@ -1,7 +1,5 @@
 using System.ComponentModel;
 using Autodesk.AutoCAD.DatabaseServices;
-using A = NorreLia.Drawing.Display.Styles;
-using S = NorreLia.Drawing.Style;
 using System.Runtime.CompilerServices;
 using NorreLia.Data;
 

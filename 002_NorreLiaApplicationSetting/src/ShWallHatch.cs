@@ -1,6 +1,4 @@
 using Autodesk.AutoCAD.DatabaseServices;
-using A = NorreLia.ETABSCore.ShearWall;
-using S = NorreLia.Drawing.Style;
 using System.Runtime.CompilerServices;
 
 namespace NorreLia.Application.Setting

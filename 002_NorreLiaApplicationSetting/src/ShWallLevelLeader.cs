@@ -1,6 +1,5 @@
 using A = NorreLia.Data;
 using System.Runtime.CompilerServices;
-using NorreLia.Drawing.Style;
 
 namespace NorreLia.Application.Setting
 {

@@ -1,7 +1,5 @@
 using Autodesk.AutoCAD.DatabaseServices;
-using A = NorreLia.ETABSCore.ShearWall;
 using System.Runtime.CompilerServices;
-using S = NorreLia.Drawing.Style;
 
 namespace NorreLia.Application.Setting
 {

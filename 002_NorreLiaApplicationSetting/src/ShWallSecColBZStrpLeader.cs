@@ -1,6 +1,4 @@
-using A = NorreLia.ETABSCore.ShearWall;
 using System.Runtime.CompilerServices;
-using NorreLia.Drawing.Style;
 
 namespace NorreLia.Application.Setting
 {

@@ -1,8 +1,5 @@
 using Autodesk.AutoCAD.DatabaseServices;
-using A = NorreLia.Drawing.Display.Styles;
-using S = NorreLia.Drawing.Style;
 using System.Runtime.CompilerServices;
-using NorreLia.ETABSCore.ShearWall;
 
 namespace NorreLia.Application.Setting
 {

@@ -1,11 +1,7 @@
 using Autodesk.AutoCAD.DatabaseServices;
-using A = NorreLia.Drawing.Display.Styles;
-using S = NorreLia.Drawing.Style;
 using System.Runtime.CompilerServices;
 using Autodesk.AutoCAD.Geometry;
-using T =NorreLia.ETABSCore.ShearWall;
 using NorreLia.Data;
-using V = NorreLia.Data.Validation;
 using Autodesk.AutoCAD.Colors;
 
 namespace NorreLia.Application.Setting

@@ -1,7 +1,6 @@
 using Autodesk.AutoCAD.DatabaseServices;
 using A = NorreLia.Data;
 using System.Runtime.CompilerServices;
-using NorreLia.Drawing.Style;
 
 namespace NorreLia.Application.Setting
 {

@@ -16,7 +16,7 @@ namespace NorreLia.Application.Setting
         [Category("Unit")]
         [Description("Edit length unit of entity")]
         [TypeConverter(typeof(LengthUnitConverter))]
-        [Editable()]
+        [Editable(true)]
         public string LengthUnit { get; set; }
     }
 }

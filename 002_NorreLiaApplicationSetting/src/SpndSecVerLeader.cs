@@ -1,7 +1,5 @@
 using Autodesk.AutoCAD.DatabaseServices;
-using A = NorreLia.ETABSCore.Spandrel;
 using System.Runtime.CompilerServices;
-using S = NorreLia.Drawing.Style;
 
 namespace NorreLia.Application.Setting
 {

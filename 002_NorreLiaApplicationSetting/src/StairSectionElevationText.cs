@@ -1,8 +1,5 @@
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using A = NorreLia.Drawing.Display.Styles;
-using S = NorreLia.Drawing.Style;
-using V = NorreLia.Data.Validation;
 using NorreLia.Data;
 
 namespace NorreLia.Application.Setting

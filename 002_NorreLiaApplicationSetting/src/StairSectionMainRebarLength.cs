@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using NorreLia.Data;
-using T = NorreLia.ETABSCore.Staircase;
 
 namespace NorreLia.Application.Setting
 {

@@ -1,10 +1,7 @@
 using System.ComponentModel;
 using Autodesk.AutoCAD.DatabaseServices;
-using A = NorreLia.Drawing.Display.Styles;
-using S = NorreLia.Drawing.Style;
 using System.Runtime.CompilerServices;
 using Autodesk.AutoCAD.Geometry;
-using T =NorreLia.ETABSCore.ShearWall;
 using NorreLia.Data;
 
 namespace NorreLia.Application.Setting

@@ -1,11 +1,7 @@
 using Autodesk.AutoCAD.DatabaseServices;
-using A = NorreLia.Drawing.Display.Styles;
-using S = NorreLia.Drawing.Style;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using Autodesk.AutoCAD.Geometry;
-using V = NorreLia.Data.Validation;
-using T = NorreLia.ETABSCore.ShearWall;
 
 namespace NorreLia.Application.Setting
 {

@@ -1,9 +1,5 @@
 using Autodesk.AutoCAD.DatabaseServices;
-using A = NorreLia.ETABSCore.ShearWall;
-using S = NorreLia.Drawing.Style;
 using System.Runtime.CompilerServices;
-using NorreLia.Core;
-using NorreLia.ETABSCore.Beam;
 
 namespace NorreLia.Application.Setting
 {

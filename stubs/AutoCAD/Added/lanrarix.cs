@@ -15,8 +15,6 @@ namespace Autodesk.AutoCAD.Geometry
 {
     public partial struct Vector3d
     {
-        /// <summary>The projection of this vector on the plane through the origin normal to normal.</summary>
-        public Vector3d OrthoProjectTo(Vector3d normal) => OrthoProject(normal);
     }
 }
 

@@ -53,7 +53,7 @@ namespace NorreLia.Commands
         [CommandMethod("servername")]
         public void servername()
         {
-            var f = new Saze90SetServerForm();
+            var f = new Quarelix90SetServerForm();
             f.ShowDialog();
         }
 
@@ -66,12 +66,12 @@ namespace NorreLia.Commands
             if (Valdanex.ProductName == Products.SPIDER)
             {
                 changeToPlanView();
-                Joist.Command();
+                UserInterface.Joist.Joist.Command();
             }
             else
             {
                 changeToPlanView();
-                Joist.Command();
+                UserInterface.Joist.Joist.Command();
             }
         }
 

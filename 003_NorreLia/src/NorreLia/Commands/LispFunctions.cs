@@ -65,7 +65,7 @@ namespace NorreLia.Commands
         /// This captures the active document when the class is first used. The static xdata and
         /// xrecord functions work on that document and not on whichever one is active later.
         /// </summary>
-        static Document doc = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
+        static Autodesk.AutoCAD.ApplicationServices.Document doc = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
         #endregion
 
         #region Constructors
@@ -195,13 +195,13 @@ namespace NorreLia.Commands
         {
             if (Application.Valdanex.ProductName == Application.Products.SPIDER)
             {
-                UserInterface.Miscellaneous.LanraRixStartUpForm refer = new UserInterface.Miscellaneous.LanraRixStartUpForm();
+                UserInterface.Miscellaneous.Quarelix90StartUpFormEdu refer = new UserInterface.Miscellaneous.Quarelix90StartUpFormEdu();
                 NorreLia.UserInterface.DialogResult dr = refer.Open();
                 return dr.ToString();
             }
             else
             {
-                UserInterface.Miscellaneous.Saze90StartUpForm refer = new UserInterface.Miscellaneous.Saze90StartUpForm();
+                UserInterface.Miscellaneous.Quarelix90StartUpForm refer = new UserInterface.Miscellaneous.Quarelix90StartUpForm();
                 NorreLia.UserInterface.DialogResult dr = refer.Open();
                 return dr.ToString();
             }
@@ -1221,7 +1221,7 @@ namespace NorreLia.Commands
         public void form_showhelp(ResultBuffer rb)
         {
             string str = rb == null ? "" : LispExtention.ResultBufferToList(rb)[0].ToString();
-            SazeHelp.Show(str);
+            QuarelixHelp.Show(str);
         }
 
         [LispFunction("ss-hddinfo")]
@@ -1295,7 +1295,7 @@ namespace NorreLia.Commands
         }
         private DBObject HandleToDBObject(string handle)
         {
-            Document doc = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
+            Autodesk.AutoCAD.ApplicationServices.Document doc = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
             Editor ed = doc.Editor;
             Database db = doc.Database;
             // The handle is read as a hexadecimal string, the way handles are shown in the

@@ -2,11 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using NorreLia.Application;
-using NorreLia.Application.AutoCad;
-using NorreLia.Application.ApplicationBlocks;
 using NorreLia.Civil;
 using Extension = NorreLia.Application.Extension;
-using Unit = NorreLia.Application.AutoCad.Unit;
 
 namespace NorreLia.Joist
 {
@@ -521,6 +518,4 @@ namespace NorreLia.Joist
             return this;
         }
     }
-    public enum DeflectType { LiveLoad, DeadLoadPlusLiveLoad, LongTerm }
-    public enum JoistError { NoError, Mainbar, Stirrup, Depth, DeflectOver, Top, Tiebeam, Negative }
 }

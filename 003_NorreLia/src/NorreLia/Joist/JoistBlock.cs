@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using NorreLia.Application;
-using NorreLia.Application.B3;
-using NorreLia.Application.Exceptions;
 
 namespace NorreLia.Joist
 {

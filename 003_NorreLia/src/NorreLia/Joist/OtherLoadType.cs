@@ -1,5 +1,4 @@
 using NorreLia.Common.Document;
-using NorreLia.Core.PropertyContainers;
 using System.Numerics;
 
 namespace NorreLia.Joist

@@ -1,5 +1,4 @@
 using NorreLia.Application;
-using NorreLia.UnitConverter;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,7 +1,4 @@
-using MyMathematics.Toolbox;
-using NorreLia.Bridge;
 using NorreLia.Spandrel;
-using NorreLia.Spandrel.Choord;
 using System;
 using System.Collections.Generic;
 using System.Linq;

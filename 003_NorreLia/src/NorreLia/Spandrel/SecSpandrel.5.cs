@@ -19,39 +19,8 @@ namespace NorreLia.Spandrel
     /// beam's bottom-left corner at the origin, with x running along the span from 0 to length and
     /// y running up from 0 to height. The piers lie at x = -Left and x = length + Right.
     /// </summary>
-    public class SecSpandrel
+    public partial class SecSpandrel
     {
-        #region Fields
-        #endregion
-
-        #region Properties
-        public double TopHeight { get; }
-        public double Right { get; set; }
-        public double Left { get; set; }
-        public double DiagonalReinforcement { get; set; }
-        private double boundryElementLeft;
-
-        private double length;
-        private double height;
-        private double width;
-        private int mesh;
-        private int fc;
-        private int fy;
-
-        #endregion
-
-        #region Components
-        public SecSpanrelShape FrontView;
-        public SecCover covers;
-
-
-        public DiagonalReinforcment DiagonalReinforcment;
-
-        public DiagonalStirrup DiagonalStirrup1;
-
-        private double alpha { get; }
-        #endregion
-
         #region Methods
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private object setDiagonalResponse()

@@ -7,54 +7,6 @@ namespace NorreLia.Spandrel
 {
     public partial class SecSpandrel
     {
-        #region Fields
-        private bool lastStory;
-
-        private double leaderFarness;
-
-        private double boundryElementRight;
-
-        private double length;
-        private double height;
-        private double width;
-        private int mesh;
-        private int fc;
-        private int fy;
-        #endregion
-        #region Properties
-        public double Length { get; }
-        public double Left { get; set; }
-        /// <summary>
-        /// Angle from the beam end to mid-height at mid-span: atan(height / (2 * length)). For
-        /// height 0.8 and length 1.0 this is atan(0.4), about 0.381 rad, and its sine is about
-        /// 0.371. Zero length gives atan of +infinity, which is pi/2.
-        /// </summary>
-        private double alpha { get { return Math.Atan(height / (2 * length)); } }
-
-        #endregion
-
-        #region Componentss
-        public SecSpanrelShape FrontView;
-
-        public SecCover covers;
-
-        public FlexuralTop flexuraltop;
-
-        public FlexuralBottom flexuralbottom;
-
-        public FlexuralTop secflexuraltop;
-
-        public FlexuralBottom secflexuralbottom;
-
-        public DiagonalReinforcment DiagonalReinforcment;
-
-        private List<Leader> FlexuralleadersFv;
-
-        private List<Leader> SecFlexuralleadersFv;
-
-        public VerticalStirrup VerticalStirrup;
-        #endregion
-
         #region Methods
         /// <summary>
         /// Draws the right end line at length + boundryElementRight, extended both below 0 and

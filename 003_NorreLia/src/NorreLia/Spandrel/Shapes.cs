@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using NorreLia.Application;
-using NorreLia.Concrete;
 using System.Data.SQLite;
 using System.Web.UI;
 using System.Web.UI.WebControls;
