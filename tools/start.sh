@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
 # Starts one of the programs under Mono on this machine.
-#   tools/start.sh acad [input-file]   the AutoCAD stand-in console with NorreLia.dll loaded
+#   tools/start.sh acad [input-file]   the AutoCAD stand-in console with NorreLia.dll loaded (its
+#                                      windows in xvfb-run when there is no DISPLAY)
 #   tools/start.sh launcher            the launcher window (in xvfb-run when there is no DISPLAY)
 #   tools/start.sh licence             the licence-check program
 #   tools/start.sh registry            only writes the registry values
@@ -67,7 +68,7 @@ run_window() {
 program=${1:-}
 [ $# -gt 0 ] && shift
 case "$program" in
-  acad)     exec mono "$root/stubs/AutoCAD/acad/bin/Debug/acad.exe" "$root/NorreLia/bin/Debug/NorreLia.dll" "$@" ;;
+  acad)     run_window "$root/stubs/AutoCAD/acad/bin/Debug/acad.exe" "$root/NorreLia/bin/Debug/NorreLia.dll" "$@" ;;
   launcher) run_window "$root/LanraRixStartup/bin/Debug/LanraRixStartup.exe" "$@" ;;
   licence)  exec mono "$root/NorreLia.Executable/bin/Debug/NorreLia.Executable.exe" "$@" ;;
   registry) ;;

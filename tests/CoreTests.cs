@@ -1,0 +1,73 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using NorreLia.Application;
+using NorreLia.Civil;
+using NorreLia.Common;
+using NorreLia.Geometry;
+using Xunit;
+
+namespace NorreLia.Tests
+{
+    public class CoreTests
+    {
+        private static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", ".."));
+
+        /// <summary>
+        /// Writes the installer's and the host's registry values with the start script, into the
+        /// registry this process reads (Mono's, under MONO_REGISTRY_PATH).
+        /// </summary>
+        private static void WriteRegistry()
+        {
+            var store = Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH");
+            if (store == null)
+            {
+                store = Path.Combine(Path.GetTempPath(), "norrelia-registry-" + Process.GetCurrentProcess().Id);
+                Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", store);
+            }
+            var start = new ProcessStartInfo("bash", "\"" + Path.Combine(Root, "tools", "start.sh") + "\" registry") { UseShellExecute = false };
+            start.EnvironmentVariables["MONO_REGISTRY_PATH"] = store;
+            using (var script = Process.Start(start))
+            {
+                script.WaitForExit();
+                Assert.Equal(0, script.ExitCode);
+            }
+        }
+
+        [Fact]
+        public void ValdanexReadsTheInstallFolderAndProductFromTheRegistryTheStartScriptWrites()
+        {
+            WriteRegistry();
+
+            Assert.Equal(Path.Combine(Root, "NorreLia", "bin", "Debug") + "/", Valdanex.Path);
+            // The host's AcdRef description acdref60 is the Valdanex product.
+            Assert.Equal(Products.VALDANEX, Valdanex.ProductName);
+            Assert.Equal("NorreLia", Valdanex.NorreLia);
+            // No licence here: the serial number stays the placeholder of the settings file.
+            Assert.Equal("NONE", Valdanex.SerialNumber);
+        }
+
+        [Fact]
+        public void AciLapLengthIsOnePointThreeDevelopmentLengthsRoundedUpTo50mm()
+        {
+            ICodesProvisions code = new ACI2019();
+            // 20 mm bar, fy 4000 and fc 250 kg/cm2, simplified: 400 / (1.7 * 5) * 20 = 941 mm.
+            double development = code.AnchorageLength(20, 4000, 250, ReinforcementLocation.Bottom, LightWeightConcrete.Normal, EpoxyCoated.UnCoated, 0, 0, 0, true);
+            double lap = code.OverlapLength(20, 4000, 250, ReinforcementLocation.Bottom, LightWeightConcrete.Normal, EpoxyCoated.UnCoated, 0, 0, 0, true);
+            Assert.Equal(0.95, development, 6);
+            Assert.Equal(1.25, lap, 6);
+            // Top bars take 1.3 and lightweight concrete 1 / 0.75: 941 * 1.3 / 0.75 = 1631 mm.
+            Assert.Equal(1.65, code.AnchorageLength(20, 4000, 250, ReinforcementLocation.Top, LightWeightConcrete.Yes, EpoxyCoated.UnCoated, 0, 0, 0, true), 6);
+        }
+
+        [Fact]
+        public void ParallelVectorsAreFoundThroughTheCrossProductWithinTheAngleTolerance()
+        {
+            Assert.True(new Vector3D(0, 0, 2).IsParallelTo(Vector3D.ZAxis));
+            Assert.True(new Vector3D(0, 0, -1).IsParallelTo(Vector3D.ZAxis));
+            Assert.False(new Vector3D(1, 0, 1).IsParallelTo(Vector3D.ZAxis));
+            Assert.Equal(0, 1.0.CompareLength(1.0 + 1E-7));
+            Assert.Equal(-1, 1.0.CompareLength(1.0 + 1E-5));
+        }
+    }
+}
