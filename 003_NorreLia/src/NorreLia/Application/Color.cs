@@ -39,6 +39,12 @@ namespace NorreLia.Application
         public static Color Cyan { get => new Color(ColorName.Cyan); }
         public static Color Blue { get => new Color(ColorName.Blue); }
         public static Color Magenta { get => new Color(ColorName.Magenta); }
+        /// <summary>
+        /// True colors by red, green and blue, as the style classes name them.
+        /// </summary>
+        public static Color FromArgb(int red, int green, int blue) => new Color((byte)red, (byte)green, (byte)blue);
+        public static Color White { get => new Color(255, 255, 255); }
+        public static Color LightGray { get => new Color(211, 211, 211); }
         public System.Drawing.Color ColorValue { get => Refrence.ColorValue; }
         /// <summary>
         /// Uses color method None, unlike the short index constructor, so the result differs from
