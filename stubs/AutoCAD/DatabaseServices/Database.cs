@@ -32,16 +32,9 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public Database Database { get; }
         public static ObjectId Null => new ObjectId();
         public bool IsNull => Database == null || HandleValue == 0;
-        public bool IsValid => !IsNull && Database.Lookup(HandleValue) != null;
         public bool IsErased => IsNull || Database.Lookup(HandleValue)?.IsErased != false;
-        public bool IsEffectivelyErased => IsErased;
-        public bool IsResident => IsValid;
-        public bool IsWellBehaved => IsValid;
         public Handle Handle => new Handle(HandleValue);
-        public long OldIdPtr => HandleValue;
-        public IntPtr OldId => new IntPtr(HandleValue);
         public Database OriginalDatabase => Database;
-        public RXClass ObjectClass => IsNull ? null : RXClass.GetClass(Database.Lookup(HandleValue)?.GetType() ?? typeof(DBObject));
         internal DBObject Object => IsNull ? null : Database.Lookup(HandleValue);
         public DBObject GetObject(OpenMode mode) => GetObject(mode, false);
         public DBObject GetObject(OpenMode mode, bool openErased) => GetObject(mode, openErased, false);
@@ -97,8 +90,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public void Add(IdPair pair) => pairs.Add(pair);
         public IdPair this[ObjectId key] => pairs.First(p => p.Key == key);
         public bool Contains(ObjectId key) => pairs.Any(p => p.Key == key);
-        public Database OriginalDatabase { get; internal set; }
-        public Database DestinationDatabase { get; internal set; }
+        public Database OriginalDatabase { get; set; }
+        public Database DestinationDatabase { get; set; }
         public IEnumerator<IdPair> GetEnumerator() => pairs.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
         public void Dispose() { }
@@ -121,8 +114,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
             DimStyleTableId = AddDBObject(new DimStyleTable());
             RegAppTableId = AddDBObject(new RegAppTable());
             ViewTableId = AddDBObject(new ViewTable());
-            ViewportTableId = AddDBObject(new ViewportTable());
-            UcsTableId = AddDBObject(new UcsTable());
             NamedObjectsDictionaryId = AddDBObject(new DBDictionary());
             var nod = (DBDictionary)NamedObjectsDictionaryId.Object;
             foreach (var name in new[] { "ACAD_GROUP", "ACAD_LAYOUT", "ACAD_MLEADERSTYLE", "ACAD_TABLESTYLE" })
@@ -157,7 +148,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         internal IEnumerable<DBObject> AllObjects => objects.Values;
 
         /// <summary>Gives the object a handle in this database (it becomes database-resident).</summary>
-        public ObjectId AddDBObject(DBObject obj)
+        internal ObjectId AddDBObject(DBObject obj)
         {
             if (!obj.ObjectId.IsNull) return obj.ObjectId;
             long h = nextHandle++;
@@ -174,16 +165,12 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public ObjectId DimStyleTableId { get; }
         public ObjectId RegAppTableId { get; }
         public ObjectId ViewTableId { get; }
-        public ObjectId ViewportTableId { get; }
-        public ObjectId UcsTableId { get; }
         public ObjectId NamedObjectsDictionaryId { get; }
         public ObjectId GroupDictionaryId { get; }
         public ObjectId LayoutDictionaryId { get; }
         public ObjectId MLeaderStyleDictionaryId { get; }
         public ObjectId TableStyleDictionaryId { get; }
         public ObjectId ContinuousLinetype { get; }
-        public ObjectId ByLayerLinetype => ((LinetypeTable)LinetypeTableId.Object)["ByLayer"];
-        public ObjectId ByBlockLinetype => ((LinetypeTable)LinetypeTableId.Object)["ByBlock"];
         public ObjectId CurrentSpaceId => ((BlockTable)BlockTableId.Object)[BlockTableRecord.ModelSpace];
         public ObjectId Clayer { get; set; }
         public ObjectId Celtype { get; set; }
@@ -192,51 +179,15 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public ObjectId MLeaderstyle { get; set; }
         public ObjectId Tablestyle { get; set; }
         public double Celtscale { get; set; } = 1;
-        public double Ltscale { get; set; } = 1;
         public LineWeight Celweight { get; set; } = LineWeight.ByLayer;
         public Colors.Color Cecolor { get; set; } = Colors.Color.FromColorIndex(Colors.ColorMethod.ByLayer, 256);
-        public double Textsize { get; set; } = 2.5;
-        public double Dimscale { get; set; } = 1;
-        public int Pdmode { get; set; }
-        public double Pdsize { get; set; }
-        public bool LineWeightDisplay { get; set; }
-        public int Lunits { get; set; } = 2;
-        public int Luprec { get; set; } = 4;
-        public int Auprec { get; set; }
-        public int Aunits { get; set; }
-        public UnitsValue Insunits { get; set; } = UnitsValue.Millimeters;
-        public Point3d Insbase { get; set; }
         public Point3d Extmin { get; set; }
         public Point3d Extmax { get; set; }
-        public Point2d Limmin { get; set; }
-        public Point2d Limmax { get; set; } = new Point2d(420, 297);
-        public bool TileMode { get; set; } = true;
-        public string Filename { get; internal set; } = "";
-        public string OriginalFileName => Filename;
-        public bool Orthomode { get; set; }
-        public Point3d Ucsorg => Point3d.Origin;
-        public Vector3d Ucsxdir => Vector3d.XAxis;
-        public Vector3d Ucsydir => Vector3d.YAxis;
-        public int Measurement { get; set; } = 1;
-        public double Angbase { get; set; }
-        public bool Angdir { get; set; }
+        public string Filename { get; set; } = "";
         public double Elevation { get; set; }
         public double Thickness { get; set; }
-        public int Maxactvp { get; set; } = 64;
-        public double Facetres { get; set; } = 0.5;
-        public int Isolines { get; set; } = 4;
 
-        public static Database FromObjects => null;
 
-        public void UpdateExt(bool b)
-        {
-            Extents3d? e = null;
-            foreach (var o in objects.Values.OfType<Entity>().Where(x => !x.IsErased))
-            {
-                try { var g = o.GeometricExtents; if (e == null) e = g; else { var v = e.Value; v.AddExtents(g); e = v; } } catch (System.Exception) { }
-            }
-            if (e != null) { Extmin = e.Value.MinPoint; Extmax = e.Value.MaxPoint; }
-        }
 
         public ObjectId GetObjectId(bool createIfNotFound, Handle handle, int reserved)
         {
@@ -249,13 +200,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
             var o = Lookup(handle.Value); id = o?.ObjectId ?? ObjectId.Null; return o != null;
         }
 
-        public void Purge(ObjectIdCollection ids)
-        {
-            var used = new HashSet<ObjectId>();
-            foreach (var e in objects.Values.OfType<Entity>().Where(x => !x.IsErased)) { used.Add(e.LayerId); used.Add(e.LinetypeId); }
-            foreach (var id in ids.ToArray()) if (used.Contains(id)) ids.Remove(id);
-        }
-        public void Purge(ObjectIdGraph graph) { }
 
         public IdMapping WblockCloneObjects(ObjectIdCollection ids, ObjectId owner, IdMapping map, DuplicateRecordCloning cloning, bool deferTranslation)
         {
@@ -275,8 +219,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
             if (!System.IO.File.Exists(fileName)) throw new Runtime.Exception(ErrorStatus.FileNotFound);
             Filename = fileName;
         }
-        public void ReadDwgFile(string fileName, FileOpenMode mode, bool allowCPConversion, string password) => ReadDwgFile(fileName, System.IO.FileShare.Read, allowCPConversion, password);
-        public void CloseInput(bool b) { }
         public ObjectId Insert(string blockName, Database source, bool preserveSourceDatabase)
         {
             var bt = (BlockTable)BlockTableId.Object;
@@ -292,11 +234,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
     }
 
     public enum DwgVersion { Current = 33, AC1015 = 23, AC1021 = 27, AC1024 = 29, AC1027 = 31, AC1032 = 33, Newest = 33, MC0To0 = 0 }
-    public enum FileOpenMode { OpenForReadAndReadShare = 1, OpenForReadAndWriteNoShare = 2, OpenForReadAndAllShare = 3, OpenTryForReadShare = 4 }
     public enum DuplicateRecordCloning { NotApplicable = 0, Ignore = 1, Replace = 2, XrefMangleName = 3, MangleName = 4, Merge = 5 }
     public enum UnitsValue { Undefined = 0, Inches = 1, Feet = 2, Millimeters = 4, Centimeters = 5, Meters = 6 }
-
-    public partial class ObjectIdGraph { }
 
     public partial class HostApplicationServices
     {
@@ -307,19 +246,10 @@ namespace Autodesk.AutoCAD.DatabaseServices
             set => working = value;
         }
         public static HostApplicationServices Current { get; } = new HostApplicationServices();
-        public string FindFile(string fileName, Database db, FindFileHint hint)
-        {
-            if (System.IO.File.Exists(fileName)) return System.IO.Path.GetFullPath(fileName);
-            throw new Runtime.Exception(ErrorStatus.FilerError);
-        }
-        public string GetRegistryProductRootKey() => ApplicationServices.Application.RegistryProductRootKey;
-        public string UserRegistryProductRootKey => ApplicationServices.Application.RegistryProductRootKey;
         public string MachineRegistryProductRootKey => ApplicationServices.Application.RegistryProductRootKey;
         public string Program => "acad";
         public string Product => "AutoCAD";
     }
-
-    public enum FindFileHint { Default = 0, FontFile = 1, CompiledShapeFile = 2, TrueTypeFontFile = 3, EmbeddedImageFile = 4, XRefDrawing = 5, PatternFile = 6, ARXApplication = 7, FontMapFile = 8, UnderlayFile = 9 }
 
     /// <summary>Opens objects by id; the database is in memory, so changes apply at once and Abort keeps them.</summary>
     public partial class Transaction : RXObject, IDisposable
@@ -341,15 +271,9 @@ namespace Autodesk.AutoCAD.DatabaseServices
             if (add && obj.ObjectId.IsNull) manager.Database.AddDBObject(obj);
             opened.Add(obj);
         }
-        public ObjectId[] GetAllObjects() => opened.Select(o => o.ObjectId).ToArray();
         public void Commit() { manager.End(this); }
         public void Abort() { manager.End(this); }
         public new void Dispose() { manager.End(this); }
-    }
-
-    public partial class OpenCloseTransaction : Transaction
-    {
-        public OpenCloseTransaction() : base(HostApplicationServices.WorkingDatabase.TransactionManager) { }
     }
 
     public partial class TransactionManager : RXObject
@@ -358,16 +282,12 @@ namespace Autodesk.AutoCAD.DatabaseServices
         internal TransactionManager(Database db) { Database = db; }
         internal Database Database { get; }
         public Transaction StartTransaction() { var t = new Transaction(this); stack.Add(t); return t; }
-        public Transaction StartOpenCloseTransaction() => StartTransaction();
         public Transaction TopTransaction => stack.LastOrDefault();
-        public int NumberOfActiveTransactions => stack.Count;
         internal void End(Transaction t) => stack.Remove(t);
         public DBObject GetObject(ObjectId id, OpenMode mode) => id.GetObject(mode);
         public DBObject GetObject(ObjectId id, OpenMode mode, bool openErased) => id.GetObject(mode, openErased);
         public DBObject GetObject(ObjectId id, OpenMode mode, bool openErased, bool forceOpenOnLockedLayer) => id.GetObject(mode, openErased);
         public void AddNewlyCreatedDBObject(DBObject obj, bool add) { if (add && obj.ObjectId.IsNull) Database.AddDBObject(obj); }
-        public void QueueForGraphicsFlush() { }
         public void FlushGraphics() { }
-        public void EnableGraphicsFlush(bool b) { }
     }
 }
