@@ -11,15 +11,6 @@ namespace Autodesk.AutoCAD.Internal
     }
 }
 
-namespace Autodesk.AutoCAD.Geometry
-{
-    public partial struct Vector3d
-    {
-        /// <summary>The projection of this vector on the plane through the origin normal to normal.</summary>
-        public Vector3d OrthoProjectTo(Vector3d normal) => OrthoProject(normal);
-    }
-}
-
 namespace Autodesk.AutoCAD.EditorInput
 {
     public partial class Editor
@@ -38,5 +29,21 @@ namespace Autodesk.AutoCAD.GraphicsInterface
     {
         public static bool operator ==(FontDescriptor a, FontDescriptor b) => a.Equals(b);
         public static bool operator !=(FontDescriptor a, FontDescriptor b) => !a.Equals(b);
+    }
+}
+
+namespace Autodesk.AutoCAD.ApplicationServices
+{
+    /// <summary>
+    /// The host's COM application object as late-bound callers reach it (Application.AcadApplication):
+    /// the console shows no view, so zooming changes nothing.
+    /// </summary>
+    public sealed class AcadApplication
+    {
+        internal static readonly AcadApplication Instance = new AcadApplication();
+
+        private AcadApplication() { }
+
+        public void ZoomExtents() { }
     }
 }

@@ -76,7 +76,7 @@ namespace Autodesk.AutoCAD.ApplicationServices.Core
         public static void ShowModelessDialog(System.Windows.Forms.Form form) => form.Show();
         public static void ShowModelessDialog(System.Windows.Forms.IWin32Window owner, System.Windows.Forms.Form form) => form.Show(owner);
         public static void ShowModelessDialog(System.Windows.Forms.IWin32Window owner, System.Windows.Forms.Form form, bool persist) => form.Show(owner);
-        public static object AcadApplication => null;
+        public static object AcadApplication => Autodesk.AutoCAD.ApplicationServices.AcadApplication.Instance;
         public static event EventHandler Idle { add { } remove { } }
         public static event EventHandler QuitWillStart { add { } remove { } }
         public static event EventHandler BeginQuit { add { } remove { } }
@@ -104,7 +104,7 @@ namespace Autodesk.AutoCAD.ApplicationServices
         public static void ShowModelessDialog(System.Windows.Forms.Form form) => form.Show();
         public static void ShowModelessDialog(System.Windows.Forms.IWin32Window owner, System.Windows.Forms.Form form) => form.Show(owner);
         public static void ShowModelessDialog(System.Windows.Forms.IWin32Window owner, System.Windows.Forms.Form form, bool persist) => form.Show(owner);
-        public static object AcadApplication => null;
+        public static object AcadApplication => Autodesk.AutoCAD.ApplicationServices.AcadApplication.Instance;
         public static event EventHandler Idle { add { } remove { } }
         public static event EventHandler QuitWillStart { add { } remove { } }
         public static event EventHandler BeginQuit { add { } remove { } }
