@@ -7,7 +7,6 @@ namespace Autodesk.AutoCAD.Internal
     public static partial class Utils
     {
         /// <summary>Nothing is drawn on screen, so there is nothing to flush.</summary>
-        public static void FlushGraphics() { }
     }
 }
 
@@ -19,7 +18,6 @@ namespace Autodesk.AutoCAD.EditorInput
         /// Object snap of a point: the console host shows no entities under a cursor, so the point
         /// comes back as given.
         /// </summary>
-        public Point3d Snap(string snapMode, Point3d input) => input;
     }
 }
 
