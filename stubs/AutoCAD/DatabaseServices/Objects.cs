@@ -319,7 +319,9 @@ namespace Autodesk.AutoCAD.DatabaseServices
             if (i < 0) return false;
             entries[i] = new DBDictionaryEntry(newName, entries[i].Value); return true;
         }
-        public IEnumerator<DBDictionaryEntry> GetEnumerator() => entries.Where(e => !e.Value.IsErased).ToList().GetEnumerator();
+        public bool TreatElementsAsHard { get; set; }
+        public DbDictionaryEnumerator GetEnumerator() => new DbDictionaryEnumerator(entries.Where(e => !e.Value.IsErased).ToList());
+        IEnumerator<DBDictionaryEntry> IEnumerable<DBDictionaryEntry>.GetEnumerator() => GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
         
     }
