@@ -32,6 +32,7 @@ namespace NorreLia.Application
         {
 
         }
+        public Donut(double diameter) : this(new Point(0, 0), diameter) { }
         public double Diameter
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

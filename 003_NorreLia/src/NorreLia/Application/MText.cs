@@ -24,6 +24,7 @@ namespace NorreLia.Application
             Value = value;
             Position = position;
         }
+        public MText(string value) : this(value, new Point(0, 0)) { }
 
         #endregion
         #region Properties

@@ -24,6 +24,7 @@ namespace NorreLia.Application
 
         public RotatedDimension(double rotation,Point startPoint, Point endPoint, Point dimensionPoint) : this(rotation,startPoint, endPoint, dimensionPoint, null)
         { }
+        public RotatedDimension() => this.Refrence = new Autodesk.AutoCAD.DatabaseServices.RotatedDimension();
 
         internal new Autodesk.AutoCAD.DatabaseServices.RotatedDimension Refrence { get => base.Refrence as Autodesk.AutoCAD.DatabaseServices.RotatedDimension; set => base.Refrence = value; }
 

@@ -10,6 +10,7 @@ namespace NorreLia.Application
         internal Autodesk.AutoCAD.Geometry.Vector3d Refrence;
         public Vector(double x, double y, double z) =>
             Refrence = new Autodesk.AutoCAD.Geometry.Vector3d(x, y, z);
+        public Vector(double x, double y) : this(x, y, 0) { }
         public double X => Refrence.X;
         public double Y => Refrence.Y;
         public double Z => Refrence.Z;

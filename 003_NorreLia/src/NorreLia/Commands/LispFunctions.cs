@@ -30,6 +30,8 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using IOPath = System.IO.Path;
+using Point = NorreLia.Geometric.Point;
+using DBObject = Autodesk.AutoCAD.DatabaseServices.DBObject;
 using LanraRix.Commands;
 using NorreLia.ShearWallEditor;
 using Autodesk.AutoCAD.Windows;

@@ -65,7 +65,7 @@ namespace NorreLia.Joist
             {
                 // Over-deflection alone still counts as a usable design: its bars are listed and
                 // the error is only shown as a comment.
-                bool fail = (joist.Error != JoistError.NONE && joist.Error != JoistError.DeflectOver);
+                bool fail = (joist.Error != JoistError.NoError && joist.Error != JoistError.DeflectOver);
 
                 List<string> values = new List<string>();
                 values.Add( joist.Length.ToString(strFormat));

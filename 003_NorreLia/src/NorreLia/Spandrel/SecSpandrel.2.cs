@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using NorreLia.Application;
 using NorreLia.Mathematics;
+using Extension = NorreLia.Mathematics.Extension;
 
 namespace NorreLia.Spandrel
 {
