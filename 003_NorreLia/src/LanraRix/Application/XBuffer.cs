@@ -43,7 +43,18 @@ namespace LanraRix.Application
     /// </summary>
     public class Typed : Disposable
     {
-        public Typed(DxfCode code, object value) : this(new Autodesk.AutoCAD.DatabaseServices.TypedValue((int)code, value)) { }
+        /// <summary>
+        /// A wrapper value is stored as the host value it wraps; a handle as its hexadecimal text,
+        /// the form the readers parse back.
+        /// </summary>
+        public Typed(DxfCode code, object value) : this(new Autodesk.AutoCAD.DatabaseServices.TypedValue((int)code, ToHost(value))) { }
+
+        private static object ToHost(object value)
+        {
+            if (value is Handle handle) return handle.ToString();
+            if (value is Proxy proxy) return proxy.Ref();
+            return value;
+        }
         protected Typed(object reference) : base(reference) { Initialize(); }
         #region property
 

@@ -19,6 +19,14 @@ namespace LanraRix.Application
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private DBObject owner;
 
+        public XData(IEnumerable<Typed> values) : base(values)
+        {
+            Initialize();
+        }
+
+        public XData(IDictionary<string, object> values) : this(ToTyped(values))
+        {
+        }
         protected XData(object reference) : base(reference)
         {
             Initialize();

@@ -1,0 +1,136 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.Geometry;
+using Xunit;
+
+namespace NorreLia.Tests
+{
+    public class LanraRixTests
+    {
+        // One story: a beam along the first edge of a 6 x 5 bay and a slab over the bay.
+        private const string E2kText =
+@"$ PROGRAM INFORMATION
+  PROGRAM  ""ETABS""  VERSION ""18.1.1""
+
+$ CONTROLS
+  UNITS  ""KN""  ""M""  ""C""
+  MERGETOL 0.001
+
+$ STORIES - IN SEQUENCE FROM TOP
+  STORY ""Story1""  HEIGHT 3
+  STORY ""Base""  ELEV 0
+
+$ MATERIAL PROPERTIES
+  MATERIAL  ""C30""  TYPE ""Concrete""  WEIGHTPERVOLUME 24
+  MATERIAL  ""C30""  SYMTYPE ""Isotropic""  E 30000000  U 0.2  A 1E-05
+  MATERIAL  ""C30""  FC 30000
+  MATERIAL  ""A615Gr60""  TYPE ""Rebar""  WEIGHTPERVOLUME 76.9729
+  MATERIAL  ""A615Gr60""  SYMTYPE ""Uniaxial""  E 199947978.8  A 1.17E-05
+  MATERIAL  ""A615Gr60""  FY 413685.5  FU 620528.3
+
+$ FRAME SECTIONS
+  FRAMESECTION  ""C40X60""  MATERIAL ""C30""  SHAPE ""Concrete Rectangular""  D 0.6  B 0.4
+  FRAMESECTION  ""B30X50""  MATERIAL ""C30""  SHAPE ""Concrete Rectangular""  D 0.5  B 0.3
+
+$ CONCRETE SECTIONS
+  CONCRETESECTION  ""C40X60""  LONGBARMATERIAL ""A615Gr60""  CONFINEBARMATERIAL ""A615Gr60""  TYPE ""COLUMN""  PATTERN ""R3-2""  COVER 0.04
+  CONCRETESECTION  ""B30X50""  LONGBARMATERIAL ""A615Gr60""  CONFINEBARMATERIAL ""A615Gr60""  TYPE ""BEAM""  COVERTOP 0.05  COVERBOTTOM 0.05
+
+$ SLAB PROPERTIES
+  SHELLPROP  ""Slab1""  PROPTYPE  ""Slab""  MATERIAL ""C30""  TYPE ""SHELL""  PLATETYPE ""THIN""  TM 0.2
+
+$ POINT COORDINATES
+  POINT ""1""  0  0
+  POINT ""2""  6  0
+  POINT ""3""  6  5
+  POINT ""4""  0  5
+
+$ LINE CONNECTIVITIES
+  LINE  ""B1""  BEAM  ""1""  ""2""  0
+
+$ AREA CONNECTIVITIES
+  AREA ""F1""  FLOOR  4  ""1""  ""2""  ""3""  ""4""  0  0  0  0
+
+$ LINE ASSIGNS
+  LINEASSIGN  ""B1""  ""Story1""  SECTION ""B30X50""
+
+$ AREA ASSIGNS
+  AREAASSIGN  ""F1""  ""Story1""  SECTION ""Slab1""
+
+$ END OF MODEL FILE
+";
+
+        private static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", ".."));
+
+        // The product variant is read from the registry values the start script writes.
+        private static void WriteRegistry()
+        {
+            var store = Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH");
+            if (store == null)
+            {
+                store = Path.Combine(Path.GetTempPath(), "norrelia-registry-" + Process.GetCurrentProcess().Id);
+                Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", store);
+            }
+            var start = new ProcessStartInfo("bash", "\"" + Path.Combine(Root, "tools", "start.sh") + "\" registry") { UseShellExecute = false };
+            start.EnvironmentVariables["MONO_REGISTRY_PATH"] = store;
+            using (var script = Process.Start(start))
+            {
+                script.WaitForExit();
+                Assert.Equal(0, script.ExitCode);
+            }
+        }
+
+        private static string Write(string name, string text)
+        {
+            string path = Path.Combine(Path.GetTempPath(), "lr_" + Guid.NewGuid().ToString("N") + "_" + name);
+            File.WriteAllText(path, text);
+            return path;
+        }
+
+        [Fact]
+        public void FastImportDrawsTheModelIntoTheDrawing()
+        {
+            WriteRegistry();
+            string e2k = Write("model.e2k", E2kText);
+            LanraRix.Commands.Saze90Plus.FastImport(e2k, Path.ChangeExtension(e2k, ".mdb"));
+
+            var db = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Database;
+            using (var tr = db.TransactionManager.StartTransaction())
+            {
+                var table = (BlockTable)tr.GetObject(db.BlockTableId, OpenMode.ForRead);
+                var space = (BlockTableRecord)tr.GetObject(table[BlockTableRecord.ModelSpace], OpenMode.ForRead);
+                var entities = space.Cast<ObjectId>().Select(id => (Entity)tr.GetObject(id, OpenMode.ForRead)).ToList();
+                string Get(Entity e, string key)
+                {
+                    var values = e.XData.AsArray();
+                    int at = Array.FindIndex(values, v => v.TypeCode == 1001 && (string)v.Value == "QUARELIX_" + key);
+                    return at < 0 ? null : values[at + 1].Value.ToString();
+                }
+
+                // The story is drawn at its elevation: a joint at each corner of the bay...
+                var joints = entities.OfType<DBPoint>().ToList();
+                Assert.Equal(new[] { "(0,0,3)", "(6,0,3)", "(6,5,3)", "(0,5,3)" }, joints.Select(p => p.Position.ToString()).ToArray());
+                Assert.All(joints, j => Assert.Equal("1", Get(j, "JNT_ID")));
+                // ...the beam along the first edge, tagged with its label and section...
+                var beam = entities.OfType<Line>().Single();
+                Assert.Equal(new Point3d(6, 0, 3), beam.EndPoint);
+                Assert.Equal("B1", Get(beam, "FR_ID"));
+                Assert.Equal("B30X50", Get(beam, "FR_SECIDI"));
+                // ...the slab outline and, at its centre, the two-way slab sign.
+                var outline = entities.OfType<Polyline>().Single();
+                Assert.Equal(4, outline.NumberOfVertices);
+                Assert.Equal("Slab1", Get(outline, "FLOOR_SECNAME"));
+                var sign = entities.OfType<BlockReference>().Single();
+                Assert.Equal("TwoWaySlabBlock", sign.Name);
+                Assert.Equal(new Point3d(3, 2.5, 3), sign.Position);
+                // Outline and sign point at each other, and the sign at the beam that bounds it.
+                Assert.Equal(sign.Handle.ToString(), Get(outline, "SLB_handle"));
+                Assert.Equal(outline.Handle.ToString(), Get(sign, "FLOOR_HANDLE"));
+                Assert.Equal(beam.Handle.ToString(), Get(sign, "FR_EL"));
+            }
+        }
+    }
+}
