@@ -132,5 +132,42 @@ $ END OF MODEL FILE
                 Assert.Equal(beam.Handle.ToString(), Get(sign, "FR_EL"));
             }
         }
+
+        // The slab sign sits at the area centroid of the outline, not at the mean of its corners:
+        // for an L-shape of area 6 that is (1.5, 1), whichever way round the outline runs.
+        [Fact]
+        public void CentroidIsTheAreaCentroidOfTheClosedOutline()
+        {
+            var outline = new[] { (0, 0), (4, 0), (4, 1), (1, 1), (1, 3), (0, 3) }
+                .Select(p => new LanraRix.Geometry.Point(p.Item1, p.Item2, 2)).ToList();
+            foreach (var points in new[] { outline, Enumerable.Reverse(outline).ToList() })
+            {
+                var centroid = LanraRix.Geometry.Extension.GetCentroid(points);
+                Assert.Equal(1.5, centroid.X, 9);
+                Assert.Equal(1.0, centroid.Y, 9);
+                Assert.Equal(2.0, centroid.Z, 9);
+            }
+        }
+
+        // A column's local-axis marker is the unit vector a quarter turn from its axis angle,
+        // rounded to two places so that cos 90 degrees gives exactly 0.
+        [Fact]
+        public void ColumnMarkerIsAQuarterTurnFromTheLocalAxis()
+        {
+            var at0 = LanraRix.Views.Helper.GetColumnLP(0);
+            Assert.Equal(new[] { 0.0, 1.0 }, new[] { at0.X, at0.Y });
+            var at90 = LanraRix.Views.Helper.GetColumnLP(90);
+            Assert.Equal(new[] { -1.0, 0.0 }, new[] { at90.X, at90.Y });
+        }
+
+        // The part of a curve between two points on it: split at the first point, keep the rest,
+        // split that at the second point and keep the part before it.
+        [Fact]
+        public void PartBetweenTwoPointsOfALine()
+        {
+            var line = new LanraRix.Geometry.Space3D.Line(new LanraRix.Geometry.Point(0, 0, 0), new LanraRix.Geometry.Point(10, 0, 0));
+            var part = LanraRix.Geometry.Extension.GetBetween(line, new LanraRix.Geometry.Point(2, 0, 0), new LanraRix.Geometry.Point(7, 0, 0));
+            Assert.Equal(new[] { 2.0, 7.0 }, new[] { part.Start.X, part.End.X });
+        }
     }
 }
