@@ -2,27 +2,6 @@
 // have yet (smallest working form). The host renders nothing, so the graphics calls do nothing.
 using Autodesk.AutoCAD.Geometry;
 
-namespace Autodesk.AutoCAD.Internal
-{
-    public static partial class Utils
-    {
-        /// <summary>Nothing is drawn on screen, so there is nothing to flush.</summary>
-        public static void FlushGraphics() { }
-    }
-}
-
-namespace Autodesk.AutoCAD.EditorInput
-{
-    public partial class Editor
-    {
-        /// <summary>
-        /// Object snap of a point: the console host shows no entities under a cursor, so the point
-        /// comes back as given.
-        /// </summary>
-        public Point3d Snap(string snapMode, Point3d input) => input;
-    }
-}
-
 namespace Autodesk.AutoCAD.GraphicsInterface
 {
     public partial struct FontDescriptor

@@ -51,7 +51,7 @@ namespace Autodesk.AutoCAD.EditorInput
         public bool AppendKeywordsToMessage { get; set; } = true;
         public bool IsReadOnly => false;
         /// <summary>"Text [A/B]" with global names "A B": the part in brackets names the keywords.</summary>
-        public void SetMessageAndKeywords(string messageAndKeywords, string globalKeywords)
+        internal void SetMessageAndKeywords(string messageAndKeywords, string globalKeywords)
         {
             Message = messageAndKeywords ?? "";
             int a = Message.IndexOf('['), b = Message.IndexOf(']');
@@ -119,23 +119,6 @@ namespace Autodesk.AutoCAD.EditorInput
         public Point3d BasePoint { get; set; }
         public bool UseBasePoint { get; set; }
         public bool UseDashedLine { get; set; }
-        public bool Only2d { get; set; }
-    }
-
-    public partial class PromptAngleOptions : PromptDoubleOptions
-    {
-        public PromptAngleOptions(string message) : base(message) { }
-        public Point3d BasePoint { get; set; }
-        public bool UseBasePoint { get; set; }
-    }
-
-    public partial class PromptIntegerOptions : PromptNumericalOptions
-    {
-        public PromptIntegerOptions(string message) : base(message) { }
-        public PromptIntegerOptions(string messageAndKeywords, string globalKeywords) : base(messageAndKeywords, globalKeywords) { }
-        public int DefaultValue { get; set; }
-        public int LowerLimit { get; set; } = int.MinValue;
-        public int UpperLimit { get; set; } = int.MaxValue;
     }
 
     public partial class PromptStringOptions : PromptEditorOptions
@@ -160,37 +143,15 @@ namespace Autodesk.AutoCAD.EditorInput
         public PromptEntityOptions(string message) : base(message) { }
         public PromptEntityOptions(string messageAndKeywords, string globalKeywords) : base(messageAndKeywords, globalKeywords) { }
         public bool AllowNone { get; set; }
-        public bool AllowObjectOnLockedLayer { get; set; }
-        public void SetRejectMessage(string message) => RejectMessage = message;
         internal string RejectMessage { get; private set; } = "";
-        public void AddAllowedClass(Type type, bool exactMatch) => allowed.Add((type, exactMatch));
-        public void RemoveAllowedClass(Type type) => allowed.RemoveAll(a => a.type == type);
         internal bool Allows(DBObject o) => allowed.Count == 0 || allowed.Any(a => a.exact ? o.GetType() == a.type : a.type.IsInstanceOfType(o));
-    }
-
-    public partial class PromptNestedEntityOptions : PromptEntityOptions
-    {
-        public PromptNestedEntityOptions(string message) : base(message) { }
     }
 
     public partial class PromptSelectionOptions
     {
         public string MessageForAdding { get; set; } = "Select objects: ";
-        public string MessageForRemoval { get; set; } = "Remove objects: ";
         public bool SingleOnly { get; set; }
-        public bool SinglePickInSpace { get; set; }
-        public bool AllowDuplicates { get; set; }
-        public bool RejectObjectsOnLockedLayers { get; set; }
-        public bool RejectObjectsFromNonCurrentSpace { get; set; }
-        public bool AllowSubSelections { get; set; }
-        public bool ForceSubSelections { get; set; }
         public KeywordCollection Keywords { get; } = new KeywordCollection();
-        public void SetKeywords(string keywords, string globalKeywords)
-        {
-            var g = (globalKeywords ?? "").Split(' '); var l = (keywords ?? "").Split(' ');
-            for (int i = 0; i < g.Length; i++) if (g[i].Length > 0) Keywords.Add(g[i], i < l.Length ? l[i] : g[i]);
-        }
-        public event SelectionTextInputEventHandler KeywordInput { add { } remove { } }
     }
     public delegate void SelectionTextInputEventHandler(object sender, EventArgs e);
 
@@ -216,24 +177,11 @@ namespace Autodesk.AutoCAD.EditorInput
         public double Value { get; }
     }
 
-    public partial class PromptIntegerResult : PromptResult
-    {
-        internal PromptIntegerResult(PromptStatus status, string text, int value) : base(status, text) { Value = value; }
-        public int Value { get; }
-    }
-
     public partial class PromptEntityResult : PromptResult
     {
         internal PromptEntityResult(PromptStatus status, string text, ObjectId id, Point3d picked) : base(status, text) { ObjectId = id; PickedPoint = picked; }
         public ObjectId ObjectId { get; }
         public Point3d PickedPoint { get; }
-    }
-
-    public partial class PromptNestedEntityResult : PromptEntityResult
-    {
-        internal PromptNestedEntityResult(PromptStatus status, string text, ObjectId id, Point3d picked) : base(status, text, id, picked) { }
-        public ObjectId[] GetContainers() => new ObjectId[0];
-        public Matrix3d Transform => Matrix3d.Identity;
     }
 
     public partial class PromptSelectionResult
@@ -243,19 +191,10 @@ namespace Autodesk.AutoCAD.EditorInput
         public SelectionSet Value { get; }
     }
 
-    public enum SelectionMethod { Unavailable = -1, NonGraphical = 0, PickPoint = 1, Window = 2, Crossing = 3, Fence = 4, SubEntity = 5 }
-
     public partial class SelectedObject
     {
         internal SelectedObject(ObjectId id) { ObjectId = id; }
         public ObjectId ObjectId { get; }
-        public SelectionMethod SelectionMethod => SelectionMethod.NonGraphical;
-        public SelectedSubObject[] GetSubentities() => new SelectedSubObject[0];
-    }
-
-    public partial class SelectedSubObject
-    {
-        public FullSubentityPath FullSubentityPath { get; }
     }
 
     public partial class SelectionSet : IEnumerable<SelectedObject>, IEnumerable
@@ -265,7 +204,6 @@ namespace Autodesk.AutoCAD.EditorInput
         public int Count => ids.Count;
         public SelectedObject this[int i] => new SelectedObject(ids[i]);
         public ObjectId[] GetObjectIds() => ids.ToArray();
-        public static SelectionSet FromObjectIds(ObjectId[] ids) => new SelectionSet(ids);
         public IEnumerator<SelectedObject> GetEnumerator() => ids.Select(i => new SelectedObject(i)).GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
@@ -275,7 +213,6 @@ namespace Autodesk.AutoCAD.EditorInput
     {
         private readonly TypedValue[] values;
         public SelectionFilter(TypedValue[] values) { this.values = values ?? new TypedValue[0]; }
-        public TypedValue[] GetFilter() => values;
         internal bool Matches(Entity e)
         {
             int i = 0;
@@ -338,13 +275,9 @@ namespace Autodesk.AutoCAD.EditorInput
     {
         private readonly Document document;
         private ObjectId[] lastSelection = new ObjectId[0];
-        private ObjectId[] implied = new ObjectId[0];
         internal Editor(Document d) { document = d; }
         public Document Document => document;
         internal ViewTableRecord CurrentView { get; private set; } = new ViewTableRecord();
-        public bool IsQuiescent => true;
-        public bool IsDragging => false;
-        public Matrix3d CurrentUserCoordinateSystem { get; set; } = Matrix3d.Identity;
 
         /// <summary>Where the answers come from; the console sets it to its own reader.</summary>
         public static System.IO.TextReader Input { get; set; } = Console.In;
@@ -392,7 +325,6 @@ namespace Autodesk.AutoCAD.EditorInput
         }
         public PromptPointResult GetPoint(string message) => GetPoint(new PromptPointOptions(message));
         public PromptPointResult GetPoint(PromptPointOptions o) => Point(o);
-        public PromptPointResult GetCorner(string message, Point3d basePoint) => GetCorner(new PromptCornerOptions(message, basePoint));
         public PromptPointResult GetCorner(PromptCornerOptions o) => Point(o);
 
         private PromptDoubleResult Number(PromptDoubleOptions o, Func<string, (bool ok, double v)> parse)
@@ -422,8 +354,6 @@ namespace Autodesk.AutoCAD.EditorInput
             }
         }
         private static (bool, double) ParseDouble(string s) => (double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out var v), v);
-        public PromptDoubleResult GetDouble(string message) => GetDouble(new PromptDoubleOptions(message));
-        public PromptDoubleResult GetDouble(PromptDoubleOptions o) => Number(o, ParseDouble);
         /// <summary>A distance: a number, or two points "x,y;x,y" (or one point from the base point).</summary>
         public PromptDoubleResult GetDistance(string message) => GetDistance(new PromptDistanceOptions(message));
         public PromptDoubleResult GetDistance(PromptDistanceOptions o) => Number(o, s =>
@@ -435,21 +365,6 @@ namespace Autodesk.AutoCAD.EditorInput
             if (parts.Length == 1 && o.UseBasePoint && TryPoint(s, out var c)) return (true, o.BasePoint.DistanceTo(c));
             return (false, 0);
         });
-        /// <summary>An angle in degrees.</summary>
-        public PromptDoubleResult GetAngle(string message) => GetAngle(new PromptAngleOptions(message));
-        public PromptDoubleResult GetAngle(PromptAngleOptions o) => Number(o, s => { var (ok, v) = ParseDouble(s); return (ok, v * Math.PI / 180); });
-        public PromptIntegerResult GetInteger(string message) => GetInteger(new PromptIntegerOptions(message));
-        public PromptIntegerResult GetInteger(PromptIntegerOptions o)
-        {
-            var d = new PromptDoubleOptions(o.Message) { AllowNone = o.AllowNone, AllowZero = o.AllowZero, AllowNegative = o.AllowNegative, UseDefaultValue = o.UseDefaultValue, DefaultValue = o.DefaultValue, AppendKeywordsToMessage = o.AppendKeywordsToMessage, AllowArbitraryInput = o.AllowArbitraryInput };
-            foreach (var k in o.Keywords) d.Keywords.Add(k.GlobalName, k.LocalName, k.DisplayName);
-            while (true)
-            {
-                var r = Number(d, s => { bool ok = int.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out var i); return (ok, i); });
-                if (r.Status == PromptStatus.OK && (r.Value < o.LowerLimit || r.Value > o.UpperLimit)) { Console.WriteLine("Value out of range."); continue; }
-                return new PromptIntegerResult(r.Status, r.StringResult, (int)r.Value);
-            }
-        }
         public PromptResult GetString(string message) => GetString(new PromptStringOptions(message));
         public PromptResult GetString(PromptStringOptions o)
         {
@@ -491,7 +406,6 @@ namespace Autodesk.AutoCAD.EditorInput
         }
 
         /// <summary>An entity: its handle (hex), optionally followed by the picked point.</summary>
-        public PromptEntityResult GetEntity(string message) => GetEntity(new PromptEntityOptions(message));
         public PromptEntityResult GetEntity(PromptEntityOptions o)
         {
             while (true)
@@ -511,13 +425,6 @@ namespace Autodesk.AutoCAD.EditorInput
                 Console.WriteLine("Select object: nothing found");
             }
         }
-        public PromptNestedEntityResult GetNestedEntity(string message) => GetNestedEntity(new PromptNestedEntityOptions(message));
-        public PromptNestedEntityResult GetNestedEntity(PromptNestedEntityOptions o)
-        {
-            var r = GetEntity(o);
-            return new PromptNestedEntityResult(r.Status, r.StringResult, r.ObjectId, r.PickedPoint);
-        }
-
         private IEnumerable<Entity> ModelSpace()
         {
             var db = document.Database;
@@ -555,46 +462,43 @@ namespace Autodesk.AutoCAD.EditorInput
         }
         public PromptSelectionResult SelectAll() => Result(ModelSpace().ToList());
         public PromptSelectionResult SelectAll(SelectionFilter filter) => Result(ModelSpace().Where(e => filter == null || filter.Matches(e)).ToList());
-        public PromptSelectionResult SelectImplied() { var ids = implied.Where(i => !i.IsErased).ToArray(); return ids.Length == 0 ? new PromptSelectionResult(PromptStatus.Error, null) : new PromptSelectionResult(PromptStatus.OK, new SelectionSet(ids)); }
-        public PromptSelectionResult SelectPrevious() => lastSelection.Length == 0 ? new PromptSelectionResult(PromptStatus.Error, null) : new PromptSelectionResult(PromptStatus.OK, new SelectionSet(lastSelection.Where(i => !i.IsErased)));
-        public PromptSelectionResult SelectLast() { var l = ModelSpace().LastOrDefault(); return l == null ? new PromptSelectionResult(PromptStatus.Error, null) : Result(new[] { l }); }
-        private static bool InBox(Extents3d e, Point3d a, Point3d b, bool crossing)
+        /// <summary>Nothing is picked before a command here, so there is no implied selection.</summary>
+        public PromptSelectionResult SelectImplied() => new PromptSelectionResult(PromptStatus.Error, null);
+        /// <summary>
+        /// Object snap without a screen: of the points that the named modes give on the model space
+        /// entities ("_end", "_mid", "_cen", "_nea", "_int", comma separated), the one nearest to
+        /// the input point; the input point itself when there is none.
+        /// </summary>
+        public Point3d Snap(string snapMode, Point3d input)
         {
-            double x0 = Math.Min(a.X, b.X), x1 = Math.Max(a.X, b.X), y0 = Math.Min(a.Y, b.Y), y1 = Math.Max(a.Y, b.Y);
-            if (crossing) return e.MinPoint.X <= x1 && e.MaxPoint.X >= x0 && e.MinPoint.Y <= y1 && e.MaxPoint.Y >= y0;
-            return e.MinPoint.X >= x0 && e.MaxPoint.X <= x1 && e.MinPoint.Y >= y0 && e.MaxPoint.Y <= y1;
+            var modes = (snapMode ?? "").ToLowerInvariant().Split(',').Select(m => m.Trim().TrimStart('_')).ToList();
+            bool Has(string m) => modes.Any(x => x.Length >= 3 && m.StartsWith(x.Substring(0, 3)));
+            var curves = ModelSpace().SelectMany(e => e.GeCurves(false)).ToList();
+            var candidates = new List<Point3d>();
+            foreach (var c in curves)
+            {
+                var iv = c.GetInterval();
+                bool bounded = !double.IsInfinity(iv.LowerBound) && !double.IsInfinity(iv.UpperBound);
+                if (Has("endpoint") && bounded) { candidates.Add(c.StartPoint); candidates.Add(c.EndPoint); }
+                if (Has("midpoint") && bounded) candidates.Add(c.EvaluatePoint(c.GetParameterAtLength(iv.LowerBound, c.GetLength(iv.LowerBound, iv.UpperBound) / 2, true, 1e-9)));
+                if (Has("center") && c is CircularArc3d a) candidates.Add(a.Center);
+                if (Has("nearest")) candidates.Add(c.GetClosestPointTo(input).Point);
+            }
+            if (Has("intersection"))
+                for (int i = 0; i < curves.Count; i++)
+                    for (int j = i + 1; j < curves.Count; j++)
+                    {
+                        var x = new CurveCurveIntersector3d(curves[i], curves[j], Vector3d.ZAxis);
+                        for (int k = 0; k < x.NumberOfIntersectionPoints; k++) candidates.Add(x.GetIntersectionPoint(k));
+                    }
+            return candidates.Count == 0 ? input : candidates.OrderBy(p => p.DistanceTo(input)).First();
         }
-        private IEnumerable<Entity> Boxed(Point3d a, Point3d b, bool crossing, SelectionFilter f) =>
-            ModelSpace().Where(e => e.Bounds is Extents3d x && InBox(x, a, b, crossing) && (f == null || f.Matches(e)));
-        public PromptSelectionResult SelectWindow(Point3d a, Point3d b) => Result(Boxed(a, b, false, null).ToList());
-        public PromptSelectionResult SelectWindow(Point3d a, Point3d b, SelectionFilter f) => Result(Boxed(a, b, false, f).ToList());
-        public PromptSelectionResult SelectCrossingWindow(Point3d a, Point3d b) => Result(Boxed(a, b, true, null).ToList());
-        public PromptSelectionResult SelectCrossingWindow(Point3d a, Point3d b, SelectionFilter f) => Result(Boxed(a, b, true, f).ToList());
-        private IEnumerable<Entity> Polygon(Point3dCollection poly, bool crossing, SelectionFilter f)
-        {
-            var loop = poly.Cast<Point3d>().ToList();
-            return ModelSpace().Where(e => (f == null || f.Matches(e)) && (crossing ? e.ExtentPoints().Any(p => Region.Inside(loop, p)) : e.ExtentPoints().All(p => Region.Inside(loop, p))));
-        }
-        public PromptSelectionResult SelectWindowPolygon(Point3dCollection poly) => Result(Polygon(poly, false, null).ToList());
-        public PromptSelectionResult SelectWindowPolygon(Point3dCollection poly, SelectionFilter f) => Result(Polygon(poly, false, f).ToList());
-        public PromptSelectionResult SelectCrossingPolygon(Point3dCollection poly) => Result(Polygon(poly, true, null).ToList());
-        public PromptSelectionResult SelectCrossingPolygon(Point3dCollection poly, SelectionFilter f) => Result(Polygon(poly, true, f).ToList());
-        public PromptSelectionResult SelectFence(Point3dCollection fence) => SelectFence(fence, null);
-        public PromptSelectionResult SelectFence(Point3dCollection fence, SelectionFilter f)
-        {
-            var segs = new List<Curve3d>();
-            for (int i = 0; i + 1 < fence.Count; i++) segs.Add(new LineSegment3d(fence[i], fence[i + 1]));
-            return Result(ModelSpace().Where(e => (f == null || f.Matches(e)) && e.GeCurves(false).Any(c => segs.Any(s => new CurveCurveIntersector3d(c, s, Vector3d.ZAxis).NumberOfIntersectionPoints > 0))).ToList());
-        }
-        public void SetImpliedSelection(ObjectId[] ids) { implied = ids ?? new ObjectId[0]; document.OnImpliedSelectionChanged(); }
-        public void SetImpliedSelection(SelectionSet set) => SetImpliedSelection(set?.GetObjectIds());
 
         public static string DxfNameOf(Entity e) => e == null ? "" : DxfName(e);
         internal static string DxfName(Entity e)
         {
             switch (e)
             {
-                case AttributeDefinition _: return "ATTDEF";
                 case DBText _: return "TEXT";
                 case MText _: return "MTEXT";
                 case Line _: return "LINE";
@@ -623,17 +527,8 @@ namespace Autodesk.AutoCAD.EditorInput
 
         public ViewTableRecord GetCurrentView() => (ViewTableRecord)CurrentView.Clone();
         public void SetCurrentView(ViewTableRecord view) => CurrentView = (ViewTableRecord)view.Clone();
-        public void Regen() { }
         public void UpdateScreen() { }
-        public void UpdateTiledViewportsFromDatabase() { }
-        public void UpdateTiledViewportsInDatabase() { }
-        public void SwitchToModelSpace() { }
-        public void SwitchToPaperSpace() { }
         public int Command(params object[] args) { Document.Runner?.Invoke(string.Join(" ", args.Select(a => Convert.ToString(a, CultureInfo.InvariantCulture)))); return 0; }
-        public void PostCommandPrompt() { }
         public System.Windows.Forms.DialogResult ShowModalDialog(System.Windows.Forms.Form f) => f.ShowDialog();
-        public Matrix3d WCS2DCS() => Matrix3d.Identity;
-        public event EventHandler SelectionAdded { add { } remove { } }
-        public event EventHandler PointMonitor { add { } remove { } }
     }
 }
