@@ -2,25 +2,6 @@
 // have yet (smallest working form). The host renders nothing, so the graphics calls do nothing.
 using Autodesk.AutoCAD.Geometry;
 
-namespace Autodesk.AutoCAD.Internal
-{
-    public static partial class Utils
-    {
-        /// <summary>Nothing is drawn on screen, so there is nothing to flush.</summary>
-    }
-}
-
-namespace Autodesk.AutoCAD.EditorInput
-{
-    public partial class Editor
-    {
-        /// <summary>
-        /// Object snap of a point: the console host shows no entities under a cursor, so the point
-        /// comes back as given.
-        /// </summary>
-    }
-}
-
 namespace Autodesk.AutoCAD.GraphicsInterface
 {
     public partial struct FontDescriptor

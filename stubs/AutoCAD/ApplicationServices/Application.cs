@@ -69,13 +69,7 @@ namespace Autodesk.AutoCAD.ApplicationServices.Core
         public static System.Windows.Forms.DialogResult ShowModalDialog(System.Windows.Forms.Form form) => form.ShowDialog();
         public static System.Windows.Forms.DialogResult ShowModalDialog(System.Windows.Forms.IWin32Window owner, System.Windows.Forms.Form form) => form.ShowDialog(owner);
         public static System.Windows.Forms.DialogResult ShowModalDialog(System.Windows.Forms.IWin32Window owner, System.Windows.Forms.Form form, bool persist) => form.ShowDialog(owner);
-        public static void ShowModelessDialog(System.Windows.Forms.Form form) => form.Show();
-        public static void ShowModelessDialog(System.Windows.Forms.IWin32Window owner, System.Windows.Forms.Form form) => form.Show(owner);
-        public static void ShowModelessDialog(System.Windows.Forms.IWin32Window owner, System.Windows.Forms.Form form, bool persist) => form.Show(owner);
         public static object AcadApplication => Autodesk.AutoCAD.ApplicationServices.AcadApplication.Instance;
-        public static event EventHandler Idle { add { } remove { } }
-        public static event EventHandler QuitWillStart { add { } remove { } }
-        public static event EventHandler BeginQuit { add { } remove { } }
     }
 }
 
@@ -94,13 +88,7 @@ namespace Autodesk.AutoCAD.ApplicationServices
         public static System.Windows.Forms.DialogResult ShowModalDialog(System.Windows.Forms.Form form) => form.ShowDialog();
         public static System.Windows.Forms.DialogResult ShowModalDialog(System.Windows.Forms.IWin32Window owner, System.Windows.Forms.Form form) => form.ShowDialog(owner);
         public static System.Windows.Forms.DialogResult ShowModalDialog(System.Windows.Forms.IWin32Window owner, System.Windows.Forms.Form form, bool persist) => form.ShowDialog(owner);
-        public static void ShowModelessDialog(System.Windows.Forms.Form form) => form.Show();
-        public static void ShowModelessDialog(System.Windows.Forms.IWin32Window owner, System.Windows.Forms.Form form) => form.Show(owner);
-        public static void ShowModelessDialog(System.Windows.Forms.IWin32Window owner, System.Windows.Forms.Form form, bool persist) => form.Show(owner);
         public static object AcadApplication => Autodesk.AutoCAD.ApplicationServices.AcadApplication.Instance;
-        public static event EventHandler Idle { add { } remove { } }
-        public static event EventHandler QuitWillStart { add { } remove { } }
-        public static event EventHandler BeginQuit { add { } remove { } }
     }
 
     public partial class DocumentCollectionEventArgs : EventArgs
