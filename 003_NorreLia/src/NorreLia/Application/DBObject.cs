@@ -3,7 +3,7 @@ using Autodesk.AutoCAD.Runtime;
 using NorreLia.Data;
 namespace NorreLia.Application
 {
-    public abstract class DBObject
+    public abstract class DBObject : System.IDisposable
     {
         private Autodesk.AutoCAD.DatabaseServices.DBObject AutoCADDBObject;
         private readonly ObjectId _Id;

@@ -6,7 +6,7 @@ namespace NorreLia.Application
     /// <summary>
     /// Wrapper over a host plane; callers that make one should call Dispose when done.
     /// </summary>
-    public class Plane
+    public class Plane : System.IDisposable
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private AcadPlane refrence;

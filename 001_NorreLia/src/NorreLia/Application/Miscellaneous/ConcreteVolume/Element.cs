@@ -75,6 +75,13 @@ namespace NorreLia.Application.Miscellaneous.ConcreteVolume
 
         #endregion
 
+        public Beam(Line line, double width, double thick)
+        {
+            _line = line;
+            _width = width;
+            _thick = thick;
+        }
+
         public override Solid ToSolid()
         {
             // The profile hangs below its origin (Y from -thick to 0), so the top face of the beam
@@ -143,6 +150,14 @@ namespace NorreLia.Application.Miscellaneous.ConcreteVolume
 
         #endregion
 
+        public Column(Line line, double width, double thick, Vector normal)
+        {
+            _line = line;
+            _width = width;
+            _thick = thick;
+            _normal = normal;
+        }
+
         public override Solid ToSolid()
         {
             // The column section is centred on its origin, so the extruded column is centred on
@@ -201,6 +216,12 @@ namespace NorreLia.Application.Miscellaneous.ConcreteVolume
         private readonly double _thick;
 
         #endregion
+
+        public Slab(Polyline polyline, double thick)
+        {
+            _polyline = polyline;
+            _thick = thick;
+        }
 
         public override Solid ToSolid()
         {

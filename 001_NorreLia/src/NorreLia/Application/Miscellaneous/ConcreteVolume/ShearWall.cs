@@ -16,6 +16,12 @@ namespace NorreLia.Application.Miscellaneous.ConcreteVolume
 
         private readonly double length;
 
+        public ShearWall(Point[] points, double length)
+        {
+            this.points = points;
+            this.length = length;
+        }
+
         /// <summary>
         /// Gets level of the shear wall.
         /// </summary>

@@ -296,7 +296,7 @@ namespace NorreLia.Application.Miscellaneous.ConcreteVolume
                         panel.Width = p.XData.Get<double>("SAZE_DECK_RIBWIDTH");
                         panel.Depth = p.XData.Get<double>("SAZE_DECK_RIBDEPTH");
                         panel.Angle = p.XData.Get<double>("SAZE_JST_ANGLE").ToRadian();
-                        panel.Sr = p.XData.Get<double>("SAZE_DECK_RIBSPACING");
+                        panel.Spacing = p.XData.Get<double>("SAZE_DECK_RIBSPACING");
                         var dataShapeHandle = p.XData.Get<Handle>("SAZE_JST_handle");
                         if (dataShapeHandle != null)
                         {
