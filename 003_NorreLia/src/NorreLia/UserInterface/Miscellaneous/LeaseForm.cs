@@ -1,4 +1,5 @@
 using System;
+using NorreLia.Data;
 
 namespace NorreLia.UserInterface.Miscellaneous
 {
