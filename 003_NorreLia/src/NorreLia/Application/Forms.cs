@@ -22,7 +22,7 @@ namespace NorreLia.Application
         public DialogResult ShowModalDialog(IForm form)
         {
             return Autodesk.AutoCAD.ApplicationServices.Application
-                .ShowModalDialog(form as Form).ConvertEnum<DialogResult>();
+                .ShowModalDialog(form as System.Windows.Forms.Form).ConvertEnum<DialogResult>();
 
         }
 

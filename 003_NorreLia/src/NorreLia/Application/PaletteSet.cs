@@ -105,7 +105,7 @@ namespace NorreLia.Application
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Add(IUserControl control)
         {
-            Refrence.Add(control.Name, control as UserControl);
+            Refrence.Add(control.Name, control as System.Windows.Forms.UserControl);
         }
     }
 }

@@ -9,6 +9,11 @@ using NorreLia.Application;
 using NorreLia.Geometry;
 using NorreLia.UserInterface.ProcessReport;
 using System.Linq;
+using Color = System.Drawing.Color;
+using HorizontalAlign = NorreLia.UserInterface.Report.HorizontalAlign;
+using LineTypes = NorreLia.UserInterface.Report.LineTypes;
+using TextAlign = NorreLia.UserInterface.Report.TextAlign;
+using TextStyle = NorreLia.UserInterface.Report.TextStyle;
 
 namespace NorreLia.UserInterface
 {

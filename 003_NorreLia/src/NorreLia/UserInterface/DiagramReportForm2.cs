@@ -8,6 +8,8 @@ using NorreLia.UserInterface.myDiagram;
 using System.Drawing.Drawing2D;
 using System.Drawing;
 using Point = NorreLia.Geometry.Point;
+using Color = System.Drawing.Color;
+using Line = NorreLia.Application.Line;
 
 namespace NorreLia.UserInterface
 {

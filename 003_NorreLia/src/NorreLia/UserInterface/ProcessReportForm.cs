@@ -10,6 +10,12 @@ using NorreLia.UserInterface.Report;
 using NorreLia.Civil;
 using NorreLia.UserInterface.ProcessReport;
 using BorderStyle = NorreLia.UserInterface.Report.BorderStyle;
+using Color = System.Drawing.Color;
+using HorizontalAlign = NorreLia.UserInterface.Report.HorizontalAlign;
+using LineTypes = NorreLia.UserInterface.Report.LineTypes;
+using TextAlign = NorreLia.UserInterface.Report.TextAlign;
+using TextStyle = NorreLia.UserInterface.Report.TextStyle;
+using VerticalAlign = NorreLia.UserInterface.Report.VerticalAlign;
 namespace NorreLia.UserInterface
  {
     public class ProcessReportForm : Form

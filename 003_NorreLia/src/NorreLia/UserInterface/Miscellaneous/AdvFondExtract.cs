@@ -5,6 +5,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using NorreLia.Application;
 using NorreLia.Data;
+using Color = System.Drawing.Color;
+using Point = System.Drawing.Point;
 
 namespace NorreLia.UserInterface.Miscellaneous
 {

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using System.Data.SQLite;
 using NorreLia.Application;
 using NorreLia.Data;
+using Color = System.Drawing.Color;
 
 namespace NorreLia.UserInterface.Miscellaneous
 {

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using NorreLia.Application;
 using NorreLia.UserInterface;
 using NorreLia.Data;
+using Color = System.Drawing.Color;
 
 namespace NorreLia.UserInterface.Miscellaneous
 {
