@@ -40,7 +40,7 @@ namespace NorreLia.Geometry
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Point GetIntersection(this ILine source, IPoint point, Vector direction, bool bothSides)
+        public static Point GetIntersection(this ILine source, IPoint point, Vector direction, bool bothSides = false)
         {
             var dv = direction.GetUnit();
             var normal = source.GetNormal();

@@ -33,6 +33,14 @@ namespace NorreLia.Geometry
         IncludeEnds = 0x000F,
 
         // Extend start and end points both lines
-        ExtendBoth = 0x00F0
+        ExtendBoth = 0x00F0,
+
+        // The names the intersection code also uses: an end point counted as a hit, and no
+        // extension
+        Extend1stStartExtension = Include1stStartPoint,
+        Extend1stEndExtension = Include1stEndPoint,
+        Extend2ndStartExtension = Include2ndStartPoint,
+        Extend2ndEndExtension = Include2ndEndPoint,
+        Default = JustBody
     }
 }

@@ -6,6 +6,9 @@ namespace NorreLia.Geometry
     /// </summary>
     public enum PointPositionVersusLine
     { 
+        // No position: a zero-length line away from the point
+        Null = 0x0000,
+
         LeftSideOfLine = 0x001F,
         RightSideOfLine = 0x03E0,
         OnLineRay = 0x7C00,

@@ -69,14 +69,14 @@ namespace NorreLia.Geometry
             segments = new List<TLine>();
         }
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        public Polyline(TPoint[] points, bool closed, bool readOnly)
+        public Polyline(TPoint[] points, bool closedPath = false, bool readOnly = false)
         {
             this.points = new List<TPoint>();
             this.segments = new List<TLine>();
 
             if (points != null) this.points.AddRange(points);
             this._readOnly = readOnly;
-            this.closed = closed;
+            this.closed = closedPath;
         }
 
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -355,6 +355,6 @@ namespace NorreLia.Geometry
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         public Polyline() : base() { }
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        public Polyline(Point[] points, bool closed, bool readOnly) : base(points, closed, readOnly) { }
+        public Polyline(Point[] points = null, bool closedPath = false, bool readOnly = false) : base(points, closedPath, readOnly) { }
     }
 }
