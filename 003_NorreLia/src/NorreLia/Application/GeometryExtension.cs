@@ -46,7 +46,7 @@ namespace NorreLia.Application
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static Polyline ToPolyline(this Core.ModelingTools.Opening source)
+        public static Polyline ToPolyline(this NorreLia.Core.ModelingTools.Opening source)
         {
             List<Point> pointList = new List<Point>();
             source.Points.ToList().ForEach(s => pointList.Add(s.ToPoint()));
@@ -65,7 +65,7 @@ namespace NorreLia.Application
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static Polyline[] ToPolyLine(this IEnumerable<Core.ModelingTools.Opening> source)
+        public static Polyline[] ToPolyLine(this IEnumerable<NorreLia.Core.ModelingTools.Opening> source)
         {
             List<Polyline> polylines = new List<Polyline>();
             source.ToList().ForEach(s => polylines.Add(s.ToPolyline()));
