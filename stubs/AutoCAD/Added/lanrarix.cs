@@ -1,6 +1,5 @@
 // Stand-in members of the AutoCAD host API that the LanraRix wrappers call and the stand-in did not
 // have yet (smallest working form). The host renders nothing, so the graphics calls do nothing.
-using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.AutoCAD.GraphicsInterface
 {

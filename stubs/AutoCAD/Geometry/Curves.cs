@@ -325,7 +325,7 @@ namespace Autodesk.AutoCAD.Geometry
         public Point3d MidPoint => PointOnLine + Direction * 0.5;
         public double Length => Direction.Length;
         public LineSegment3d Set(Point3d p1, Point3d p2) { PointOnLine = p1; Direction = p2 - p1; return this; }
-        public Point3d GetBisector() => MidPoint;
+        public Plane GetBisector() => new Plane(MidPoint, Direction);
     }
 
     public partial class Ray3d : LinearEntity3d
