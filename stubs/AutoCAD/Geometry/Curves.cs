@@ -56,7 +56,7 @@ namespace Autodesk.AutoCAD.Geometry
         public virtual Point3d EndPoint => EvaluatePoint(GetInterval().UpperBound);
         public virtual bool IsClosed() => StartPoint.IsEqualTo(EndPoint);
         public virtual bool IsClosed(Tolerance t) => StartPoint.IsEqualTo(EndPoint, t);
-        public virtual bool IsPlanar(out Plane plane)
+        public virtual bool IsPlanar(ref Plane plane)
         {
             var pts = Samples(64).ToList();
             plane = null;
@@ -73,7 +73,7 @@ namespace Autodesk.AutoCAD.Geometry
                 }
             return false;
         }
-        public virtual bool IsLinear(out Line3d line)
+        public virtual bool IsLinear(ref Line3d line)
         {
             line = new Line3d(StartPoint, EndPoint);
             var l = line;
@@ -248,8 +248,8 @@ namespace Autodesk.AutoCAD.Geometry
         public override Point3d EvaluatePoint(double t) => PointOnLine + Direction * t;
         public override double GetLength(double from, double to) => Math.Abs(to - from) * Direction.Length;
         public override double GetLength(double from, double to, double tol) => GetLength(from, to);
-        public override bool IsLinear(out Line3d line) { line = new Line3d(PointOnLine, Direction); return true; }
-        public override bool IsPlanar(out Plane plane) { plane = new Plane(PointOnLine, Direction.GetPerpendicularVector()); return true; }
+        public override bool IsLinear(ref Line3d line) { line = new Line3d(PointOnLine, Direction); return true; }
+        public override bool IsPlanar(ref Plane plane) { plane = new Plane(PointOnLine, Direction.GetPerpendicularVector()); return true; }
         public override Vector3d[] GetDerivatives(double param, int order) => new[] { EvaluatePoint(param).GetAsVector(), Direction, new Vector3d() };
         protected override double GetClosestParam(Point3d p)
         {
