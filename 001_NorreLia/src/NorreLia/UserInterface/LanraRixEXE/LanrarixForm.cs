@@ -6,6 +6,7 @@ using System.ComponentModel.Design;
 using Autodesk.AutoCAD.Runtime;
 using NorreLia.Application;
 using NorreLia.UserInterface.LanraRixEXE.Properties;
+using Color = System.Drawing.Color;
 
 namespace NorreLia.UserInterface.LanraRixEXE
 {
