@@ -12,6 +12,9 @@ using NorreLia.UserInterface.ConcreteVolume;
 using NorreLia.UserInterface.Joist;
 using NorreLia.UserInterface.Miscellaneous;
 using NorreLia.UserInterface.Properties;
+using Database = Autodesk.AutoCAD.DatabaseServices.Database;
+using Editor = Autodesk.AutoCAD.EditorInput.Editor;
+using MessageBox = System.Windows.Forms.MessageBox;
 
 namespace NorreLia.Commands
 {

@@ -8,6 +8,7 @@ using NorreLia.Data;
 using NorreLia.Joist;
 using NorreLia.Physics;
 using NorreLia.UserInterface;
+using Model = NorreLia.Joist.Model;
 
 namespace NorreLia.UserInterface.Joist
 {
