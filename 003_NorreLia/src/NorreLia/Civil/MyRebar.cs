@@ -50,7 +50,7 @@ namespace NorreLia.Civil
                 // The option must hold a Values object. If it is missing or of another type, the
                 // result is an empty list, and BarSize and Area then throw for any label.
                 Values x = Options.Parameters["rebarDefinition"] as Values;
-                if (x != null) return x.ToList();
+                if (x != null) return x.ToList<ArrayList>();
                 return new List<ArrayList>();
             }
         }

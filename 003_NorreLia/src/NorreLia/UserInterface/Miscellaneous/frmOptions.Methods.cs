@@ -67,7 +67,7 @@ namespace NorreLia.UserInterface.Miscellaneous
         {
             // The key must match a name set on imageList1. "general" and "general2" are both
             // registered there.
-            var imageKey = Valdanex.ProductName == Valdanex.SazeProductName.BabySeza ? "general" : "general2";
+            var imageKey = Valdanex.ProductName == Products.SPIDER ? "general" : "general2";
             treeSettings.Nodes.Add(new TreeNode
             {
                 Name = "general",
