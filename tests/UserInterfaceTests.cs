@@ -1,5 +1,12 @@
+using System;
+using System.Diagnostics;
 using System.Drawing;
+using System.IO;
+using System.Linq;
 using System.Web.UI.HtmlControls;
+using System.Windows.Forms;
+using NorreLia.UserInterface;
+using NorreLia.UserInterface.Miscellaneous;
 using NorreLia.UserInterface.Report;
 using Xunit;
 
@@ -7,6 +14,73 @@ namespace NorreLia.Tests
 {
     public class UserInterfaceTests
     {
+        private static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", ".."));
+
+        /// <summary>
+        /// The product's settings as its Lisp side keeps them in the drawing: the lists and flags
+        /// the option pages read when they get ready.
+        /// </summary>
+        private const string Settings = "{\"disable_axe_mode\":0,\"AcadLineTypes\":[\"CONTINUOUS\",\"DASHED\"],\"barscat\":[\"10\",\"12\",\"14\",\"16\",\"20\"],\"duchi\":true,\"tog_code\":\"ACI 318-19\"}";
+
+        /// <summary>
+        /// Writes the installer's and the host's registry values with the start script, into the
+        /// registry this process reads (Mono's, under MONO_REGISTRY_PATH).
+        /// </summary>
+        private static void WriteRegistry()
+        {
+            var store = Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH");
+            if (store == null)
+            {
+                store = Path.Combine(Path.GetTempPath(), "norrelia-registry-" + Process.GetCurrentProcess().Id);
+                Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", store);
+            }
+            var start = new ProcessStartInfo("bash", "\"" + Path.Combine(Root, "tools", "start.sh") + "\" registry") { UseShellExecute = false };
+            start.EnvironmentVariables["MONO_REGISTRY_PATH"] = store;
+            using (var script = Process.Start(start))
+            {
+                script.WaitForExit();
+                Assert.Equal(0, script.ExitCode);
+            }
+        }
+
+        [Fact]
+        public void OptionsDialogOpensOnTheFirstPageOfTheNamedGroup()
+        {
+            WriteRegistry();
+            NorreLia.Application.AutoCAD.Document.Database.NOD.Parameters["VALDANEX_Setting"] = Settings;
+            string selected = null;
+            // The dialog is modal; the timer reads its tree from inside the modal loop and closes it.
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (var options in System.Windows.Forms.Application.OpenForms.OfType<frmOptions>().ToList())
+                {
+                    selected = options.Controls.OfType<System.Windows.Forms.TreeView>().Single().SelectedNode?.Name;
+                    options.Close();
+                }
+            };
+            timer.Start();
+            var result = new frmOptions("beam").Open();
+            timer.Stop();
+
+            Assert.Equal("beamdrafting", selected);
+            Assert.Equal(NorreLia.UserInterface.DialogResult.Cancel, result);
+        }
+
+        [Fact]
+        public void ControlHandleDropsTheTypePrefixAndTakesTheContainersPrefix()
+        {
+            // The staircase pages save their values as "Design_...", "General_...", "Flight1_...".
+            var page = new NorreLia.UserInterface.UserControl { Prefix = "Flight1" };
+            var box = new System.Windows.Forms.TextBox { Name = "doubleBox_Span" };
+            page.Controls.Add(box);
+            var plain = new System.Windows.Forms.TextBox { Name = "Span" };
+            new System.Windows.Forms.Panel().Controls.Add(plain);
+
+            Assert.Equal("Flight1_Span", box.GetHandle());
+            Assert.Equal("Span", plain.GetHandle());
+        }
+
         [Fact]
         public void ReportTableCellSpanningRowsHidesTheCellsBelowIt()
         {
