@@ -33,9 +33,9 @@ namespace NorreLia.Core.ModelingTools
         public RebarGroupTolerances()
         {
             // A direction counts as matching when its projection is at least cos 5°, about 0.9962.
-            minRotationProjection = Math.Cos(Common.Angle.ToRad(5));
+            minRotationProjection = Math.Cos(Mathematics.Extension.ToRadian(5));
             // Segments get a looser limit, cos 7°, about 0.9925.
-            minSegmentRotationProjection = Math.Cos(Common.Angle.ToRad(7));
+            minSegmentRotationProjection = Math.Cos(Mathematics.Extension.ToRadian(7));
             maxSegmentLengthDifference = 0.1;
             maxLengthDifference = 0.5;
             maxCMDistance = 0.8;

@@ -65,15 +65,15 @@ namespace NorreLia.Core.Slab.ModelingTools
 
             // The old end points are dropped because the extension points replace them, starting
             // from the second/second-to-last point.
-            RemovePoint(0);
-            RemovePoint(Points.Count - 1);
-            extention.Start.ForEach(item => AddPoint(-1, item));
-            extention.End.ForEach(item => AddPoint(Points.Count - 1, item));
+            this.RemovePoint(0);
+            this.RemovePoint(Points.Count - 1);
+            extention.Start.ForEach(item => this.AddPoint(-1, item));
+            extention.End.ForEach(item => this.AddPoint(Points.Count - 1, item));
 
             // Keeps points ordered left to right by X after the ends change.
             if (Points.First().X > Points.Last().X)
             {
-                Reverse();
+                this.Reverse();
             }
         }
 
