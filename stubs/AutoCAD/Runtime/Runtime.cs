@@ -29,7 +29,6 @@ namespace Autodesk.AutoCAD.Runtime
         public string GroupName { get; }
         public string LocalizedNameId { get; }
         public CommandFlags Flags { get; }
-        public string HelpTopic { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Method, AllowMultiple = true)]
@@ -75,7 +74,6 @@ namespace Autodesk.AutoCAD.Runtime
     {
         public bool IsDisposed { get; private set; }
         public IntPtr UnmanagedObject => IntPtr.Zero;
-        public bool AutoDelete { get; set; } = true;
         public void Dispose() { IsDisposed = true; }
         /// <summary>Wraps a native object; the stand-in has none, so this makes an empty instance of the type.</summary>
         public static DisposableWrapper Create(Type type, IntPtr unmanagedPointer, bool autoDelete) => (DisposableWrapper)Activator.CreateInstance(type, true);
@@ -84,9 +82,6 @@ namespace Autodesk.AutoCAD.Runtime
     public partial class RXObject : DisposableWrapper, ICloneable
     {
         public virtual object Clone() => MemberwiseClone();
-        public RXClass GetRXClass() => RXClass.GetClass(GetType());
-        public static RXClass GetClass(Type t) => RXClass.GetClass(t);
-        public bool IsA(RXClass c) => c.Type.IsAssignableFrom(GetType());
     }
 
     public partial class RXClass : RXObject
@@ -94,10 +89,6 @@ namespace Autodesk.AutoCAD.Runtime
         private RXClass(Type t) { Type = t; }
         internal Type Type { get; }
         public string Name => "AcDb" + Type.Name;
-        public string DxfName => Type.Name.ToUpperInvariant();
-        public RXClass MyParent => Type.BaseType == null ? null : GetClass(Type.BaseType);
-        public static new RXClass GetClass(Type t) => new RXClass(t);
-        public bool IsDerivedFrom(RXClass other) => other.Type.IsAssignableFrom(Type);
         public override bool Equals(object o) => o is RXClass c && c.Type == Type;
         public override int GetHashCode() => Type.GetHashCode();
         public static bool operator ==(RXClass a, RXClass b) => ReferenceEquals(a, b) || (!(a is null) && a.Equals(b));
@@ -114,10 +105,5 @@ namespace Autodesk.AutoCAD.Runtime
         public void MeterProgress() => pos++;
         public void Stop() { }
         public new void Dispose() { }
-    }
-
-    public static partial class Interop
-    {
-        public static object AttachUnmanagedObject(Type type, IntPtr ptr, bool autoDelete) => Activator.CreateInstance(type);
     }
 }
