@@ -169,6 +169,5 @@ $ END OF MODEL FILE
             var part = LanraRix.Geometry.Extension.GetBetween(line, new LanraRix.Geometry.Point(2, 0, 0), new LanraRix.Geometry.Point(7, 0, 0));
             Assert.Equal(new[] { 2.0, 7.0 }, new[] { part.Start.X, part.End.X });
         }
-
     }
 }

@@ -27,6 +27,7 @@ namespace LanraRix.Application
         public XData(IDictionary<string, object> values) : this(ToTyped(values))
         {
         }
+
         protected XData(object reference) : base(reference)
         {
             Initialize();

@@ -9,14 +9,8 @@ namespace LanraRix.Geometry.Space3D
 
         public Interval(double lower, double upper, double tolerance) : this(new Autodesk.AutoCAD.Geometry.Interval(lower, upper, tolerance)) { }
 
-        private Autodesk.AutoCAD.Geometry.Interval Reference => this.Ref<Autodesk.AutoCAD.Geometry.Interval>();
-
         private void Initialize()
         {
         }
-
-        public double LowerBound => Reference.LowerBound;
-
-        public double UpperBound => Reference.UpperBound;
     }
 }
