@@ -10,7 +10,8 @@ namespace NorreLia.Tests
 {
     public class LanraRixTests
     {
-        // One story: a beam along the first edge of a 6 x 5 bay and a slab over the bay.
+        // One story: a column at the first corner of a 6 x 5 bay, a beam along its first edge and a
+        // slab over the bay.
         private const string E2kText =
 @"$ PROGRAM INFORMATION
   PROGRAM  ""ETABS""  VERSION ""18.1.1""
@@ -31,12 +32,16 @@ $ MATERIAL PROPERTIES
   MATERIAL  ""A615Gr60""  SYMTYPE ""Uniaxial""  E 199947978.8  A 1.17E-05
   MATERIAL  ""A615Gr60""  FY 413685.5  FU 620528.3
 
+$ REBAR DEFINITIONS
+  REBARDEFINITION ""20""  AREA 0.000314  DIA 0.02
+  REBARDEFINITION ""10""  AREA 7.85E-05  DIA 0.01
+
 $ FRAME SECTIONS
   FRAMESECTION  ""C40X60""  MATERIAL ""C30""  SHAPE ""Concrete Rectangular""  D 0.6  B 0.4
   FRAMESECTION  ""B30X50""  MATERIAL ""C30""  SHAPE ""Concrete Rectangular""  D 0.5  B 0.3
 
 $ CONCRETE SECTIONS
-  CONCRETESECTION  ""C40X60""  LONGBARMATERIAL ""A615Gr60""  CONFINEBARMATERIAL ""A615Gr60""  TYPE ""COLUMN""  PATTERN ""R3-2""  COVER 0.04
+  CONCRETESECTION  ""C40X60""  LONGBARMATERIAL ""A615Gr60""  CONFINEBARMATERIAL ""A615Gr60""  TYPE ""COLUMN""  PATTERN ""R-3-3""  TRANSREINF ""TIES""  DESIGNCHECK ""CHECK""  COVER 0.04  LONGBARAREA 0.000314  CONFINEBARAREA 7.85E-05  CONFINEBARSPACING 0.15  NUMCONFINEBARS3 2  NUMCONFINEBARS2 2
   CONCRETESECTION  ""B30X50""  LONGBARMATERIAL ""A615Gr60""  CONFINEBARMATERIAL ""A615Gr60""  TYPE ""BEAM""  COVERTOP 0.05  COVERBOTTOM 0.05
 
 $ SLAB PROPERTIES
@@ -49,12 +54,14 @@ $ POINT COORDINATES
   POINT ""4""  0  5
 
 $ LINE CONNECTIVITIES
+  LINE  ""C1""  COLUMN  ""1""  ""1""  1
   LINE  ""B1""  BEAM  ""1""  ""2""  0
 
 $ AREA CONNECTIVITIES
   AREA ""F1""  FLOOR  4  ""1""  ""2""  ""3""  ""4""  0  0  0  0
 
 $ LINE ASSIGNS
+  LINEASSIGN  ""C1""  ""Story1""  SECTION ""C40X60""
   LINEASSIGN  ""B1""  ""Story1""  SECTION ""B30X50""
 
 $ AREA ASSIGNS
@@ -115,10 +122,14 @@ $ END OF MODEL FILE
                 Assert.Equal(new[] { "(0,0,3)", "(6,0,3)", "(6,5,3)", "(0,5,3)" }, joints.Select(p => p.Position.ToString()).ToArray());
                 Assert.All(joints, j => Assert.Equal("1", Get(j, "JNT_ID")));
                 // ...the beam along the first edge, tagged with its label and section...
-                var beam = entities.OfType<Line>().Single();
+                var beam = entities.OfType<Line>().Single(l => Get(l, "FR_ID") == "B1");
                 Assert.Equal(new Point3d(6, 0, 3), beam.EndPoint);
                 Assert.Equal("B1", Get(beam, "FR_ID"));
                 Assert.Equal("B30X50", Get(beam, "FR_SECIDI"));
+                // ...the column standing on the base below the first corner, with its bar pattern...
+                var column = entities.OfType<Line>().Single(l => Get(l, "FR_ID") == "C1");
+                Assert.Equal(new[] { new Point3d(0, 0, 0), new Point3d(0, 0, 3) }, new[] { column.StartPoint, column.EndPoint });
+                Assert.Equal("RR-3-3", Get(column, "PATTERN"));
                 // ...the slab outline and, at its centre, the two-way slab sign.
                 var outline = entities.OfType<Polyline>().Single();
                 Assert.Equal(4, outline.NumberOfVertices);
