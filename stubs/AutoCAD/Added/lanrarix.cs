@@ -1,5 +1,6 @@
-// Stand-in members of the AutoCAD host API that the LanraRix wrappers call and the stand-in did not
-// have yet (smallest working form). The host renders nothing, so the graphics calls do nothing.
+// Stand-in for the AutoCAD host API (Autodesk.AutoCAD.*): members and geometry types that the
+// LanraRix wrappers and their Test*.cs routines call and the stand-in did not have yet, in their
+// smallest working form. The host renders nothing, so zooming does nothing.
 
 namespace Autodesk.AutoCAD.GraphicsInterface
 {
