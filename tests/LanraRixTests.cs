@@ -102,9 +102,12 @@ $ END OF MODEL FILE
         {
             WriteRegistry();
             string e2k = Write("model.e2k", E2kText);
+            // A new drawing of its own, so entities that other tests draw are not counted here.
+            var documents = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager;
+            documents.MdiActiveDocument = documents.Add(null);
             LanraRix.Commands.Saze90Plus.FastImport(e2k, Path.ChangeExtension(e2k, ".mdb"));
 
-            var db = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Database;
+            var db = documents.MdiActiveDocument.Database;
             using (var tr = db.TransactionManager.StartTransaction())
             {
                 var table = (BlockTable)tr.GetObject(db.BlockTableId, OpenMode.ForRead);
