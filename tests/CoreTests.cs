@@ -1,7 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Collections.Generic;
 using NorreLia.Application;
+using NorreLia.Application.Setting;
 using NorreLia.Civil;
 using NorreLia.Common;
 using NorreLia.Geometry;
@@ -68,6 +70,21 @@ namespace NorreLia.Tests
             Assert.False(new Vector3D(1, 0, 1).IsParallelTo(Vector3D.ZAxis));
             Assert.Equal(0, 1.0.CompareLength(1.0 + 1E-7));
             Assert.Equal(-1, 1.0.CompareLength(1.0 + 1E-5));
+        }
+
+        [Fact]
+        public void DrawingStylesAreBuiltFromTheirNameAndTaggedSettings()
+        {
+            var style = new List<object>
+            {
+                new List<object> { "name", "VALDANEX_WALL_BAR" },
+                new List<object> { "COLOR", 3 },
+            }.ToSettingEntity(null);
+
+            Assert.IsType<ShWallRebar>(style);
+            Assert.Equal(3, ((Entity)style).Color.Index);
+            // A style name that is not mapped gives no entity.
+            Assert.Null(new List<object> { new List<object> { "NAME", "VALDANEX_NO_SUCH_STYLE" } }.ToSettingEntity(null));
         }
     }
 }
