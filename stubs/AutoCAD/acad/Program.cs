@@ -41,6 +41,13 @@ namespace Acad
             Editor.Input = input;
             Document.Runner = Run;
 
+            // as the host does, a plug-in's own dependencies are found beside it
+            var pluginFolder = System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(args[0]));
+            AppDomain.CurrentDomain.AssemblyResolve += (s, e) =>
+            {
+                var file = System.IO.Path.Combine(pluginFolder, new AssemblyName(e.Name).Name + ".dll");
+                return System.IO.File.Exists(file) ? Assembly.LoadFrom(file) : null;
+            };
             Assembly plugin;
             try
             {

@@ -189,7 +189,7 @@ namespace NorreLia.Application
         /// and "or&gt;", which become operator codes; every other entry becomes an application name
         /// that must be attached as extended data.
         /// </summary>
-        public static SelectionFilter ByXData(string[] xdata)
+        public static SelectionFilter ByXData(params string[] xdata)
         {
             // Names pass through ToSPIDKey first so they match the keys used when the extended
             // data was written.
