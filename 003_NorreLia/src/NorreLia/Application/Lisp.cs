@@ -142,7 +142,7 @@ namespace NorreLia.Application
         /// The function name goes first in the buffer with type code 5005, followed by the
         /// converted arguments. Returns null when the function gives no result.
         /// </summary>
-        public List<object> EvaluateLispExpression(string lispString, object[] args)
+        public List<object> EvaluateLispExpression(string lispString, params object[] args)
         {
             ResultBuffer lispFunction = new ResultBuffer();
             lispFunction.Add(new TypedValue(5005, lispString));

@@ -37,7 +37,7 @@ namespace NorreLia.UserInterface.Miscellaneous
         {
             List<FondStrip> ResultStrips = new List<FondStrip>();
             // Selects every object in this group that carries a strip ID, excluding custom strips.
-            SelectionFilter TypedValues = SelectionFilter.ByXData("QUARELIX_SLAB_STRIP_ID_*", "QUARELIX_SLAB_GROUP_" + _groupName, "<not", "QUARELIX_SLAB_STRIP_ID_CUSTOM", "not>");
+            SelectionFilter TypedValues = SelectionFilter.ByXData(new[] { "QUARELIX_SLAB_STRIP_ID_*", "QUARELIX_SLAB_GROUP_" + _groupName, "<not", "QUARELIX_SLAB_STRIP_ID_CUSTOM", "not>" });
             PromptSelectionResult ssedResult = AutoCAD.Editor.SelectAll(TypedValues);
             if (ssedResult.Status == PromptStatus.OK)
             {

@@ -18,14 +18,14 @@ namespace NorreLia.UserInterface.ProcessReport
             {
                 case "STIRRUPS_PROCESS":
                 {
-                    var form =new ProcessReportForm( Lisp.GetEntityLData(objHandle,ReportType.ToUpper()), objHandle,ReportType.ToUpper());
+                    var form =new ProcessReportForm( NorreLia.Application.AutoCAD.Document.Lisp.GetEntityLData(objHandle,ReportType.ToUpper()), objHandle,ReportType.ToUpper());
                     form.Open();
                     break;
                 }
 
                 case "COLUMN_STIRRUPS_PROCESS":
                 {
-                    var form =new ProcessReportForm( Lisp.GetEntityLData(objHandle, ReportType.ToUpper()), objHandle, ReportType.ToUpper());
+                    var form =new ProcessReportForm( NorreLia.Application.AutoCAD.Document.Lisp.GetEntityLData(objHandle, ReportType.ToUpper()), objHandle, ReportType.ToUpper());
                     form.Open();
                     break;
                 }
@@ -35,7 +35,7 @@ namespace NorreLia.UserInterface.ProcessReport
                 case "SAZE_DIAGRAM_REPORT":
                 case "SPID_DIAGRAM_REPORT":
                 {
-                    var form = new DiagramReportForm(Lisp.GetEntityLData(objHandle, ReportType.ToUpper()), objHandle,ReportType.ToUpper());
+                    var form = new DiagramReportForm(NorreLia.Application.AutoCAD.Document.Lisp.GetEntityLData(objHandle, ReportType.ToUpper()), objHandle,ReportType.ToUpper());
                     form.Open();
                     
                     break;
@@ -44,7 +44,7 @@ namespace NorreLia.UserInterface.ProcessReport
                 case "SAZE_OUTPUT_REPORT":
                 case "SPID_OUTPUT_REPORT":
                 {
-                    var form = new DiagramReportForm2(Lisp.GetEntityLData(objHandle, ReportType.ToUpper()), objHandle,ReportType.ToUpper());
+                    var form = new DiagramReportForm2(NorreLia.Application.AutoCAD.Document.Lisp.GetEntityLData(objHandle, ReportType.ToUpper()), objHandle,ReportType.ToUpper());
                     form.Open();                 
                     break;
                 }
