@@ -3,7 +3,8 @@
 #   tools/start.sh acad [input-file]   the AutoCAD stand-in console with NorreLia.dll loaded (its
 #                                      windows in xvfb-run when there is no DISPLAY)
 #   tools/start.sh launcher            the launcher window (in xvfb-run when there is no DISPLAY)
-#   tools/start.sh licence             the licence-check program
+#   tools/start.sh licence             the licence-check program (its message in xvfb-run when
+#                                      there is no DISPLAY)
 #   tools/start.sh registry            only writes the registry values
 # First it writes into Mono's registry the values that the installer and the host would write on
 # Windows, taken from tools/machine.settings (or the file named by NORRELIA_SETTINGS).
@@ -70,7 +71,7 @@ program=${1:-}
 case "$program" in
   acad)     run_window "$root/stubs/AutoCAD/acad/bin/Debug/acad.exe" "$root/NorreLia/bin/Debug/NorreLia.dll" "$@" ;;
   launcher) run_window "$root/LanraRixStartup/bin/Debug/LanraRixStartup.exe" "$@" ;;
-  licence)  exec mono "$root/NorreLia.Executable/bin/Debug/NorreLia.Executable.exe" "$@" ;;
+  licence)  run_window "$root/NorreLia.Executable/bin/Debug/NorreLia.Executable.exe" "$@" ;;
   registry) ;;
   *) echo "usage: tools/start.sh acad|launcher|licence|registry [args]" >&2; exit 2 ;;
 esac
