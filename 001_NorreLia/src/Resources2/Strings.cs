@@ -1,5 +1,6 @@
 // Stands for the string table that the shipped build kept encoded. Its data is not in the
-// project, so this reader decodes nothing: every hidden string reads as an empty string.
+// project, so this reader decodes nothing: a hidden string reads as its own number, written out
+// in digits (no text of the table takes its place).
 namespace Resources2
 {
     internal static class Strings
@@ -7,13 +8,13 @@ namespace Resources2
         /// <summary>The hidden string with this number; its text is not in the project.</summary>
         internal static string o5WcDVaajB(int id)
         {
-            return string.Empty;
+            return id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>The hidden string with this number; its text is not in the project.</summary>
         internal static string Get(int id)
         {
-            return string.Empty;
+            return id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 }

@@ -13,7 +13,7 @@ namespace NorreLia.UserInterface
     /// Shows one tile per installed CAD version and starts the chosen installation with the project
     /// file; the host form closes after a launch.
     /// </summary>
-    public class AutoCADRun:System.Windows.Forms.UserControl
+    public class AutoCADRun : UserControl
     {
         public string SourceProg;
         public string FileName;
