@@ -1456,7 +1456,7 @@ namespace NorreLia.Commands
                     // be written under it. This runs in its own transaction, which commits first.
                     AddRegAppTableRecord((args[1]).ToString());
                     // The new group is added to whatever xdata the object already has.
-                    var rb2 = obj.XData;
+                    var rb2 = obj.XData ?? new ResultBuffer();
                     // The xdata group starts with the application name code, followed by the
                     // caller's values with list markers removed.
                     rb2.Add(new TypedValue((int)DxfCode.ExtendedDataRegAppName, args[1].ToString()));

@@ -1,0 +1,135 @@
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Xunit;
+
+namespace NorreLia.Tests
+{
+    /// <summary>
+    /// The plug-in's jobs as the host runs them: tools/start.sh acad loads NorreLia.dll into the
+    /// acad console, which types the lines given.
+    /// </summary>
+    public class CommandsTests
+    {
+        private static string Root => Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(CommandsTests).Assembly.Location), "..", "..", ".."));
+
+        internal static string Acad(params string[] lines)
+        {
+            var input = Path.GetTempFileName();
+            File.WriteAllLines(input, lines);
+            var start = new ProcessStartInfo("bash", "tools/start.sh acad " + input)
+            {
+                WorkingDirectory = Root,
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+            };
+            using (var p = Process.Start(start))
+            {
+                var err = p.StandardError.ReadToEndAsync();
+                var output = p.StandardOutput.ReadToEnd();
+                Assert.True(p.WaitForExit(120000), "acad did not end");
+                File.Delete(input);
+                return output + err.Result;
+            }
+        }
+
+        [Fact]
+        public void TestCommandShowsTest()
+        {
+            var output = Acad("test", "");
+            Assert.Contains("Command: test\n[window] \n  Test\n", output);
+        }
+
+        [Fact]
+        public void ServerNameAndLeaseOpenTheirForms()
+        {
+            var output = Acad("servername", "Cancel", "lease", "Cancel");
+            Assert.Contains("[window] Server Settings", output);
+            Assert.Contains("[window] VALDANEX Lease", output);
+        }
+
+        [Fact]
+        public void WallSectionEditorTilesAreReadAndSetByName()
+        {
+            var output = Acad("wallSectionEditor", "(wse_set_tile \"txtLength\" \"250\")", "(wse_get_tile \"txtLength\")",
+                "(wse_get_tile \"chkBoundary\")", "(closeWSEPalette)");
+            Assert.Contains("(wse_get_tile \"txtLength\")\n\"250\"", output);
+            Assert.Contains("(wse_get_tile \"chkBoundary\")\n\"False\"", output);
+        }
+
+        [Fact]
+        public void RegexReturnsEveryMatchWithItsGroupNames()
+        {
+            var output = Acad("(ss_regex \"a+\" \"caaab\")", "(ss_regex \"(?<d>\\\\d)\" \"A1b2\")");
+            Assert.Contains("((\"0\" \"aaa\"))", output);
+            Assert.Contains("((\"0\" \"1\") (\"d\" \"1\") (\"0\" \"2\") (\"d\" \"2\"))", output);
+        }
+
+        [Fact]
+        public void FormParameterIsWrittenAndReadBackAndAMissingKeyIsNil()
+        {
+            var output = Acad("(SetFormParameter \"VALDANEX_Setting\" \"tog_code\" \"ACI 318-08\")",
+                "(GetFormParameter \"VALDANEX_Setting\" \"tog_code\")", "(GetFormParameter \"VALDANEX_Setting\" \"nokey\")");
+            Assert.Contains("(GetFormParameter \"VALDANEX_Setting\" \"tog_code\")\n\"ACI 318-08\"", output);
+            Assert.Contains("(GetFormParameter \"VALDANEX_Setting\" \"nokey\")\nnil", output);
+        }
+
+        [Fact]
+        public void AboutShowsTheProductAndTheCallersLines()
+        {
+            var output = Acad("(form_AboutProduct \"Build 7\")", "");
+            Assert.Contains("[window] About VALDANEX", output);
+            Assert.Contains("Build 7", output);
+        }
+
+        [Fact]
+        public void SendEmailAnswersAWrongArgumentCount()
+        {
+            var output = Acad("(SendEmail \"a@b.c\" \"d@e.f\")", "(SendEmail 1 2 3 4 5 6 7 8)");
+            Assert.Contains("\"too few arguments. (from to subject body smtp username password)\"", output);
+            Assert.Contains("\"too many arguments. (from to subject body smtp username password)\"", output);
+        }
+
+        /// <summary>
+        /// A listener on 127.0.0.1 stands in for the mail server; it offers no secure connection,
+        /// which the plug-in asks for, so the answer is the client's refusal.
+        /// </summary>
+        [Fact]
+        public void SendEmailTalksToTheServerAndAnswersItsError()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 25);
+            listener.Start();
+            var heard = new List<string>();
+            var server = new Thread(() =>
+            {
+                try
+                {
+                    using (var client = listener.AcceptTcpClient())
+                    using (var stream = client.GetStream())
+                    using (var reader = new StreamReader(stream))
+                    using (var writer = new StreamWriter(stream) { AutoFlush = true, NewLine = "\r\n" })
+                    {
+                        writer.WriteLine("220 localhost ESMTP");
+                        string line;
+                        while ((line = reader.ReadLine()) != null)
+                        {
+                            heard.Add(line);
+                            writer.WriteLine(line.StartsWith("QUIT") ? "221 bye" : "250 localhost");
+                        }
+                    }
+                }
+                catch (IOException) { }
+            });
+            server.Start();
+            var output = Acad("(SendEmail \"a@b.c\" \"d@e.f\" \"subject\" \"body\" \"127.0.0.1\" \"user\" \"pass\")");
+            listener.Stop();
+            server.Join(5000);
+            Assert.Contains(heard, l => l.StartsWith("EHLO"));
+            Assert.DoesNotContain("\n\"OK\"", output);
+        }
+    }
+}
