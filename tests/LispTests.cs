@@ -1,3 +1,7 @@
+using System;
+using System.Collections;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
@@ -56,6 +60,64 @@ namespace NorreLia.Tests
 
             Assert.Equal(new object[] { "beam", (short)3 }, read.AsArray().Select(v => v.Value).ToArray());
             Assert.Null(missing);
+        }
+        [Fact]
+        public void DoublePolylineDrawsTheTwoEdgesHalfTheWidthAwayAndDropsTheAxis()
+        {
+            var axis = new Polyline();
+            axis.AddVertexAt(0, new Point2d(0, 0), 0, 0, 0);
+            axis.AddVertexAt(1, new Point2d(10, 0), 0, 0, 0);
+            var id = AddToModelSpace(axis);
+
+            new LispFunctions().sazepline_double(Args(new TypedValue((int)LispDataType.ObjectId, id), new TypedValue((int)LispDataType.Double, 2.0)));
+
+            var db = AcadApplication.DocumentManager.MdiActiveDocument.Database;
+            using (var tr = db.TransactionManager.StartTransaction())
+            {
+                var bt = (BlockTable)tr.GetObject(db.BlockTableId, OpenMode.ForRead);
+                var ms = (BlockTableRecord)tr.GetObject(bt[BlockTableRecord.ModelSpace], OpenMode.ForRead);
+                var edges = ms.Cast<ObjectId>().Where(i => i.Handle.Value > id.Handle.Value).Select(i => (Polyline)tr.GetObject(i, OpenMode.ForRead)).ToList();
+                Assert.True(tr.GetObject(id, OpenMode.ForRead, true).IsErased);
+                Assert.Equal(new[] { -1.0, 1.0 }, edges.Select(e => e.StartPoint.Y).OrderBy(y => y).ToArray());
+                Assert.All(edges, e => Assert.Equal(10.0, e.EndPoint.X, 6));
+            }
+        }
+        /// <summary>The registry values the start script writes, in the registry this process reads.</summary>
+        private static void WriteRegistry()
+        {
+            var store = Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH");
+            if (store == null)
+            {
+                store = Path.Combine(Path.GetTempPath(), "norrelia-registry-" + Process.GetCurrentProcess().Id);
+                Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", store);
+            }
+            var root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", ".."));
+            var start = new ProcessStartInfo("bash", "\"" + Path.Combine(root, "tools", "start.sh") + "\" registry") { UseShellExecute = false };
+            start.EnvironmentVariables["MONO_REGISTRY_PATH"] = store;
+            using (var script = Process.Start(start))
+                script.WaitForExit();
+        }
+
+        /// <summary>
+        /// ACI 318-08 with the settings' defaults (simplified, coefficient 1.5): a 20 mm bar, Fy
+        /// 4000 and Fc 250 kg/cm2 needs 400 / (1.1 sqrt 25) x 0.8 x psi_t / 1.5 x 20 mm, rounded up
+        /// to 50 mm; a top bar takes psi_t 1.3, a bottom bar 1.0.
+        /// </summary>
+        [Fact]
+        public void DevelopmentLengthReadsTheCodeAndBarsOfTheSettingsAndTakesTheTopBarFactor()
+        {
+            WriteRegistry();
+            var settings = NorreLia.UserInterface.Parameters.Generate("VALDANEX_Setting");
+            settings["tog_code"] = "ACI 318-08";
+            settings["rebarDefinition"] = new NorreLia.UserInterface.Values(new ArrayList { "20", 20.0, 3.14 });
+            settings.Save();
+            var lisp = new LispFunctions();
+            ResultBuffer Bar(string location) => Args(new TypedValue((int)LispDataType.Text, "20"), new TypedValue((int)LispDataType.Text, location),
+                new TypedValue((int)LispDataType.Int32, 4000), new TypedValue((int)LispDataType.Int32, 250));
+
+            Assert.Equal(1.05, lisp.sazeLdlength(Bar("TOP")), 6);
+            Assert.Equal(0.80, lisp.sazeLdlength(Bar("BOT")), 6);
+            Assert.Equal(0.0, lisp.sazeLdlength(Args(new TypedValue((int)LispDataType.Text, "20"))));
         }
     }
 }
