@@ -8,6 +8,8 @@ using NorreLia.Civil;
 using NorreLia.Common;
 using NorreLia.Geometry;
 using Xunit;
+using Line = NorreLia.Geometry.Line;
+using Point = NorreLia.Geometry.Point;
 
 namespace NorreLia.Tests
 {
@@ -85,6 +87,19 @@ namespace NorreLia.Tests
             Assert.Equal(3, ((Entity)style).Color.Index);
             // A style name that is not mapped gives no entity.
             Assert.Null(new List<object> { new List<object> { "NAME", "VALDANEX_NO_SUCH_STYLE" } }.ToSettingEntity(null));
+        }
+
+        [Fact]
+        public void LinesTouchingAtAnEndIntersectOnlyWhenEndsAreIncluded()
+        {
+            var line = new Line(new Point(0, 0), new Point(2, 0));
+            var touching = new Line(new Point(2, 0), new Point(2, 2));
+            var beyond = new Line(new Point(3, -1), new Point(3, 1));
+
+            Assert.NotNull(line.GetIntersection(touching, IntersectLineExtension.IncludeEnds));
+            Assert.Null(line.GetIntersection(touching, IntersectLineExtension.JustBody));
+            Assert.Equal(3, line.GetIntersection(beyond, IntersectLineExtension.ExtendBoth).X, 6);
+            Assert.Null(line.GetIntersection(beyond, IntersectLineExtension.JustBody));
         }
     }
 }
