@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Web.UI.HtmlControls;
 using System.Windows.Forms;
+using Autodesk.AutoCAD.DatabaseServices;
 using NorreLia.UserInterface;
 using NorreLia.UserInterface.Miscellaneous;
 using NorreLia.UserInterface.Report;
@@ -44,7 +45,7 @@ namespace NorreLia.Tests
         }
 
         [Fact]
-        public void OptionsDialogOpensOnTheFirstPageOfTheNamedGroup()
+        public void FormShowOptionsOpensTheOptionsOnTheFirstPageOfTheNamedGroup()
         {
             WriteRegistry();
             NorreLia.Application.AutoCAD.Document.Database.NOD.Parameters["VALDANEX_Setting"] = Settings;
@@ -60,11 +61,13 @@ namespace NorreLia.Tests
                 }
             };
             timer.Start();
-            var result = new frmOptions("beam").Open();
+            // Lisp (Form_ShowOptions "beam")
+            var result = new NorreLia.Commands.LispFunctions().sazeOptions(
+                new ResultBuffer(new TypedValue((int)LispDataType.Text, "beam")));
             timer.Stop();
 
             Assert.Equal("beamdrafting", selected);
-            Assert.Equal(NorreLia.UserInterface.DialogResult.Cancel, result);
+            Assert.Equal("Cancel", result);
         }
 
         [Fact]

@@ -32,9 +32,9 @@ public class PropertyGrid : System.Windows.Forms.PropertyGrid
     private void LoadToolStrip()
     {
         var type = typeof(System.Windows.Forms.PropertyGrid);
-        // Reads the private "toolStrip" field of the base grid by reflection; this throws if that
-        // field name differs.
-        ToolStrip = (ToolStrip)type.InvokeMember("toolStrip", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.GetField, null, this, null);
+        // Reads the private ToolStrip field of the base grid by reflection ("toolStrip" in .NET,
+        // "toolbar" in Mono); this throws if the grid has none.
+        ToolStrip = (ToolStrip)System.Linq.Enumerable.First(type.GetFields(BindingFlags.NonPublic | BindingFlags.Instance), f => typeof(ToolStrip).IsAssignableFrom(f.FieldType)).GetValue(this);
     } 
     #endregion
     
