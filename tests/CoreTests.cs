@@ -21,7 +21,7 @@ namespace NorreLia.Tests
         /// Writes the installer's and the host's registry values with the start script, into the
         /// registry this process reads (Mono's, under MONO_REGISTRY_PATH).
         /// </summary>
-        private static void WriteRegistry()
+        internal static int WriteRegistry()
         {
             var store = Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH");
             if (store == null)
@@ -34,14 +34,21 @@ namespace NorreLia.Tests
             using (var script = Process.Start(start))
             {
                 script.WaitForExit();
-                Assert.Equal(0, script.ExitCode);
+                return script.ExitCode;
             }
         }
+
+        /// <summary>
+        /// Valdanex reads the registry once, when the type is first used, and other areas' tests
+        /// use it too: the values are written when this assembly loads, before any test runs.
+        /// </summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void WriteRegistryFirst() => WriteRegistry();
 
         [Fact]
         public void ValdanexReadsTheInstallFolderAndProductFromTheRegistryTheStartScriptWrites()
         {
-            WriteRegistry();
+            Assert.Equal(0, WriteRegistry());
 
             Assert.Equal(Path.Combine(Root, "NorreLia", "bin", "Debug") + "/", Valdanex.Path);
             // The host's AcdRef description acdref60 is the Valdanex product.
@@ -102,4 +109,11 @@ namespace NorreLia.Tests
             Assert.Null(line.GetIntersection(beyond, IntersectLineExtension.JustBody));
         }
     }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    /// <summary>net48 lacks the attribute; the compiler only looks for its name.</summary>
+    [AttributeUsage(AttributeTargets.Method, Inherited = false)]
+    internal sealed class ModuleInitializerAttribute : Attribute { }
 }
