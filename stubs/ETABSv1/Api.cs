@@ -112,8 +112,6 @@ namespace ETABSv1
 
         public string Program { get; }
 
-        public bool Started { get; private set; }
-
         public cSapModel SapModel { get; private set; }
 
         /// <summary>The version of the API this stand-in was written from (its calls' forms).</summary>
@@ -124,7 +122,6 @@ namespace ETABSv1
 
         public int ApplicationStart()
         {
-            Started = true;
             Running = this;
             return 0;
         }
@@ -132,7 +129,6 @@ namespace ETABSv1
         /// <summary>Nothing changes the tables through the stand-in, so there is nothing to save.</summary>
         public int ApplicationExit(bool fileSave)
         {
-            Started = false;
             if (Running == this)
             {
                 Running = null;
@@ -155,7 +151,7 @@ namespace ETABSv1
             DesignConcrete = new cDesignConcrete();
             DatabaseTables = new cDatabaseTables(this);
             Results = new cAnalysisResults(this);
-            DesignResults = new cDesignResults(this);
+            DesignResults = new cDesignResults();
             PresentUnits = eUnits.kN_m_C;
             Force = eForce.kN;
             Length = eLength.m;
@@ -332,11 +328,8 @@ namespace ETABSv1
     /// <summary>Result output: the selection is kept; no analysis ran, so no call returns rows.</summary>
     public partial class cAnalysisResults
     {
-        private readonly cSapModel _model;
-
         internal cAnalysisResults(cSapModel model)
         {
-            _model = model;
             Setup = new cAnalysisResultsSetup(model);
         }
 
@@ -407,7 +400,7 @@ namespace ETABSv1
 
     public partial class cDesignResults
     {
-        internal cDesignResults(cSapModel model)
+        internal cDesignResults()
         {
             DesignForces = new cDesignForces();
         }
