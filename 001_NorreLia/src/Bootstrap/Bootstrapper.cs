@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 namespace Bootstrap
 {
     /// <summary>
-    /// Holds no state of its own beyond a static flag that nothing in this class reads or sets.
+    /// Holds no state of its own beyond a static flag that Warmup sets.
     /// </summary>
     internal class Bootstrapper
     {
@@ -12,6 +12,12 @@ namespace Bootstrap
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Bootstrapper()
         {
+        }
+
+        /// <summary>Marks the warm-up done; the wizard pages and Color call it before their work.</summary>
+        internal static void Warmup()
+        {
+            warmedUp = true;
         }
     }
 }

@@ -2,6 +2,11 @@ namespace NorreLia.UserInterface
 {
     internal class BeamDetailing : NorreLia.UserInterface.WizardPage
     {
+        public BeamDetailing()
+        {
+            InitializeComponent();
+        }
+
         private NorreLia.UserInterface.RadioButton secondOptionRadioButton;
         private NorreLia.UserInterface.RadioButton thirdOptionRadioButton;
         private NorreLia.UserInterface.RadioButton firstOptionRadioButton;

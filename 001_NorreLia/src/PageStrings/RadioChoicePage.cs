@@ -3,6 +3,7 @@ using System;
 using System.Drawing;
 
 using NorreLia.UserInterface;
+using PageStrings;
 
 namespace NorreLia.UserInterface
 {
@@ -12,6 +13,11 @@ namespace NorreLia.UserInterface
     /// </summary>
     internal class ColumnDesignMode : NorreLia.UserInterface.WizardPage
     {
+        public ColumnDesignMode()
+        {
+            DefineVisualStyles();
+        }
+
         private NorreLia.UserInterface.Label lbQuality;
         private NorreLia.UserInterface.RadioButton rbWireframe;
         private NorreLia.UserInterface.RadioButton rbShaded;

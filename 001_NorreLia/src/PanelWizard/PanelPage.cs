@@ -6,6 +6,11 @@ namespace NorreLia.UserInterface
     /// </summary>
     class Demo : NorreLia.UserInterface.WizardPage
     {
+        public Demo()
+        {
+            InitializeComponent();
+        }
+
         NorreLia.UserInterface.Panel contentPanel;
         public override string Next
         {

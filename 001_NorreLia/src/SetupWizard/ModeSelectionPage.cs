@@ -9,6 +9,11 @@ namespace NorreLia.UserInterface
     /// </summary>
     internal class ColumnDetailing : WizardPage
     {
+      public ColumnDetailing()
+      {
+          InitializeComponent();
+      }
+
       private RadioButton fourthModeRadioButton;
       private RadioButton secondModeRadioButton;
       private RadioButton thirdModeRadioButton;

@@ -4,8 +4,13 @@ namespace NorreLia.UserInterface
 {
     class DesignOptimizerDisabe : NorreLia.UserInterface.WizardPage
     {
+        public DesignOptimizerDisabe()
+        {
+            InitializeComponent();
+        }
+
         private NorreLia.UserInterface.Label label;
-        private LinkLabel linkLabel;
+        private System.Windows.Forms.LinkLabel linkLabel;
         private DockedGroupBoxUi.DockedGroupBox groupBox;
 
         public override void OnStart()
@@ -52,7 +57,7 @@ namespace NorreLia.UserInterface
         void InitializeComponent()
         {
             groupBox = new DockedGroupBoxUi.DockedGroupBox();
-            linkLabel = new LinkLabel();
+            linkLabel = new System.Windows.Forms.LinkLabel();
             label = new NorreLia.UserInterface.Label();
             ((Control)groupBox).SuspendLayout();
             this.SuspendLayout();

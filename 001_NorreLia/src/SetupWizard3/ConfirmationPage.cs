@@ -2,11 +2,17 @@ namespace NorreLia.UserInterface
 {
     using DockedGroupBoxUi;
     using NorreLia.UserInterface;
+    using SetupWizard3;
     using System;
     using System.Runtime.CompilerServices;
 
     internal class ColumnDetailingStyles : WizardPage
     {
+        public ColumnDetailingStyles()
+        {
+            Initialize();
+        }
+
         private Label heatLosses;
         private RadioButton userModifications;
         private RadioButton recommendedModifications;

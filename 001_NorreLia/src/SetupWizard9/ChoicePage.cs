@@ -12,6 +12,11 @@ namespace NorreLia.UserInterface
     /// </summary>
     internal class BeamDetailingStrategies : WizardPage
     {
+        public BeamDetailingStrategies()
+        {
+            InitializeComponent();
+        }
+
         private Label promptLabel;
 
         /// <summary>
