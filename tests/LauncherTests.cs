@@ -1,6 +1,8 @@
-using System.Drawing;
+using Color = System.Drawing.Color;
 using System.IO;
 using System.Reflection;
+using NorreLia.Application.Miscellaneous.ConcreteVolume;
+using Point = NorreLia.Application.Point;
 using NorreLia.UserInterface;
 using NorreLia.UserInterface.LanraRixEXE;
 using Xunit;
@@ -35,6 +37,15 @@ namespace NorreLia.Tests
                 form.PathTextBox.Value = file;
                 Assert.Equal(file, run.FileName);
             }
+        }
+
+        [Fact]
+        public void ShearWallLevelIsTheLowestAndHighestZOfItsCorners()
+        {
+            // The concrete volume job files each wall under the levels its corners span.
+            var level = ShearWall.GetLevel(new[] { new Point(0, 0, 3), new Point(4, 0, 0), new Point(4, 0, 6), new Point(0, 0, 3) });
+            Assert.Equal(0, level.One);
+            Assert.Equal(6, level.Two);
         }
     }
 }
