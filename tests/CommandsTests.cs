@@ -131,5 +131,13 @@ namespace NorreLia.Tests
             Assert.Contains(heard, l => l.StartsWith("EHLO"));
             Assert.DoesNotContain("\n\"OK\"", output);
         }
+        [Fact]
+        public void SheetManagerPlacesTheBoxesInsideTheMargins()
+        {
+            var output = Acad("(SheetmanagerFunc ((\"SheetWidth\" 594) (\"SheetHeight\" 420) (\"SheetMarginTop\" 10) (\"SheetMarginRight\" 10) (\"SheetMarginLeft\" 10) (\"SheetMarginBottom\" 10) (\"SheetTableHeight\" 50) (\"SheetTableWidth\" 180) (\"MinDistance\" 5) (\"Boxes\" (\"1\" 100 80) (\"2\" 120 60))))",
+                "(GetAssemblies)");
+            Assert.Contains("((10.0 10.0) (115.0 30.0))", output);
+            Assert.Contains("(\"NorreLia.dll\" \"", output);
+        }
     }
 }
