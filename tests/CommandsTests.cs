@@ -95,8 +95,9 @@ namespace NorreLia.Tests
         }
 
         /// <summary>
-        /// A listener on 127.0.0.1 stands in for the mail server; it offers no secure connection,
-        /// which the plug-in asks for, so the answer is the client's refusal.
+        /// A listener on 127.0.0.1 stands in for the mail server. The plug-in asks it for a secure
+        /// connection (STARTTLS), which the listener cannot give, so the answer is the client's
+        /// error message and not "OK".
         /// </summary>
         [Fact]
         public void SendEmailTalksToTheServerAndAnswersItsError()
@@ -129,6 +130,7 @@ namespace NorreLia.Tests
             listener.Stop();
             server.Join(5000);
             Assert.Contains(heard, l => l.StartsWith("EHLO"));
+            Assert.Contains("STARTTLS", heard);
             Assert.DoesNotContain("\n\"OK\"", output);
         }
         [Fact]
