@@ -71,6 +71,30 @@ namespace NorreLia.Tests
         }
 
         [Fact]
+        public void FormShowStaircaseOpensWithTheStaircaseActionsOffWhileNoneIsSelected()
+        {
+            WriteRegistry();
+            string[] disabled = null;
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (var staircase in System.Windows.Forms.Application.OpenForms.OfType<NorreLia.UserInterface.Staircase.StaircaseMainForm>().ToList())
+                {
+                    disabled = staircase.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<ButtonBase>()
+                        .Where(b => !b.Enabled).Select(b => b.Text).OrderBy(t => t).ToArray();
+                    staircase.Close();
+                }
+            };
+            timer.Start();
+            // Lisp (form_ShowStaircase)
+            int result = new NorreLia.Commands.LispFunctions().SazeStaircaseDialog(new ResultBuffer());
+            timer.Stop();
+
+            Assert.Equal(new[] { "Add Copy", "Delete", "Draw Section", "Layout", "Modify / Show" }, disabled);
+            Assert.Equal((int)NorreLia.UserInterface.DialogResult.Cancel, result);
+        }
+
+        [Fact]
         public void ControlHandleDropsTheTypePrefixAndTakesTheContainersPrefix()
         {
             // The staircase pages save their values as "Design_...", "General_...", "Flight1_...".
