@@ -81,7 +81,8 @@ namespace Acad
             string line;
             while ((line = input.ReadLine()) != null)
             {
-                if (line.Trim().Length == 0) continue;
+                // an empty line repeats nothing here; a line starting with ';' is a comment, as in a script
+                if (line.Trim().Length == 0 || line.TrimStart().StartsWith(";")) continue;
                 Console.WriteLine("Command: " + line);
                 Run(line);
                 System.Windows.Forms.Application.DoEvents();
@@ -161,7 +162,8 @@ namespace Acad
                 }
                 else
                 {
-                    var name = text.Split(' ')[0];
+                    // "_name" and ".name" run the command itself, as on the host's command line
+                    var name = text.Split(' ')[0].TrimStart('_', '.');
                     if (!commands.TryGetValue(name, out var c) && string.Equals(name, "list", StringComparison.OrdinalIgnoreCase))
                     {
                         HostList();
