@@ -495,6 +495,9 @@ namespace Acad
                 if (c is Button) Console.WriteLine("  [" + c.Text.Replace("&", "") + "]");
                 else if (c is Label || c is TextBoxBase) { if (c.Text.Trim().Length > 0) Console.WriteLine("  " + (c is Label ? "" : c.Name + ": ") + c.Text.Trim()); }
                 else if (c is CheckBox cb) Console.WriteLine("  " + c.Name + ": " + (cb.Checked ? "[x] " : "[ ] ") + cb.Text);
+                else if (c is CheckedListBox cl) Console.WriteLine("  " + c.Name + ": " + string.Join(", ", cl.Items.Cast<object>().Select((o, i) => (cl.GetItemChecked(i) ? "[x] " : "[ ] ") + o)));
+                else if (c is ListBox lb) Console.WriteLine("  " + c.Name + ": " + lb.Text + " of " + string.Join(", ", lb.Items.Cast<object>()));
+                else if (c is ComboBox cbx) Console.WriteLine("  " + c.Name + ": " + cbx.Text + (cbx.Items.Count > 0 ? " of " + string.Join(", ", cbx.Items.Cast<object>()) : ""));
                 else if (c is ListControl || c is NumericUpDown) Console.WriteLine("  " + c.Name + ": " + c.Text);
             }
         }
@@ -524,6 +527,12 @@ namespace Acad
                     if (c is CheckBox cb) cb.Checked = value.Trim() == "1" || value.Trim().Equals("true", StringComparison.OrdinalIgnoreCase);
                     else if (c is RadioButton rb) rb.Checked = value.Trim() == "1" || value.Trim().Equals("true", StringComparison.OrdinalIgnoreCase);
                     else if (c is ComboBox combo && combo.DropDownStyle == ComboBoxStyle.DropDownList) combo.SelectedItem = combo.Items.Cast<object>().FirstOrDefault(i => Convert.ToString(i) == value);
+                    else if (c is CheckedListBox checks)
+                    {
+                        // "name=a,b" checks the items a and b and unchecks the others
+                        var wanted = value.Split(',').Select(v => v.Trim()).ToList();
+                        for (int i = 0; i < checks.Items.Count; i++) checks.SetItemChecked(i, wanted.Contains(Convert.ToString(checks.Items[i])));
+                    }
                     else if (c is ListBox list) list.SelectedItem = list.Items.Cast<object>().FirstOrDefault(i => Convert.ToString(i) == value);
                     else if (c is NumericUpDown n) n.Value = decimal.Parse(value, CultureInfo.InvariantCulture);
                     else c.Text = value;
