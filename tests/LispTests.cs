@@ -119,5 +119,19 @@ namespace NorreLia.Tests
             Assert.Equal(0.80, lisp.sazeLdlength(Bar("BOT")), 6);
             Assert.Equal(0.0, lisp.sazeLdlength(Args(new TypedValue((int)LispDataType.Text, "20"))));
         }
+        [Fact]
+        public void LoadingTwiceAddsTheInstallFolderToTheTrustedPathsOnce()
+        {
+            WriteRegistry();
+            var plugin = new NorreLia.Commands.Commands();
+            plugin.Initialize();
+            plugin.Initialize();
+            plugin.Terminate();
+
+            var trusted = ((string)AcadApplication.GetSystemVariable("TRUSTEDPATHS")).ToUpper();
+            var entry = NorreLia.Application.Valdanex.Path.ToUpper() + "...";
+            Assert.Equal(trusted.IndexOf(entry, StringComparison.Ordinal), trusted.LastIndexOf(entry, StringComparison.Ordinal));
+            Assert.Contains(entry, trusted);
+        }
     }
 }
