@@ -61,6 +61,9 @@ PY
 
 write "${set[product_key]}" LOCATION "$folder" "SERIAL NUMBER" "${set[serial_number]}" "CUSTOMER KEY" "${set[customer_key]}"
 write "${set[host_product_key]}\\Applications\\AcdRef" DESCRIPTION "${set[host_description]}"
+etabs=${set[etabs_install_folder]}
+case "$etabs" in /*) ;; *) etabs=$root/$etabs ;; esac
+write "${set[etabs_key]}" "Install Path" "$etabs"
 
 run_window() {
   if [ -z "${DISPLAY:-}" ]; then xvfb-run -a mono "$@"; else mono "$@"; fi

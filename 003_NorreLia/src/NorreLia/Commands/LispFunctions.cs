@@ -575,9 +575,9 @@ namespace NorreLia.Commands
             if (args.Count == 5)
             {
                 Options.Parameters = Parameters.Generate(Valdanex.ProductName.GetStringValue() + "_Setting");
-                // The five arguments are bar size, Fy, Fc, As and bar spacing, in that order and
-                // passed by position.
-                MyRebar myB = new MyRebar(args[0].ToString(), args[1].ToDouble(), args[2].ToDouble(), args[3].ToDouble(), args[4].ToDouble())
+                // The five arguments are bar size, Fy, Fc, As and bar spacing; the constructor
+                // takes the spacing before the area.
+                MyRebar myB = new MyRebar(args[0].ToString(), args[1].ToDouble(), args[2].ToDouble(), args[4].ToDouble(), args[3].ToDouble())
                 {
                     Cover = Options.Cover,
                     DecFactor = Options.DecFactor,
@@ -932,9 +932,8 @@ namespace NorreLia.Commands
 
             string edbFile = args[0] as string;
             string tableName = args[1] as string;
-            // In this overload the third argument is cast straight to bool, so it has to arrive as
-            // a boolean.
-            bool currentInstance = (bool)args[2];
+            // Any non-nil third argument counts as true, as in the two functions below.
+            bool currentInstance = !(args[2] == null);
 
             apiInitializeTables(edbFile, tableName, currentInstance);
         }

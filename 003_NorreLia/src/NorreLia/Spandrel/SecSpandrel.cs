@@ -34,10 +34,10 @@ namespace NorreLia.Spandrel
         private string story;
         private string label;
         /// <summary>
-        /// Minimum clear spacing between bars, in each direction.
+        /// Minimum clear spacing between bars, in each direction, in metres (one inch).
         /// </summary>
-        public double HorizontalMinSpacing = 2.54;
-        public double VerticalMinSpacing = 2.54;
+        public double HorizontalMinSpacing = 0.0254;
+        public double VerticalMinSpacing = 0.0254;
         private double flexuralReinforcment;
         private double digonalReinforcement;
         private double verticalratio;
