@@ -123,8 +123,8 @@ namespace Autodesk.AutoCAD.ApplicationServices
         internal DocumentCollection() { }
         public Document MdiActiveDocument
         {
-            get { if (active == null) { active = new Document(new Database(), "Drawing1.dwg"); documents.Add(active); } return active; }
-            set { if (value != null && !documents.Contains(value)) documents.Add(value); active = value; DocumentActivated?.Invoke(this, new DocumentCollectionEventArgs(value)); }
+            get { if (active == null) { active = new Document(new Database(), "Drawing1.dwg"); documents.Add(active); HostApplicationServices.WorkingDatabase = active.Database; } return active; }
+            set { if (value != null && !documents.Contains(value)) documents.Add(value); active = value; HostApplicationServices.WorkingDatabase = value?.Database; DocumentActivated?.Invoke(this, new DocumentCollectionEventArgs(value)); }
         }
         public int Count { get { var _ = MdiActiveDocument; return documents.Count; } }
         public bool IsApplicationContext => false;
@@ -138,7 +138,7 @@ namespace Autodesk.AutoCAD.ApplicationServices
             db.ReadDwgFile(fileName, System.IO.FileShare.Read, true, password);
             var d = new Document(db, fileName); documents.Add(d); DocumentCreated?.Invoke(this, new DocumentCollectionEventArgs(d)); return d;
         }
-        internal void Remove(Document d) { documents.Remove(d); if (active == d) active = documents.LastOrDefault(); DocumentDestroyed?.Invoke(this, new DocumentCollectionEventArgs(d)); }
+        internal void Remove(Document d) { documents.Remove(d); if (active == d) { active = documents.LastOrDefault(); HostApplicationServices.WorkingDatabase = active?.Database; } DocumentDestroyed?.Invoke(this, new DocumentCollectionEventArgs(d)); }
         public IEnumerator<Document> GetEnumerator() { var _ = MdiActiveDocument; return documents.ToList().GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
         public event DocumentCollectionEventHandler DocumentActivated;
@@ -156,7 +156,7 @@ namespace Autodesk.AutoCAD.ApplicationServices
     public partial class Document : IDisposable
     {
         private readonly Dictionary<string, object> userData = new Dictionary<string, object>();
-        internal Document(Database db, string name) { Database = db; Name = name; Editor = new Editor(this); HostApplicationServices.WorkingDatabase = db; }
+        internal Document(Database db, string name) { Database = db; Name = name; Editor = new Editor(this); }
         public Database Database { get; }
         public Editor Editor { get; }
         public string Name { get; }

@@ -240,7 +240,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
             return id;
         }
         public void Dispose() { }
-        public static Database WorkingDatabase => HostApplicationServices.WorkingDatabase;
     }
 
     public enum DwgVersion { Current = 33, AC1015 = 23, AC1021 = 27, AC1024 = 29, AC1027 = 31, AC1032 = 33, Newest = 33, MC0To0 = 0 }
