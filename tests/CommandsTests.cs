@@ -95,8 +95,9 @@ namespace NorreLia.Tests
         }
 
         /// <summary>
-        /// A listener on 127.0.0.1 stands in for the mail server; it offers no secure connection,
-        /// which the plug-in asks for, so the answer is the client's refusal.
+        /// A listener on 127.0.0.1 stands in for the mail server. The plug-in asks it for a secure
+        /// connection (STARTTLS), which the listener cannot give, so the answer is the client's
+        /// error message and not "OK".
         /// </summary>
         [Fact]
         public void SendEmailTalksToTheServerAndAnswersItsError()
@@ -129,7 +130,16 @@ namespace NorreLia.Tests
             listener.Stop();
             server.Join(5000);
             Assert.Contains(heard, l => l.StartsWith("EHLO"));
+            Assert.Contains("STARTTLS", heard);
             Assert.DoesNotContain("\n\"OK\"", output);
+        }
+        [Fact]
+        public void SheetManagerPlacesTheBoxesInsideTheMargins()
+        {
+            var output = Acad("(SheetmanagerFunc ((\"SheetWidth\" 594) (\"SheetHeight\" 420) (\"SheetMarginTop\" 10) (\"SheetMarginRight\" 10) (\"SheetMarginLeft\" 10) (\"SheetMarginBottom\" 10) (\"SheetTableHeight\" 50) (\"SheetTableWidth\" 180) (\"MinDistance\" 5) (\"Boxes\" (\"1\" 100 80) (\"2\" 120 60))))",
+                "(GetAssemblies)");
+            Assert.Contains("((10.0 10.0) (115.0 30.0))", output);
+            Assert.Contains("(\"NorreLia.dll\" \"", output);
         }
     }
 }
