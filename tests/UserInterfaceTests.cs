@@ -95,6 +95,21 @@ namespace NorreLia.Tests
         }
 
         [Fact]
+        public void RememberedLoginReadsBackTheUserAndPassword()
+        {
+            WriteRegistry();
+            var login = new LoginClass { UserName = "engineer", Password = "p4ss word" };
+            login.RememberMe();
+
+            // A new session has no typed values, so it reads the remembered ones back.
+            var next = new LoginClass();
+            Assert.Equal("engineer", next.UserName);
+            Assert.Equal("p4ss word", next.Password);
+            login.ForgetMe();
+            Assert.Equal("", new LoginClass().Password);
+        }
+
+        [Fact]
         public void ControlHandleDropsTheTypePrefixAndTakesTheContainersPrefix()
         {
             // The staircase pages save their values as "Design_...", "General_...", "Flight1_...".

@@ -457,5 +457,27 @@ namespace NorreLia.Application
             result &= 0xFF;
             return result;
         }
+
+        /// <summary>
+        /// Encrypts a password the login form remembers, for the current user of this machine only
+        /// (Windows data protection), as base 64 text for the registry.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string WebEncrypt(string text)
+        {
+            byte[] data = ProtectedData.Protect(Encoding.UTF8.GetBytes(text ?? string.Empty), null, DataProtectionScope.CurrentUser);
+            return Convert.ToBase64String(data);
+        }
+
+        /// <summary>
+        /// Reads back a password WebEncrypt stored.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string WebDecrypt(string text)
+        {
+            if (string.IsNullOrEmpty(text)) return string.Empty;
+            byte[] data = ProtectedData.Unprotect(Convert.FromBase64String(text), null, DataProtectionScope.CurrentUser);
+            return Encoding.UTF8.GetString(data);
+        }
     }
 }

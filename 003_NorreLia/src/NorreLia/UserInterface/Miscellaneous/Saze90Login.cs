@@ -123,7 +123,7 @@ namespace NorreLia.UserInterface.Miscellaneous
 				else
 				{
 					if (Microsoft.Windows.Registry.Get(reg, "PASSWORD") != null)
-						return Cryptography.WebDecrypt((string)Microsoft.Windows.Registry.Get(reg, "PASSWORD"));
+						return NorreLia.Application.Cryptography.WebDecrypt((string)Microsoft.Windows.Registry.Get(reg, "PASSWORD"));
 					else
 						return "";
 				}
@@ -139,7 +139,7 @@ namespace NorreLia.UserInterface.Miscellaneous
 		public void RememberMe()
 		{
 			Microsoft.Windows.Registry.Set(reg, "USERNAME", UserName);
-			Microsoft.Windows.Registry.Set(reg, "PASSWORD", Cryptography.WebEncrypt(Password));
+			Microsoft.Windows.Registry.Set(reg, "PASSWORD", NorreLia.Application.Cryptography.WebEncrypt(Password));
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
