@@ -105,7 +105,10 @@ $ END OF MODEL FILE
             // A new drawing of its own, so entities that other tests draw are not counted here.
             var documents = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager;
             documents.MdiActiveDocument = documents.Add(null);
-            LanraRix.Commands.Saze90Plus.FastImport(e2k, Path.ChangeExtension(e2k, ".mdb"));
+            // (FastImport "model.e2k" "model.mdb"), as the host calls the Lisp function.
+            var args = new ResultBuffer(new TypedValue((int)LispDataType.Text, e2k),
+                new TypedValue((int)LispDataType.Text, Path.ChangeExtension(e2k, ".mdb")));
+            Assert.Equal(e2k, new NorreLia.Commands.LispFunctions().FastImport(args));
 
             var db = documents.MdiActiveDocument.Database;
             using (var tr = db.TransactionManager.StartTransaction())
