@@ -95,6 +95,33 @@ namespace NorreLia.Tests
         }
 
         [Fact]
+        public void ShowAdvFondationStripReinfListsTheCallersGroups()
+        {
+            WriteRegistry();
+            object[] groups = null;
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (var dialog in System.Windows.Forms.Application.OpenForms.OfType<AdvFondCustomReinforcement>().ToList())
+                {
+                    groups = dialog.cmb_FondSlabList.Items.Cast<object>().ToArray();
+                    dialog.Close();
+                }
+            };
+            timer.Start();
+            // Lisp (showAdvFondationStripReinf '(("G1" "Slab 1") ("G2" "Slab 2 3")))
+            var result = new NorreLia.Commands.LispFunctions().showAdvFondationStripReinf(new ResultBuffer(
+                new TypedValue((int)LispDataType.ListBegin),
+                new TypedValue((int)LispDataType.ListBegin), new TypedValue((int)LispDataType.Text, "G1"), new TypedValue((int)LispDataType.Text, "Slab 1"), new TypedValue((int)LispDataType.ListEnd),
+                new TypedValue((int)LispDataType.ListBegin), new TypedValue((int)LispDataType.Text, "G2"), new TypedValue((int)LispDataType.Text, "Slab 2 3"), new TypedValue((int)LispDataType.ListEnd),
+                new TypedValue((int)LispDataType.ListEnd)));
+            timer.Stop();
+
+            Assert.Equal(new object[] { "G1", "G2" }, groups);
+            Assert.Equal("Cancel", result);
+        }
+
+        [Fact]
         public void RememberedLoginReadsBackTheUserAndPassword()
         {
             WriteRegistry();
