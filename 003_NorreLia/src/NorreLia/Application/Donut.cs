@@ -20,6 +20,10 @@ namespace NorreLia.Application
             // Diameter is set before Center, because the Center setter reads Radius to place the
             // vertices.
             Diameter = diameter;
+            // The two vertices must exist before Center places them: its setter reads the width
+            // at vertex 0.
+            Vertices[0] = center;
+            Vertices[1] = center;
             Center = center;
             // Uses the radian value of 180 degrees as the bulge of both segments so each one is an
             // arc.

@@ -36,8 +36,8 @@ namespace NorreLia.Spandrel
         /// <summary>
         /// Minimum clear spacing between bars, in each direction.
         /// </summary>
-        public double HorizontalMinSpacing = 2.54;
-        public double VerticalMinSpacing = 2.54;
+        public double HorizontalMinSpacing = 0.0254;
+        public double VerticalMinSpacing = 0.0254;
         private double flexuralReinforcment;
         private double digonalReinforcement;
         private double verticalratio;
