@@ -155,5 +155,26 @@ namespace NorreLia.Tests
             Assert.Contains("(\"2~18+1~25\" \"~12@200\" \"~16@200\"", output);
             Assert.DoesNotContain("; error", output);
         }
+        /// <summary>
+        /// The model's tables read through the analysis program's API: it starts the program found
+        /// under the installer's registry key (here the stand-in, which reads a table file).
+        /// </summary>
+        [Fact]
+        public void AnalysisModelTableColumnsAndChosenColumnsAreRead()
+        {
+            var store = System.Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH")
+                ?? Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.UserProfile), ".mono", "registry");
+            var key = Path.Combine(store, "LocalMachine", "software", "computers and structures, inc.", "etabs", "19");
+            Directory.CreateDirectory(key);
+            File.WriteAllText(Path.Combine(key, "values.xml"), "<values><value name=\"Install Path\" type=\"string\">"
+                + Path.Combine(Root, "stubs", "ETABSv1", "bin", "Debug") + "/</value></values>");
+            var model = Path.GetTempFileName();
+            File.WriteAllLines(model, new[] { "TABLE: \"Material Properties - Concrete Data\"", "Material,Fc,LtWtConc", "C25,250,No", "C30,300,No", "" });
+            var output = Acad("(ss_apiGetMDBColumns \"" + model + "\" \"Material Properties - Concrete Data\" T)",
+                "(ss_apiGetMDBValues \"" + model + "\" \"Material Properties - Concrete Data\" (\"Material\" \"Fc\") T)");
+            File.Delete(model);
+            Assert.Contains("(\"Material\" \"Fc\" \"LtWtConc\")", output);
+            Assert.Contains("\"((C25 250)(C30 300))\"", output);
+        }
     }
 }
