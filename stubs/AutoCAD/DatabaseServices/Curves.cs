@@ -187,8 +187,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public void SetPointAt(int i, Point2d p) => vertices[i] = (p, vertices[i].bulge, vertices[i].sw, vertices[i].ew);
         public double GetBulgeAt(int i) => vertices[i].bulge;
         public void SetBulgeAt(int i, double b) => vertices[i] = (vertices[i].pt, b, vertices[i].sw, vertices[i].ew);
-        /// <summary>A polyline that stores no widths for a vertex reads 0 there, as the host does for a new one.</summary>
-        public double GetStartWidthAt(int i) => i < vertices.Count ? vertices[i].sw : 0;
+        public double GetStartWidthAt(int i) => vertices[i].sw;
         public void SetStartWidthAt(int i, double w) => vertices[i] = (vertices[i].pt, vertices[i].bulge, w, vertices[i].ew);
         public void SetEndWidthAt(int i, double w) => vertices[i] = (vertices[i].pt, vertices[i].bulge, vertices[i].sw, w);
         private Point3d ToWcs(Point2d p) => new Point3d(p.X, p.Y, Elevation);

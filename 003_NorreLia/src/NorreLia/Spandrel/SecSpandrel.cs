@@ -34,7 +34,7 @@ namespace NorreLia.Spandrel
         private string story;
         private string label;
         /// <summary>
-        /// Minimum clear spacing between bars, in each direction, in metres (one inch).
+        /// Minimum clear spacing between bars, in each direction.
         /// </summary>
         public double HorizontalMinSpacing = 0.0254;
         public double VerticalMinSpacing = 0.0254;
