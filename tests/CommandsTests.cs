@@ -176,5 +176,12 @@ namespace NorreLia.Tests
             Assert.Contains("(\"Material\" \"Fc\" \"LtWtConc\")", output);
             Assert.Contains("\"((C25 250)(C30 300))\"", output);
         }
+        [Fact]
+        public void RebarLengthHelpPrintsTheArgumentsAndAWrongCountAnswersZero()
+        {
+            var output = Acad("(ss_Ldlength \"HELP\")", "(ss_overlaplength \"20\" \"TOP\")");
+            Assert.Contains("Required Arguments are:\n\tdouble BarSize(mm),\n\tstring \"TOP\" or \"BOT\",\n\tdouble Fy(kg/cm2),\n\tdouble Fc(kg/cm2)\n0.0", output);
+            Assert.Contains("(ss_overlaplength \"20\" \"TOP\")\n0.0", output);
+        }
     }
 }
