@@ -5,7 +5,6 @@ using Autodesk.AutoCAD.EditorInput;
 using System.Diagnostics;
 using System.Windows;
 using System.Linq;
-using Solution2019.DotNetExtention;
 using NorreLia.Data;
 using System.ComponentModel;
 using System.Collections;

@@ -1,5 +1,4 @@
 using Autodesk.AutoCAD.Geometry;
-using NorreLia.ApplicationService.Structure;
 using System.Collections.Generic;
 
 namespace NorreLia.Application

@@ -1,9 +1,6 @@
 using Autodesk.AutoCAD.DatabaseServices;
-using QuarelixETabs.Forms;
 using Autodesk.AutoCAD.ApplicationServices;
 using System.Data.SQLite;
-using QuarelixETabs.SDBase;
-using QuarelixDBIntegrator.Forms;
 using Autodesk.AutoCAD.EditorInput;
 using System.Windows.Forms;
 using System.Security.Cryptography;
