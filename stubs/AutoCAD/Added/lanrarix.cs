@@ -7,14 +7,6 @@ namespace Autodesk.AutoCAD.Internal
     public static partial class Utils
     {
         /// <summary>Nothing is drawn on screen, so there is nothing to flush.</summary>
-        public static void FlushGraphics() { }
-    }
-}
-
-namespace Autodesk.AutoCAD.Geometry
-{
-    public partial struct Vector3d
-    {
     }
 }
 
@@ -26,7 +18,6 @@ namespace Autodesk.AutoCAD.EditorInput
         /// Object snap of a point: the console host shows no entities under a cursor, so the point
         /// comes back as given.
         /// </summary>
-        public Point3d Snap(string snapMode, Point3d input) => input;
     }
 }
 
@@ -36,5 +27,21 @@ namespace Autodesk.AutoCAD.GraphicsInterface
     {
         public static bool operator ==(FontDescriptor a, FontDescriptor b) => a.Equals(b);
         public static bool operator !=(FontDescriptor a, FontDescriptor b) => !a.Equals(b);
+    }
+}
+
+namespace Autodesk.AutoCAD.ApplicationServices
+{
+    /// <summary>
+    /// The host's COM application object as late-bound callers reach it (Application.AcadApplication):
+    /// the console shows no view, so zooming changes nothing.
+    /// </summary>
+    public sealed class AcadApplication
+    {
+        internal static readonly AcadApplication Instance = new AcadApplication();
+
+        private AcadApplication() { }
+
+        public void ZoomExtents() { }
     }
 }
