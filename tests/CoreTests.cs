@@ -1,11 +1,15 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Collections.Generic;
 using NorreLia.Application;
+using NorreLia.Application.Setting;
 using NorreLia.Civil;
 using NorreLia.Common;
 using NorreLia.Geometry;
 using Xunit;
+using Line = NorreLia.Geometry.Line;
+using Point = NorreLia.Geometry.Point;
 
 namespace NorreLia.Tests
 {
@@ -17,7 +21,7 @@ namespace NorreLia.Tests
         /// Writes the installer's and the host's registry values with the start script, into the
         /// registry this process reads (Mono's, under MONO_REGISTRY_PATH).
         /// </summary>
-        private static void WriteRegistry()
+        internal static int WriteRegistry()
         {
             var store = Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH");
             if (store == null)
@@ -30,14 +34,21 @@ namespace NorreLia.Tests
             using (var script = Process.Start(start))
             {
                 script.WaitForExit();
-                Assert.Equal(0, script.ExitCode);
+                return script.ExitCode;
             }
         }
+
+        /// <summary>
+        /// Valdanex reads the registry once, when the type is first used, and other areas' tests
+        /// use it too: the values are written when this assembly loads, before any test runs.
+        /// </summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void WriteRegistryFirst() => WriteRegistry();
 
         [Fact]
         public void ValdanexReadsTheInstallFolderAndProductFromTheRegistryTheStartScriptWrites()
         {
-            WriteRegistry();
+            Assert.Equal(0, WriteRegistry());
 
             Assert.Equal(Path.Combine(Root, "NorreLia", "bin", "Debug") + "/", Valdanex.Path);
             // The host's AcdRef description acdref60 is the Valdanex product.
@@ -69,5 +80,40 @@ namespace NorreLia.Tests
             Assert.Equal(0, 1.0.CompareLength(1.0 + 1E-7));
             Assert.Equal(-1, 1.0.CompareLength(1.0 + 1E-5));
         }
+
+        [Fact]
+        public void DrawingStylesAreBuiltFromTheirNameAndTaggedSettings()
+        {
+            var style = new List<object>
+            {
+                new List<object> { "name", "VALDANEX_WALL_BAR" },
+                new List<object> { "COLOR", 3 },
+            }.ToSettingEntity(null);
+
+            Assert.IsType<ShWallRebar>(style);
+            Assert.Equal(3, ((Entity)style).Color.Index);
+            // A style name that is not mapped gives no entity.
+            Assert.Null(new List<object> { new List<object> { "NAME", "VALDANEX_NO_SUCH_STYLE" } }.ToSettingEntity(null));
+        }
+
+        [Fact]
+        public void LinesTouchingAtAnEndIntersectOnlyWhenEndsAreIncluded()
+        {
+            var line = new Line(new Point(0, 0), new Point(2, 0));
+            var touching = new Line(new Point(2, 0), new Point(2, 2));
+            var beyond = new Line(new Point(3, -1), new Point(3, 1));
+
+            Assert.NotNull(line.GetIntersection(touching, IntersectLineExtension.IncludeEnds));
+            Assert.Null(line.GetIntersection(touching, IntersectLineExtension.JustBody));
+            Assert.Equal(3, line.GetIntersection(beyond, IntersectLineExtension.ExtendBoth).X, 6);
+            Assert.Null(line.GetIntersection(beyond, IntersectLineExtension.JustBody));
+        }
     }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    /// <summary>net48 lacks the attribute; the compiler only looks for its name.</summary>
+    [AttributeUsage(AttributeTargets.Method, Inherited = false)]
+    internal sealed class ModuleInitializerAttribute : Attribute { }
 }

@@ -1,5 +1,13 @@
+using System;
+using System.Diagnostics;
 using System.Drawing;
+using System.IO;
+using System.Linq;
 using System.Web.UI.HtmlControls;
+using System.Windows.Forms;
+using Autodesk.AutoCAD.DatabaseServices;
+using NorreLia.UserInterface;
+using NorreLia.UserInterface.Miscellaneous;
 using NorreLia.UserInterface.Report;
 using Xunit;
 
@@ -7,6 +15,141 @@ namespace NorreLia.Tests
 {
     public class UserInterfaceTests
     {
+        private static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", ".."));
+
+        /// <summary>
+        /// The product's settings as its Lisp side keeps them in the drawing: the lists and flags
+        /// the option pages read when they get ready.
+        /// </summary>
+        private const string Settings = "{\"disable_axe_mode\":0,\"AcadLineTypes\":[\"CONTINUOUS\",\"DASHED\"],\"barscat\":[\"10\",\"12\",\"14\",\"16\",\"20\"],\"duchi\":true,\"tog_code\":\"ACI 318-19\"}";
+
+        /// <summary>
+        /// Writes the installer's and the host's registry values with the start script, into the
+        /// registry this process reads (Mono's, under MONO_REGISTRY_PATH).
+        /// </summary>
+        private static void WriteRegistry()
+        {
+            var store = Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH");
+            if (store == null)
+            {
+                store = Path.Combine(Path.GetTempPath(), "norrelia-registry-" + Process.GetCurrentProcess().Id);
+                Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", store);
+            }
+            var start = new ProcessStartInfo("bash", "\"" + Path.Combine(Root, "tools", "start.sh") + "\" registry") { UseShellExecute = false };
+            start.EnvironmentVariables["MONO_REGISTRY_PATH"] = store;
+            using (var script = Process.Start(start))
+            {
+                script.WaitForExit();
+                Assert.Equal(0, script.ExitCode);
+            }
+        }
+
+        [Fact]
+        public void FormShowOptionsOpensTheOptionsOnTheFirstPageOfTheNamedGroup()
+        {
+            WriteRegistry();
+            NorreLia.Application.AutoCAD.Document.Database.NOD.Parameters["VALDANEX_Setting"] = Settings;
+            string selected = null;
+            // The dialog is modal; the timer reads its tree from inside the modal loop and closes it.
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (var options in System.Windows.Forms.Application.OpenForms.OfType<frmOptions>().ToList())
+                {
+                    selected = options.Controls.OfType<System.Windows.Forms.TreeView>().Single().SelectedNode?.Name;
+                    options.Close();
+                }
+            };
+            timer.Start();
+            // Lisp (Form_ShowOptions "beam")
+            var result = new NorreLia.Commands.LispFunctions().sazeOptions(
+                new ResultBuffer(new TypedValue((int)LispDataType.Text, "beam")));
+            timer.Stop();
+
+            Assert.Equal("beamdrafting", selected);
+            Assert.Equal("Cancel", result);
+        }
+
+        [Fact]
+        public void FormShowStaircaseOpensWithTheStaircaseActionsOffWhileNoneIsSelected()
+        {
+            WriteRegistry();
+            string[] disabled = null;
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (var staircase in System.Windows.Forms.Application.OpenForms.OfType<NorreLia.UserInterface.Staircase.StaircaseMainForm>().ToList())
+                {
+                    disabled = staircase.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<ButtonBase>()
+                        .Where(b => !b.Enabled).Select(b => b.Text).OrderBy(t => t).ToArray();
+                    staircase.Close();
+                }
+            };
+            timer.Start();
+            // Lisp (form_ShowStaircase)
+            int result = new NorreLia.Commands.LispFunctions().SazeStaircaseDialog(new ResultBuffer());
+            timer.Stop();
+
+            Assert.Equal(new[] { "Add Copy", "Delete", "Draw Section", "Layout", "Modify / Show" }, disabled);
+            Assert.Equal((int)NorreLia.UserInterface.DialogResult.Cancel, result);
+        }
+
+        [Fact]
+        public void ShowAdvFondationStripReinfListsTheCallersGroups()
+        {
+            WriteRegistry();
+            object[] groups = null;
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (var dialog in System.Windows.Forms.Application.OpenForms.OfType<AdvFondCustomReinforcement>().ToList())
+                {
+                    groups = dialog.cmb_FondSlabList.Items.Cast<object>().ToArray();
+                    dialog.Close();
+                }
+            };
+            timer.Start();
+            // Lisp (showAdvFondationStripReinf '(("G1" "Slab 1") ("G2" "Slab 2 3")))
+            var result = new NorreLia.Commands.LispFunctions().showAdvFondationStripReinf(new ResultBuffer(
+                new TypedValue((int)LispDataType.ListBegin),
+                new TypedValue((int)LispDataType.ListBegin), new TypedValue((int)LispDataType.Text, "G1"), new TypedValue((int)LispDataType.Text, "Slab 1"), new TypedValue((int)LispDataType.ListEnd),
+                new TypedValue((int)LispDataType.ListBegin), new TypedValue((int)LispDataType.Text, "G2"), new TypedValue((int)LispDataType.Text, "Slab 2 3"), new TypedValue((int)LispDataType.ListEnd),
+                new TypedValue((int)LispDataType.ListEnd)));
+            timer.Stop();
+
+            Assert.Equal(new object[] { "G1", "G2" }, groups);
+            Assert.Equal("Cancel", result);
+        }
+
+        [Fact]
+        public void RememberedLoginReadsBackTheUserAndPassword()
+        {
+            WriteRegistry();
+            var login = new LoginClass { UserName = "engineer", Password = "p4ss word" };
+            login.RememberMe();
+
+            // A new session has no typed values, so it reads the remembered ones back.
+            var next = new LoginClass();
+            Assert.Equal("engineer", next.UserName);
+            Assert.Equal("p4ss word", next.Password);
+            login.ForgetMe();
+            Assert.Equal("", new LoginClass().Password);
+        }
+
+        [Fact]
+        public void ControlHandleDropsTheTypePrefixAndTakesTheContainersPrefix()
+        {
+            // The staircase pages save their values as "Design_...", "General_...", "Flight1_...".
+            var page = new NorreLia.UserInterface.UserControl { Prefix = "Flight1" };
+            var box = new System.Windows.Forms.TextBox { Name = "doubleBox_Span" };
+            page.Controls.Add(box);
+            var plain = new System.Windows.Forms.TextBox { Name = "Span" };
+            new System.Windows.Forms.Panel().Controls.Add(plain);
+
+            Assert.Equal("Flight1_Span", box.GetHandle());
+            Assert.Equal("Span", plain.GetHandle());
+        }
+
         [Fact]
         public void ReportTableCellSpanningRowsHidesTheCellsBelowIt()
         {

@@ -32,6 +32,17 @@ using System.Windows.Forms;
 using IOPath = System.IO.Path;
 using Point = NorreLia.Geometric.Point;
 using DBObject = Autodesk.AutoCAD.DatabaseServices.DBObject;
+using ObjectId = Autodesk.AutoCAD.DatabaseServices.ObjectId;
+using OpenMode = Autodesk.AutoCAD.DatabaseServices.OpenMode;
+using Polyline = Autodesk.AutoCAD.DatabaseServices.Polyline;
+using Database = Autodesk.AutoCAD.DatabaseServices.Database;
+using DBDictionary = Autodesk.AutoCAD.DatabaseServices.DBDictionary;
+using Xrecord = Autodesk.AutoCAD.DatabaseServices.Xrecord;
+using Entity = Autodesk.AutoCAD.DatabaseServices.Entity;
+using Editor = Autodesk.AutoCAD.EditorInput.Editor;
+using CheckBox = System.Windows.Forms.CheckBox;
+using ListBox = System.Windows.Forms.ListBox;
+using ComboBox = System.Windows.Forms.ComboBox;
 using LanraRix.Commands;
 using NorreLia.ShearWallEditor;
 using Autodesk.AutoCAD.Windows;
@@ -1445,7 +1456,7 @@ namespace NorreLia.Commands
                     // be written under it. This runs in its own transaction, which commits first.
                     AddRegAppTableRecord((args[1]).ToString());
                     // The new group is added to whatever xdata the object already has.
-                    var rb2 = obj.XData;
+                    var rb2 = obj.XData ?? new ResultBuffer();
                     // The xdata group starts with the application name code, followed by the
                     // caller's values with list markers removed.
                     rb2.Add(new TypedValue((int)DxfCode.ExtendedDataRegAppName, args[1].ToString()));
