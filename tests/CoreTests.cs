@@ -46,6 +46,15 @@ namespace NorreLia.Tests
         internal static void WriteRegistryFirst() => WriteRegistry();
 
         [Fact]
+        public void DonutIsTwoHalfCirclesOfItsDiameter()
+        {
+            // The spandrel section draws each bar as a donut of the bar's diameter.
+            var donut = new Donut(0.02);
+
+            Assert.Equal(Math.PI * 0.02, donut.Refrence.Length, 9);
+        }
+
+        [Fact]
         public void ValdanexReadsTheInstallFolderAndProductFromTheRegistryTheStartScriptWrites()
         {
             Assert.Equal(0, WriteRegistry());
