@@ -70,26 +70,6 @@ $ AREA ASSIGNS
 $ END OF MODEL FILE
 ";
 
-        private static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", ".."));
-
-        // The product variant is read from the registry values the start script writes.
-        private static void WriteRegistry()
-        {
-            var store = Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH");
-            if (store == null)
-            {
-                store = Path.Combine(Path.GetTempPath(), "norrelia-registry-" + Process.GetCurrentProcess().Id);
-                Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", store);
-            }
-            var start = new ProcessStartInfo("bash", "\"" + Path.Combine(Root, "tools", "start.sh") + "\" registry") { UseShellExecute = false };
-            start.EnvironmentVariables["MONO_REGISTRY_PATH"] = store;
-            using (var script = Process.Start(start))
-            {
-                script.WaitForExit();
-                Assert.Equal(0, script.ExitCode);
-            }
-        }
-
         private static string Write(string name, string text)
         {
             string path = Path.Combine(Path.GetTempPath(), "lr_" + Guid.NewGuid().ToString("N") + "_" + name);
@@ -100,7 +80,6 @@ $ END OF MODEL FILE
         [Fact]
         public void FastImportDrawsTheModelIntoTheDrawing()
         {
-            WriteRegistry();
             string e2k = Write("model.e2k", E2kText);
             // A new drawing of its own, so entities that other tests draw are not counted here.
             var documents = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager;

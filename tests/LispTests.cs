@@ -82,21 +82,6 @@ namespace NorreLia.Tests
                 Assert.All(edges, e => Assert.Equal(10.0, e.EndPoint.X, 6));
             }
         }
-        /// <summary>The registry values the start script writes, in the registry this process reads.</summary>
-        private static void WriteRegistry()
-        {
-            var store = Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH");
-            if (store == null)
-            {
-                store = Path.Combine(Path.GetTempPath(), "norrelia-registry-" + Process.GetCurrentProcess().Id);
-                Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", store);
-            }
-            var root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", ".."));
-            var start = new ProcessStartInfo("bash", "\"" + Path.Combine(root, "tools", "start.sh") + "\" registry") { UseShellExecute = false };
-            start.EnvironmentVariables["MONO_REGISTRY_PATH"] = store;
-            using (var script = Process.Start(start))
-                script.WaitForExit();
-        }
 
         /// <summary>
         /// ACI 318-08 with the settings' defaults (simplified, coefficient 1.5): a 20 mm bar, Fy
@@ -106,7 +91,6 @@ namespace NorreLia.Tests
         [Fact]
         public void DevelopmentLengthReadsTheCodeAndBarsOfTheSettingsAndTakesTheTopBarFactor()
         {
-            WriteRegistry();
             var settings = NorreLia.UserInterface.Parameters.Generate("VALDANEX_Setting");
             settings["tog_code"] = "ACI 318-08";
             settings["rebarDefinition"] = new NorreLia.UserInterface.Values(new ArrayList { "20", 20.0, 3.14 });
@@ -122,7 +106,6 @@ namespace NorreLia.Tests
         [Fact]
         public void LoadingTwiceAddsTheInstallFolderToTheTrustedPathsOnce()
         {
-            WriteRegistry();
             var plugin = new NorreLia.Commands.Commands();
             plugin.Initialize();
             plugin.Initialize();

@@ -15,39 +15,15 @@ namespace NorreLia.Tests
 {
     public class UserInterfaceTests
     {
-        private static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", ".."));
-
         /// <summary>
         /// The product's settings as its Lisp side keeps them in the drawing: the lists and flags
         /// the option pages read when they get ready.
         /// </summary>
         private const string Settings = "{\"disable_axe_mode\":0,\"AcadLineTypes\":[\"CONTINUOUS\",\"DASHED\"],\"barscat\":[\"10\",\"12\",\"14\",\"16\",\"20\"],\"duchi\":true,\"tog_code\":\"ACI 318-19\"}";
 
-        /// <summary>
-        /// Writes the installer's and the host's registry values with the start script, into the
-        /// registry this process reads (Mono's, under MONO_REGISTRY_PATH).
-        /// </summary>
-        private static void WriteRegistry()
-        {
-            var store = Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH");
-            if (store == null)
-            {
-                store = Path.Combine(Path.GetTempPath(), "norrelia-registry-" + Process.GetCurrentProcess().Id);
-                Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", store);
-            }
-            var start = new ProcessStartInfo("bash", "\"" + Path.Combine(Root, "tools", "start.sh") + "\" registry") { UseShellExecute = false };
-            start.EnvironmentVariables["MONO_REGISTRY_PATH"] = store;
-            using (var script = Process.Start(start))
-            {
-                script.WaitForExit();
-                Assert.Equal(0, script.ExitCode);
-            }
-        }
-
         [Fact]
         public void FormShowOptionsOpensTheOptionsOnTheFirstPageOfTheNamedGroup()
         {
-            WriteRegistry();
             NorreLia.Application.AutoCAD.Document.Database.NOD.Parameters["VALDANEX_Setting"] = Settings;
             string selected = null;
             // The dialog is modal; the timer reads its tree from inside the modal loop and closes it.
@@ -73,7 +49,6 @@ namespace NorreLia.Tests
         [Fact]
         public void FormShowStaircaseOpensWithTheStaircaseActionsOffWhileNoneIsSelected()
         {
-            WriteRegistry();
             string[] disabled = null;
             var timer = new Timer { Interval = 300 };
             timer.Tick += (sender, e) =>
@@ -97,7 +72,6 @@ namespace NorreLia.Tests
         [Fact]
         public void ShowAdvFondationStripReinfListsTheCallersGroups()
         {
-            WriteRegistry();
             object[] groups = null;
             var timer = new Timer { Interval = 300 };
             timer.Tick += (sender, e) =>
@@ -124,7 +98,6 @@ namespace NorreLia.Tests
         [Fact]
         public void RememberedLoginReadsBackTheUserAndPassword()
         {
-            WriteRegistry();
             var login = new LoginClass { UserName = "engineer", Password = "p4ss word" };
             login.RememberMe();
 
