@@ -70,6 +70,14 @@ namespace NorreLia.Tests
         }
 
         [Fact]
+        public void HelpLooksForTheProductsHelpFileInTheInstallFolder()
+        {
+            // No help file is installed here: the product's own message names the file it wanted.
+            var output = Acad("(form_showhelp \"beam\")", "OK");
+            Assert.Contains("[window] VALDANEX Message\n  VALDANEX Help.chm not found.", output);
+        }
+
+        [Fact]
         public void FormParameterIsWrittenAndReadBackAndAMissingKeyIsNil()
         {
             var output = Acad("(SetFormParameter \"VALDANEX_Setting\" \"tog_code\" \"ACI 318-08\")",
