@@ -5,6 +5,7 @@ set -uo pipefail
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 dotnet build NorreLia.sln -nologo -v:q -clp:NoSummary || exit 1
+rm -f tests/bin/results.xml
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 xvfb-run -a mono "$runner" tests/bin/Debug/NorreLia.Tests.dll -noshadow -parallel none -xml tests/bin/results.xml
 rc=$?
