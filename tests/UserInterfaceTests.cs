@@ -47,6 +47,38 @@ namespace NorreLia.Tests
         }
 
         [Fact]
+        public void DevelopmentLengthPageFillsItsGridWithARowABar()
+        {
+            NorreLia.Application.AutoCAD.Document.Database.NOD.Parameters["VALDANEX_Setting"] = Settings.TrimEnd('}')
+                + ",\"rebarDefinition\":[[\"10\",10.0,0.785],[\"12\",12.0,1.13],[\"14\",14.0,1.54],[\"16\",16.0,2.01],[\"20\",20.0,3.14]]"
+                + ",\"mincover\":4,\"LdhFactor\":0.7,\"OvFy\":4000,\"Ovfc\":250,\"Coating\":\"1\",\"LdhLocationFactor\":\"1\""
+                + ",\"LdhConfiningFactor\":\"1\",\"MinCoverCd\":4,\"AlphaCT\":1,\"GammaC\":1.5,\"GammaS\":1.15,\"hookedBarShapeFactor\":1}";
+            string[] bars = null;
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (var options in System.Windows.Forms.Application.OpenForms.OfType<frmOptions>().ToList())
+                {
+                    var page = Descendants(options).OfType<UCOverlap>().Single();
+                    Descendants(page).OfType<System.Windows.Forms.Button>().Single(b => b.Text == "Calculate").PerformClick();
+                    // The grid stand-in is a DataGridView (stubs/Telerik).
+                    bars = Descendants(page).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>()
+                        .Select(r => r.Cells[0].Value?.ToString()).ToArray();
+                    options.Close();
+                }
+            };
+            timer.Start();
+            // Lisp (Form_ShowOptions "develipnigLength")
+            new NorreLia.Commands.LispFunctions().sazeOptions(new ResultBuffer(new TypedValue((int)LispDataType.Text, "develipnigLength")));
+            timer.Stop();
+
+            Assert.Equal(new[] { "10", "12", "14", "16", "20" }, bars);
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control) =>
+            control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+
+        [Fact]
         public void FormShowStaircaseOpensWithTheStaircaseActionsOffWhileNoneIsSelected()
         {
             string[] disabled = null;
