@@ -47,9 +47,11 @@ namespace NorreLia.Tests
         [Fact]
         public void ServerNameAndLeaseOpenTheirForms()
         {
-            var output = Acad("servername", "Cancel", "lease", "Cancel");
+            var output = Acad("servername", "Cancel", "lease", "txtServer=localhost", "txtSerial=ABC", "txtUser=u", "txtPassword=p", "OK", "OK", "Cancel");
             Assert.Contains("[window] Server Settings", output);
             Assert.Contains("[window] VALDANEX Lease", output);
+            // The lease is asked of the licence server, which refuses; the form stays open.
+            Assert.Contains("[window] Licence\n  The licence server localhost refused the serial 'ABC'. (7)", output);
         }
 
         [Fact]

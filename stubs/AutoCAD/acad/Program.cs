@@ -438,7 +438,6 @@ namespace Acad
         private static System.IO.TextReader input;
         private static readonly HashSet<Form> announced = new HashSet<Form>();
         private static System.Windows.Forms.Timer timer;
-        private static bool busy;
 
         internal static void Watch(System.IO.TextReader reader)
         {
@@ -450,18 +449,19 @@ namespace Acad
 
         private static void Check()
         {
-            if (busy) return;
             var form = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !announced.Contains(f));
             if (form == null) return;
-            busy = true;
-            try
+            announced.Add(form);
+            form.FormClosed += (s, e) => announced.Remove(form);
+            Describe(form);
+            // The ticking timer does not fire again while this window is driven: a window that opens
+            // meanwhile (a message box behind a button) is found by a timer of its own.
+            using (var nested = new System.Windows.Forms.Timer { Interval = 200 })
             {
-                announced.Add(form);
-                form.FormClosed += (s, e) => announced.Remove(form);
-                Describe(form);
+                nested.Tick += (s, e) => Check();
+                nested.Start();
                 Drive(form);
             }
-            finally { busy = false; }
         }
 
         /// <summary>Windows left open by a command (not modal) are described once; they stay open.</summary>
