@@ -152,6 +152,8 @@ namespace NorreLia.Tests
             Assert.Contains("((10.0 10.0) (115.0 30.0))", output);
             Assert.Contains("(\"NorreLia.dll\" \"", output);
         }
+        private const string SpandrelRecord = "((\"MATERIAL_AND_GEOMETRY\" (\"LENGTH\" 150) (\"HEIGHT\" 80) (\"COVERTOP\" 5) (\"COVERBOT\" 5) (\"THICK\" 30)) (\"FLEXURAL_BARSIZE\" (14 16 18 20 22 25)) (\"VERTICAL_BARSIZE\" (10 12 14 16)) (\"DIAGONAL_BARSIZE\" (16 20 25 28)) (\"HORIZONTAL_BARS\" (\"EXPRESSION\" \"\") (\"BARSIZE\" 12) (\"DISTANCE\" 20)) (\"DrawingPoint\" (0 0 0)) (\"LOCATION\" \"TOP\") (\"TOPSTEEL\" 10) (\"BOTSTEEL\" 8) (\"VERTICAL\" 20) (\"HORIZONTAL\" 20) (\"LEFT1\" 45) (\"RIGHT2\" 45) (\"LEFT2\" 0) (\"RIGHT1\" 0) (\"DIAGONAL\" 0) (\"DIAREQUIRED\" \"No\") (\"SectionName\" \"S1\") (\"Scale\" 1) (\"HEIGHT_BOT\" 80) (\"WIDTH_BOT\" 30) (\"HEIGHT_TOP\" 80) (\"WIDTH_TOP\" 30) (\"FC\" 250) (\"FY\" 4000) (\"DISTANCE_UNIT\" \"cm\") (\"DIMENSION_UNIT\" \"cm\") (\"LASTSTORY\" nil) (\"STRRUPS_MODE\" 1) (\"STORY\" \"Story1\"))";
+
         /// <summary>
         /// A spandrel 150 x 80 cm, 30 cm thick, 10 cm2 of flexural steel required: two main bars
         /// and one added bar whose area comes closest (2 x 18 + 1 x 25 mm = 10.0 cm2), stirrups and
@@ -160,10 +162,22 @@ namespace NorreLia.Tests
         [Fact]
         public void SpandrelIsDesignedAndDrawnFromItsRecord()
         {
-            const string record = "((\"MATERIAL_AND_GEOMETRY\" (\"LENGTH\" 150) (\"HEIGHT\" 80) (\"COVERTOP\" 5) (\"COVERBOT\" 5) (\"THICK\" 30)) (\"FLEXURAL_BARSIZE\" (14 16 18 20 22 25)) (\"VERTICAL_BARSIZE\" (10 12 14 16)) (\"DIAGONAL_BARSIZE\" (16 20 25 28)) (\"HORIZONTAL_BARS\" (\"EXPRESSION\" \"\") (\"BARSIZE\" 12) (\"DISTANCE\" 20)) (\"DrawingPoint\" (0 0 0)) (\"LOCATION\" \"TOP\") (\"TOPSTEEL\" 10) (\"BOTSTEEL\" 8) (\"VERTICAL\" 20) (\"HORIZONTAL\" 20) (\"LEFT1\" 45) (\"RIGHT2\" 45) (\"LEFT2\" 0) (\"RIGHT1\" 0) (\"DIAGONAL\" 0) (\"DIAREQUIRED\" \"No\") (\"SectionName\" \"S1\") (\"Scale\" 1) (\"HEIGHT_BOT\" 80) (\"WIDTH_BOT\" 30) (\"HEIGHT_TOP\" 80) (\"WIDTH_TOP\" 30) (\"FC\" 250) (\"FY\" 4000) (\"DISTANCE_UNIT\" \"cm\") (\"DIMENSION_UNIT\" \"cm\") (\"LASTSTORY\" nil) (\"STRRUPS_MODE\" 1) (\"STORY\" \"Story1\"))";
+            const string record = SpandrelRecord;
             var output = Acad("(DesignSpandrel " + record + ")", "(SpandrelDraw " + record + ")");
             Assert.Contains("(\"2~18+1~25\" \"~12@200\" \"~16@200\"", output);
             Assert.DoesNotContain("; error", output);
+        }
+        /// <summary>
+        /// The property palette lists what is picked in the drawing: a line (3D) and a polyline (26)
+        /// of the spandrel drawing give both types and "All"; picking nothing empties it.
+        /// </summary>
+        [Fact]
+        public void PropertyPaletteListsThePickedObjects()
+        {
+            var output = Acad("(SpandrelDraw " + SpandrelRecord + ")", "sed", "pick 3D 26", "pick");
+            Assert.Contains("Command: pick 3D 26\n[palette] Properties\n  grdProperties:\n    Drawing\n      Color: BYLAYER\n", output);
+            Assert.Contains("  cmbObjects: All (2) of All (2), Line (1), Polyline (1)\n", output);
+            Assert.Contains("Command: pick\n[palette] Properties\n  grdProperties:\n  cmbObjects: \n", output);
         }
         /// <summary>
         /// The model's tables read through the analysis program's API: it starts the program found

@@ -174,6 +174,7 @@ namespace Autodesk.AutoCAD.ApplicationServices
         public static Action<string> Runner { get; set; }
         public void Dispose() { }
         public event DocumentBeginCloseEventHandler BeginDocumentClose;
-        public event EventHandler ImpliedSelectionChanged { add { } remove { } }
+        public event EventHandler ImpliedSelectionChanged;
+        internal void OnImpliedSelectionChanged() => ImpliedSelectionChanged?.Invoke(this, EventArgs.Empty);
     }
 }

@@ -275,6 +275,7 @@ namespace Autodesk.AutoCAD.EditorInput
     {
         private readonly Document document;
         private ObjectId[] lastSelection = new ObjectId[0];
+        private ObjectId[] implied = new ObjectId[0];
         internal Editor(Document d) { document = d; }
         public Document Document => document;
         internal ViewTableRecord CurrentView { get; private set; } = new ViewTableRecord();
@@ -462,8 +463,14 @@ namespace Autodesk.AutoCAD.EditorInput
         }
         public PromptSelectionResult SelectAll() => Result(ModelSpace().ToList());
         public PromptSelectionResult SelectAll(SelectionFilter filter) => Result(ModelSpace().Where(e => filter == null || filter.Matches(e)).ToList());
-        /// <summary>Nothing is picked before a command here, so there is no implied selection.</summary>
-        public PromptSelectionResult SelectImplied() => new PromptSelectionResult(PromptStatus.Error, null);
+        /// <summary>The objects picked at the empty command prompt (the console's "pick" line); Error when none.</summary>
+        public PromptSelectionResult SelectImplied() => implied.Length == 0 ? new PromptSelectionResult(PromptStatus.Error, null) : new PromptSelectionResult(PromptStatus.OK, new SelectionSet(implied));
+        /// <summary>Picks the objects as a click at the command prompt does, and tells the document.</summary>
+        public void SetImpliedSelection(ObjectId[] selectedObjects)
+        {
+            implied = selectedObjects ?? new ObjectId[0];
+            document.OnImpliedSelectionChanged();
+        }
         /// <summary>
         /// Object snap without a screen: of the points that the named modes give on the model space
         /// entities ("_end", "_mid", "_cen", "_nea", "_int", comma separated), the one nearest to

@@ -54,7 +54,8 @@ namespace Autodesk.AutoCAD.Windows
         internal Palette(PaletteSet set, string name, Control control) { PaletteSet = set; Name = name; Control = control; }
         public string Name { get; set; }
         public PaletteSet PaletteSet { get; }
-        internal Control Control { get; }
+        /// <summary>The control the palette holds; the host's console describes it.</summary>
+        public Control Control { get; }
     }
 
     /// <summary>A dockable set of palettes, each holding a WinForms control.</summary>
@@ -78,7 +79,14 @@ namespace Autodesk.AutoCAD.Windows
         public void Remove(int index) => palettes.RemoveAt(index);
         public void CopyTo(Array array, int index) => ((ICollection)palettes).CopyTo(array, index);
         public IEnumerator GetEnumerator() => palettes.GetEnumerator();
-        protected override void OnVisibleChanged(bool visible) => StateChanged?.Invoke(this, new PaletteSetStateEventArgs(visible ? StateEventIndex.Show : StateEventIndex.Hide));
+        private static readonly List<PaletteSet> shown = new List<PaletteSet>();
+        /// <summary>The palette sets now shown, in the order they were shown; the host's console describes them.</summary>
+        public static PaletteSet[] Shown => shown.ToArray();
+        protected override void OnVisibleChanged(bool visible)
+        {
+            if (visible) shown.Add(this); else shown.Remove(this);
+            StateChanged?.Invoke(this, new PaletteSetStateEventArgs(visible ? StateEventIndex.Show : StateEventIndex.Hide));
+        }
         public event PaletteSetStateEventHandler StateChanged;
         public event EventHandler Load { add { } remove { } }
         public event EventHandler Saving { add { } remove { } }

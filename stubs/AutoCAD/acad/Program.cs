@@ -87,6 +87,7 @@ namespace Acad
                 Run(line);
                 System.Windows.Forms.Application.DoEvents();
                 Dialogs.ShowModeless();
+                Palettes.Describe();
             }
 
             foreach (var app in extensions)
@@ -167,6 +168,11 @@ namespace Acad
                     if (!commands.TryGetValue(name, out var c) && string.Equals(name, "list", StringComparison.OrdinalIgnoreCase))
                     {
                         HostList();
+                        return;
+                    }
+                    if (c == null && string.Equals(name, "pick", StringComparison.OrdinalIgnoreCase))
+                    {
+                        Palettes.Pick(text.Substring(text.Split(' ')[0].Length));
                         return;
                     }
                     if (c == null)
@@ -480,7 +486,8 @@ namespace Acad
             foreach (Control child in c.Controls)
             {
                 yield return child;
-                foreach (var d in All(child)) yield return d;
+                // a property grid is described by its items, not by the parts it is made of
+                if (!(child is PropertyGrid)) foreach (var d in All(child)) yield return d;
             }
         }
 
@@ -490,14 +497,21 @@ namespace Acad
             // a message box draws its text itself instead of holding it in a label
             var message = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form) as string;
             if (!string.IsNullOrEmpty(message)) Console.WriteLine("  " + message);
-            foreach (var c in All(form).Where(c => c.Visible))
+            DescribeControls(form);
+        }
+
+        /// <summary>The visible controls inside a window or a palette, with their values.</summary>
+        internal static void DescribeControls(Control parent)
+        {
+            foreach (var c in All(parent).Where(c => c.Visible))
             {
                 if (c is Button) Console.WriteLine("  [" + c.Text.Replace("&", "") + "]");
                 else if (c is Label || c is TextBoxBase) { if (c.Text.Trim().Length > 0) Console.WriteLine("  " + (c is Label ? "" : c.Name + ": ") + c.Text.Trim()); }
                 else if (c is CheckBox cb) Console.WriteLine("  " + c.Name + ": " + (cb.Checked ? "[x] " : "[ ] ") + cb.Text);
                 else if (c is CheckedListBox cl) Console.WriteLine("  " + c.Name + ": " + string.Join(", ", cl.Items.Cast<object>().Select((o, i) => (cl.GetItemChecked(i) ? "[x] " : "[ ] ") + o)));
-                else if (c is ListBox lb) Console.WriteLine("  " + c.Name + ": " + lb.Text + " of " + string.Join(", ", lb.Items.Cast<object>()));
-                else if (c is ComboBox cbx) Console.WriteLine("  " + c.Name + ": " + cbx.Text + (cbx.Items.Count > 0 ? " of " + string.Join(", ", cbx.Items.Cast<object>()) : ""));
+                else if (c is ListBox lb) Console.WriteLine("  " + c.Name + ": " + lb.Text + " of " + string.Join(", ", lb.Items.Cast<object>().Select(lb.GetItemText)));
+                else if (c is ComboBox cbx) Console.WriteLine("  " + c.Name + ": " + cbx.Text + (cbx.Items.Count > 0 ? " of " + string.Join(", ", cbx.Items.Cast<object>().Select(cbx.GetItemText)) : ""));
+                else if (c is PropertyGrid pg) { Console.WriteLine("  " + c.Name + ":"); Palettes.Describe(pg); }
                 else if (c is ListControl || c is NumericUpDown) Console.WriteLine("  " + c.Name + ": " + c.Text);
             }
         }

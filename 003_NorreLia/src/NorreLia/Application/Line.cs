@@ -15,6 +15,11 @@ namespace NorreLia.Application
     public class Line : Curve
     {
         #region Constructors
+        /// <summary>
+        /// A line of no length at the origin; the host's lines are wrapped through it.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Line() : this(Point.Origin, Point.Origin) { }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Line(Point startPoint, Point endPoint) : base()
         {
