@@ -72,11 +72,25 @@ namespace Autodesk.AutoCAD.Runtime
 
     public abstract partial class DisposableWrapper : MarshalByRefObject, IDisposable
     {
+        private System.Runtime.InteropServices.GCHandle handle;
         public bool IsDisposed { get; private set; }
-        public IntPtr UnmanagedObject => IntPtr.Zero;
-        public void Dispose() { IsDisposed = true; }
-        /// <summary>Wraps a native object; the stand-in has none, so this makes an empty instance of the type.</summary>
-        public static DisposableWrapper Create(Type type, IntPtr unmanagedPointer, bool autoDelete) => (DisposableWrapper)Activator.CreateInstance(type, true);
+        /// <summary>The pointer that names this object when it crosses the host's native calls (the stand-in's objects are all managed).</summary>
+        public IntPtr UnmanagedObject
+        {
+            get
+            {
+                if (!handle.IsAllocated) handle = System.Runtime.InteropServices.GCHandle.Alloc(this);
+                return System.Runtime.InteropServices.GCHandle.ToIntPtr(handle);
+            }
+        }
+        public void Dispose() { IsDisposed = true; if (handle.IsAllocated) handle.Free(); }
+        /// <summary>The object that the pointer names; with autoDelete the caller owns it, and the pointer is released.</summary>
+        public static DisposableWrapper Create(Type type, IntPtr unmanagedPointer, bool autoDelete)
+        {
+            var o = (DisposableWrapper)System.Runtime.InteropServices.GCHandle.FromIntPtr(unmanagedPointer).Target;
+            if (autoDelete) o.handle.Free();
+            return o;
+        }
     }
 
     public partial class RXObject : DisposableWrapper, ICloneable

@@ -60,6 +60,9 @@ namespace Acad
             }
             var types = LoadableTypes(plugin);
             Collect(types);
+            // the key driver's Lisp side (stubs/Licensing) and the host's Lisp behind accore.dll
+            Collect(LoadableTypes(Assembly.LoadFrom(System.IO.Path.Combine(pluginFolder, "FlxLicensing.dll"))));
+            LispRuntime.Start();
             var doc = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument;
 
             Dialogs.Watch(input);
@@ -103,7 +106,7 @@ namespace Acad
             catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); }
         }
 
-        private static void Collect(IEnumerable<Type> types)
+        internal static void Collect(IEnumerable<Type> types)
         {
             const BindingFlags all = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly;
             foreach (var t in types)
@@ -142,13 +145,23 @@ namespace Acad
             return m.Invoke(target, call);
         }
 
+        /// <summary>Runs a registered Lisp function; false when nothing defines it.</summary>
+        internal static bool Call(string name, ResultBuffer args, out object result)
+        {
+            result = null;
+            if (!lispFunctions.TryGetValue(name, out var f)) return false;
+            result = Invoke(f, new object[] { args });
+            return true;
+        }
+
         /// <summary>Runs one typed line: a Lisp call or a command name.</summary>
         private static void Run(string line)
         {
             var text = line.Trim();
             try
             {
-                if (text.StartsWith("("))
+                if (LispRuntime.Setq(text, out var value)) Console.WriteLine(LispPrinter.Print(new ResultBuffer(value)));
+                else if (text.StartsWith("("))
                 {
                     var parser = new LispReader(text);
                     var call = parser.ReadCall(out var name);
@@ -284,11 +297,11 @@ namespace Acad
             }
             var atom = Atom();
             if (string.Equals(atom, "nil", StringComparison.OrdinalIgnoreCase)) into.Add(new TypedValue((int)LispDataType.Nil));
-            else if (string.Equals(atom, "T", StringComparison.OrdinalIgnoreCase)) into.Add(new TypedValue((int)LispDataType.T_atom));
+            else if (string.Equals(atom, "T", StringComparison.OrdinalIgnoreCase)) into.Add(new TypedValue((int)LispDataType.T_atom, true));
             else if (int.TryParse(atom, NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out var i))
                 into.Add(i >= short.MinValue && i <= short.MaxValue ? new TypedValue((int)LispDataType.Int16, (short)i) : new TypedValue((int)LispDataType.Int32, i));
             else if (double.TryParse(atom, NumberStyles.Float, CultureInfo.InvariantCulture, out var d)) into.Add(new TypedValue((int)LispDataType.Double, d));
-            else into.Add(new TypedValue((int)LispDataType.Nil)); // an unbound symbol evaluates to nil
+            else into.AddRange(LispRuntime.ValueOf(atom)); // a symbol evaluates to its value, nil when it has none
         }
 
         /// <summary>A list of two or three numbers reaches the plug-in as a point, as the host passes it.</summary>
