@@ -466,6 +466,8 @@ namespace Acad
             if (form == null) return;
             announced.Add(form);
             form.FormClosed += (s, e) => announced.Remove(form);
+            // a window hidden by its own button (to let the user draw) and shown again is driven again
+            form.VisibleChanged += (s, e) => { if (!form.Visible) announced.Remove(form); };
             Describe(form);
             // The ticking timer does not fire again while this window is driven: a window that opens
             // meanwhile (a message box behind a button) is found by a timer of its own.
@@ -539,7 +541,12 @@ namespace Acad
                     if (c == null) { Console.WriteLine("no control named " + name); continue; }
                     if (c is CheckBox cb) cb.Checked = value.Trim() == "1" || value.Trim().Equals("true", StringComparison.OrdinalIgnoreCase);
                     else if (c is RadioButton rb) rb.Checked = value.Trim() == "1" || value.Trim().Equals("true", StringComparison.OrdinalIgnoreCase);
-                    else if (c is ComboBox combo && combo.DropDownStyle == ComboBoxStyle.DropDownList) combo.SelectedItem = combo.Items.Cast<object>().FirstOrDefault(i => Convert.ToString(i) == value);
+                    else if (c is ComboBox combo && combo.DropDownStyle == ComboBoxStyle.DropDownList)
+                    {
+                        combo.SelectedItem = combo.Items.Cast<object>().FirstOrDefault(i => Convert.ToString(i) == value);
+                        // a pick from the list commits the selection, as the user's does
+                        typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(combo, new object[] { EventArgs.Empty });
+                    }
                     else if (c is CheckedListBox checks)
                     {
                         // "name=a,b" checks the items a and b and unchecks the others
