@@ -141,7 +141,7 @@ namespace Acad
                 case Point3d p: return new[] { new TypedValue((int)LispDataType.Point3d, p) };
                 case Point2d p: return new[] { new TypedValue((int)LispDataType.Point2d, p) };
                 case ObjectId id: return new[] { new TypedValue((int)LispDataType.ObjectId, id) };
-                default: return new[] { new TypedValue((int)LispDataType.Text, Convert.ToString(result)) };
+                default: throw new NotSupportedException("a Lisp function cannot return " + result.GetType().Name);
             }
         }
     }
