@@ -26,6 +26,7 @@ namespace Acad
 
         private static readonly Dictionary<string, TypedValue[]> symbols = new Dictionary<string, TypedValue[]>(StringComparer.OrdinalIgnoreCase);
 
+        // call, as accore.c numbers them: 0 acedGetSym, 1 acedPutSym, 2 acedInvoke, 3 acedEvaluateLisp
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
         private delegate int Entry(int call, IntPtr text, IntPtr args, IntPtr result);
 
