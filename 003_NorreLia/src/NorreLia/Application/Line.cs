@@ -15,6 +15,10 @@ namespace NorreLia.Application
     public class Line : Curve
     {
         #region Constructors
+        /// <summary>
+        /// The wrapper made for a line read from the drawing; OnCreate then gives it that line.
+        /// </summary>
+        public Line() : base() { }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Line(Point startPoint, Point endPoint) : base()
         {

@@ -162,7 +162,7 @@ namespace NorreLia.Joist
                 var gap = (joists.Count > 0 && joists.Last().DoubleJoist) ? OffsetValue + joists.Last().Width / 2 : OffsetValue;
                 h += gap;
 
-                var cLine = baseLine.Offset(-h);
+                var cLine = baseLine.Offset(h);
 
                 var points = polybound.Vertices.ToArray();
                 var lines = linesOnPanel(polybound, cLine);

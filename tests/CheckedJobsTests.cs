@@ -1,0 +1,112 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.Geometry;
+using NorreLia.UserInterface;
+using Xunit;
+using AcadApplication = Autodesk.AutoCAD.ApplicationServices.Core.Application;
+
+namespace NorreLia.Tests
+{
+    /// <summary>
+    /// The joist, concrete volume and report jobs stop at the licence key check
+    /// (Valdanex.MultipleCheck) and the feature bit (Valdanex.Utilities.Get(7)), which no key here
+    /// passes: these tests begin just behind them, on a drawing made here with the xdata that the
+    /// product's Lisp side writes (read as Application/Model.cs reads it).
+    /// </summary>
+    public class CheckedJobsTests
+    {
+        private static ObjectId Add(Transaction tr, Database db, Entity entity, params (string app, object[] values)[] xdata)
+        {
+            var ms = (BlockTableRecord)tr.GetObject(((BlockTable)tr.GetObject(db.BlockTableId, OpenMode.ForRead))[BlockTableRecord.ModelSpace], OpenMode.ForWrite);
+            var id = ms.AppendEntity(entity);
+            tr.AddNewlyCreatedDBObject(entity, true);
+            var apps = (RegAppTable)tr.GetObject(db.RegAppTableId, OpenMode.ForWrite);
+            var buffer = new ResultBuffer();
+            foreach (var (app, values) in xdata)
+            {
+                if (!apps.Has(app)) { var r = new RegAppTableRecord { Name = app }; apps.Add(r); tr.AddNewlyCreatedDBObject(r, true); }
+                buffer.Add(new TypedValue((int)DxfCode.ExtendedDataRegAppName, app));
+                foreach (var v in values)
+                    // The codes that the project's xdata reader (XDataExtention.ToXDataObject) reads.
+                    buffer.Add(v is string s ? new TypedValue((int)DxfCode.Text, s)
+                        : v is Handle h ? new TypedValue((int)DxfCode.Handle, h.ToString())
+                        : v is Point3d p ? new TypedValue((int)DxfCode.XCoordinate, p)
+                        : new TypedValue((int)DxfCode.Real, System.Convert.ToDouble(v)));
+            }
+            if (xdata.Length > 0) entity.XData = buffer;
+            return id;
+        }
+
+        private static Database NewDrawing()
+        {
+            var documents = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager;
+            documents.MdiActiveDocument = documents.Add(null);
+            return documents.MdiActiveDocument.Database;
+        }
+
+        private static Polyline Rectangle(double x, double y, double w, double l, double z)
+        {
+            var pl = new Polyline();
+            pl.AddVertexAt(0, new Point2d(x, y), 0, 0, 0); pl.AddVertexAt(1, new Point2d(x + w, y), 0, 0, 0);
+            pl.AddVertexAt(2, new Point2d(x + w, y + l), 0, 0, 0); pl.AddVertexAt(3, new Point2d(x, y + l), 0, 0, 0);
+            pl.Closed = true; pl.Elevation = z;
+            return pl;
+        }
+
+        /// <summary>
+        /// A filled deck 4 x 6 m at +3.00, its ribs along Y (angle 90) at 0.5 m, framed by four
+        /// 0.30 m beams: the dialog's design (Joist.Design behind its check) lays the deck's joists.
+        /// </summary>
+        [Fact]
+        public void JoistDesignLaysTheJoistsOfTheFilledDeck()
+        {
+            var db = NewDrawing();
+            using (var tr = db.TransactionManager.StartTransaction())
+            {
+                var beams = new[] { (0.0, 0.0, 4.0, 0.0), (4.0, 0.0, 4.0, 6.0), (4.0, 6.0, 0.0, 6.0), (0.0, 6.0, 0.0, 0.0) }
+                    .Select(b => Add(tr, db, new Line(new Point3d(b.Item1, b.Item2, 3), new Point3d(b.Item3, b.Item4, 3)), ("SAZE_SIZE_BH", new object[] { "0.3X0.5" })).Handle)
+                    .ToArray();
+                var sign = Add(tr, db, new DBPoint(new Point3d(2, 3, 3)), ("SAZE_FR_EL", beams.Cast<object>().ToArray())).Handle;
+                Add(tr, db, Rectangle(0, 0, 4, 6, 3),
+                    ("SAZE_JST_BOUNDARY", new object[] { "1" }), ("SAZE_JST_ANGLE", new object[] { 90.0 }), ("SAZE_DECK_TYPE", new object[] { "FILLED" }),
+                    ("SAZE_DECK_RIBDEPTH", new object[] { 0.25 }), ("SAZE_DECK_RIBWIDTH", new object[] { 0.1 }), ("SAZE_DECK_RIBSPACING", new object[] { 0.5 }),
+                    ("SAZE_DECK_SLABDEPTH", new object[] { 0.05 }), ("SAZE_FLOOR_LOAD_DEAD", new object[] { 500.0 }), ("SAZE_FLOOR_LOAD_LIVE", new object[] { 200.0 }),
+                    ("SAZE_FLOOR_TYPE", new object[] { "DECK" }), ("SAZE_JST_handle", new object[] { sign }));
+                tr.Commit();
+            }
+
+            // Joist.Command behind its checks: the model's joist data into the dialog.
+            var data = NorreLia.Application.AutoCAD.Document.Model.JoistData;
+            Dictionary<string, object> settings = null;
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (var dialog in System.Windows.Forms.Application.OpenForms.OfType<NorreLia.UserInterface.Joist.Joist>().ToList())
+                {
+                    // Design() behind its check: the dialog's settings (private) for each model.
+                    settings = (Dictionary<string, object>)typeof(NorreLia.UserInterface.Joist.Joist)
+                        .GetMethod("commonJoistData", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(dialog, null);
+                    dialog.Close();
+                }
+            };
+            timer.Start();
+            new NorreLia.UserInterface.Joist.Joist { ModelData = data }.Open(NorreLia.Application.AutoCAD.Document);
+            timer.Stop();
+
+            var model = new NorreLia.Joist.Model { ModelData = data, JoistData = settings, Elevation = 3 };
+            model.JoistData.Add("OtherLoadType", NorreLia.Joist.OtherLoadType.Dead);
+            model.JoistData.Add("MinimumJoistLength", 1.0);
+            model.JoistData.Add("TieBeamWidth", 0.125);
+            model.Design();
+            var joists = NorreLia.Joist.Model.SetJoistPoses(new[] { model });
+
+            // The deck inside its beams' half widths is 3.70 x 5.70: seven ribs at 0.5 m from its far edge,
+            // each a 5.70 m joist along Y, all of one position.
+            Assert.Equal(new[] { 0.35, 0.85, 1.35, 1.85, 2.35, 2.85, 3.35 }, joists.Select(j => System.Math.Round(j.Line.StartPoint.X, 6)).OrderBy(x => x));
+            Assert.All(joists, j => Assert.Equal(5.7, j.Line.Length, 6));
+            Assert.All(joists, j => Assert.Equal(1, j.Pos));
+        }
+    }
+}
