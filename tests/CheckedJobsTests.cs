@@ -108,5 +108,45 @@ namespace NorreLia.Tests
             Assert.All(joists, j => Assert.Equal(5.7, j.Line.Length, 6));
             Assert.All(joists, j => Assert.Equal(1, j.Pos));
         }
+
+        /// <summary>
+        /// Two levels over a base at 0: at +3.00 a 0.4 x 0.5 column, a 0.3 x 0.5 beam 4 m long, a
+        /// 4 x 5 m slab 0.2 thick and a 4 x 3 m wall 0.25 thick; at +6.00 a 0.4 x 0.4 column and a
+        /// 4 x 6 m filled deck with 0.1 x 0.25 ribs at 0.5 m between two 0.2 x 0.5 beams. Core.Create
+        /// and Run (the dialog's Run behind its check) give each level the volumes of those sizes.
+        /// </summary>
+        [Fact]
+        public void ConcreteVolumeRunGivesEachLevelTheVolumesOfItsElements()
+        {
+            var db = NewDrawing();
+            using (var tr = db.TransactionManager.StartTransaction())
+            {
+                (string, object[]) X(string app, params object[] values) => (app, values);
+                var column = new object[] { "COLUMN" };
+                Add(tr, db, new Line(new Point3d(0, 0, 0), new Point3d(0, 0, 3)), X("SAZE_SAP", "1"), X("SAZE_FR_COLUMN", column), X("SAZE_SIZE_BH", "0.4X0.5"), X("SAZE_LP_VN", new Point3d(0, 1, 0)));
+                Add(tr, db, new Line(new Point3d(0, 0, 3), new Point3d(0, 0, 6)), X("SAZE_SAP", "1"), X("SAZE_FR_COLUMN", column), X("SAZE_SIZE_BH", "0.4X0.4"), X("SAZE_LP_VN", new Point3d(0, 1, 0)));
+                var beam = Add(tr, db, new Line(new Point3d(2, 0, 3), new Point3d(6, 0, 3)), X("SAZE_SAP", "1"), X("SAZE_FR_BEAM", "BEAM"), X("SAZE_SIZE_BH", "0.3X0.5")).Handle;
+                Add(tr, db, Rectangle(10, 0, 4, 5, 3), X("SAZE_FLOOR_TYPE", "SLAB"), X("SAZE_SLAB_SLABDEPTH", 0.2));
+                var wall = new PolygonMesh(PolyMeshType.SimpleMesh, 2, 2, new Point3dCollection(new[] { new Point3d(20, 0, 0), new Point3d(24, 0, 0), new Point3d(20, 0, 3), new Point3d(24, 0, 3) }), false, false);
+                Add(tr, db, wall, X("SAZE_WALL", "1"), X("SAZE_WALL_THICKNESS", 0.25),
+                    X("SAZE_WALL_CENTCOORD", new Point3d(20, 0, 0), new Point3d(24, 0, 0), new Point3d(24, 0, 3), new Point3d(20, 0, 3)));
+                var frame = new[] { 10.0, 14.0 }.Select(x => (object)Add(tr, db, new Line(new Point3d(x, 0, 6), new Point3d(x, 6, 6)), X("SAZE_SAP", "1"), X("SAZE_FR_BEAM", "BEAM"), X("SAZE_SIZE_BH", "0.2X0.5")).Handle).ToArray();
+                var sign = Add(tr, db, new DBPoint(new Point3d(12, 3, 6)), X("SAZE_FR_EL", frame)).Handle;
+                Add(tr, db, Rectangle(10, 0, 4, 6, 6), X("SAZE_FLOOR_TYPE", "DECK"), X("SAZE_DECK_TYPE", "FILLED"),
+                    X("SAZE_DECK_RIBWIDTH", 0.1), X("SAZE_DECK_RIBDEPTH", 0.25), X("SAZE_DECK_RIBSPACING", 0.5), X("SAZE_JST_ANGLE", 90.0), X("SAZE_JST_handle", sign));
+                tr.Commit();
+            }
+
+            // ConcreteVolume.Command behind its checks lists Model.Elevations; both are chosen.
+            var model = NorreLia.Application.AutoCAD.Document.Model;
+            Assert.Equal(new[] { 3.0, 6.0 }, model.Elevations.Select(e => e.Level));
+            var results = NorreLia.Application.Miscellaneous.ConcreteVolume.Core.Create(model, new[] { 0, 1 }, p => { }).Run();
+
+            // Per level: columns, slabs and beams, walls, joists (13 ribs 3.80 m long between the
+            // deck's beams, their half widths in from its edges).
+            Assert.Equal(new[] { 3.0, 6.0 }, results.Select(r => r.Step));
+            Assert.Equal(new[] { 0.6, 4.0 + 0.6, 3.0, 0 }, new[] { results[0].Column, results[0].SlabBeam, results[0].Wall, results[0].Joist }.Select(v => System.Math.Round(v, 6)));
+            Assert.Equal(new[] { 0.48, 2 * 0.6, 0, 13 * 3.8 * 0.1 * 0.25 }, new[] { results[1].Column, results[1].SlabBeam, results[1].Wall, results[1].Joist }.Select(v => System.Math.Round(v, 6)));
+        }
     }
 }

@@ -55,6 +55,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
         {
             if (pts.Count > 1 && pts[0].IsEqualTo(pts[pts.Count - 1])) pts = pts.Take(pts.Count - 1).ToList();
             var r = new Region(); r.Outer.Add(pts);
+            // an upright or tilted loop takes its own plane's normal (the upward one of the two)
+            var n = VectorArea(pts); if (n.Length > 1e-12) r.Normal = (n.Z < 0 ? -n : n).GetNormal();
             if (from != null) r.SetPropertiesFrom(from);
             return r;
         }
@@ -79,7 +81,15 @@ namespace Autodesk.AutoCAD.DatabaseServices
             return a / 2;
         }
         private static double Perim(List<Point3d> p) => Enumerable.Range(0, p.Count).Sum(i => p[i].DistanceTo(p[(i + 1) % p.Count]));
-        public double Area => Math.Abs(Outer.Sum(o => Math.Abs(SignedArea(o))) - Holes.Sum(h => Math.Abs(SignedArea(h))));
+        /// <summary>Twice the loop's vector area (Newell): normal to its plane, as long as twice its area.</summary>
+        private static Vector3d VectorArea(List<Point3d> p)
+        {
+            var s = new Vector3d();
+            for (int i = 0; i < p.Count; i++) s += p[i].GetAsVector().CrossProduct(p[(i + 1) % p.Count].GetAsVector());
+            return s;
+        }
+        private double PlaneArea(List<Point3d> p) => Math.Abs(VectorArea(p).DotProduct(Normal)) / 2;
+        public double Area => Math.Abs(Outer.Sum(PlaneArea) - Holes.Sum(PlaneArea));
         public double Perimeter => Outer.Sum(Perim) + Holes.Sum(Perim);
         internal Point3d Centroid()
         {

@@ -776,6 +776,11 @@ namespace NorreLia.Application
         }
 
         /// <summary>
+        /// The blank instance that Entity.copy fills with a copy of the polyline.
+        /// </summary>
+        private Polyline3d() { }
+
+        /// <summary>
         /// Sets the refrence to new polyline.
         /// </summary>
         private void setRefrence(Autodesk.AutoCAD.DatabaseServices.Polyline3d polyline)

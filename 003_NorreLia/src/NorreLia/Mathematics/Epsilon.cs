@@ -4,7 +4,7 @@ namespace NorreLia.Mathematics
 {
 
     /// <summary>
-    /// Holds a power of ten such as 6, not the tolerance itself; Minimum is 6.
+    /// A tolerance given by its power of ten: 6 holds 1E-6, so Minimum is 1E-6.
     /// </summary>
     public class Epsilon
     {
@@ -13,7 +13,7 @@ namespace NorreLia.Mathematics
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Epsilon(double value) =>
-            Value = value;
+            Value = global::System.Math.Pow(10, -value);
 
         private static Epsilon _Minimum = new Epsilon(6);
 
@@ -25,7 +25,7 @@ namespace NorreLia.Mathematics
             this.Value;
 
         /// <summary>
-        /// Returns the exponent unchanged, e.g. By(3) holds 3.
+        /// By(3) holds 1E-3.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static Epsilon By(uint minusPower)

@@ -91,7 +91,7 @@ namespace NorreLia.Application.Miscellaneous.ConcreteVolume
             var end1 = new Point(_width / 2f, 0);
             var end2 = new Point(_width / 2f, -_thick);
 
-            var polyline = new Polyline(new[] { start, end, end1, end2 });
+            var polyline = new Polyline(new[] { start, end, end1, end2 }, true);
             var region = polyline.ToRegion();
             var vector = _line.GetVector();
             var plane = new Plane(Point.Origin, Vector.ZAxis);
@@ -167,7 +167,7 @@ namespace NorreLia.Application.Miscellaneous.ConcreteVolume
             var end1 = new Point(_width / 2f, _thick / 2f);
             var end2 = new Point(_width / 2f, -_thick / 2f);
 
-            var polyline = new Polyline(new[] { start, end, end1, end2 });
+            var polyline = new Polyline(new[] { start, end, end1, end2 }, true);
             var region = polyline.ToRegion();
             var plane = (Plane) polyline.GetPlane();
             var normal = plane.Normal;

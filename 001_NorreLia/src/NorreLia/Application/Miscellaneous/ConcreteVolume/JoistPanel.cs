@@ -121,7 +121,7 @@ namespace NorreLia.Application.Miscellaneous.ConcreteVolume
             // ticks are only recoloured.
             try
             {
-                lineas = lnTickArry.Trim(Stairs, Side.Out).OfType<Line>().ToList();
+                lineas = lnTickArry.Trim(Stairs, Side.In).OfType<Line>().ToList();
             }
             catch (Exception)
             {
