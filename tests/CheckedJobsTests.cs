@@ -10,10 +10,10 @@ using AcadApplication = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 namespace NorreLia.Tests
 {
     /// <summary>
-    /// The joist, concrete volume and report jobs stop at the licence key check
-    /// (Valdanex.MultipleCheck) and the feature bit (Valdanex.Utilities.Get(7)), which no key here
-    /// passes: these tests begin just behind them, on a drawing made here with the xdata that the
-    /// product's Lisp side writes (read as Application/Model.cs reads it).
+    /// The joist and concrete volume jobs stop at the licence key check (Valdanex.MultipleCheck)
+    /// and the feature bit (Valdanex.Utilities.Get(7)), which nothing here passes: these tests begin
+    /// just behind them, on a drawing made here with the xdata that the product's Lisp side writes
+    /// (as Application/Model.cs reads it). The report dialog's data comes from the Lisp side.
     /// </summary>
     public class CheckedJobsTests
     {
@@ -147,6 +147,39 @@ namespace NorreLia.Tests
             Assert.Equal(new[] { 3.0, 6.0 }, results.Select(r => r.Step));
             Assert.Equal(new[] { 0.6, 4.0 + 0.6, 3.0, 0 }, new[] { results[0].Column, results[0].SlabBeam, results[0].Wall, results[0].Joist }.Select(v => System.Math.Round(v, 6)));
             Assert.Equal(new[] { 0.48, 2 * 0.6, 0, 13 * 3.8 * 0.1 * 0.25 }, new[] { results[1].Column, results[1].SlabBeam, results[1].Wall, results[1].Joist }.Select(v => System.Math.Round(v, 6)));
+        }
+
+        private static List<object> L(params object[] items) => items.ToList();
+
+        /// <summary>
+        /// form_ReportDialog reads the beam's stirrup data from the Lisp side (LispLdataGet), which
+        /// is not here: the stirrups-process form is given that data list as its code reads it,
+        /// and its report page holds the shear rows.
+        /// </summary>
+        [Fact]
+        public void StirrupsProcessReportPageHoldsTheShearRowsOfItsData()
+        {
+            var data = L(L("b", 0.3), L("h", 0.5), L("Cover", 0.04), L("d", 0.46), L("MainBar", "3~16"), L("Fys", 4000.0), L("Fc", 250.0), L("CoverMode", "Auto"),
+                L("UserSettings", L("Stirrups_Mode", "CALCULATE"), L("code", "ACI 318-08"), L("ductility", "MEDIUM"), L("Smin", "5"), L("RoundOff", "2.5"),
+                    L("Selectedphi", "8,10"), L("maxnumofcrossties", "2"), L("ShearPriority", "Diameter"), L("TorsionCalculation", "NO"), L("TorsionPriority", "-")),
+                L("TORSION"),
+                L("SHEAR", L(L("phi", "8"), L("s_duc", 12.0), L("n_sanj", 0), L("avs_duc", 0.0838), L("avs_cod", 0.0525), L("avs_req", 0.0612), L("RESULT", "OK")),
+                    L(L("phi", "10"), L("s_duc", 18.0), L("n_sanj", 1), L("avs_duc", 0.0873), L("avs_cod", 0.0525), L("avs_req", 0.0921), L("RESULT", "NG"))),
+                L("beam_type", "B1"), L("ID", "12"), L("positon", "middle"), L("final_zone", 0.9), L("final_n", 9));
+            var form = new ProcessReportForm(data, "2A", "STIRRUPS_PROCESS") { Document = NorreLia.Application.AutoCAD.Document };
+            // The form builds its report when it runs; the last step writes the page into a
+            // WebBrowser, which has no HTML engine under Mono (its Document is null).
+            Assert.Throws<System.NullReferenceException>(() => form.OnRun());
+            var page = (IEnumerable<NorreLia.UserInterface.Report.ReportBase>)typeof(ReportPage)
+                .GetField("_innerContent", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form.reportPage1);
+            var html = new System.IO.StringWriter();
+            foreach (var block in page) block.ToHtml().RenderControl(new System.Web.UI.HtmlTextWriter(html));
+            var text = System.Text.RegularExpressions.Regex.Replace(System.Text.RegularExpressions.Regex.Replace(html.ToString(), "<[^>]*>|&nbsp;", " "), @"\s+", " ");
+
+            // The shear table a row a bar (bar, spacing, legs, Av/s current, code, required,
+            // result), then the result from the last row.
+            Assert.Contains(" Results 8 12 2 0.084 0.052 0.061 OK 10 18 3 0.087 0.052 0.092 NG ", text);
+            Assert.Contains(" Use: 10 S = 17.5 n = 90/17.5 + 1 = 9 ", text);
         }
     }
 }
