@@ -448,27 +448,28 @@ namespace Autodesk.AutoCAD.EditorInput
             var s = Ask(o.MessageForAdding);
             if (s == null) return new PromptSelectionResult(PromptStatus.Cancel, null);
             if (s.Trim().Length == 0) return new PromptSelectionResult(PromptStatus.Error, null);
-            IEnumerable<Entity> found;
-            if (string.Equals(s.Trim(), "all", StringComparison.OrdinalIgnoreCase)) found = ModelSpace();
-            else
-            {
-                var list = new List<Entity>();
-                foreach (var h in s.Split(new[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries))
-                    if (TryHandle(document.Database, h, out var id) && id.Object is Entity e) list.Add(e);
-                found = list;
-            }
+            var found = Named(s);
             if (filter != null) found = found.Where(filter.Matches);
             if (o.SingleOnly) found = found.Take(1);
             return Result(found.ToList());
+        }
+        /// <summary>The entities that a selection's input names: handles (hex), or "all".</summary>
+        private IEnumerable<Entity> Named(string s)
+        {
+            if (string.Equals(s.Trim(), "all", StringComparison.OrdinalIgnoreCase)) return ModelSpace();
+            var list = new List<Entity>();
+            foreach (var h in s.Split(new[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries))
+                if (TryHandle(document.Database, h, out var id) && id.Object is Entity e) list.Add(e);
+            return list;
         }
         public PromptSelectionResult SelectAll() => Result(ModelSpace().ToList());
         public PromptSelectionResult SelectAll(SelectionFilter filter) => Result(ModelSpace().Where(e => filter == null || filter.Matches(e)).ToList());
         /// <summary>The objects picked at the empty command prompt (the console's "pick" line); Error when none.</summary>
         public PromptSelectionResult SelectImplied() => implied.Length == 0 ? new PromptSelectionResult(PromptStatus.Error, null) : new PromptSelectionResult(PromptStatus.OK, new SelectionSet(implied));
-        /// <summary>Picks the objects as a click at the command prompt does, and tells the document.</summary>
-        public void SetImpliedSelection(ObjectId[] selectedObjects)
+        /// <summary>Picks the objects that the input names (as a selection prompt takes them) as a click at the command prompt does, and tells the document.</summary>
+        public void SetImpliedSelection(string objects)
         {
-            implied = selectedObjects ?? new ObjectId[0];
+            implied = Named(objects).Select(e => e.ObjectId).ToArray();
             document.OnImpliedSelectionChanged();
         }
         /// <summary>

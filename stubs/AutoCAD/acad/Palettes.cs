@@ -6,8 +6,6 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Autodesk.AutoCAD.DatabaseServices;
-using Autodesk.AutoCAD.EditorInput;
 using Autodesk.AutoCAD.Windows;
 
 namespace Acad
@@ -21,21 +19,8 @@ namespace Acad
     {
         private static readonly Dictionary<PaletteSet, string> described = new Dictionary<PaletteSet, string>();
 
-        internal static void Pick(string objects)
-        {
-            var doc = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument;
-            var ids = new List<ObjectId>();
-            if (string.Equals(objects.Trim(), "all", StringComparison.OrdinalIgnoreCase))
-            {
-                var r = doc.Editor.SelectAll();
-                if (r.Status == PromptStatus.OK) ids.AddRange(r.Value.GetObjectIds());
-            }
-            else
-                foreach (var h in objects.Split(new[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries))
-                    if (long.TryParse(h, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out var n) && doc.Database.TryGetObjectId(new Handle(n), out var id) && !id.IsErased && id.GetObject(OpenMode.ForRead) is Entity)
-                        ids.Add(id);
-            doc.Editor.SetImpliedSelection(ids.ToArray());
-        }
+        internal static void Pick(string objects) =>
+            Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Editor.SetImpliedSelection(objects);
 
         internal static void Describe()
         {
