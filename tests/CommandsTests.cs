@@ -168,15 +168,17 @@ namespace NorreLia.Tests
             Assert.DoesNotContain("; error", output);
         }
         /// <summary>
-        /// The property palette lists what is picked in the drawing: a line (3D) and a polyline (26)
-        /// of the spandrel drawing give both types and "All"; picking nothing empties it.
+        /// The property palette lists what is picked in the drawing: all of the spandrel drawing
+        /// gives each type, its texts, multiline texts and dimensions among them, and "All";
+        /// picking nothing empties it.
         /// </summary>
         [Fact]
         public void PropertyPaletteListsThePickedObjects()
         {
-            var output = Acad("(SpandrelDraw " + SpandrelRecord + ")", "sed", "pick 3D 26", "pick");
-            Assert.Contains("Command: pick 3D 26\n[palette] Properties\n  grdProperties:\n    Drawing\n      Color: BYLAYER\n", output);
-            Assert.Contains("  cmbObjects: All (2) of All (2), Line (1), Polyline (1)\n", output);
+            var output = Acad("(SpandrelDraw " + SpandrelRecord + ")", "sed", "pick all", "pick");
+            Assert.DoesNotContain("; error", output);
+            Assert.Contains("Command: pick all\n[palette] Properties\n  grdProperties:\n    Drawing\n      Color: BYLAYER\n", output);
+            Assert.Contains("  cmbObjects: All (81) of All (81), Polyline (50), Line (2), Text (6), Leader (10), MText (10), RotatedDimension (3)\n", output);
             Assert.Contains("Command: pick\n[palette] Properties\n  grdProperties:\n  cmbObjects: \n", output);
         }
         /// <summary>

@@ -117,6 +117,22 @@ namespace NorreLia.Tests
             Assert.Equal(3, line.GetIntersection(beyond, IntersectLineExtension.ExtendBoth).X, 6);
             Assert.Null(line.GetIntersection(beyond, IntersectLineExtension.JustBody));
         }
+
+        /// <summary>
+        /// The property palette wraps the drawing's texts and dimensions: a wrapped text keeps the
+        /// alignment of the host text, and edits it.
+        /// </summary>
+        [Fact]
+        public void WrappedHostTextsAndDimensionsKeepTheirOwnValues()
+        {
+            var text = new Autodesk.AutoCAD.DatabaseServices.DBText { TextString = "1", HorizontalMode = Autodesk.AutoCAD.DatabaseServices.TextHorizontalMode.TextLeft };
+            var wrapped = (Text)text.ToDBObject();
+            Assert.Equal(HorizontalAlign.Left, wrapped.Align.Horizontal);
+            wrapped.Align.Horizontal = HorizontalAlign.Right;
+            Assert.Equal(Autodesk.AutoCAD.DatabaseServices.TextHorizontalMode.TextRight, text.HorizontalMode);
+            var dimension = new Autodesk.AutoCAD.DatabaseServices.AlignedDimension { XLine2Point = new Autodesk.AutoCAD.Geometry.Point3d(2, 0, 0) };
+            Assert.Equal(2, ((Application.AlignedDimension)dimension.ToDBObject()).EndPoint.X);
+        }
     }
 }
 

@@ -26,6 +26,7 @@ namespace NorreLia.Application
         }
         public AlignedDimension(Point startPoint, Point endPoint, Point dimensionPoint) : this(startPoint, endPoint, dimensionPoint, null)
         { }
+        public AlignedDimension() => this.Refrence = new Autodesk.AutoCAD.DatabaseServices.AlignedDimension();
 
         internal new Autodesk.AutoCAD.DatabaseServices.AlignedDimension Refrence { get => base.Refrence as Autodesk.AutoCAD.DatabaseServices.AlignedDimension; set => base.Refrence = value; }
 

@@ -25,6 +25,7 @@ namespace NorreLia.Application
             Position = position;
         }
         public MText(string value) : this(value, new Point(0, 0)) { }
+        public MText() : this(string.Empty) { }
 
         #endregion
         #region Properties

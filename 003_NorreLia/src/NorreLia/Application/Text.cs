@@ -32,6 +32,8 @@ namespace NorreLia.Application
             // applied.
             Position = position;
         }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public Text() : this(string.Empty) { }
 
         /// <summary>
         /// Hides the base Refrence with a typed view; the cast yields null if the base holds
@@ -103,6 +105,17 @@ namespace NorreLia.Application
             get => drg;
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             private set => drg = value;
+        }
+
+        /// <summary>
+        /// A wrapped host text takes its alignment from that text, not from the blank one built by
+        /// the constructor.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal override void OnCreate(Autodesk.AutoCAD.DatabaseServices.DBObject refrence)
+        {
+            base.OnCreate(refrence);
+            Align = new TextAlign(this);
         }
 
         public double Rotation
