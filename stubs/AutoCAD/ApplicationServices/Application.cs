@@ -90,14 +90,14 @@ namespace Autodesk.AutoCAD.ApplicationServices
         public static object GetSystemVariable(string name) => Core.Application.GetSystemVariable(name);
         public static object TryGetSystemVariable(string name) => Core.Application.TryGetSystemVariable(name);
         public static void SetSystemVariable(string name, object value) => Core.Application.SetSystemVariable(name, value);
-        public static void UpdateScreen() { }
-        public static System.Windows.Forms.DialogResult ShowModalDialog(System.Windows.Forms.Form form) => form.ShowDialog();
-        public static System.Windows.Forms.DialogResult ShowModalDialog(System.Windows.Forms.IWin32Window owner, System.Windows.Forms.Form form) => form.ShowDialog(owner);
-        public static System.Windows.Forms.DialogResult ShowModalDialog(System.Windows.Forms.IWin32Window owner, System.Windows.Forms.Form form, bool persist) => form.ShowDialog(owner);
-        public static void ShowModelessDialog(System.Windows.Forms.Form form) => form.Show();
-        public static void ShowModelessDialog(System.Windows.Forms.IWin32Window owner, System.Windows.Forms.Form form) => form.Show(owner);
-        public static void ShowModelessDialog(System.Windows.Forms.IWin32Window owner, System.Windows.Forms.Form form, bool persist) => form.Show(owner);
-        public static object AcadApplication => Autodesk.AutoCAD.ApplicationServices.AcadApplication.Instance;
+        public static void UpdateScreen() => Core.Application.UpdateScreen();
+        public static System.Windows.Forms.DialogResult ShowModalDialog(System.Windows.Forms.Form form) => Core.Application.ShowModalDialog(form);
+        public static System.Windows.Forms.DialogResult ShowModalDialog(System.Windows.Forms.IWin32Window owner, System.Windows.Forms.Form form) => Core.Application.ShowModalDialog(owner, form);
+        public static System.Windows.Forms.DialogResult ShowModalDialog(System.Windows.Forms.IWin32Window owner, System.Windows.Forms.Form form, bool persist) => Core.Application.ShowModalDialog(owner, form, persist);
+        public static void ShowModelessDialog(System.Windows.Forms.Form form) => Core.Application.ShowModelessDialog(form);
+        public static void ShowModelessDialog(System.Windows.Forms.IWin32Window owner, System.Windows.Forms.Form form) => Core.Application.ShowModelessDialog(owner, form);
+        public static void ShowModelessDialog(System.Windows.Forms.IWin32Window owner, System.Windows.Forms.Form form, bool persist) => Core.Application.ShowModelessDialog(owner, form, persist);
+        public static object AcadApplication => Core.Application.AcadApplication;
         public static event EventHandler Idle { add { } remove { } }
         public static event EventHandler QuitWillStart { add { } remove { } }
         public static event EventHandler BeginQuit { add { } remove { } }
