@@ -182,7 +182,7 @@ namespace DocumentFormat.OpenXml.Wordprocessing
 
             if (1 == 1)
             {
-                var runFonts = runProperties.Insert<RunFonts>();
+                var runFonts = runProperties.Insert<RunFonts>(0);
 
                 runFonts.ComplexScript = (StringValue)ComplexScriptFont;
             }
@@ -208,8 +208,8 @@ namespace DocumentFormat.OpenXml.Wordprocessing
             // searches the body for this element.
             var sectionProperties = source.Insert<SectionProperties>();
 
-            var pageMargin = sectionProperties.Insert<PageMargin>();
             var pageSize = sectionProperties.Insert<PageSize>();
+            var pageMargin = sectionProperties.Insert<PageMargin>();
 
             pageSize.Orient = new EnumValue<PageOrientationValues> { Value = oriantation };
 
@@ -274,7 +274,7 @@ namespace DocumentFormat.OpenXml.Wordprocessing
 
             footerReference.Id = (StringValue)id;
 
-            sectionProperties.Append(footerReference);
+            sectionProperties.InsertAt(footerReference, 0);
 
             footerPart.Footer = CreateFooter();
 
@@ -336,8 +336,6 @@ namespace DocumentFormat.OpenXml.Wordprocessing
         {
             var properties = source.Insert<TableProperties>();
 
-            var look = properties.Insert<TableLook>();
-
             var width = properties.Insert<TableWidth>();
 
             width.Type = TableWidthUnitValues.Auto;
@@ -362,6 +360,8 @@ namespace DocumentFormat.OpenXml.Wordprocessing
                 borders.Insert<InsideVerticalBorder>();
                 borders.Insert<InsideHorizontalBorder>();
             }
+
+            var look = properties.Insert<TableLook>();
 
             if (1 == 1)
             {
@@ -638,6 +638,8 @@ namespace DocumentFormat.OpenXml.Wordprocessing
                 {
                     memoryStream.Read(buffer, 0, buffer.Length);
                 }
+
+                memoryStream.Position = 0;
 
                 image = new Bitmap(memoryStream);
             }
