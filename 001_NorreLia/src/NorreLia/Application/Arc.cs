@@ -116,14 +116,14 @@ namespace NorreLia.Application
             double _startAngle = source.StartAngle;
             double _endAngle = source.EndAngle;
             Vector _normal = WrapperExtensions.ToVector(source.Normal);
-            // The angle of the start point about the centre, used to rotate the source arc about
-            // its normal.
-            double _angle = Compass.Angle(_center, _start, _radius);
+            // The angle of the arc's reference direction from the X axis of its plane, used to
+            // rotate the source arc about its normal.
+            double _angle = Matrix3d.PlaneToWorld(source.Normal).CoordinateSystem3d.Xaxis.GetAngleTo(source.ReferenceVector, source.Normal);
             // The rotation acts on the source only; the angles passed to Populate were read before
             // it.
             source.RotateBy(_angle, _normal.Geometry, _center.GetNativePoint());
             // Replaces the wrapped native arc with a new one built from the values read above.
-            Populate(_center, _radius, _startAngle, _endAngle, _normal);
+            Populate(_center, _radius, _startAngle + _angle, _endAngle + _angle, _normal);
         }
 
         #endregion Method
@@ -131,12 +131,12 @@ namespace NorreLia.Application
         #region Static
 
         /// <summary>
-        /// The angle is start minus end, so an arc whose end angle exceeds its start angle gives a
-        /// negative bulge.
+        /// The angle is the arc's total angle, swept counter-clockwise from start to end, so the
+        /// bulge is positive.
         /// </summary>
         private static double ComputeBulge(Arc arc)
         {
-            double _angle = arc.StartAngle - arc.EndAngle;
+            double _angle = arc.Angle;
 
             double _bulge = ComputeBulgeFromAngle(_angle);
 
