@@ -245,9 +245,12 @@ namespace NorreLia.Application
 			{
 				return false;
 			}
-			// The hard cast throws InvalidCastException when obj is not a Color, instead of
-			// returning false.
-			NorreLia.Application.Color color = (NorreLia.Application.Color)obj;
+			// An object that is not a Color is never equal, so false is returned for it.
+			NorreLia.Application.Color color = obj as NorreLia.Application.Color;
+			if ((object)color == null)
+			{
+				return false;
+			}
 			// Equality is decided by the == operator, so Equals and == give the same result.
 			return NorreLia.Application.Color.AreEqual(this, color);
 		}
