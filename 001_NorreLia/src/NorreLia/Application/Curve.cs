@@ -326,9 +326,9 @@ namespace NorreLia.Application
 
             if (isFirstDerivative)
             {
-                // This overload passes the number straight to the host, which reads it as a curve
-                // parameter.
-                derivate = this.GetAcadCurve().GetFirstDerivative(length);
+                // This overload converts the length along the path to the curve parameter the host
+                // expects.
+                derivate = this.GetAcadCurve().GetFirstDerivative(this.GetAcadCurve().GetParameterAtDistance(length));
                 vector = WrapperExtensions.ToVector(derivate);
                 return vector;
             }
@@ -336,7 +336,7 @@ namespace NorreLia.Application
 
             if (isSecondDerivative)
             {
-                secondDerivate = this.GetAcadCurve().GetSecondDerivative(length);
+                secondDerivate = this.GetAcadCurve().GetSecondDerivative(this.GetAcadCurve().GetParameterAtDistance(length));
                 vector = WrapperExtensions.ToVector(secondDerivate);
                 return vector;
             }
@@ -466,7 +466,7 @@ namespace NorreLia.Application
             // of the curve.
             for (int i = 0; i <= count; i++)
             {
-                points.Add(value * i);
+                points.Add(this.GetAcadCurve().GetParameterAtDistance(value * i));
             }
 
             double[] arrayPoints = points.ToArray();
