@@ -56,7 +56,7 @@ namespace NorreLia.Application
             Autodesk.AutoCAD.DatabaseServices.ObjectId id = Obj.ObjectId;
             // The two true arguments open erased objects too and force the open even when the
             // object is on a locked layer.
-            id.GetObject(oi, true, true);
+            Obj = id.GetObject(oi, true, true);
         }
         public void UpgradeOpen()
         {
@@ -152,8 +152,8 @@ namespace NorreLia.Application
         }
         public override bool Equals(object obj)
         {
-            // Casting throws InvalidCastException when obj is not a DBObject.
-            return this == (DBObject)obj;
+            // An obj that is not a DBObject compares as unequal.
+            return this == (obj as DBObject);
         }
     }
 }
