@@ -55,9 +55,17 @@ namespace NorreLia.Application
         [Category("Text"), Description("Edit text style of text"), Editable(true), TypeConverter(typeof (Setting.TextStyleConverter))]
         public string Style
         {
-            // An unset text style reads as an empty string; otherwise the dimension style name is
-            // returned, not the text style name.
-            get { return this.GetAcadDimension().TextStyleId.IsNull ? String.Empty : (string)this.GetAcadDimension().DimensionStyleName; }
+            // An unset text style reads as an empty string; otherwise the text style name is
+            // returned.
+            get
+            {
+                Autodesk.AutoCAD.DatabaseServices.ObjectId textStyleId = this.GetAcadDimension().TextStyleId;
+                if (textStyleId.IsNull) return String.Empty;
+                using (Transaction tr = textStyleId.Database.TransactionManager.StartOpenCloseTransaction())
+                {
+                    return ((TextStyleTableRecord)tr.GetObject(textStyleId, OpenMode.ForRead)).Name;
+                }
+            }
             set
             {
                 // The loop runs at most once: it either assigns the style and returns, or breaks
