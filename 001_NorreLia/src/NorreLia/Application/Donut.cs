@@ -33,15 +33,13 @@ namespace NorreLia.Application
 			}
 			set
 			{
+				Point center = this.Center;
 				Refrence.SetStartWidthAt(0, value);
 				Refrence.SetEndWidthAt(0, value);
 				Refrence.SetStartWidthAt(1, value);
 				Refrence.SetEndWidthAt(1, value);
-				Point point0 = Vertices[0];
-				Point point1 = Vertices[1];
-				// Both vertices move outward by half the new width, each time this setter runs.
-				Vertices[0] = new Point(point0.X - (value / 2.0), point0.Y);
-				Vertices[1] = new Point(point1.X + (value / 2.0), point1.Y);
+				// Both vertices are placed again about the same centre for the new width.
+				this.Center = center;
 			}
 		}
 
@@ -50,7 +48,7 @@ namespace NorreLia.Application
 			get 
 			{ 
 				Point v0 = Vertices[0];
-				Point v1 = new Point(v0.X - this.Radius, v0.Y);
+				Point v1 = new Point(v0.X - this.Radius + (this.Width / 2), v0.Y);
 				Point center = v1;
 				return (center);
 			}
