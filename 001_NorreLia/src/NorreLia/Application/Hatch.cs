@@ -1,6 +1,9 @@
 namespace NorreLia.Application {
     using Autodesk.AutoCAD.DatabaseServices;
     public class Hatch : Entity {
+        public Hatch() {
+            this.Pattern = new HatchPattern(this);
+        }
         internal Autodesk.AutoCAD.DatabaseServices.Hatch GetNativeHatch() {
             return this.GetNativeEntity() as Autodesk.AutoCAD.DatabaseServices.Hatch;
         }
