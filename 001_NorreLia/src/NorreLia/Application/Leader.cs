@@ -98,7 +98,7 @@ namespace NorreLia.Application {
             // DIMTAD 1 places the text above the leader line.
             this.GetNativeLeader().Dimtad = 1;
             this.GetNativeLeader().Annotation = this.Annotation.GetNativeText().ObjectId;
-            this.Annotation.Move(this.Annotation.Position.GetVector() - this.LastVertex.GetVector());
+            this.Annotation.Move(this.LastVertex.GetVector() - this.Annotation.Position.GetVector());
         }
     }
 }
