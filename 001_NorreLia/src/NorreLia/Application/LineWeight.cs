@@ -21,12 +21,12 @@ namespace NorreLia.Application
 		[StringValueAttribute("0.09 mm")]
 		LineWeight009 = 9,
 		/// <summary>
-		/// The label text does not follow the hundredths rule: 13 would read 0.13 mm, yet the label
-		/// says 0.013 mm.
+		/// The label text follows the hundredths rule: 13 reads 0.13 mm, and the label
+		/// says 0.13 mm.
 		/// </summary>
-		[StringValueAttribute("0.013 mm")]
+		[StringValueAttribute("0.13 mm")]
 		LineWeight013 = 13,
-		[StringValueAttribute("0.015 mm")]
+		[StringValueAttribute("0.15 mm")]
 		LineWeight015 = 15,
 		[StringValueAttribute("0.18 mm")]
 		LineWeight018 = 18,
@@ -53,22 +53,22 @@ namespace NorreLia.Application
 		[StringValueAttribute("0.90 mm")]
 		LineWeight090 = 90,
 		/// <summary>
-		/// From 100 upwards the label shows three decimals, so 100 is labelled 0.100 mm rather than
+		/// From 100 upwards the label shows whole millimetres with two decimals, so 100 is labelled
 		/// 1.00 mm.
 		/// </summary>
-		[StringValueAttribute("0.100 mm")]
+		[StringValueAttribute("1.00 mm")]
 		LineWeight100 = 100,
-		[StringValueAttribute("0.106 mm")]
+		[StringValueAttribute("1.06 mm")]
 		LineWeight106 = 106,
-		[StringValueAttribute("0.120 mm")]
+		[StringValueAttribute("1.20 mm")]
 		LineWeight120 = 120,
-		[StringValueAttribute("0.140 mm")]
+		[StringValueAttribute("1.40 mm")]
 		LineWeight140 = 140,
-		[StringValueAttribute("0.158 mm")]
+		[StringValueAttribute("1.58 mm")]
 		LineWeight158 = 158,
-		[StringValueAttribute("0.200 mm")]
+		[StringValueAttribute("2.00 mm")]
 		LineWeight200 = 200,
-		[StringValueAttribute("0.211 mm")]
+		[StringValueAttribute("2.11 mm")]
 		LineWeight211 = 211
 	}
 }
