@@ -7,6 +7,7 @@ using Autodesk.AutoCAD.Runtime;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Security;
+using System.Globalization;
 
 namespace NorreLia.Application
 {
@@ -238,9 +239,8 @@ namespace NorreLia.Application
                 attributes = "," + attributes;
             }
             // "@" makes the insertion point relative to the last point. Coordinates and scales are
-            // formatted with the current culture, so a decimal comma would split a number into
-            // separate fields.
-            Command("-insert", filename + ",@" + point.X + "," + point.Y + "," + point.Z + ",S," + scaleX + "," + scaleY + "," + scaleZ + attributes);
+            // formatted with the invariant culture, so a decimal point is always used.
+            Command("-insert", filename + ",@" + Convert.ToString(point.X, CultureInfo.InvariantCulture) + "," + Convert.ToString(point.Y, CultureInfo.InvariantCulture) + "," + Convert.ToString(point.Z, CultureInfo.InvariantCulture) + ",S," + scaleX.ToString(CultureInfo.InvariantCulture) + "," + scaleY.ToString(CultureInfo.InvariantCulture) + "," + scaleZ.ToString(CultureInfo.InvariantCulture) + attributes);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -252,8 +252,8 @@ namespace NorreLia.Application
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal string get_absolute_path(string path)
         {
-            // The extra empty string is passed as a second argument along with the path.
-            var result = EvaluateLispExpression("findfile", new object[] { path, "" });
+            // Only the path is passed as the argument.
+            var result = EvaluateLispExpression("findfile", new object[] { path });
             return result[0].ToString();
         }
     }
