@@ -236,9 +236,9 @@ namespace NorreLia.Application.Miscellaneous.ConcreteVolume
 
             foreach (var step in working)
             {
-                // IndexOf looks in the list that includes the base elevation, so index minus one
+                // LastIndexOf looks in the list that includes the base elevation, so index minus one
                 // is the level below. For the first slab level it is the base elevation.
-                var lastStep = sortedElemnetElevations[elevationSteps.IndexOf(step) - 1];
+                var lastStep = sortedElemnetElevations[elevationSteps.LastIndexOf(step) - 1];
                 AutoCAD.DoEvents();
 
                 //3.1 Columns
