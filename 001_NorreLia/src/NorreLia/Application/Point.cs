@@ -27,7 +27,7 @@ namespace NorreLia.Application
         /// <summary>
         /// Only an exact zero Z counts as 2D; a Z of 1e-12 makes the point 3D.
         /// </summary>
-        public PointType Type => Z == 0 ? PointType.Point2D : PointType.Point3D;
+        public PointType Type => Z == 0 ? PointType.Is2d : PointType.Is3d;
 
         public static Point Origin => new Point(0, 0, 0);
 
