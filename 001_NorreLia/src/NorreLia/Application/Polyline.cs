@@ -151,11 +151,11 @@ namespace NorreLia.Application
 						bool flag4 = offsetLength > length;
 						if (flag4)
 						{
-							polar = Polar.Clockwise;
+							polar = Polar.Negative;
 						}
 						else
 						{
-							polar = Polar.CounterClockwise;
+							polar = Polar.Positive;
 						}
 					}
 					else
