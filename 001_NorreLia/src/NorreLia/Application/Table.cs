@@ -10,6 +10,7 @@ namespace NorreLia.Application
     {
         private List<Pair<int>> rowMerges = new List<Pair<int>>();
         private List<Pair<int>> columnMerges = new List<Pair<int>>();
+        private bool hasTitleRow;
 
         public Columns Columns { [MethodImpl(MethodImplOptions.NoInlining)] get; }
         public Rows Rows { [MethodImpl(MethodImplOptions.NoInlining)] get; }
@@ -81,10 +82,9 @@ namespace NorreLia.Application
             // bottom edge. rowIndex reuses the last row's height for that pass.
             for (var row = 0; row <= Rows.Length; row++)
             {
-                if (row == 0)
+                if (row == 0 && !hasTitleRow)
                 {
-                    // Row 0 always gets the header height here, even when it was added with the
-                    // title height.
+                    // Row 0 gets the header height here, unless it was added as the title row.
                     Rows[row].Height = Default.HeaderHeight;
                 }
 
@@ -179,6 +179,7 @@ namespace NorreLia.Application
             // With a title, the header moves down to row 1, and data row p lands at row p +
             // headerRow + 1.
             var headerRow = title == null ? 0 : 1;
+            hasTitleRow = title != null;
 
             for (var m = 0; m < table.Columns.Count; m++)
             {
