@@ -145,9 +145,8 @@ namespace NorreLia.Civil.ConcreteElements
         {
             get
             {
-                // The derived radius is only used while a debugger is attached; otherwise an unset
-                // radius stays 0.0.
-                if (this._rebarRadius == 0.0 && Debugger.IsAttached == true)
+                // When no radius has been set, it is derived from the rebar name.
+                if (this._rebarRadius == 0.0)
                 {
                     // Rebar = pattern rebar dia
                     return Extension.ToDouble(this.RebarName) / 2000.0;
