@@ -12,13 +12,14 @@ namespace NorreLia.Civil
     {
         #region PROPERTIES
 
+        [DataMember]
         public double Level { get; set; }
 
         [ScriptIgnore]
         public string Display
         {
             // Keeps at most two decimals, so 3.456 displays as "3.46".
-            get { return this.Level.ToString("#.##"); }
+            get { return this.Level.ToString("0.##"); }
         }
 
         #endregion
