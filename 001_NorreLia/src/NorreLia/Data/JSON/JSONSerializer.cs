@@ -41,9 +41,10 @@ namespace NorreLia.Data.JSON {
             T result = default(T);
 
             // Every failure is swallowed and default(T) is returned, so a null result can mean
-            // either bad input or a stored default.
+            // either bad input or a stored default. A string that cannot be converted is read as
+            // JSON text.
             try { result = obj.Deserialize<T>(); }
-            catch { }
+            catch { try { result = ((string)obj).Deserialize<T>(); } catch { } }
             
             return result;
         }
