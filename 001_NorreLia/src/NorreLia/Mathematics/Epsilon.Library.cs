@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.CompilerServices;
 
 namespace NorreLia.Mathematics
@@ -21,10 +22,10 @@ namespace NorreLia.Mathematics
         #region Static Fields
 
         /// <summary>
-        /// Default tolerance for Approximate(a, b); with Value 6, values differing by less than 6
+        /// Default tolerance for Approximate(a, b); with Value 10^-6, values differing by less than 10^-6
         /// count as equal.
         /// </summary>
-        private static readonly Epsilon minimum = new Epsilon(6);
+        private static readonly Epsilon minimum = By(6);
 
         #endregion
 
@@ -69,12 +70,12 @@ namespace NorreLia.Mathematics
         #region Static Methods
 
         /// <summary>
-        /// The argument is stored unchanged as Value, so By(3) gives a tolerance of 3.
+        /// Value is ten to the negative power of the argument, so By(3) gives a tolerance of 10^-3.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static Epsilon By(uint minusPower)
         {
-            return new Epsilon(minusPower);
+            return new Epsilon(Math.Pow(10, -(double)minusPower));
         }
 
         #endregion
