@@ -75,6 +75,11 @@ namespace NorreLia.Processing
         }
         private void RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                currentPercent = 0;
+                throw new InvalidOperationException("Background work failed.", e.Error);
+            }
             if(End != null) End(this);
             // Reset after End runs, so a reused processor starts from zero and its first Percent
             // set is seen as a change.
