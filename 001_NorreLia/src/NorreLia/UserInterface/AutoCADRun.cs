@@ -143,7 +143,7 @@ namespace NorreLia.UserInterface
             sw3.Close();
             // The version argument is the install folder read from the registry, and the
             // executable name is appended to it.
-            Process.Start(version + "\\" + "LanraRix.exe", "\"" + fn.Replace('\\', '/') + "" + tempDir + "\"");
+            Process.Start(version + "\\" + "LanraRix.exe", "\"" + fn.Replace('\\', '/') + "" + tempDir + "\\" + "\"");
             // Disposing the parent closes the host form once the launch has been requested.
             Parent.Dispose();
         }
