@@ -35,7 +35,7 @@ namespace NorreLia.UserInterface
             if (action == null || !control.Enabled) return;
             // ActOnFocused is true by default, so changes to unfocused controls, such as those set
             // from code, are ignored.
-            if (ActOnFocused && !control.Focused) return;
+            if (ActOnFocused && !control.ContainsFocus) return;
             action(a, b);
         }
         public static Binder Bind(ValueChangedEventHandler action, bool act, params IControl[] targets) 
