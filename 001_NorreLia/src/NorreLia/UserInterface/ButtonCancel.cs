@@ -39,7 +39,7 @@ namespace NorreLia.UserInterface
 			}
 		}
 		
-		private bool _CloseOnClick;
+		private bool _CloseOnClick = true;
 
 		/// <summary>
 		/// Gets or sets whether the button closes the form.
