@@ -38,7 +38,7 @@ namespace NorreLia.UserInterface
 			}
 		}
 		
-		private bool _CloseOnClick;
+		private bool _CloseOnClick = true;
 
 		/// <summary>
 		/// Gets or sets whether the button closes the form.
