@@ -93,9 +93,9 @@ namespace NorreLia.UserInterface
                 if (makeParentCentered)
                 {
                     form.Visible = false;
-                    form.Top = form.Top + -resizeNumber * Expand / 2;
+                    form.Top = form.Top + resizeNumber * Expand / 2;
                 }
-                form.Height = form.Height + resizeNumber * Expand;
+                form.Height = form.Height + -resizeNumber * Expand;
                 form.Visible = true;
             }
         }
