@@ -39,7 +39,7 @@ namespace NorreLia.UserInterface
 			}
 		}
 		
-		public bool _SubmitOnClick;
+		public bool _SubmitOnClick = true;
 
 		/// <summary>
 		/// Gets or sets whether to submit the database.
@@ -65,9 +65,9 @@ namespace NorreLia.UserInterface
 			FormBase form = this.FindForm() as FormBase;
 
 			// Without a FormBase host, the click submits nothing.
-			if(form != null)
+			if(form != null && this.SubmitOnClick)
 			{
-				// CheckAndSubmit is called whatever SubmitOnClick holds.
+				// CheckAndSubmit is called only when SubmitOnClick is set.
 				form.CheckAndSubmit();
 			}
 		}
