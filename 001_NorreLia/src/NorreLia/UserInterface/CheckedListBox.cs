@@ -18,9 +18,16 @@ namespace NorreLia.UserInterface {
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                base.Value = value;
+                settingCheckState = true;
+                try {
+                    base.Value = value;
+                } finally {
+                    settingCheckState = false;
+                }
             }
         }
+        [System.Diagnostics.DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        bool settingCheckState;
         [DefaultValue(null)]
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -57,8 +64,14 @@ namespace NorreLia.UserInterface {
                         // item, so a list with mixed item types can fail to match or to convert
                         // later items; items not found in the list are skipped.
                         int i = Values.IndexOf(JSONSerializer.Deserialize(item, type));
-                        if (i != -1)
-                            SetItemCheckState(i, CheckState.Indeterminate);
+                        if (i != -1) {
+                            settingCheckState = true;
+                            try {
+                                SetItemCheckState(i, CheckState.Indeterminate);
+                            } finally {
+                                settingCheckState = false;
+                            }
+                        }
                     }
                 }
             }
@@ -161,7 +174,7 @@ namespace NorreLia.UserInterface {
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnItemCheck(ItemCheckEventArgs ice) {
             base.OnItemCheck(ice);
-            if (!ThreeState)
+            if (!ThreeState || settingCheckState)
                 return;
             switch (ice.CurrentValue) {
                 case CheckState.Unchecked:
