@@ -11,7 +11,7 @@ using NorreLia.Data.JSON;
 namespace NorreLia.UserInterface
 {
     [DebuggerDisplay("({Name}={Value})")]
-    public abstract class CheckedListBoxBase : CheckedListBox, IControl, IBaseControl, INotifyPropertyChanged
+    public abstract class CheckedListBoxBase : System.Windows.Forms.CheckedListBox, IControl, IBaseControl, INotifyPropertyChanged
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private object _default;
@@ -135,11 +135,14 @@ namespace NorreLia.UserInterface
         /// <summary>
         /// ItemCheck fires before the checked state is updated, so reading Value here would still
         /// return the old set. BeginInvoke defers the notifications until the message loop runs
-        /// again, after the new state is in CheckedItems; this needs a created handle.
+        /// again, after the new state is in CheckedItems; this needs a created handle, so nothing
+        /// is raised before the handle exists.
         /// </summary>
         protected override void OnItemCheck(ItemCheckEventArgs ice)
         {
             base.OnItemCheck(ice);
+            if (!IsHandleCreated)
+                return;
             BeginInvoke(new MethodInvoker(() =>
             {
                 OnPropertyChanged(Resources2.Strings.o5WcDVaajB(9536));
