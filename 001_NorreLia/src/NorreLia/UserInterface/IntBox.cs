@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
+using System.Globalization;
 using NorreLia.Data;
 namespace NorreLia.UserInterface
 {
@@ -10,6 +11,17 @@ namespace NorreLia.UserInterface
 	/*********************************************************************/
 	public class IntBox : NorreLia.UserInterface.NumericBox
 	{
+		public IntBox()
+		{
+			Minimum = Int32.MinValue;
+			Maximum = Int32.MaxValue;
+		}
+
+		private static bool IsZeroText(string text)
+		{
+			decimal number;
+			return decimal.TryParse(text, NumberStyles.Any, CultureInfo.CurrentCulture, out number) && number == 0;
+		}
 		/*********************************************************************/
 		//NAME    : Minimum
 		//PURPOSE : コントロールの値として設定できる最小値を取得または設定します。(既定値：int.MinValue)
@@ -90,7 +102,7 @@ namespace NorreLia.UserInterface
 				{
 					result = false;
 				}
-				else if (Value == 0 && base.Value != "")
+				else if (Value == 0 && base.Value != "" && !IsZeroText(base.Value))
 				{
 					// A value of 0 from non-empty text means the text did not convert, unless the
 					// user actually typed zero. Empty text gives 0 without a warning here.
