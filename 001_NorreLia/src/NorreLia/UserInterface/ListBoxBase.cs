@@ -12,7 +12,7 @@ using System.Windows.Forms;
 namespace NorreLia.UserInterface
 {
     [DebuggerDisplay("({Name}={Value})")]
-    public abstract class ListBoxBase : ListBox, IControl, IBaseControl, INotifyPropertyChanged
+    public abstract class ListBoxBase : System.Windows.Forms.ListBox, IControl, IBaseControl, INotifyPropertyChanged
     {
         #region IValueProvider-Members
 
