@@ -56,14 +56,16 @@ namespace NorreLia.UserInterface
 		/// </summary>
 		private void ToolbarFinder()
 		{
-			Type propertyGridType	  = typeof(PropertyGrid);
-			// Reads a non-public instance field named ToolStrip through reflection; the cast fails
+			Type propertyGridType	  = typeof(System.Windows.Forms.PropertyGrid);
+			// Reads the base grid's non-public instance field named ToolStrip, in any letter case
+			// (toolStrip in .NET), through reflection; the cast fails
 			// with an exception if the value found is not a ToolStrip.
 			ToolStrip				  = (ToolStrip)propertyGridType.InvokeMember(
 				"ToolStrip",
 				System.Reflection.BindingFlags.GetField | 
 				System.Reflection.BindingFlags.Instance |
-				System.Reflection.BindingFlags.NonPublic,
+				System.Reflection.BindingFlags.NonPublic |
+				System.Reflection.BindingFlags.IgnoreCase,
 				null,
 				this,
 				null);
