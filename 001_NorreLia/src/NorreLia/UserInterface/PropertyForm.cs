@@ -11,6 +11,11 @@ namespace NorreLia.UserInterface
     {
         private PropertyGrid propertyGrid1;
 
+        public PropertyForm()
+        {
+            InitializeComponent();
+        }
+
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
             base.OnFormClosing(e);
