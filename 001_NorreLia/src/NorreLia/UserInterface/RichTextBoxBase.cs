@@ -59,6 +59,8 @@ namespace NorreLia.UserInterface
         {
             base.OnTextChanged(e);
             OnPropertyChanged("ValueChanged");
+            OnPropertyChanged(nameof(Value));
+            OnPropertyChanged(nameof(BindingProperty));
             OnValueChanged(new ValueChangedArgs(Value));
         }
 
@@ -70,7 +72,7 @@ namespace NorreLia.UserInterface
             get => Text;
             // Any assigned object is stored as its string form, so reading it back always gives a
             // string.
-            set => Text = value.ToString();
+            set => Text = value?.ToString();
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
