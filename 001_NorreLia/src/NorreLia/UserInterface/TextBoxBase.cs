@@ -127,9 +127,8 @@ namespace NorreLia.UserInterface
         public object BindingProperty
         {
             get { return Text; }
-            // Null is never converted: while the box is enabled or EmptyOnDisable is off, a null
-            // value throws on ToString instead of clearing the text.
-            set { this.Text = (EmptyOnDisable && Enabled.Equals(false)) ? string.Empty : value.ToString(); }
+            // A null value clears the text, whether or not the box is enabled.
+            set { this.Text = (EmptyOnDisable && Enabled.Equals(false)) ? string.Empty : Convert.ToString(value); }
         }
         #endregion
 
