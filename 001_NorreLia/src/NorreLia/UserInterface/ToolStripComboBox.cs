@@ -87,7 +87,7 @@ namespace NorreLia.UserInterface
 						continue;
 					}
 
-					if( item is ToolStripComboBox )
+					if( item is ToolStripComboBox && ( ( ToolStripComboBox ) item ).Strech )
 					{
 						count++;
 						width -= item.Margin.Horizontal;
