@@ -127,7 +127,7 @@ namespace NorreLia.UserInterface
                 // When no node has the given name, the current selection stays unchanged and no
                 // change events are raised. If several nodes share the name, the first one in
                 // GetAllNodes order is selected.
-                TreeNode node = this.GetAllNodes().FirstOrDefault(n => n.Name == value.ToString());
+                TreeNode node = this.GetAllNodes().FirstOrDefault(n => value != null && n.Name == value.ToString());
                 if (node != null)
                     this.SelectedNode = node;
             }
