@@ -84,7 +84,7 @@ namespace NorreLia.UserInterface
             {
                 // Every page loses its tab stop first, so after a switch only the chosen page
                 // takes part in tabbing.
-                this._Nodes.ToList().ForEach(n => n.Page.TabStop = false);
+                this._Nodes.Where(n => n.Page != null).ToList().ForEach(n => n.Page.TabStop = false);
                 // A name that matches no node leaves every page without a tab stop and changes
                 // nothing else, including the tree's value and the bound parameters.
                 TreeNode node = this._Nodes.FirstOrDefault(n => (string)n.Name == value);
@@ -110,7 +110,7 @@ namespace NorreLia.UserInterface
             TreeViewUserControl[] pages = this._Nodes.Select(n => (TreeViewUserControl)n.Page).ToArray();
             // Only the first page whose controls contain the failing control is chosen; if no page
             // has it, the current page stays.
-            TreeViewUserControl page = pages.FirstOrDefault(p => p.GetControls().Contains(c));
+            TreeViewUserControl page = pages.FirstOrDefault(p => p != null && p.GetControls().Contains(c));
             if (page != null)
             {
                 TreeNode node = this._Nodes.FirstOrDefault(n => n.Page == page);
