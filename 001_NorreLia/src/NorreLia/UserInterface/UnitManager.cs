@@ -50,8 +50,8 @@ namespace NorreLia.UserInterface
                     // to parse.
                     result = Unit.Kgf_m;
                 }
-                // This returns the enum name as a string, and Value parses it back into a Unit.
-                return result.ToString();
+                // This returns the display name as a string, and Value parses it back into a Unit.
+                return ToString(result);
             }
             set
             {
