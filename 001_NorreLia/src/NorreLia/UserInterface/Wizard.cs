@@ -120,11 +120,11 @@ namespace NorreLia.UserInterface
 
         public void GoPrevious(string page)
         {
-            if (CurrentPageName != page)
+            if (CurrentPageName != page && Path.Any())
             {
                 GoPrevious();
                 // Each call pops one entry from Path and recurses until the named page is current.
-                // If that name is never reached, recursion continues after Path is empty.
+                // If that name is never reached, recursion stops once Path is empty.
                 GoPrevious(page);
             }
         }
