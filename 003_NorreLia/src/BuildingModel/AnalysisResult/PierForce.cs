@@ -42,6 +42,7 @@ namespace BuildingModel.AnalysisResult
         {
             return new PierForce()
             {
+                DynamicMaxMin = this.DynamicMaxMin,
                 LoadCombo = this.LoadCombo,
                 LoadCase = this.LoadCase,
                 Location = this.Location,
