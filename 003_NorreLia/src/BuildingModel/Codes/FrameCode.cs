@@ -31,14 +31,13 @@ namespace BuildingModel.Codes
             set => _code = value;
         }
         /// <summary>
-        /// True for CSA94 and CSA04 only. CSA14 is not listed here, so a frame set to CSA14 reads
-        /// NaN for PhiSteel and PhiConcrete.
+        /// True for CSA94, CSA04 and CSA14.
         /// </summary>
         public bool IsCodeCSA
         {
             get
             {
-                if (Code == eCode.CSA04 || Code == eCode.CSA94)
+                if (Code == eCode.CSA04 || Code == eCode.CSA94 || Code == eCode.CSA14)
                     return true;
 
                 return false;
