@@ -25,7 +25,7 @@ namespace BuildingModel.DesignResult
         /// Converts each leg in place. Calling it twice converts twice, so call it once per change
         /// of unit system.
         /// </summary>
-        public void ConvertUnits()
+        public virtual void ConvertUnits()
         {
             foreach (var leg in PierLegs)
                 leg.ConvertUnits();
@@ -98,12 +98,12 @@ namespace BuildingModel.DesignResult
             set { _currentPercentage = value; }
         }
         /// <summary>
-        /// The new keyword hides the base method instead of overriding it. Through a PierCheck
-        /// reference the base version runs and converts the legs. Through a PierUniformCheck
-        /// reference only EndSpacing is converted.
+        /// Overrides the base method: through either reference the legs are converted by the base
+        /// version, then EndSpacing is converted.
         /// </summary>
-        public new void ConvertUnits()
+        public override void ConvertUnits()
         {
+            base.ConvertUnits();
             EndSpacing = UnitConverter.Convert(EndSpacing, eUnitConvertionFormat.L);
         }
 
