@@ -68,7 +68,7 @@ namespace BuildingModel.Extensions
                     // Other types go through Convert.ChangeType, so e.g. a decimal 2.5 becomes
                     // double 2.5; values that are not IConvertible or cannot be parsed throw
                     // instead of returning the default.
-                    return (T)Convert.ChangeType(itemValue, typeof(T));
+                    return (T)Convert.ChangeType(itemValue, Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T));
                 }
                 
             }
