@@ -160,7 +160,8 @@ namespace BuildingModel.Geometry
             angle2 %= System.Math.PI;
 
             // Angles within 0.01 rad count as parallel.
-            if (System.Math.Abs(angle2 - angle1) > 0.01)
+            double angleDiff = System.Math.Abs(angle2 - angle1);
+            if (System.Math.Min(angleDiff, System.Math.PI - angleDiff) > 0.01)
             {
                 return false;
             }
