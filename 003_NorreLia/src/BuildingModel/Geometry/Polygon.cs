@@ -44,8 +44,8 @@ namespace BuildingModel.Geometry
                 // Vertices sit at angles 2πi/n, starting on the +x axis and going
                 // counter-clockwise. For n = 4 and r = 1 they are (1,0), (0,1), (−1,0) and (0,−1),
                 // up to cosine rounding.
-                minX = radiusOfCircle * Math.Cos((double)i / numberOfLines * 2 * Math.PI);
-                minY = radiusOfCircle * Math.Sin((double)i / numberOfLines * 2 * Math.PI);
+                minX = center.LocX + radiusOfCircle * Math.Cos((double)i / numberOfLines * 2 * Math.PI);
+                minY = center.LocY + radiusOfCircle * Math.Sin((double)i / numberOfLines * 2 * Math.PI);
                 points.Add(new Point2D(minX, minY));
             }
             _points = points;
@@ -241,19 +241,19 @@ namespace BuildingModel.Geometry
             // A NaN or infinite slope marks a vertical first line, whose x is fixed at p0X.
             if (Double.IsNaN(m1Slope) || Double.IsInfinity(m1Slope))
             {
-                of = (p0X + m2Slope * p1X - p1Y) / m2Slope;
-                nf = p0Y;
+                of = p0X;
+                nf = m2Slope * (p0X - p1X) + p1Y;
             }
             else if (Double.IsNaN(m2Slope) || Double.IsInfinity(m2Slope))
             {
-                of = (p1X + m1Slope * p0X - p0Y) / m1Slope;
-                nf = p1Y;
+                of = p1X;
+                nf = m1Slope * (p1X - p0X) + p0Y;
             }
             else
             {
                 // Solves m1(x − p0X) + p0Y = m2(x − p1X) + p1Y for x. The y value then comes from
                 // the first line's equation.
-                of = (-m2Slope * p1X + m1Slope * p0X + p1Y - p0Y) / (m2Slope - m1Slope);
+                of = (-m2Slope * p1X + m1Slope * p0X + p1Y - p0Y) / (m1Slope - m2Slope);
                 nf = m1Slope * (of - p0X) + p0Y;
             }
             if (includeExtendOfLines)
