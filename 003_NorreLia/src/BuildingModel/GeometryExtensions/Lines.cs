@@ -218,7 +218,8 @@ namespace BuildingModel.GeometryExtensions
             {
                 //if the *this closest point to other's start/end point* is the same as line start/end piont, it is a overlap of end points.
                 //ex:     *---------------* line    |   ---------------  other
-                if (line.ClosestPointTo(other.StartPoint).DistanceTo(other.StartPoint) <= tolerance)
+                if (line.ClosestPointTo(other.StartPoint).DistanceTo(other.StartPoint) <= tolerance
+                    && (count == 0 || overlapPoints[0].DistanceTo(other.StartPoint) > tolerance))
                 {
                     overlapPoints[count] = other.StartPoint;
                     count++;
@@ -228,7 +229,8 @@ namespace BuildingModel.GeometryExtensions
             {
                 //if the *this closest point to other's start/end point* is the same as line start/end piont, it is a overlap of end points.
                 //ex:     *---------------* line    |   ---------------  other
-                if (line.ClosestPointTo(other.EndPoint).DistanceTo(other.EndPoint) <= tolerance)
+                if (line.ClosestPointTo(other.EndPoint).DistanceTo(other.EndPoint) <= tolerance
+                    && (count == 0 || overlapPoints[0].DistanceTo(other.EndPoint) > tolerance))
                 {
                     overlapPoints[count] = other.EndPoint;
                     count++;
@@ -333,6 +335,10 @@ namespace BuildingModel.GeometryExtensions
             }
 
             // Check if the two lines are along the same direction
+            if (line.StartPoint == other.StartPoint)
+            {
+                return true;
+            }
             LineSegment2D tempLine = new LineSegment2D(line.StartPoint, other.StartPoint);
             if (line.IsParallelTo(tempLine, tolerance))
             {
