@@ -56,7 +56,6 @@ namespace BuildingModel.LoadAssign
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void ConvertUnits()
         {
-            _relativeDistance = UnitConverter.Convert(_relativeDistance, eUnitConvertionFormat.L);
             _absoluteDistance = UnitConverter.Convert(_absoluteDistance, eUnitConvertionFormat.L);
 
             // The load is converted as force per length, not as force, so it scales like a
