@@ -189,7 +189,7 @@ namespace BuildingModel.LoadCombinations
                 comboMinus = new Dictionary<string, double>()
                 {
                     { "D", 0.9 },
-                    { "EZ", 1.4025 },
+                    { "EZ", -1.4025 },
                     { "++--EX", 0.4208 },
                     { "+-+-EY", 0.4208 },
                 };
