@@ -43,11 +43,11 @@ namespace BuildingModel.Section
                 double fc = (Material as Concrete).Fc;
                 double Ac = Area;
                 // Shear capacity is 0.13 times the square root of fc/10, times the area, times
-                // 100, and the result is read as kN. The factor of 10 in the return turns it into
+                // 100, and the result is read as N. Dividing by 10 in the return turns it into
                 // kgf. Example: fc 200 and area 900 give 0.13*4.472*900*100 ≈ 52,325, then
-                // 523,245.
-                double shearCap = 0.13 * Math.Sqrt(fc / 10) * Ac * 100; // kN
-                return shearCap * 10; // kgf
+                // 5,232.
+                double shearCap = 0.13 * Math.Sqrt(fc / 10) * Ac * 100; // N
+                return shearCap / 10; // kgf
             }
         }
         #endregion
