@@ -229,6 +229,7 @@ namespace BuildingModel.Structure
                             mode.NumberOfDirection = checkUX;
                             modalParticipationFactor = eigenVector.UX;
                         }
+                        else continue;
                     }
                     else if (sumUY >= massCheck && sumRZ >= massCheck && checkUY < 3)
                     {
@@ -241,6 +242,7 @@ namespace BuildingModel.Structure
                             mode.NumberOfDirection = checkUY;
                             modalParticipationFactor = eigenVector.UY;
                         }
+                        else continue;
                     }
                     else if (sumUX >= massCheck && checkUX < 3)
                     {
