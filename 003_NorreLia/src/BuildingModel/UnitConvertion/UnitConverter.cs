@@ -62,7 +62,7 @@ namespace BuildingModel.UnitConvertion
 
             // The temperature rate is always computed, even when the power is 0. When the power is
             // 0, Math.Pow makes the rate's factor 1.
-            var tempRate = UnitsNet.UnitConverter.Convert(1, FromTemp, ToTemp);
+            var tempRate = UnitsNet.UnitConverter.Convert(1, FromTemp, ToTemp) - UnitsNet.UnitConverter.Convert(0, FromTemp, ToTemp);
             var tempConverionRate = Math.Pow(tempRate, tempPower);
 
             var convertValue = lengthConverionRate * forceConverionRate * tempConverionRate * val;
@@ -93,7 +93,11 @@ namespace BuildingModel.UnitConvertion
 
         public static double Convert(double val, UnitsNet.Units.TemperatureUnit fromUnit, UnitsNet.Units.TemperatureUnit toUnit, double power = 1)
         {
-            var rate = UnitsNet.UnitConverter.Convert(1, fromUnit, toUnit);
+            // A temperature (power 1) is offset between the scales; other powers scale by the
+            // size of one degree.
+            if (power == 1)
+                return UnitsNet.UnitConverter.Convert(val, fromUnit, toUnit);
+            var rate = UnitsNet.UnitConverter.Convert(1, fromUnit, toUnit) - UnitsNet.UnitConverter.Convert(0, fromUnit, toUnit);
             var convertionRate = Math.Pow(rate, power) * val;
 
             return convertionRate;
@@ -120,7 +124,7 @@ namespace BuildingModel.UnitConvertion
             var lengthConverionRate = Math.Pow(lengthRate, powerLength);
             var forceRate = UnitsNet.UnitConverter.Convert(1, fromForceUnit, toForceUnit);
             var forceConverionRate = Math.Pow(forceRate, powerForce);
-            var tempRate = UnitsNet.UnitConverter.Convert(1, fromTempUnit, toTempUnit);
+            var tempRate = UnitsNet.UnitConverter.Convert(1, fromTempUnit, toTempUnit) - UnitsNet.UnitConverter.Convert(0, fromTempUnit, toTempUnit);
             var tempConverionRate = Math.Pow(tempRate, tempPower);
             var convertionRate = lengthConverionRate * forceConverionRate * tempConverionRate * val;
 
