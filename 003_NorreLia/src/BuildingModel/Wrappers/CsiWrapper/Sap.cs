@@ -352,7 +352,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
             {
                 Titles = new[]
                 {
-                    "Case - Response Spectrum 1 - Generall"
+                    "Case - Response Spectrum 1 - General"
                 }
             };
             caseResponseSpectrum2LoadAssignments = new TableData
