@@ -237,7 +237,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
                 if (e2kEndLengthOffsetJ.Found)
                 {
                     sEndLengthOffsets sLenOff = frame.EndLengthOffsets;
-                    sLenOff.EndI = e2kEndLengthOffsetJ.FirstValue;
+                    sLenOff.EndJ = e2kEndLengthOffsetJ.FirstValue;
                     frame.EndLengthOffsets = sLenOff;
                 }
                 // The offset mode follows only LENGTHOFFI and LENGTHOFFJ. If either end length is
