@@ -870,12 +870,11 @@ public partial class Wrapper
                     var userload = Ops.GetE2kValue<string>(
                         text,
                         "USERLOAD",
-                        2);
+                        3);
 
-                    // The check requires exactly two values, yet the next lines read Values[1] and
-                    // Values[2]. The line shown above shows the layout: level name, then
-                    // diaphragm.
-                    if (userload.Found && userload.Values.Count == 2)
+                    // Three values are read: the pattern name, then Values[1] and Values[2]. The
+                    // line shown above shows the layout: level name, then diaphragm.
+                    if (userload.Found && userload.Values.Count == 3)
                     {
                         var loadDiaphragm = new sLoadOnDiaphragm();
 
