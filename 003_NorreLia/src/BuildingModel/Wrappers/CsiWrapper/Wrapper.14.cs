@@ -70,7 +70,8 @@ namespace BuildingModel.Wrappers.CsiWrapper
                         var pn = line.GetE2kValue<string>("PIERDATA", 2);
                         // Lines are grouped by the pier name and story pair, so settings spread
                         // over several lines of one pier are merged into one override.
-                        if (pierData.Values[0] == pn.Values[0] && pierData.Values[1] == pn.Values[1])
+                        if (pn.Found && pn.Values.Count >= 2 &&
+                            pierData.Values[0] == pn.Values[0] && pierData.Values[1] == pn.Values[1])
                         {
                             lines.Add(line);
                         }
@@ -441,6 +442,8 @@ namespace BuildingModel.Wrappers.CsiWrapper
                 // The design data row is matched by beam name against sections made in the first
                 // loop.
                 var beam = Foundation.BeamSections.Find(x => x.Name == name);
+                if (beam == null)
+                    continue;
                 // Rebar materials must already be loaded, since they are looked up by name here.
                 beam.RebarMaterialLongitudinal = Foundation.RebarMaterials.Find(x => x.Name == matRebarL);
                 beam.RebarMaterialShear = Foundation.RebarMaterials.Find(x => x.Name == matRebarS);
