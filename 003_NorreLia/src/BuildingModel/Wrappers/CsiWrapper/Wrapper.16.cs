@@ -352,7 +352,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
                     Node node = this.Building.Nodes.Find(no => no.Label == label);
 
                     // we need a new node at this point
-                    Story story = this.Building.Stories.Find(sto => sto.Height == 0.0);
+                    Story story = this.Building.Stories.LastOrDefault(sto => node != null && sto.Elevation <= node.LocZ) ?? this.Building.Stories.FirstOrDefault();
                     CloneNodeAndAddToStory(story, label);
                 }
             }
