@@ -177,10 +177,18 @@ namespace BuildingModel.Wrappers.CsiWrapper
                     else
                     {
                         // When a bar size is named, only an exact name match is used. A name
-                        // absent from the catalogue leaves the pattern bar null here, because no
-                        // user-type fallback is created on this branch.
+                        // absent from the catalogue gives a user-type edge bar, but leaves the
+                        // corner bar null here.
                         edgeRebar = Building.Rebars.Find(x => x.Name == barSize);
                         cornerRebar = Building.Rebars.Find(x => x.Name == cornerBarSize);
+                        if (edgeRebar == null)
+                        {
+                            edgeRebar = new Rebar();
+                            edgeRebar.Name = UserTypeRebarName;
+                            edgeRebar.Area = barAreaL;
+                            edgeRebar.IsUserType = true;
+                            Building.Rebars.Add(edgeRebar);
+                        }
                     }
                     rectPattern.CornerRebar = cornerRebar;
                     rectPattern.EdgeRebar = edgeRebar;
@@ -190,7 +198,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
                     rectPattern.ConfNumBars3Dir = nTies3Dir;
                     rectPattern.LateralReinforcement = lateralReinforcement;
 
-                    // Ties, unlike longitudinal bars, fall back to a user-type bar on both
+                    // Ties fall back to a user-type bar on both
                     // branches: after a nearest-area search and after a failed name lookup.
                     Rebar tieRebar;
                     if (string.IsNullOrEmpty(tieBarSize))
@@ -261,6 +269,14 @@ namespace BuildingModel.Wrappers.CsiWrapper
                     else
                     {
                         circularRebar = Building.Rebars.Find(x => x.Name == barSize);
+                        if (circularRebar == null)
+                        {
+                            circularRebar = new Rebar();
+                            circularRebar.Name = UserTypeRebarName;
+                            circularRebar.Area = barAreaL;
+                            circularRebar.IsUserType = true;
+                            Building.Rebars.Add(circularRebar);
+                        }
                     }
                     circularPattern.Rebar = circularRebar;
 
