@@ -54,7 +54,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
                     double m22Mod = row.GetValue<double>("m22Mod", "M22MOD", "m22 Modifier");
                     double m12Mod = row.GetValue<double>("m12Mod", "M12MOD", "m12 Modifier");
                     double v13Mod = row.GetValue<double>("v13Mod", "V13MOD", "v13 Modifier");
-                    double v23Mod = row.GetValue<double>("v23Mod", "V23MOD", "v21 Modifier");
+                    double v23Mod = row.GetValue<double>("v23Mod", "V23MOD", "v23 Modifier");
                     double mMod = row.GetValue<double>("MMod", "MMOD", "Mass Modifier");
                     double wMod = row.GetValue<double>("WMod", "WMOD", "Weight Modifier");
                     double membBending = row.GetValue<double>("MembThick");
@@ -325,9 +325,9 @@ namespace BuildingModel.Wrappers.CsiWrapper
 
                     floor.AreaByEtabs = area;
 
-                    // The floor is attached only if no floor with this label is already on the
-                    // story, so a reused floor is not added twice.
-                    if (!story.Floors.Exists(s => s.Label == label))
+                    // The floor is attached only if it is not already on the story and no floor
+                    // with this label is there, so a reused floor is not added twice.
+                    if (!story.Floors.Contains(floor) && !story.Floors.Exists(s => s.Label == label))
                     {
                         story.Floors.Add(floor);
                     }
