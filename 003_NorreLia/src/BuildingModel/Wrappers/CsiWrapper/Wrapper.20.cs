@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using Line = BuildingModel.Geometry.Line;
 using Polygon = BuildingModel.Geometry.Polygon;
@@ -232,7 +233,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
                                 var x = 0.0;
                                 var y = 0.0;
 
-                                if ((double.TryParse(Ops.GetE2KValue("X", line, false), out x)) && (double.TryParse(Ops.GetE2KValue("Y", line, false), out y)))
+                                if ((double.TryParse(Ops.GetE2KValue("X", line, false), NumberStyles.Float, CultureInfo.InvariantCulture, out x)) && (double.TryParse(Ops.GetE2KValue("Y", line, false), NumberStyles.Float, CultureInfo.InvariantCulture, out y)))
                                 {
                                     polygon.Add(new Point2D(x, y));
                                 }
@@ -263,8 +264,8 @@ namespace BuildingModel.Wrappers.CsiWrapper
 
                             var matName = Ops.GetE2KValue("MATERIAL", line, true);
                             var barName = Ops.GetE2KValue("BARSIZE", line, true);
-                            var x = Convert.ToDouble(Ops.GetE2KValue("XC", line, false));
-                            var y = Convert.ToDouble(Ops.GetE2KValue("YC", line, false));
+                            var x = Convert.ToDouble(Ops.GetE2KValue("XC", line, false), CultureInfo.InvariantCulture);
+                            var y = Convert.ToDouble(Ops.GetE2KValue("YC", line, false), CultureInfo.InvariantCulture);
 
                             rebarSectionPolygon.Location = new Point2D(x, y);
                             rebarSectionPolygon.Rebar = this.Building.Rebars.Find(r => r.Name == barName);
@@ -628,10 +629,9 @@ namespace BuildingModel.Wrappers.CsiWrapper
                     this.Building.SdSections.Add(sDSection);
                 }
 
-                // All bars from this table share one rebar entry named UserTypeRebarName. Its area
-                // and diameter come from the first row that creates it, and later rows reuse that
-                // entry unchanged.
-                var rebar = this.Building.Rebars.Find(r => r.Name == UserTypeRebarName);
+                // Bars from this table use rebar entries named UserTypeRebarName. An entry is
+                // reused only by rows with the same area and diameter; otherwise a new one is made.
+                var rebar = this.Building.Rebars.Find(r => r.Name == UserTypeRebarName && r.Area == area && r.Diameter == diameter);
                 if (rebar == null)
                 {
                     rebar = new Section.Rebar();
