@@ -158,9 +158,9 @@ namespace BuildingModel.Wrappers.CsiWrapper
             var apiWatch = new Stopwatch();
             var tableWatch = new Stopwatch();
 
-            // The CSV export goes to this fixed file. The OLE DB text driver below treats its
-            // directory as the data source and its file name as the table name.
-            string csvFilePath = "F:\\csvsample.csv";
+            // The CSV export goes to this file in the user's temporary directory. The OLE DB text
+            // driver below treats its directory as the data source and its file name as the table name.
+            string csvFilePath = Path.Combine(Path.GetTempPath(), "csvsample.csv");
             string csvDirectory = Path.GetDirectoryName(csvFilePath);
             string csvFileName = Path.GetFileName(csvFilePath);
             var database = new MyDatabase.Database();
