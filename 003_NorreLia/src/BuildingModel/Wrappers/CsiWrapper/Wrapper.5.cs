@@ -193,12 +193,11 @@ namespace BuildingModel.Wrappers.CsiWrapper
 				Story story = Building.Stories.Find(x => x.Name == storyName);
 				PierElement pierElement = story.PierElements.Find(x => x.Name == pier);
 				// Only General and Uniform design types produce output; rows of any other type are
-				// read and then dropped. A later row for the same pier and station replaces the
-				// earlier check object, so each check holds only the one leg from the last row
-				// read.
+				// read and then dropped. A later row for the same pier and station adds its leg to
+				// the existing check object of the same type.
 				if (designType == ePierOverwriteType.General)
 				{
-					PierGeneralCheck pierGeneralCheck = new PierGeneralCheck();
+					PierGeneralCheck pierGeneralCheck = (station == eTopBottom.Top ? pierElement.PierOutputTop : station == eTopBottom.Bottom ? pierElement.PierOutputBottom : null) as PierGeneralCheck ?? new PierGeneralCheck();
 
 					pierGeneralCheck.DcRatio = dcRatio;
 					// A zero left boundary zone is replaced by the single BZoneLength column. This
@@ -227,7 +226,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
 				}
 				else if (designType == ePierOverwriteType.Uniform)
 				{
-					PierUniformCheck pierUniformCheck = new PierUniformCheck();
+					PierUniformCheck pierUniformCheck = (station == eTopBottom.Top ? pierElement.PierOutputTop : station == eTopBottom.Bottom ? pierElement.PierOutputBottom : null) as PierUniformCheck ?? new PierUniformCheck();
 					pierUniformCheck.ReinforcementPercentage = reinfPercent;
 					pierUniformCheck.CurrentPercentage = currPercent;
 
@@ -403,6 +402,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
 				loadCase = Building.LoadCases.Find(x => x.Name == vMinLoadCase);
 				combo = Building.LoadCombinations.Find(x => x.Name == vMinLoadCase);
 				designResult.ShearMinorLoadCase = loadCase;
+				designResult.ShearMinorCombo = combo;
 
 
 				// A later summary row at the same station replaces the earlier design result
