@@ -362,10 +362,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
             if (secFrames == null)
                 return;
             var secConcrete = _e2k.Blocks.Find(_ => _.Name == "CONCRETE SECTIONS");
-            // Without a CONCRETE SECTIONS block no frame sections are read at all, not even steel
-            // ones.
-            if (secConcrete == null)
-                return;
+            // Without a CONCRETE SECTIONS block every line type is taken as unknown.
             for (var i = 0; i < secFrames.Body.Count; i++)
             {
                 //fill frame sections names
@@ -407,8 +404,9 @@ namespace BuildingModel.Wrappers.CsiWrapper
                 // The line type comes from the CONCRETE SECTIONS line with the same name. For a
                 // section with no such line, the result depends on what MapLineType returns for a
                 // missing value.
-                var lineType = Ops.GetE2kValue<string>(secConcrete.Body, new[] { "TYPE" }, new[] { "CONCRETESECTION" }, name.FirstValue);
-                var lineTypeType = EnumMapper.MapLineType(lineType.FirstValue);
+                var lineTypeType = secConcrete == null
+                    ? eLineType.Unknown
+                    : EnumMapper.MapLineType(Ops.GetE2kValue<string>(secConcrete.Body, new[] { "TYPE" }, new[] { "CONCRETESECTION" }, name.FirstValue).FirstValue);
 
 
                 var sectionObject = Building.FrameSections.Find(_ => _.Name == name.FirstValue);
