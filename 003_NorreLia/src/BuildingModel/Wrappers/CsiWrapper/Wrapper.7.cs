@@ -192,9 +192,12 @@ namespace BuildingModel.Wrappers.CsiWrapper
                                 // 40 + 10 + 10 = 60. This step needs EdgeRebar and
                                 // ConfinementRebar, which are set only when LONGBARAREA and
                                 // CONFINEBARAREA were found.
-                                Double edgeRebarRadius = Math.Sqrt(rectPattern.EdgeRebar.Area / Math.PI);
-                                Double confinementDiameter = 2 * Math.Sqrt(rectPattern.ConfinementRebar.Area / Math.PI);
-                                rectPattern.CoverToCenter = cover.FirstValue + confinementDiameter + edgeRebarRadius;
+                                if (rectPattern.EdgeRebar != null && rectPattern.ConfinementRebar != null)
+                                {
+                                    Double edgeRebarRadius = Math.Sqrt(rectPattern.EdgeRebar.Area / Math.PI);
+                                    Double confinementDiameter = 2 * Math.Sqrt(rectPattern.ConfinementRebar.Area / Math.PI);
+                                    rectPattern.CoverToCenter = cover.FirstValue + confinementDiameter + edgeRebarRadius;
+                                }
                             }
                         }
                     }
@@ -256,10 +259,13 @@ namespace BuildingModel.Wrappers.CsiWrapper
                                 // rectangular pattern, using the single circle rebar as the
                                 // longitudinal bar.
                                 circlePattern.ClearCover = cover.FirstValue;
-                                Double edgeRebarRadius = Math.Sqrt(circlePattern.Rebar.Area / Math.PI);
-                                Double confinementDiameter =
-                                    2 * Math.Sqrt(circlePattern.ConfinementRebar.Area / Math.PI);
-                                circlePattern.CoverToCenter = cover.FirstValue + confinementDiameter + edgeRebarRadius;
+                                if (circlePattern.Rebar != null && circlePattern.ConfinementRebar != null)
+                                {
+                                    Double edgeRebarRadius = Math.Sqrt(circlePattern.Rebar.Area / Math.PI);
+                                    Double confinementDiameter =
+                                        2 * Math.Sqrt(circlePattern.ConfinementRebar.Area / Math.PI);
+                                    circlePattern.CoverToCenter = cover.FirstValue + confinementDiameter + edgeRebarRadius;
+                                }
                             }
                         }
                     }
@@ -420,7 +426,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
                                 j++;
                                 if (j == temp.Count) break;
                                 item = temp[j];
-                            } while (item.Contains("SHAPE " + shapeName.FirstValue + " "));
+                            } while (item.Contains("SHAPE \"" + shapeName.FirstValue + "\""));
 
                             pierSection.Polygon = new BuildingModel.Geometry.Polygon(points);
                             section.PierSectionPolygons.Add(pierSection);
