@@ -289,8 +289,10 @@ namespace BuildingModel.Wrappers.CsiWrapper
                 else
                 {
                     // If the name already belongs to a section that is not a WallSlabSection, this
-                    // is null and the assignments below would fail.
+                    // is null and the line is skipped.
                     wallSection = section as WallSlabSection;
+                    if (wallSection == null)
+                        continue;
                 }
 
                 if (matName.Found)
