@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using BuildingModel.Material;
@@ -404,15 +405,15 @@ namespace BuildingModel.Wrappers.CsiWrapper
                 var point = Ops.GetE2kValue<string>(line, "POINT", 4);
                 if (!point.Found || point.Values.Count < 3) continue;
                 string label = Convert.ToString(point.Values[0]);
-                double locX = Convert.ToDouble(point.Values[1]);
-                double locY = Convert.ToDouble(point.Values[2]);
+                double locX = Convert.ToDouble(point.Values[1], CultureInfo.InvariantCulture);
+                double locY = Convert.ToDouble(point.Values[2], CultureInfo.InvariantCulture);
                 // Elevation is left at zero here; the storey a node belongs to is decided when
                 // connectivity or assignments clone it.
                 double locZ = 0;
                 double dzBelow = 0;
                 if (point.Values.Count == 4)
                 {
-                    dzBelow = Convert.ToDouble(point.Values[3]);
+                    dzBelow = Convert.ToDouble(point.Values[3], CultureInfo.InvariantCulture);
                 }
                 BuildingModel.Structure.Node node = new BuildingModel.Structure.Node();
                 node.Label = label;
