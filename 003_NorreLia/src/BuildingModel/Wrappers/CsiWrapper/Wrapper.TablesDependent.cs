@@ -393,7 +393,7 @@ public partial class Wrapper
 			double m22Mod = row.GetValue<double>("m22Mod", "M22MOD", "m22 Modifier");
 			double m12Mod = row.GetValue<double>("m12Mod", "M12MOD", "m12 Modifier");
 			double v13Mod = row.GetValue<double>("v13Mod", "V13MOD", "v13 Modifier");
-			double v23Mod = row.GetValue<double>("v23Mod", "V23MOD", "v21 Modifier");
+			double v23Mod = row.GetValue<double>("v23Mod", "V23MOD", "v23 Modifier", "v21 Modifier");
 			double massMod = row.GetValue<double>("MMod", "MMOD", "Mass Modifier");
 			double weightMod = row.GetValue<double>("WMod", "WMOD", "Weight Modifier");
 			var memThickness = row.GetValue<double> ("MembThick");
@@ -460,7 +460,7 @@ public partial class Wrapper
 			double m22Mod = row.GetValue<double>("m22Mod", "M22MOD", "m22 Modifier");
 			double m12Mod = row.GetValue<double>("m12Mod", "M12MOD", "m12 Modifier");
 			double v13Mod = row.GetValue<double>("v13Mod", "V13MOD", "v13 Modifier");
-			double v23Mod = row.GetValue<double>("v23Mod", "V23MOD", "v21 Modifier");
+			double v23Mod = row.GetValue<double>("v23Mod", "V23MOD", "v23 Modifier", "v21 Modifier");
 			double massMod = row.GetValue<double>("MMod", "MMOD", "Mass Modifier");
 			double weightMod = row.GetValue<double>("WMod", "WMOD", "Weight Modifier");
 			double ribWidth  = row.GetValue<double>("RibWidth");
