@@ -384,6 +384,7 @@ namespace DocumentFormat.OpenXml.Wordprocessing
             {
                 image = new byte[stream.Length];
                 stream.Read(image, 0, image.Length);
+                stream.Position = 0;
                 map = new Bitmap(stream);
             }
 
