@@ -84,7 +84,9 @@ namespace DocumentFormat.OpenXml.Wordprocessing
             using (Stream stream = part.GetStream(FileMode.Open, FileAccess.Read))
             {
                 m_Image = new byte[stream.Length];
-                stream.Read(m_Image, 0, (int)stream.Length);
+                int offset = 0, read;
+                while (offset < m_Image.Length && (read = stream.Read(m_Image, offset, m_Image.Length - offset)) > 0)
+                    offset += read;
             }
         }
         public void WriteImage(ImagePart part)
