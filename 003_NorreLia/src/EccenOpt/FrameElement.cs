@@ -133,12 +133,12 @@ namespace EccenOpt {
       }
     }
     /// <summary>
-    /// Atan gives angles only within ±π/2, so a member and its reverse share one angle; a vertical
-    /// member divides by zero and the result comes out as ±π/2.
+    /// Atan2 gives the direction from start to end within ±π, so a member and its reverse differ
+    /// by π; a vertical member comes out as ±π/2.
     /// </summary>
     public double Angle {
       get {
-        return System.Math.Atan((this.endJoint.Get_Y() - this.startJoint.Get_Y()) / (this.endJoint.Get_X() - this.startJoint.Get_X()));
+        return System.Math.Atan2(this.endJoint.Get_Y() - this.startJoint.Get_Y(), this.endJoint.Get_X() - this.startJoint.Get_X());
       }
     }
     public double Angle_Deg {
