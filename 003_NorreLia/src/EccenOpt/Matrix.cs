@@ -270,8 +270,7 @@ namespace EccenOpt
 
         /// <summary>
         /// Cofactor expansion along the first row, which costs factorial time in n. A 1x1 matrix
-        /// falls to the general branch, whose Minor gives 0x0 matrices with a determinant of 0. So
-        /// larger matrices lean on the explicit 2x2 base case.
+        /// returns its single entry. Larger matrices lean on the explicit 2x2 base case.
         /// </summary>
         public double Determine()
         {
@@ -296,6 +295,10 @@ namespace EccenOpt
                 double a14 = this.GetArray(0, 3);
                 Det = a11 * this.Minor(0, 0).Determine() - a12 * this.Minor(0, 1).Determine()+ a13 * this.Minor(0, 2).Determine() - a14 * this.Minor(0, 3).Determine();
 
+            }
+            else if (this.Rows == 1 && this.Columns == 1)
+            {
+                Det = this.GetArray(0, 0);
             }
             else
             {
