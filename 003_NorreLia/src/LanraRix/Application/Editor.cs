@@ -69,12 +69,12 @@ public class Editor : Marshal {
         DoEvents();
     }
     /// <summary>
-    /// Sets a south-east isometric view: direction (-1, -1, 1) looks from negative X, negative Y
+    /// Sets a south-east isometric view: direction (1, -1, 1) looks from positive X, negative Y
     /// and positive Z.
     /// </summary>
     public void ViewSE() {
         using (var i = GetCurrentView()) {
-            i.Direction = new Geometry.Vector(-1, -1, 1);
+            i.Direction = new Geometry.Vector(1, -1, 1);
             SetCurrentView(i);
         }
     }
