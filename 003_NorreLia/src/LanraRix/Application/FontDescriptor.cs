@@ -109,14 +109,22 @@ namespace Lanrarix.Application
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool operator ==(FontDescriptor a, FontDescriptor b)
         {
-            // Compares wrapped values, not wrapper references, and a null operand on either side
-            // throws, so guard with ReferenceEquals when a null is possible.
+            // Compares wrapped values, not wrapper references; two null operands are equal and a
+            // single null operand is unequal.
+            if (object.ReferenceEquals(a, b))
+                return true;
+            if (object.ReferenceEquals(a, null) || object.ReferenceEquals(b, null))
+                return false;
             return a.Refrence == b.Refrence;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool operator !=(FontDescriptor a, FontDescriptor b)
         {
+            if (object.ReferenceEquals(a, b))
+                return false;
+            if (object.ReferenceEquals(a, null) || object.ReferenceEquals(b, null))
+                return true;
             return a.Refrence != b.Refrence;
         }
     }
