@@ -104,6 +104,10 @@ namespace Lanrarix.Application
                 // The hatch has to be in the database before it is made associative and given a
                 // loop.
                 record.Append(transaction, Hatch);
+                if (string.IsNullOrEmpty(Hatch.Refrence.PatternName))
+                {
+                    Hatch.SetPattern("SOLID");
+                }
                 Hatch.Associative = true;
                 Hatch.AppendLoop(new[] { ObjectId });
                 // Evaluated last, after the pattern and loop are set, so the fill lines are
