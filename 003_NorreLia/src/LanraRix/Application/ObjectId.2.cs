@@ -32,16 +32,15 @@ namespace Lanrarix.Application
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool operator ==(ObjectId a, ObjectId b)
         {
-            // Compares wrapped ids; a null wrapper on either side throws instead of comparing as
-            // unequal.
-            var e = a.Refrence == b.Refrence;
+            // Compares wrapped ids; a null wrapper equals only another null wrapper.
+            var e = ReferenceEquals(a, b) || (!ReferenceEquals(a, null) && !ReferenceEquals(b, null) && a.Refrence == b.Refrence);
             return e;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool operator !=(ObjectId a, ObjectId b)
         {
-            var e = a.Refrence != b.Refrence;
+            var e = !(a == b);
             return e;
         }
 
