@@ -79,6 +79,8 @@ namespace LanraRix.Application
         {
             var ownerRef = Owner.Ref<Autodesk.AutoCAD.DatabaseServices.DBObject>();
             var bufferRef = ownerRef.GetXDataForApplication(key);
+            if (bufferRef == null)
+                return null;
 
             var result = bufferRef.Ref<Buffer>();
             var resultSet = result.ToSet();
