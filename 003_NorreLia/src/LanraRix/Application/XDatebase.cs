@@ -236,7 +236,9 @@ namespace LanraRix.Application
             {
                 var dictionary = transaction.Get<DBDictionary>(NamedObjectsDictionaryId, OpenMode.ForRead);
                 var ids = dictionary.Appeal(key);
-                result = transaction.Get<XRecord>(ids, OpenMode.ForRead);
+                var record = transaction.Get<XRecord>(ids, OpenMode.ForRead);
+                // The stored record closes when the transaction ends, so a copy that stays readable is returned.
+                result = record.Ref<Autodesk.AutoCAD.DatabaseServices.Xrecord>().Clone().Ref<XRecord>();
                 dictionary.Dispose();
             });
             return result;
