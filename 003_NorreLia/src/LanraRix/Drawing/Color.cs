@@ -46,10 +46,10 @@ namespace LanraRix.Drawing
             => Autodesk.AutoCAD.Colors.Color.FromColorIndex(method.As<Autodesk.AutoCAD.Colors.ColorMethod>(), index).Ref<Color>();
         
         /// <summary>
-        /// Shortcut that always uses ByColor, so the index is read as a plain colour index.
+        /// Shortcut that always uses ByAci, so the index is read as a plain colour index.
         /// </summary>
         public static Color FromColorIndex(short index) 
-            => Autodesk.AutoCAD.Colors.Color.FromColorIndex(Application.ColorMethod.ByColor.As<Autodesk.AutoCAD.Colors.ColorMethod>(), index).Ref<Color>();
+            => Autodesk.AutoCAD.Colors.Color.FromColorIndex(Autodesk.AutoCAD.Colors.ColorMethod.ByAci, index).Ref<Color>();
 
     }
 
