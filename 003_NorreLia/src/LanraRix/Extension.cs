@@ -37,8 +37,8 @@ namespace LanraRix
         }
         /// <summary>
         /// Converts through the target's TypeCode, so an enum target is first converted to its
-        /// underlying integer type. If the source is itself an enum, that number is wrapped back
-        /// into an enum of the target type.
+        /// underlying integer type. If the source and the target are both enums, that number is
+        /// wrapped back into an enum of the target type.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static object To(this object source, Type type)
@@ -46,7 +46,7 @@ namespace LanraRix
             TypeCode typeCode = Type.GetTypeCode(type);
             object result = Convert.ChangeType(source, typeCode);
 
-            if (source.Is<Enum>())
+            if (source.Is<Enum>() && type.IsEnum)
             {
                 result = Enum.ToObject(type, result).As<IConvertible>();
             }
