@@ -65,15 +65,15 @@ namespace Lanrarix.Geometry
         }
 
         /// <summary>
-        /// Splits at a global parameter: segments before the hit segment go to the first half, the
-        /// hit segment is cut, and later segments go to the second half.
+        /// Splits at a length from the start: segments before the hit segment go to the first half,
+        /// the hit segment is cut, and later segments go to the second half.
         /// </summary>
         protected override Set<Curve> GetSplitCurves(double value)
         {
             try
             {
                 var curves = GetCurves();
-                var p = GetLocalParameter(value);
+                var p = GetLocalParameter(Refrence.GetParameterAtLength(Refrence.GetInterval().LowerBound, value, true, AcGeo.Tolerance.Global.EqualPoint));
                 var index = p.SegmentIndex;
                 var segment = curves.ElementAt(index);
                 // Segment.Split takes a length, so the local parameter is turned into a length
@@ -100,8 +100,8 @@ namespace Lanrarix.Geometry
 
                 return new Set<Curve>
                 {
-                    new Composite(first),
-                    new Composite(second)
+                    first.Any() ? new Composite(first) : null,
+                    second.Any() ? new Composite(second) : null
                 };
             }
             catch (Exception)
