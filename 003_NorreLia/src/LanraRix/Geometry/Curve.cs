@@ -159,7 +159,8 @@ namespace Lanrarix.Geometry
         /// </summary>
         public double GetLength()
         {
-            var result = LengthAt(EndParameter);
+            var interval = Refrence.GetInterval();
+            var result = LengthAt(interval.LowerBound, interval.UpperBound);
             return result;
         }
 
