@@ -23,11 +23,11 @@ namespace LanraRix.Geometry
             if (a.X - center.X == 0 && b.X - center.X == 0) { if (a.Y - center.Y >= 0 || b.Y - center.Y >= 0) return a.Y > b.Y; return b.Y > a.Y; }
 
             // компонент векторного произведения векторов (a - center)x(b - center)
-            var cross = (int)((a.X - center.X) * (b.Y - center.Y) - (b.X - center.X) * (a.Y - center.Y));
+            var cross = (a.X - center.X) * (b.Y - center.Y) - (b.X - center.X) * (a.Y - center.Y);
             if (cross < 0) return true;
             if (cross > 0) return false;
 
-            // Squared distances are also truncated to int, so distances closer than 1 unit compare
+            // Squared distances are truncated to int, so distances closer than 1 unit compare
             // as equal.
             var d1 = (int)((a.X - center.X) * (a.X - center.X) + (a.Y - center.Y) * (a.Y - center.Y));
             var d2 = (int)((b.X - center.X) * (b.X - center.X) + (b.Y - center.Y) * (b.Y - center.Y));
