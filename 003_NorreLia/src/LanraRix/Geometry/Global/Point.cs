@@ -48,6 +48,8 @@ namespace Lanrarix.Geometry.Global
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool operator ==(Point a, Point b)
 		{
+			if (ReferenceEquals(a, null) || ReferenceEquals(b, null))
+				return ReferenceEquals(a, b);
 			return a.Refrence == b.Refrence;
 		}
 
