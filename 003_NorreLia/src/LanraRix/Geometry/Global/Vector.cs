@@ -71,6 +71,10 @@ namespace Lanrarix.Geometry.Global
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool operator !=(Vector a, Vector b)
 		{
+			if (object.ReferenceEquals(a, b))
+				return false;
+			if (object.ReferenceEquals(a, null) || object.ReferenceEquals(b, null))
+				return true;
 			var nativeA = a.Refrence;
 			var nativeB = b.Refrence;
 			var flag = nativeA != nativeB;
@@ -80,6 +84,10 @@ namespace Lanrarix.Geometry.Global
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool operator ==(Vector a, Vector b)
 		{
+			if (object.ReferenceEquals(a, b))
+				return true;
+			if (object.ReferenceEquals(a, null) || object.ReferenceEquals(b, null))
+				return false;
 			var nativeA = a.Refrence;
 			var nativeB = b.Refrence;
 			var flag = nativeA == nativeB;
