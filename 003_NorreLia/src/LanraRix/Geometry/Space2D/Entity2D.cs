@@ -26,12 +26,13 @@ namespace LanraRix.Geometry.Space2D
             Reference.TranslateBy(vector);
         }
         /// <summary>
-        /// The mirror line is cast to the host's unbounded line type, so a segment mirrors about
+        /// The mirror line is extended to the host's unbounded line type, so a segment mirrors about
         /// its full extension.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]public void Mirror(Linear2D line)
         {
-            var matching = line.Ref<Autodesk.AutoCAD.Geometry.Line2d>();
+            var linear = line.Ref<Autodesk.AutoCAD.Geometry.LinearEntity2d>();
+            var matching = new Autodesk.AutoCAD.Geometry.Line2d(linear.PointOnLine, linear.Direction);
             Reference.Mirror(matching);
         }
         /// <summary>
