@@ -54,14 +54,14 @@ namespace LanraRix.Geometry.Space2D
         {
             // The line is passed as the host object itself, with no wrapper in between.
             var asPoints = Reference.IntersectWith(line.Reference, tolerance.Ref<Autodesk.AutoCAD.Geometry.Tolerance>());
-            var result = asPoints.Select(e => e.Ref<Point2D>()).ToSet();
+            var result = (asPoints ?? new Autodesk.AutoCAD.Geometry.Point2d[0]).Select(e => e.Ref<Point2D>()).ToSet();
             return result;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]public Set<Point2D> Intersect(Linear2D line)
         {
             var asPoints = Reference.IntersectWith(line.Reference);
             // The host may return null when there is no intersection, so callers can receive null
-            // instead of an empty set; the overload above has no such guard.
+            // instead of an empty set.
             var result = asPoints?.Select(e => e.Ref<Point2D>()).ToSet();
             return result;
         }
