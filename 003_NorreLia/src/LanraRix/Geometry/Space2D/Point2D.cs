@@ -21,13 +21,17 @@ namespace LanraRix.Geometry.Space2D
         public double Y => Reference.Y;
         [MethodImpl(MethodImplOptions.NoInlining)]public static bool operator == (Point2D a, Point2D b)
         {
-            // Both operands are dereferenced, so comparing with null throws rather than giving
-            // false.
+            // Null operands are compared by reference; otherwise the underlying points are
+            // compared.
+            if (ReferenceEquals(a, b)) return true;
+            if (ReferenceEquals(a, null) || ReferenceEquals(b, null)) return false;
             var result = a.Reference == b.Reference;
             return result;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]public static bool operator !=(Point2D a, Point2D b)
         {
+            if (ReferenceEquals(a, b)) return false;
+            if (ReferenceEquals(a, null) || ReferenceEquals(b, null)) return true;
             var result = a.Reference != b.Reference;
             return result;
         }
