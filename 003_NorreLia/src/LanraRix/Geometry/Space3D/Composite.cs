@@ -60,14 +60,14 @@ namespace LanraRix.Geometry.Space3D
         }
 
         /// <summary>
-        /// Splits at a global parameter into two composites: the segments before the split point
+        /// Splits at a length along the composite into two composites: the segments before the split point
         /// plus the first piece, then the second piece plus the later segments.
         /// </summary>
         public override Curves GetSplitCurves(double value)
         {
             var curves = GetCurves(); 
-            // Maps the global parameter to a segment index and a parameter local to that segment.
-            var parameter = GetLocalParameter(value);
+            // Maps the length to a global parameter, then to a segment index and a parameter local to that segment.
+            var parameter = GetLocalParameter(Reference.GetParameterAtLength(Reference.GetInterval().LowerBound, value, true, Tolerance.Global.EqualPoint));
             var index = parameter.SegmentIndex;
             var curve_at = curves.ElementAt(index);
             // Curve.Split takes a length, so the local parameter is turned into a length along
