@@ -290,9 +290,9 @@ namespace LanraRix
             PolylineCurve3d polylineCurve = new PolylineCurve3d(points3dCollection);
 
 
-            // The search starts from the parameter 5.65685424949, the value of the full segment
-            // length, and measures a length of 2 toward the end.
-            double parameterAtLength = polylineCurve.GetParameterAtLength(5.65685424949, 2, true, Tolerance.Global.EqualPoint);
+            // The search starts from the start parameter and measures a length of 2 toward the
+            // end.
+            double parameterAtLength = polylineCurve.GetParameterAtLength(polylineCurve.StartParameter, 2, true, Tolerance.Global.EqualPoint);
 
 
 
@@ -377,7 +377,7 @@ namespace LanraRix
 
             // 5.65685424949 is the running length at the vertex (4,4,0), so the split falls on the
             // corner between the two segments.
-            LineSegment3d[] LineSegments = polylineCurve.GetSplitCurves(5.65685424949) as LineSegment3d[];
+            Curve3d[] LineSegments = polylineCurve.GetSplitCurves(5.65685424949);
         }
 
         // public virtual bool IsClosed()
