@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using LanraRix.Models;
 using LanraRix.Drawing;
@@ -53,7 +54,7 @@ namespace LanraRix.Views
             Record result = new Record();
             short flag = 1;
             result.Add(Building.GetName("SAP"), flag);
-            ElementSection section = model.Primitive;
+            ElementSection section = model.Primitive != null ? model.Primitive : model.AutoSelectList.Sections.First();
             if (!section.Is<UnknownSection>() && !section.Is<NonprismaticSection>())
             {
                 Point angle = Helper.GetColumnLP(model.Assignments.LocalAxisAngle);
