@@ -72,14 +72,14 @@ namespace NorreLia.Application
             var startPoint = autoCADCircularArc3d.StartPoint.ToPoint();
             var center = autoCADCircularArc3d.Center.ToPoint();
             var radius = autoCADCircularArc3d.Radius;
-            var startAngle = autoCADCircularArc3d.StartAngle;
-            var endAngle = autoCADCircularArc3d.EndAngle;
-            var normal = autoCADCircularArc3d.Normal.ToVector();
+            var normalVector = autoCADCircularArc3d.Normal;
+            var angle = Matrix3d.PlaneToWorld(normalVector).CoordinateSystem3d.Xaxis.GetAngleTo(autoCADCircularArc3d.ReferenceVector, normalVector);
+            var startAngle = autoCADCircularArc3d.StartAngle + angle;
+            var endAngle = autoCADCircularArc3d.EndAngle + angle;
+            var normal = normalVector.ToVector();
 
-            // The rotation below changes the passed geometry object only after all values were
-            // read, so it does not affect the arc built here.
-            var angle = Compass.Angle(center, startPoint, radius);
-            autoCADCircularArc3d.RotateBy(angle, normal.Refrence, center.Refrence);
+            // The angles are shifted from the arc's reference direction to the plane's X axis;
+            // the passed geometry object is not changed.
             setRefrence(center, radius, startAngle, endAngle, normal);
         }
         public Point Center
@@ -159,12 +159,13 @@ namespace NorreLia.Application
         }
 
         /// <summary>
-        /// Bulge is the tangent of a quarter of the swept angle; here the angle is start minus end,
-        /// so a counter-clockwise arc yields a negative bulge.
+        /// Bulge is the tangent of a quarter of the swept angle; here the angle is the total swept
+        /// angle, so a counter-clockwise arc yields a positive bulge, and one about a downward
+        /// normal (clockwise seen from above) a negative bulge.
         /// </summary>
         private static double arcToBulge(Arc arc)
         {
-            var theta = arc.StartAngle - arc.EndAngle;
+            var theta = arc.Normal.Z < 0 ? -arc.Angle : arc.Angle;
             var bulge = angleToBulge(theta);
             return bulge;
         }
