@@ -83,13 +83,13 @@ namespace NorreLia.Application
             }
         }
         /// <summary>
-        /// Measures as the distance at the end point, which equals the full length only for open
-        /// curves whose end is reached last along the curve.
+        /// Measures as the distance at the end parameter, so closed curves give their full length
+        /// too.
         /// </summary>
         public double Length
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get => LengthAt(EndPoint);
+            get => Refrence.GetDistanceAtParameter(Refrence.EndParam);
         }
         /// <summary>
         /// Returns the distance along the curve given a 3d point where the point is on
@@ -199,17 +199,18 @@ namespace NorreLia.Application
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Vector Derivative(DerivativeDegree degree, double length)
         {
-            // Despite the name, the value is passed to the parameter overload of the AutoCAD
-            // derivative, so it is read as a curve parameter, not a distance.
+            // The distance is turned into a curve parameter before asking AutoCAD for the
+            // derivative.
             var vector = Vector.Zero;
+            var parameter = Refrence.GetParameterAtDistance(length);
             if (degree == DerivativeDegree.First)
             {
-                var vector3D = Refrence.GetFirstDerivative(length);
+                var vector3D = Refrence.GetFirstDerivative(parameter);
                 vector = vector3D.ToVector();
             }
             else if (degree == DerivativeDegree.Second)
             {
-                var vector3D = Refrence.GetSecondDerivative(length);
+                var vector3D = Refrence.GetSecondDerivative(parameter);
                 vector = vector3D.ToVector();
             }
             return vector;
@@ -256,9 +257,9 @@ namespace NorreLia.Application
             if (values.Length != 0)
             {
                 var curves = new List<Curve>();
-                // These values go to the parameter overload of GetSplitCurves, so they act as
-                // parameters; they match distances only where parameter equals length.
-                var collection = new DoubleCollection(values);
+                // The distances are turned into curve parameters for the parameter overload of
+                // GetSplitCurves.
+                var collection = new DoubleCollection(values.Select(v => Refrence.GetParameterAtDistance(v)).ToArray());
                 var splitedCurves = Refrence.GetSplitCurves(collection);
                 var curvesCollection = splitedCurves.OfType<Autodesk.AutoCAD.DatabaseServices.Curve>().ToList();
                 curvesCollection.ForEach(acadCurve =>
@@ -278,7 +279,7 @@ namespace NorreLia.Application
         {
             var values = new List<double>();
             // Works out the split values as whole multiples of the step length, starting at zero.
-            var length = LengthAt(EndPoint);
+            var length = Length;
             var c = length / value;
             // An exact multiple drops the last step so no split lands on the end. Length 40 and
             // step 10 give values 0, 10, 20, 30; length 45 gives 0, 10, 20, 30, 40, leaving a
