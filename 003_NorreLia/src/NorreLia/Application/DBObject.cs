@@ -49,7 +49,7 @@ namespace NorreLia.Application
             // The add-in's OpenMode is mapped onto the host's OpenMode before the host object is
             // reopened.
             var autoCADMode = mode.ConvertEnum<Autodesk.AutoCAD.DatabaseServices.OpenMode>();
-            AutoCADDBObject.ObjectId.GetObject(autoCADMode, true, true);
+            AutoCADDBObject = AutoCADDBObject.ObjectId.GetObject(autoCADMode, true, true);
         }
         public void UpgradeOpen()
         {
@@ -157,9 +157,8 @@ namespace NorreLia.Application
         }
         public override bool Equals(object obj)
         {
-            // A direct cast is used here, so passing anything other than a DBObject throws instead
-            // of returning false.
-            DBObject other = (DBObject)obj;
+            // A safe cast is used here, so passing anything other than a DBObject returns false.
+            DBObject other = obj as DBObject;
             return this == other;
         }
         #endregion
