@@ -122,7 +122,7 @@ namespace NorreLia.Application
         {
             // Changes to a document's database need a document lock. The transaction is committed
             // only when the action returns without throwing.
-            this.Document.DoOnLockForModify(() =>
+            Action run = () =>
             {
                 using (var transaction = transactionManager.StartTransaction())
                 {
@@ -130,7 +130,10 @@ namespace NorreLia.Application
                     transaction.Commit();
                     transaction.Dispose();
                 }
-            });
+            };
+
+            if (this.Document == null) run();
+            else this.Document.DoOnLockForModify(() => run());
         }
 
         public T[] Get<T>(Func<T, Boolean> predicate)
@@ -269,9 +272,9 @@ namespace NorreLia.Application
             // layers or styles with the same name, replace those in the target drawing.
             this.Refrence.WblockCloneObjects(objectIdCollection, target.Refrence.CurrentSpaceId, idMapping, DuplicateRecordCloning.Replace, false);
 
-            // Only cloned pairs are kept. Value is the id of the new object in the target, not the
-            // id in the source file.
-            var targetObjectIds = idMapping.OfType<IdPair>().Where(i => i.IsCloned).Select(i => i.Value);
+            // Only cloned primary pairs, the entities themselves, are kept. Value is the id of the
+            // new object in the target, not the id in the source file.
+            var targetObjectIds = idMapping.OfType<IdPair>().Where(i => i.IsCloned && i.IsPrimary).Select(i => i.Value);
 
             var dBObjects = target.ObjectIdsToDBObjects(targetObjectIds);
 
@@ -391,7 +394,7 @@ namespace NorreLia.Application
 
         public void Dispose()
         {
-            this.Refrence.Dispose();
+            if (_Refrence != null) _Refrence.Dispose();
         }
     }
 
