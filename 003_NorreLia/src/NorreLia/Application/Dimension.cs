@@ -48,9 +48,12 @@ namespace NorreLia.Application
         {
             get
             {
-                // Returns empty when no text style is assigned; otherwise it reports the dimension
-                // style name, not the text style name.
-                return Refrence.TextStyleId.IsNull ? string.Empty : Refrence.DimensionStyleName;
+                // Returns empty when no text style is assigned; otherwise it reports the text
+                // style name.
+                if (Refrence.TextStyleId.IsNull)
+                    return string.Empty;
+                using (var tr = Refrence.TextStyleId.Database.TransactionManager.StartTransaction())
+                    return ((TextStyleTableRecord)tr.GetObject(Refrence.TextStyleId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead)).Name;
             }
             set
             {
