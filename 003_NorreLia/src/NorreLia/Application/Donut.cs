@@ -62,9 +62,10 @@ namespace NorreLia.Application
                 Refrence.SetEndWidthAt(1, value);
                 var firstVertix = Vertices[0];
                 var secondVertix = Vertices[1];
-                // Moves the vertices apart by half the width each.
-                Vertices[0] = new Point(firstVertix.X - value / 2, firstVertix.Y);
-                Vertices[1] = new Point(secondVertix.X + value / 2, secondVertix.Y);
+                var midX = (firstVertix.X + secondVertix.X) / 2;
+                // Places the vertices about their midpoint, each pulled in by half the width.
+                Vertices[0] = new Point(midX + Radius - value / 2, firstVertix.Y);
+                Vertices[1] = new Point(midX - Radius + value / 2, secondVertix.Y);
             }
         }
         public Point Center
@@ -72,9 +73,9 @@ namespace NorreLia.Application
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                // Reads the center as half the diameter left of the first vertex.
+                // Reads the center as the radius less half the width left of the first vertex.
                 var p = Vertices[0];
-                var modif = new Point(p.X - Radius, p.Y);
+                var modif = new Point(p.X - Radius + Width / 2, p.Y);
                 return modif;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
