@@ -2,6 +2,7 @@ namespace NorreLia.Application
 {
     using System;
     using System.Collections.Generic;
+    using System.Globalization;
     using System.IO;
     using System.Linq;
     using System.Runtime.InteropServices;
@@ -307,19 +308,19 @@ namespace NorreLia.Application
         }
 
         /// <summary>
-        /// Depends on a LISP function LispCommand being defined; a null result from it makes
-        /// ToArray throw.
+        /// Depends on a LISP function LispCommand being defined; a null result from it gives an
+        /// empty array.
         /// </summary>
         public object[] Command(string command, string arguments)
         {
             List<object> data = EvaluateLispExpression("LispCommand", new object[] { command, arguments });
-            return data.ToArray();
+            return data == null ? new object[0] : data.ToArray();
         }
 
         /// <summary>
         /// Builds the argument text for the insert command, e.g. point (1,2,0) and scales 1 give
-        /// "\"file\" (list 1 2 0) 1 1 1". Numbers use the current culture, so a decimal comma would
-        /// break the LISP text.
+        /// "\"file\" (list 1 2 0) 1 1 1". Numbers use the invariant culture, so the decimal
+        /// separator is always a point.
         /// </summary>
         public void InsertBlock(string filename, Point point, double scaleX, double scaleY, double scaleZ, string attributes)
         {
@@ -329,10 +330,10 @@ namespace NorreLia.Application
 
             Command("_.insert",
                 "\"" + filename + "\" " +
-                "(list " + point.X.ToString() + " " + point.Y.ToString() + " " + point.Z.ToString() + ") " +
-                scaleX.ToString() + " " +
-                scaleY.ToString() + " " +
-                scaleZ.ToString() +
+                "(list " + point.X.ToString(CultureInfo.InvariantCulture) + " " + point.Y.ToString(CultureInfo.InvariantCulture) + " " + point.Z.ToString(CultureInfo.InvariantCulture) + ") " +
+                scaleX.ToString(CultureInfo.InvariantCulture) + " " +
+                scaleY.ToString(CultureInfo.InvariantCulture) + " " +
+                scaleZ.ToString(CultureInfo.InvariantCulture) +
                 attributes);
         }
 
