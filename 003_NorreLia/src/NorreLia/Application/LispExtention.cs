@@ -39,13 +39,13 @@ namespace NorreLia.Application
         public static object ObjToRes(this object source, string prompt)
         {
             // Switches on the short type name, so a List of any element type reports "List`1". The
-            // cast below only succeeds for List<object>.
+            // cast below reads it through the non-generic IList.
             switch (source.GetType().Name)
             {
                 case "List`1":
                     // The progress bar is shown only for more than 30 top-level items. It advances
                     // once per nested list, not once per element.
-                    if ((source as List<object>).Count > 30) Application.AutoCAD.Document.Editor.ProgressBarStart(prompt, (source as List<object>).Count);
+                    if ((source as System.Collections.IList).Count > 30) Application.AutoCAD.Document.Editor.ProgressBarStart(prompt, (source as System.Collections.IList).Count);
                     break;
                 case "ArrayList":
                     if (source.Get<object[]>().Length > 30) Application.AutoCAD.Document.Editor.ProgressBarStart(prompt, source.Get<object[]>().Length);
@@ -101,7 +101,7 @@ namespace NorreLia.Application
                         // Null elements are dropped rather than written as nil, so the list can
                         // come out shorter than the source. For example, [1, null, 2] becomes (1
                         // 2).
-                        foreach (var obj in (source as List<object>).Where(e => e != null).ToArray())
+                        foreach (var obj in (source as System.Collections.IEnumerable).Cast<object>().Where(e => e != null).ToArray())
                         {
                             var qq = ObjToRes(obj, ref myResbuf);
                             // A nested list has already written itself into the shared buffer.
@@ -140,9 +140,9 @@ namespace NorreLia.Application
                     case "Decimal[]":
                     case "Object[]":
                         myResbuf.Add(new TypedValue(5016, 1));
-                        // All of these array names go through the object[] cast. A value-type
-                        // array such as double[] does not convert to object[].
-                        foreach (var obj in (source as object[]).Where(e => e != null).ToArray())
+                        // All of these array names are read as a sequence of boxed elements, so
+                        // value-type arrays such as double[] are handled too.
+                        foreach (var obj in (source as System.Collections.IEnumerable).Cast<object>().Where(e => e != null).ToArray())
                         {
                             var qq = ObjToRes(obj, ref myResbuf);
                             if (qq.GetType().Name != "ResultBuffer")
@@ -223,7 +223,7 @@ namespace NorreLia.Application
                         break;
                     case "List`1":
                         myResbuf.Add(new TypedValue(5016, 1));
-                        var data = obj as List<object>;
+                        var data = (obj as System.Collections.IEnumerable).Cast<object>().ToList();
                         // Recursion appends into the same buffer between this item's begin and end
                         // markers.
                         data.ToArray().ObjectsToResultBuffer(myResbuf);
