@@ -24,7 +24,7 @@ namespace NorreLia.Application
                 ContentType = ContentType.MTextContent
             };
 
-            if (vertices != null)
+            if (vertices != null && vertices.Length >= 2)
             {
                 // Needs at least two points. vertices[1] starts the leader line and vertices[0] is
                 // then added as its first vertex. Any further points are not added to the leader
@@ -34,11 +34,11 @@ namespace NorreLia.Application
             }
             Refrence = originalMLeader;
 
-            // The note starts at the last given point and is attached to the multileader only in
-            // OnAfterDraw.
+            // The note starts at the last given point, or at the origin when none is given, and is
+            // attached to the multileader only in OnAfterDraw.
             if (text != null)
                 if (Annotation == null)
-                    Annotation = new MText(text, vertices.Last());
+                    Annotation = vertices.Length > 0 ? new MText(text, vertices.Last()) : new MText(text);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public MLeader(params Point[] vertices) : this(null, vertices)
