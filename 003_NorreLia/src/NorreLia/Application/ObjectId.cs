@@ -28,12 +28,12 @@ namespace NorreLia.Application
 
         #region Operator
         /// <summary>
-        /// The operators read Refrence on both sides, so a null operand throws instead of
+        /// The ordering operators read Refrence on both sides, so a null operand throws instead of
         /// comparing.
         /// </summary>
-        public static bool operator !=(ObjectId a, ObjectId b) { return a.Refrence != b.Refrence; }
+        public static bool operator !=(ObjectId a, ObjectId b) { return !(a == b); }
         public static bool operator <(ObjectId value1, ObjectId value2) { return value1.Refrence < value2.Refrence; }
-        public static bool operator ==(ObjectId a, ObjectId b){ return a.Refrence == b.Refrence; }
+        public static bool operator ==(ObjectId a, ObjectId b){ if (ReferenceEquals(a, null) || ReferenceEquals(b, null)) return ReferenceEquals(a, b); return a.Refrence == b.Refrence; }
         public static bool operator >(ObjectId value1, ObjectId value2) { return value1.Refrence > value2.Refrence; }
         #endregion
 
@@ -47,8 +47,9 @@ namespace NorreLia.Application
         #region Equals
         public override bool Equals(object obj)
         {
-            // Equals expects an AutoCAD ObjectId, not this wrapper; any other type throws an
+            // Equals accepts this wrapper or an AutoCAD ObjectId; any other type throws an
             // invalid cast.
+            if (obj is ObjectId other) return Refrence.Equals(other.Refrence);
             Autodesk.AutoCAD.DatabaseServices.ObjectId objectId = (Autodesk.AutoCAD.DatabaseServices.ObjectId)obj;
             return Refrence.Equals(objectId);
         }
