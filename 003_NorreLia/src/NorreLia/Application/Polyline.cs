@@ -333,7 +333,7 @@ namespace NorreLia.Application
             var P = this.Vertices;
             // The vertex count is read on each pass, so the loop also sees the points added by
             // earlier fillets.
-            for (int i = 0; i < P.Length; i++)
+            for (int i = Closed ? 0 : 1; i < (Closed ? P.Length : P.Length - 1); i++)
                 Fillet(i, radius);
         }
 
