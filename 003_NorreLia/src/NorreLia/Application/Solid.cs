@@ -96,7 +96,7 @@ namespace NorreLia.Application
             Refrence.ExtrudeAlongPath(region.Refrence, path.Refrence, taperAngle);
          }
          catch (Exception ex)
-         { }
+         { throw; }
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
       public void Extrude(Region region, Curve path)
