@@ -92,10 +92,10 @@ namespace NorreLia.Application
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
-                // Sets the DBText position first, then calls Move with the same coordinates, so
-                // both the DBText and the entity's own placement receive the value.
-                Refrence.Position = value.Refrence;
-                this.Move(value.X, value.Y, value.Z);
+                // Moves the entity by the offset from its current position to the requested one,
+                // so the DBText ends at the value and the entity's own placement follows it.
+                var current = Refrence.Position;
+                this.Move(value.X - current.X, value.Y - current.Y, value.Z - current.Z);
             }
         }
 
