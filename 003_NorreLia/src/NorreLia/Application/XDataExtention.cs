@@ -83,7 +83,7 @@ namespace NorreLia.Application
          buffer.Add(tValue);
          // A string is not treated as a sequence here, since it is not an IEnumerable of object,
          // so it stays one text value.
-         var values = value as IEnumerable<object> ?? new object[] { value };
+         var values = value as IEnumerable<object> ?? (value as Array)?.Cast<object>() ?? new object[] { value };
          foreach (var Value in values)
          {
             tValue = Value.ToXDataValue();
