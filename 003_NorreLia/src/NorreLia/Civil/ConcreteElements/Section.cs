@@ -35,7 +35,7 @@ namespace NorreLia.Civil.ConcreteElements
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return Name == null ? 0 : Name.GetHashCode();
         }
     }
 }
