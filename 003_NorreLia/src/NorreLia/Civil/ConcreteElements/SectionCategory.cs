@@ -26,7 +26,7 @@ namespace NorreLia.Civil.ConcreteElements
         {
             Name = Main;
         }
-        new public BeamSection[] Sections { get { return _Sections.Cast<BeamSection>().ToArray(); } set { _Sections = value; } }
+        new public BeamSection[] Sections { get { return (_Sections ?? new Section[0]).Cast<BeamSection>().ToArray(); } set { _Sections = value; } }
     }
     public class ColumnSectionCategory : SectionCategory
     {
@@ -34,8 +34,8 @@ namespace NorreLia.Civil.ConcreteElements
         {
             Name = Main;
         }
-        new public ColumnSectionBase[] Sections { get { return _Sections.Cast<ColumnSectionBase>().ToArray(); } set { _Sections = value; } }
+        new public ColumnSectionBase[] Sections { get { return (_Sections ?? new Section[0]).Cast<ColumnSectionBase>().ToArray(); } set { _Sections = value; } }
         public ColumnSectionBase[] rebarNumberSort;
-        public ColumnSectionBase[] NotSortedSections { get { return _Sections.Cast<ColumnSectionBase>().ToArray(); } set { _Sections = value; } }
+        public ColumnSectionBase[] NotSortedSections { get { return (_Sections ?? new Section[0]).Cast<ColumnSectionBase>().ToArray(); } set { _Sections = value; } }
     }
 }
