@@ -19,6 +19,7 @@ namespace NorreLia.Civil
         {
         }
 
+        [DataMember]
         public double Level
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -63,13 +64,13 @@ namespace NorreLia.Civil
         }
 
         /// <summary>
-        /// This hash comes from the object reference, so two equal elevations can hash differently;
-        /// hashed collections will not treat them as the same key.
+        /// This hash comes from the level, so two equal elevations hash alike;
+        /// hashed collections treat them as the same key.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return Level.GetHashCode();
         }
     }
 }
