@@ -85,7 +85,7 @@ namespace NorreLia.Civil
             double eta_2 = size <= 32 ? 1 : (132 - size) / 100;
             // Up to fc 50 a power law is used, above it a logarithmic one. Both give about 4.07
             // near fc 50.
-            double fctkExp = fc <= 50 ? 0.3 * Math.Pow(fc, (2d / 3)) : 2.12 * Math.Log(1 + fc / 10);
+            double fctkExp = fc <= 50 ? 0.3 * Math.Pow(fc, (2d / 3)) : 2.12 * Math.Log(1 + (fc + 8) / 10);
             double fctk = 0.7 * fctkExp;
             double fctd = alphaCT * fctk / gammaC;
             double fbd = 2.25 * eta1.ToValue() * eta_2 * fctd;
