@@ -29,7 +29,7 @@ namespace NorreLia.Commands
         {
             //Updating NorreLia location to trusted paths
             var temp = Autodesk.AutoCAD.ApplicationServices.Core.Application.TryGetSystemVariable("ACADVER").ToString().Substring(0, 4);
-            double myDouble = Convert.ToDouble(temp);
+            double myDouble = Convert.ToDouble(temp, System.Globalization.CultureInfo.InvariantCulture);
             if (myDouble >= 19.1)
             {
                 var v = Autodesk.AutoCAD.ApplicationServices.Core.Application.TryGetSystemVariable("TRUSTEDPATHS").ToString().ToUpper();
