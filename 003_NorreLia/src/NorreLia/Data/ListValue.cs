@@ -45,7 +45,7 @@ namespace NorreLia.Data
         {
             if (obj is ListValue listValue)
             {
-                return listValue.Value == this.Value;
+                return object.Equals(listValue.Value, this.Value);
             }
             return false;
         }
