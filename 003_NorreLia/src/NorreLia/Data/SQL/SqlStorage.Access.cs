@@ -29,6 +29,8 @@ namespace NorreLia.Data.SQL
                         result = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source="
                             + Database
                             + ";Persist Security Info=False;";
+                    if (!string.IsNullOrEmpty(Password))
+                        result = result.TrimEnd(';') + ";Jet OLEDB:Database Password=" + Password;
                 }
                 return result;
             }
