@@ -77,7 +77,12 @@ public class Arc : Line
             return ILineExtensions.GetLength(this);
         var line1 = new Line(CenterPoint, StartPoint);
         var line2 = new Line(CenterPoint, EndPoint);
-        // Arc length is the angle between the two radius vectors times the radius.
-        return line1.ToVector().GetAngleBetween(line2.ToVector()) * GetRadius();
+        var angle = line1.ToVector().GetAngleBetween(line2.ToVector());
+        // A middle point past the end point, counter-clockwise from the start, means the arc runs
+        // clockwise, so it sweeps the rest of the circle.
+        if (line1.ToVector().GetAngleBetween(new Line(CenterPoint, _midPoint).ToVector()) > angle)
+            angle = 2 * System.Math.PI - angle;
+        // Arc length is the swept angle times the radius.
+        return angle * GetRadius();
     }
 }
