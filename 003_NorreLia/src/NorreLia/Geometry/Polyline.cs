@@ -47,17 +47,17 @@ namespace NorreLia.Geometry
             #endregion
             #region create line methods
             Type lnType = typeof(TLine);
-            // Line save and load methods are resolved only when TLine is Line.
-            if (lnType == typeof(Line))
+            // Line save and load methods are resolved only when TLine is not Line and has its own
+            // database interface (DesignSegment and RebarContainerSegment have none).
+            if (lnType != typeof(Line) && lnType.GetInterface("IDB" + lnType.Name) != null)
             {
                 var lineInterface = lnType.GetInterface("IDB" + lnType.Name);
-                if (lineInterface == null) throw new Exception("اینترفیس دیتابیس برای نوع خط مفروض پیدا نشد.");
                 lineSaver = documentType.GetMethod("Save", new Type[] { lineInterface });
                 lineLoader = documentType.GetMethod("Load", new Type[] { typeof(ulong), lineInterface });
             }
             else
             {
-                pointLoader = null;
+                lineLoader = null;
             }
             #endregion
         }
@@ -125,8 +125,8 @@ namespace NorreLia.Geometry
                                 if ((lastPoint.Y > point.Y) ^ (deqLine.EndPoint.Y > point.Y))
                                 {
                                     inside = !inside;
-                                    lastPoint = null;
                                 }
+                                lastPoint = null;
                             }
                             else q.Enqueue(deqLine);
 
@@ -316,8 +316,9 @@ namespace NorreLia.Geometry
             [MethodImpl(MethodImplOptions.AggressiveInlining)]
             get
             {
-                List<ulong> ret = new List<ulong>(segments.Count);
-                foreach (TLine segment in segments) ret.Add((ulong)lineSaver.Invoke(Document.Database, new object[] { segment }));
+                var currentSegments = Segments;
+                List<ulong> ret = new List<ulong>(currentSegments.Count);
+                foreach (TLine segment in currentSegments) ret.Add((ulong)lineSaver.Invoke(Document.Database, new object[] { segment }));
                 return ret.ToArray();
             }
             [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -326,9 +327,10 @@ namespace NorreLia.Geometry
                 if (typeof(TLine) == typeof(Line)) throw new Exception("نوع المان خط قابل بازیابی نیست.");
                 // The id count must equal the current number of cached segments. Each id is loaded
                 // into the existing line at the same position.
-                if (!(value.Length == segments.Count)) throw new Exception("لطفا اول پروپرتی آیدی نقاط را ست کنید.");
+                var currentSegments = Segments;
+                if (!(value.Length == currentSegments.Count)) throw new Exception("لطفا اول پروپرتی آیدی نقاط را ست کنید.");
                 Queue<ulong> idQueue = new Queue<ulong>(value);
-                foreach (TLine line in segments)
+                foreach (TLine line in currentSegments)
                 {
                     object t = idQueue.Dequeue();
                     lineLoader.Invoke(Document.Database, new object[] { t, line });
