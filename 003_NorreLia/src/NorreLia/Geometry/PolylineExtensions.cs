@@ -207,6 +207,9 @@ namespace NorreLia.Geometry
             if (source.Points.Count == 0)
                 return 0.0;
 
+            if (source.Closed)
+                return source.Segments.Sum(line => line.GetLength());
+
             return source.GetLength(source.Points.Last());
         }
 
