@@ -115,11 +115,11 @@ namespace NorreLia.Geometry
         {
             get 
             { 
-                return new double[] { normal.X, normal.Y, normal.Z }; 
+                return normal == null ? null : new double[] { normal.X, normal.Y, normal.Z }; 
             }
             set 
             { 
-                normal = new Vector3D(value[0], value[1], value[2]); 
+                normal = value == null ? null : new Vector3D(value[0], value[1], value[2]); 
             }
         }
         double IDBRegion.CrossZ 
@@ -331,7 +331,12 @@ namespace NorreLia.Geometry
             List<Point> intersections = new List<Point>();
             foreach (var polyline in region.polylines)
             {
-                intersections.AddRange(sliceLine.GetIntersections(polyline.Segments.ToArray(), IntersectLineExtension.Default));
+                intersections.AddRange(sliceLine.GetIntersections(polyline.Segments.ToArray(), IntersectLineExtension.ExtendBoth)
+                    .Where(p =>
+                    {
+                        var onPolyline = p.Position(polyline, 1);
+                        return onPolyline == PointPositionVersusPolyline.IsOnEdge || onPolyline == PointPositionVersusPolyline.IsOnCorner;
+                    }));
             }
 
             List<Line> linesOnLeft = new List<Line>();
