@@ -192,7 +192,7 @@ namespace NorreLia.Geometry
             foreach (Region region in regionsFound)
                 path.Split(region.GetLines());
 
-            double pathLengthCount = 0;
+            double pathLengthCount = startXPosition;
             Polyline currentPolyline = null;
             foreach (Line line in path.Segments)
             {
