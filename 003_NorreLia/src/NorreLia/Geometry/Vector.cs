@@ -171,7 +171,7 @@ namespace NorreLia.Geometry
 		/// </summary>
 		public static bool IsBetween(this Vector source, Vector vector1, Vector vector2) 
     	{
-    		double A1= vector1 & vector2, B1= vector1 & source, AC= vector1 * vector2, BC= vector1 * source;
+    		double A1= vector1.GetUnit() & vector2.GetUnit(), B1= vector1.GetUnit() & source.GetUnit(), AC= vector1 * vector2, BC= vector1 * source;
     		
     		// Vectors equal in direction to either bound count as between; the sweep is taken
     		// counter-clockwise from vector1 to vector2.
