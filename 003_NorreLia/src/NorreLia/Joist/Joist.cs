@@ -202,6 +202,7 @@ namespace NorreLia.Joist
                 {
                     pos += t * j;
                     AsO = AsOut(pos);
+                    if (AsO == 0) AsO = double.PositiveInfinity;
                     j++;
                     if (pos > 0.5) break;
                 }
@@ -278,7 +279,7 @@ namespace NorreLia.Joist
         /// Support shear of a simply supported span, qL/2.
         /// </summary>
         public double Vu => Qu * Length / 200 * 100;
-        public double Vc => 0.35 * Math.Sqrt(F_c) * Width * Depth * 100;
+        public double Vc => 0.35 * Math.Sqrt(F_c) * Width * D * 100;
 
         /// <summary>
         /// Steel shear is zero when the concrete alone carries Vu.
@@ -417,7 +418,7 @@ namespace NorreLia.Joist
 
         public bool Check()
         {
-            if (MinimumDepth <= Depth && !DeflectOver && AsTotal > AsHalf)
+            if (MinimumDepth <= Depth && !DeflectOver && AsHalf > 0 && AsTotal > AsHalf)
             {
                 return true;
             }
@@ -426,7 +427,7 @@ namespace NorreLia.Joist
                 // Only the first failure, in the order depth, steel, deflection, is recorded.
                 // Error is not reset when the check passes.
                 if (MinimumDepth > Depth) Error = JoistError.Depth;
-                else if (AsTotal <= AsHalf) Error = JoistError.Mainbar;
+                else if (AsHalf == 0 || AsTotal <= AsHalf) Error = JoistError.Mainbar;
                 else if (DeflectOver) Error = JoistError.DeflectOver;
                 return false;
             }
