@@ -319,6 +319,7 @@ namespace NorreLia.Joist
                         // 3.60.
                         double rebarlength = (Math.Ceiling(line.Length / roundVal) * roundVal) + roundVal;
                         rebar.Line = new Line(new Point(0d, 0d), new Point(rebarlength, 0));
+                        rebars.Add(rebar);
 
                     }
                 }
