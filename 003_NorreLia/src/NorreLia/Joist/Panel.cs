@@ -88,7 +88,7 @@ namespace NorreLia.Joist
 
                     var cross = last.Intersect(first, IntersectType.ExtendBoth);
 
-                    if (cross != null) crossPoints.Add(cross[0]);
+                    if (cross.Length > 0) crossPoints.Add(cross[0]);
                 }
 
                 for (int i = 0; i < lineInPolyline.Count; i++)
@@ -333,7 +333,7 @@ namespace NorreLia.Joist
 
                         var otherNp = line.Intersect(nnpp, IntersectType.Extend2nd);
 
-                        if (otherNp != null)
+                        if (otherNp.Length != 0)
                         {
                             var ne = lineAbove.Copy();
                             ne.Rotate(Angle, Base);
