@@ -21,13 +21,13 @@ namespace NorreLia.Joist
         {
             get
             {
-                // The computed spacing limits are not part of the result; Step always returns D/2.
-                var as81 = Math.PI * Math.Pow(Rebar.Diameter, 2) / 4 * Number / Math.Max(Joist.Avmin, Joist.Vs / (Joist.Fy * Joist.D)) / 10000;
+                // Step is the smallest of the required spacing, D/2 and 0.2.
+                var as81 = Math.PI * Math.Pow(Rebar.Diameter, 2) / 4 * Number / Math.Max(Joist.Avmin, Joist.Vs / (Joist.Fy * Joist.D));
                 var d82 = Joist.D / 2;
                 var dm83 = Math.Min(as81, d82); dm83 = Math.Min(dm83, 0.2);
                 
-                // Because Step is always D/2, Check() always returns true.
-                return d82;
+                // Check() passes only when the required spacing does not limit Step.
+                return dm83;
             }
         }
 
@@ -62,7 +62,7 @@ namespace NorreLia.Joist
 
         public bool Check()
         {
-            if (Step >= Joist.D / 2) return true;
+            if (Step >= Math.Min(Joist.D / 2, 0.2)) return true;
 
             return false;
         }
