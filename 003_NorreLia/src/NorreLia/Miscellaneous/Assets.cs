@@ -131,6 +131,7 @@ namespace NorreLia.Miscellaneous
                 points = new Point[1] { new Point(sheetArea.Position.X,sheetArea.Position.Y) };
 
 
+            bool rowAdvanced = false;
             foreach (var point in points)
             {
                 current.Position = point;
@@ -183,9 +184,13 @@ namespace NorreLia.Miscellaneous
                     }
                 }  else
                 {
-                    // Any candidate point that does not fit inside the sheet advances the shared
-                    // row counter, even when a later point in the same pass fits.
-                    rowTemp++;
+                    // A candidate point that does not fit inside the sheet advances the shared
+                    // row counter, at most once per search, even when a later point in the same pass fits.
+                    if (!rowAdvanced)
+                    {
+                        rowTemp++;
+                        rowAdvanced = true;
+                    }
                 }
 
                 // Positions are cleared after each rejected point so a box that is not placed
