@@ -222,8 +222,9 @@ namespace NorreLia.Miscellaneous
 
             if (r == false)
             {
-                // This spans element horizontally, while element reaches above and below it.
-                if (px1 < px3 && px2 > px4 && py1 < py3 && py2 > py4)
+                // One spans the other horizontally, while the other reaches above and below it.
+                if ((px1 < px3 && px2 > px4 && py1 < py3 && py2 > py4) ||
+                    (px3 < px1 && px4 > px2 && py3 < py1 && py4 > py2))
                     r = true;
             }
             if (r == false)
