@@ -285,10 +285,11 @@ namespace NorreLia.Processing
         }
 
         /// <summary>
-        /// Shared by every static Run, so starting a second static job before the first one's
-        /// handlers have finished makes them call the second job's delegates.
+        /// Shared by every static Run; the handlers read each job's own copy from JobDelegates.
         /// </summary>
         private static object[] StaticDelegates;
+
+        private object[] JobDelegates;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Run(object argument, OnWork work, OnStart start, OnEnd end)
@@ -300,6 +301,7 @@ namespace NorreLia.Processing
             Processor processor = new Processor();
 
             processor.Argument = argument;
+            processor.JobDelegates = new object[]{ work, start, end };
             processor.Start += processor_Start;
             processor.Work += processor_Work;
             processor.End += processor_End;
@@ -310,7 +312,7 @@ namespace NorreLia.Processing
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void processor_Start(Processor sender)
         {
-            var delegates = StaticDelegates;
+            var delegates = sender.JobDelegates;
 
             if (delegates[1] is OnStart start)
                 start(sender);
@@ -319,7 +321,7 @@ namespace NorreLia.Processing
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void processor_Work(Processor sender)
         {
-            var delegates = StaticDelegates;
+            var delegates = sender.JobDelegates;
 
             // Work is not null-checked, unlike start and end, so a null work delegate fails on the
             // worker thread.
@@ -331,7 +333,7 @@ namespace NorreLia.Processing
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void processor_End(Processor sender)
         {
-            var delegates = StaticDelegates;
+            var delegates = sender.JobDelegates;
 
             if (delegates[2] is OnEnd end)
                 end(sender);
