@@ -159,7 +159,7 @@ namespace NorreLia.Spandrel
                 var polyline = new NorreLia.Application.Polyline(topStirrup.ToArray(), false);
                 listPoints =topStirrup;
             }
-            else if (this.DiagonalReinforcment.Top.Count == 8)
+            else if (this.DiagonalReinforcment.Top.Count > 0)
             {
                 var topStirrup = new List<NorreLia.Application.Point>();
 
@@ -220,6 +220,8 @@ namespace NorreLia.Spandrel
                 var polyline = new NorreLia.Application.Polyline(topStirrup.ToArray(), false);
                 listPoints = topStirrup;
             }
+            if (listPoints.Count < 2)
+                return listPoints;
             // The final step replaces the anchored end points with the same straight line
             // evaluated at X = 0 and X = length, so the returned two points always span exactly
             // the beam length. For example, points (-300, -100) and (1300, 700) give slope 0.5,
