@@ -300,12 +300,21 @@ namespace NorreLia.Spandrel
 
         /// <summary>
         /// Bars that both have a polyline match on diameter plus a length within 1%. Otherwise they
-        /// match on diameter plus center. Diameters are compared exactly as doubles. Both operands
-        /// are dereferenced, so neither may be null.
+        /// match on diameter plus center. Diameters are compared exactly as doubles. A null operand
+        /// equals only another null.
         /// </summary>
         public static bool operator ==(SecRebar a, SecRebar b)
         {
             bool result;
+
+            if (ReferenceEquals(a, b))
+            {
+                return true;
+            }
+            if (ReferenceEquals(a, null) || ReferenceEquals(b, null))
+            {
+                return false;
+            }
 
             if (a.Polyline!=null && b.Polyline!=null)
             {
