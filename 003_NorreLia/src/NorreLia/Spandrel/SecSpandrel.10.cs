@@ -163,7 +163,7 @@ namespace NorreLia.Spandrel
                 v = (num()) / 2;
             else if (a)
             {
-                double g = Convert.ToDouble(num() / 2 - 1);
+                double g = Convert.ToDouble(num()) / 2 - 1;
                 v = Convert.ToInt32(Math.Ceiling(g));
             }
 
