@@ -157,7 +157,7 @@ namespace NorreLia.Spandrel
             titleText.Position = new Point((midSpanSection.Segments[0].StartPoint.X + midSpanSection.Segments[0].EndPoint.X) / 2,
                 (midSpanSection.Segments[0].StartPoint.Y + midSpanSection.Segments[0].EndPoint.Y - title*Scale* 1.2) / 2);
             titleText.XData["VALDANEX_SPND_TITLE"] = "1";
-            titlesection1.Add(titleText);
+            titlesection2.Add(titleText);
 
             Text scaleText = new Text();
             // Scale note value is 100 / scale. Example: scale 2 prints "Scale1:50". A scale of 0
@@ -169,7 +169,7 @@ namespace NorreLia.Spandrel
             scaleText.Align.Horizontal = HorizontalAlign.Center;
             scaleText.Align.Vertical = VerticalAlign.Top;
             scaleText.XData["VALDANEX_SPND_SCALE"] = "1";
-            titlesection1.Add(scaleText);
+            titlesection2.Add(scaleText);
         }
 
 

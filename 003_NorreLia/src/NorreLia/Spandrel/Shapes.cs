@@ -440,6 +440,8 @@ namespace NorreLia.Spandrel
                     Add(item);
                 foreach (var item in spandrel.MidSectionDimToEntity())
                     Add(item);
+                foreach (var item in spandrel.Titlesection2toEntity())
+                    Add(item);
             }
             else
             {
@@ -452,6 +454,8 @@ namespace NorreLia.Spandrel
                     foreach (var item in spandrel.MidShearalVerticalleaderToenity())
                         Add(item);
                     foreach (var item in spandrel.MidSectionDimToEntity())
+                        Add(item);
+                    foreach (var item in spandrel.Titlesection2toEntity())
                         Add(item);
                 }
             }
