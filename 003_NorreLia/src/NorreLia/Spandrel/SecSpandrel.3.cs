@@ -856,9 +856,13 @@ namespace NorreLia.Spandrel
                 }
             }
 
-            // If no diameter reaches avpers at any allowed spacing, value is empty and Min throws
-            // InvalidOperationException. When weights tie, IndexOf returns the earliest diameter
+            // If no diameter reaches avpers at any allowed spacing, value is empty and the array
+            // is returned as all zeros. When weights tie, IndexOf returns the earliest diameter
             // in phis.
+            if (value.Count == 0)
+            {
+                return array;
+            }
             double minvalue = value.Min();
             int ind = value.IndexOf(minvalue);
             array[0] = areai[ind];
