@@ -73,6 +73,7 @@ namespace NorreLia.Spandrel
             if (mesh == 2)
             {
                 var basePoint = new Point(this.width / 2, this.height - this.covers.Top - this.covers.Diagonal);
+                this.DiagonalStirrup1.Top.Polyline = null;
 
 
                 #region Line 4 Bar
@@ -162,10 +163,10 @@ namespace NorreLia.Spandrel
 
                 }
                 #endregion
-                // This tag is written for any mesh-2 group, but it dereferences Top.Polyline. For
-                // a count other than 4, 6 or 8, a polyline must already exist from an earlier
-                // call, or this throws.
-                this.DiagonalStirrup1.Top.Polyline.XData["VALDANEX_SPND_SEC_DIAGONALSTIRRUP"] = "1";
+                // This tag is written for any mesh-2 group that received a polyline. For a count
+                // other than 4, 6 or 8, no polyline is built and the tag is skipped.
+                if (this.DiagonalStirrup1.Top.Polyline != null)
+                    this.DiagonalStirrup1.Top.Polyline.XData["VALDANEX_SPND_SEC_DIAGONALSTIRRUP"] = "1";
             }
         }
 
