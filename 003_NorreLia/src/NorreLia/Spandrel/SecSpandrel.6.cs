@@ -174,14 +174,14 @@ namespace NorreLia.Spandrel
             {
                 var pts = new List<Point>();
                 double bondtop, bondadded, bond;
-                if (flexuraltop.Added.Count != 0)
+                if (flexuralbottom.Added.Count != 0)
                 {
-                    bondtop = SecRebar.HookBond(flexuraltop.Main[0].Diameter, fc, fy);
-                    bondadded = SecRebar.HookBond(flexuraltop.Added[0].Diameter, fc, fy);
+                    bondtop = SecRebar.HookBond(flexuralbottom.Main[0].Diameter, fc, fy);
+                    bondadded = SecRebar.HookBond(flexuralbottom.Added[0].Diameter, fc, fy);
                 }
                 else
                 {
-                    bondtop = SecRebar.HookBond(flexuraltop.Main[0].Diameter, fc, fy);
+                    bondtop = SecRebar.HookBond(flexuralbottom.Main[0].Diameter, fc, fy);
                     bondadded = 0;
                 }
                 bond = Math.Max(bondtop, bondadded);
@@ -204,14 +204,14 @@ namespace NorreLia.Spandrel
             {
                 var pts = new List<Point>();
                 double bondtop, bondadded, bond;
-                if (flexuraltop.Added.Count != 0)
+                if (flexuralbottom.Added.Count != 0)
                 {
-                    bondtop = SecRebar.HookBond(flexuraltop.Main[0].Diameter, fc, fy);
-                    bondadded = SecRebar.HookBond(flexuraltop.Added[0].Diameter, fc, fy);
+                    bondtop = SecRebar.HookBond(flexuralbottom.Main[0].Diameter, fc, fy);
+                    bondadded = SecRebar.HookBond(flexuralbottom.Added[0].Diameter, fc, fy);
                 }
                 else
                 {
-                    bondtop = SecRebar.HookBond(flexuraltop.Main[0].Diameter, fc, fy);
+                    bondtop = SecRebar.HookBond(flexuralbottom.Main[0].Diameter, fc, fy);
                     bondadded = 0;
                 }
 
@@ -414,12 +414,12 @@ namespace NorreLia.Spandrel
                 // side when there are no added bars.
                 if (secflexuraltop.Added.Count != 0)
                 {
-                    bondtop = SecRebar.HookBond(secflexuralbottom.Main[0].Diameter, fc, fy);
-                    bondadded = SecRebar.HookBond(secflexuralbottom.Added[0].Diameter, fc, fy);
+                    bondtop = SecRebar.HookBond(secflexuraltop.Main[0].Diameter, fc, fy);
+                    bondadded = SecRebar.HookBond(secflexuraltop.Added[0].Diameter, fc, fy);
                 }
                 else
                 {
-                    bondtop = SecRebar.HookBond(secflexuralbottom.Main[0].Diameter, fc, fy);
+                    bondtop = SecRebar.HookBond(secflexuraltop.Main[0].Diameter, fc, fy);
                     bondadded = 0;
                 }
                 bond = Math.Max(bondtop, bondadded);
@@ -558,7 +558,7 @@ namespace NorreLia.Spandrel
                     // In mesh 1, a "NO DESIGN" label starts a quarter-length in from the left of
                     // the straight run. Its elbow goes up and to the left by width / 2 *
                     // leaderFarness, away from the labeled bar's leader on the right.
-                    var farstart = new Point(secflexuraltop.Main[0].Polyline.Segments[1].StartPoint.X + secflexuraltop.Main[0].Polyline.Length / 4, (secflexuraltop.Main[0].Polyline.Segments[1].StartPoint.Y + secflexuraltop.Main[0].Polyline.Segments[1].EndPoint.Y) / 2);
+                    var farstart = new Point(secflexuraltop.Main[0].Polyline.Segments[0].StartPoint.X + secflexuraltop.Main[0].Polyline.Length / 4, (secflexuraltop.Main[0].Polyline.Segments[0].StartPoint.Y + secflexuraltop.Main[0].Polyline.Segments[0].EndPoint.Y) / 2);
                     var secstart = new Point(farstart.X - width / 2 * leaderFarness, farstart.Y + width / 2 * leaderFarness);
                     var leader = new Leader(txt1, new Point[] { farstart, secstart });
                     leader.XData["VALDANEX_SPND_FLEXURE_LDR"] = "1";
@@ -568,7 +568,7 @@ namespace NorreLia.Spandrel
                 else
                 {
                     txt1 = count.ToString() + "~" + diamax.ToString();
-                    var farstart = new Point(secflexuraltop.Main[0].Polyline.Segments[1].EndPoint.X - secflexuraltop.Main[0].Polyline.Length / 4, (secflexuraltop.Main[0].Polyline.Segments[1].StartPoint.Y + secflexuraltop.Main[0].Polyline.Segments[1].EndPoint.Y) / 2);
+                    var farstart = new Point(secflexuraltop.Main[0].Polyline.Segments[0].EndPoint.X - secflexuraltop.Main[0].Polyline.Length / 4, (secflexuraltop.Main[0].Polyline.Segments[0].StartPoint.Y + secflexuraltop.Main[0].Polyline.Segments[0].EndPoint.Y) / 2);
                     // The second-layer label drops downward (-0.3 * leaderFarness), while the
                     // main-layer label rises. This keeps the two texts from stacking on each
                     // other.
