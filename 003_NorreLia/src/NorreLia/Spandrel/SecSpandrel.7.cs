@@ -34,9 +34,9 @@ namespace NorreLia.Spandrel
             // empty list gives a negative divisor.
             double step = d / (VerticalStirrup.Left.Count - 1);
             Point start = new Point(0 + covers.Left, covers.Bottom);
-            // The top point takes its X from covers.Right, not covers.Left, so the base line is
-            // vertical only when the two covers are equal.
-            Point end = new Point(0 + covers.Right, height - covers.Top);
+            // The top point takes its X from covers.Left as well, so the base line is
+            // vertical.
+            Point end = new Point(0 + covers.Left, height - covers.Top);
             path.Add(start);path.Add(end);
             int Count = VerticalStirrup.Left.Count;
             Polyline Line0 = new Polyline(path.ToArray(), false);            
@@ -428,8 +428,9 @@ namespace NorreLia.Spandrel
                 else
                 {
                     List<Point> path = new List<Point>();
-                    double end_x = (horizontalStirrup.Left[amount / 2 - 1].Polyline.Segments[0].EndPoint.X) - (0.1);
-                    double end_y = horizontalStirrup.Left[amount / 2 - 1].Polyline.Segments[0].EndPoint.Y;
+                    int line = Math.Max(0, amount / 2 - 1);
+                    double end_x = (horizontalStirrup.Left[line].Polyline.Segments[0].EndPoint.X) - (0.1);
+                    double end_y = horizontalStirrup.Left[line].Polyline.Segments[0].EndPoint.Y;
                     Point start = new Point(end_x, end_y);
                     double open_x = 0.15 * leaderFarness;
                     double open_y = 0.3 * leaderFarness;
