@@ -21,7 +21,7 @@ namespace NorreLia.Spandrel {
 
             if (mesh == 1) {
                 // فرض بر حدید پایین بودن فاصله تا مرکز میلگرد دو شبکه ای. با این فرض
-                var flexuralTop = Midflexuraltop.Main[0];
+                var flexuralTop = MidSecflexuraltop.Main[0];
                 // Inside the mesh==1 branch the ternary always takes width/2, so the single main
                 // top bar sits on the section's centre line, one radius below the top cover.
                 flexuralTop.center =
@@ -42,9 +42,9 @@ namespace NorreLia.Spandrel {
                 // between the top cover line and 0.25 below it and never reach either end. For
                 // example, 3 added bars give a step of 0.0625, placing them 0.0625, 0.125 and
                 // 0.1875 below height-covers.Top.
-                double flexuralTopAdditionStep = ahratedMinRadio / (Midflexuraltop.Added.Count + 1);
+                double flexuralTopAdditionStep = ahratedMinRadio / (MidSecflexuraltop.Added.Count + 1);
                 double d = flexuralTopAdditionStep;
-                foreach (var item in Midflexuraltop.Added) {
+                foreach (var item in MidSecflexuraltop.Added) {
                     // Added bars are offset from the cover line by d alone, not by their radius.
                     // Inside this branch the ternary always yields width/2, so they stack
                     // vertically on the centre line.
@@ -421,8 +421,8 @@ namespace NorreLia.Spandrel {
                 }
 
                 // The leader points at the bar just below the middle of the right column. With 4
-                // bars the index is 1. This needs at least 2 bars, since Count 1 gives index -1.
-                int index = MidhorizontalStirrup.Right.Count / 2 - 1;
+                // bars the index is 1. With a single bar the index is 0.
+                int index = Math.Max(0, MidhorizontalStirrup.Right.Count / 2 - 1);
                 var lerItemHzbal5land1 = new Point(MidhorizontalStirrup.Right[index].Section.Center.X,
                     MidhorizontalStirrup.Right[index].Section.Center.Y);
                 // There are three leader points. The last is 0.01×leaderFarness past the elbow at
@@ -771,7 +771,7 @@ namespace NorreLia.Spandrel {
                         j += 2;
                     }
                 }
-                else if (DiagonalReinforcment.Top.Count == 8) {
+                else if (MidDiagonalReinforcment.Top.Count == 8) {
                     var topCenter = new Point(width / 2, height / 2);
                     int j = 0;
                     // Eight bars form four rows at half steps of i (-1.5 to 1.5). For example,
