@@ -162,12 +162,12 @@ namespace NorreLia.UserInterface
                     if (_MakeParentCentered)
                     {
                         form.Visible = false;
-                        // Vertical with Expand 100: expanding moves Top by +50 but reduces Height
-                        // by 100, since this branch uses the opposite sign.
-                        form.Top += -num * Expand / 2;
+                        // Vertical with Expand 100: expanding moves Top by -50 and heightens by
+                        // 100, keeping the centre fixed.
+                        form.Top += num * Expand / 2;
                     }
 
-                    form.Height += num * Expand;
+                    form.Height += -num * Expand;
                     form.Visible = true;
                 }
             }
