@@ -52,9 +52,8 @@ namespace NorreLia.UserInterface
         {
             base.OnClick(e);
             FormBase formBase = FindForm() as FormBase;
-            // Submission runs on every click inside a FormBase; SubmitOnClick is not consulted
-            // here.
-            if (formBase != null)
+            // Submission runs on a click inside a FormBase when SubmitOnClick is set.
+            if (_SubmitOnClick && formBase != null)
                 formBase.CheckAndSubmit();
         }
     }
