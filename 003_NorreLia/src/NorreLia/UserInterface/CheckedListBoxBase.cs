@@ -105,8 +105,9 @@ namespace NorreLia.UserInterface {
     protected override void OnItemCheck(ItemCheckEventArgs ice) {
       base.OnItemCheck(ice);
       // ItemCheck fires before the check state is applied, so notification is posted to run
-      // afterwards; raising it here would report the old CheckedItems. Needs a created handle.
-      BeginInvoke(new MethodInvoker(onItemChecked));
+      // afterwards; raising it here would report the old CheckedItems. Posted only once a handle exists.
+      if(IsHandleCreated)
+        BeginInvoke(new MethodInvoker(onItemChecked));
     }
 
     private void onItemChecked() {
