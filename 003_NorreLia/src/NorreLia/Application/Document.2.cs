@@ -119,13 +119,9 @@ namespace NorreLia.Application
         LineWeight005 = 5,
         [Data.StringValue("0.09 mm")]
         LineWeight009 = 9,
-        /// <summary>
-        /// The labels from 13 on do not follow the hundredths rule used by the others; the enum
-        /// values are the numbers that matter.
-        /// </summary>
-        [Data.StringValue("0.013 mm")]
+        [Data.StringValue("0.13 mm")]
         LineWeight013 = 13,
-        [Data.StringValue("0.015 mm")]
+        [Data.StringValue("0.15 mm")]
         LineWeight015 = 15,
         [Data.StringValue("0.18 mm")]
         LineWeight018 = 18,
@@ -151,19 +147,19 @@ namespace NorreLia.Application
         LineWeight080 = 80,
         [Data.StringValue("0.90 mm")]
         LineWeight090 = 90,
-        [Data.StringValue("0.100 mm")]
+        [Data.StringValue("1.00 mm")]
         LineWeight100 = 100,
-        [Data.StringValue("0.106 mm")]
+        [Data.StringValue("1.06 mm")]
         LineWeight106 = 106,
-        [Data.StringValue("0.120 mm")]
+        [Data.StringValue("1.20 mm")]
         LineWeight120 = 120,
-        [Data.StringValue("0.140 mm")]
+        [Data.StringValue("1.40 mm")]
         LineWeight140 = 140,
-        [Data.StringValue("0.158 mm")]
+        [Data.StringValue("1.58 mm")]
         LineWeight158 = 158,
-        [Data.StringValue("0.200 mm")]
+        [Data.StringValue("2.00 mm")]
         LineWeight200 = 200,
-        [Data.StringValue("0.211 mm")]
+        [Data.StringValue("2.11 mm")]
         LineWeight211 = 211
     }
     public enum MergeType
