@@ -164,8 +164,8 @@ namespace NorreLia.Application
                 // Dimtad = 1 places the text above the leader's dimension line.
                 Refrence.Dimtad = 1;
                 Refrence.Annotation = Annotation.Refrence.ObjectId;
-                // Shifts the note by the difference between its position and the last vertex.
-                Annotation.Move(Annotation.Position.GetVector() - LastVertex.GetVector());
+                // Shifts the note from its position onto the last vertex.
+                Annotation.Move(LastVertex.GetVector() - Annotation.Position.GetVector());
             }
         }
         /// <summary>
