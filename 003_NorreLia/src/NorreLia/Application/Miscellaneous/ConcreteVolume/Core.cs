@@ -220,7 +220,7 @@ namespace NorreLia.Application.Miscellaneous.ConcreteVolume
             {
                 // The index comes from the full level list, which includes the base, so it is at
                 // least 1 and slab[i - 1] is the level directly below.
-                var i = steps.IndexOf(step);
+                var i = steps.LastIndexOf(step);
                 var lastStep = slab[i - 1];
                 AutoCAD.DoEvents();
                 var levelElements = new List<RectangleElement>();
