@@ -31,6 +31,7 @@ namespace NorreLia.Application
 
 		private List<Pair<int>> rowMerges;
 		private List<Pair<int>> columnMerges;
+		private bool hasTitleRow;
 		public void Merge(MergeType type, int i, int j)
 		{
 			if (type == MergeType.Row)
@@ -83,9 +84,9 @@ namespace NorreLia.Application
 			// extra pass reuses the last row's height through rI.
 			for (int rowIndex = 0; rowIndex <= Rows.Length; rowIndex++)
 			{
-				// Row 0 always gets HeaderHeight here, whatever height Fill gave it. With no rows
+				// Row 0 gets HeaderHeight here, unless Fill added it as the title row. With no rows
 				// or no columns, the indexers below throw.
-				if (rowIndex == 0)
+				if (rowIndex == 0 && !hasTitleRow)
 				{
 					Rows[rowIndex].Height = Default.HeaderHeight;
 				}
@@ -172,6 +173,7 @@ namespace NorreLia.Application
 			// overHeader shifts the header and data rows down by one when a title row exists. Data
 			// row r lands at table row r + overHeader + 1.
 			int overHeader = title == null ? 0 : 1;
+			hasTitleRow = title != null;
 			// Columns must exist before the title row's Merge, because Row.Merge reads the column
 			// count. Fill appends, so calling it twice widens the table.
 			for (int i = 0; i < data.Columns.Count; i++)
