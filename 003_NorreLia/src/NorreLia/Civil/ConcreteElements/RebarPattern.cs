@@ -18,7 +18,7 @@ namespace NorreLia.Civil.ConcreteElements
         {
             get
             {
-                if(_rebarRadius == 0 && Debugger.IsAttached)
+                if(_rebarRadius == 0)
                 {
                     return RebarName.ToDouble() / 2000.0;
                 }
