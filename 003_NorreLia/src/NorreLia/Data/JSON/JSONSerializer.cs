@@ -42,7 +42,11 @@ namespace NorreLia.Data.JSON
             {
                 value = Deserialize<T>(obj);
             }
-            catch{}
+            catch
+            {
+                // A string that cannot be converted is read as JSON text.
+                try { value = Deserialize<T>((string)obj); } catch{}
+            }
 
             return value;
         }
