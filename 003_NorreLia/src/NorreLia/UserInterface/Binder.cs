@@ -70,7 +70,7 @@ namespace NorreLia.UserInterface
                 // With ActOnFocused set, which is the default, only changes made on the focused
                 // control fire the action. This filters out changes made in code on other
                 // controls.
-                if (!ActOnFocused || (ActOnFocused && control.Focused)) Action(sender, e);
+                if (!ActOnFocused || (ActOnFocused && control.ContainsFocus)) Action(sender, e);
             }
         }
 
