@@ -17,6 +17,9 @@ namespace NorreLia.UserInterface {
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private bool _MultiSelect;
     private bool mouseIsDown;
+    // Set while Value or Indeterminate sets states, so the three-state click cycle leaves them
+    // as requested.
+    private bool settingCheckState;
 
     public CheckedListBox() {
       mouseIsDown = false;
@@ -31,7 +34,12 @@ namespace NorreLia.UserInterface {
         return base.Value as Values;
       }
       set {
-        base.Value = value;
+        settingCheckState = true;
+        try {
+          base.Value = value;
+        } finally {
+          settingCheckState = false;
+        }
       }
     }
 
@@ -63,8 +71,14 @@ namespace NorreLia.UserInterface {
             // matching item.
             Object _item = JSONSerializer.Deserialize(item, t);
             int index = Values.IndexOf(_item);
-            if(index != -1)
-              SetItemCheckState(index, CheckState.Indeterminate);
+            if(index != -1) {
+              settingCheckState = true;
+              try {
+                SetItemCheckState(index, CheckState.Indeterminate);
+              } finally {
+                settingCheckState = false;
+              }
+            }
           }
         }
       }
@@ -155,7 +169,7 @@ namespace NorreLia.UserInterface {
       base.OnItemCheck(ice);
       // Cycles Unchecked to Checked to Indeterminate and back to Unchecked; the base posts change
       // notification first, which reads states after this runs.
-      if(ThreeState) {
+      if(ThreeState && !settingCheckState) {
         switch(ice.CurrentValue) {
           case CheckState.Checked:
             ice.NewValue = CheckState.Indeterminate;
