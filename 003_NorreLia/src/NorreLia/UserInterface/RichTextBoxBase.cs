@@ -163,9 +163,8 @@ namespace NorreLia.UserInterface
 
             set
             {
-                // Calls ToString on the value, so assigning null throws NullReferenceException
-                // rather than clearing the text.
-                Text = value.ToString();
+                // A null value clears the text.
+                Text = value?.ToString();
             }
         }
 
