@@ -22,14 +22,14 @@ namespace NorreLia.UserInterface
     var availableWidth = Owner.DisplayRectangle.Width;
     if (Owner.OverflowButton.Visible)
      availableWidth = availableWidth - Owner.OverflowButton.Width - Owner.OverflowButton.Margin.Horizontal;
-    // Other items take their width and margin; combo boxes take only margin and share the rest
-    // equally.
+    // Other items take their width and margin; stretching combo boxes take only margin and share
+    // the rest equally.
     var comboBoxes = 0;
     foreach (ToolStripItem item in Owner.Items)
     {
      if (item.IsOnOverflow)
       continue;
-     if (item is ToolStripComboBox)
+     if (item is ToolStripComboBox comboBox && comboBox.Strech)
      {
       comboBoxes++;
       availableWidth -= item.Margin.Horizontal;
