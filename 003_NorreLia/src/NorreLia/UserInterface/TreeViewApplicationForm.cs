@@ -101,7 +101,7 @@ namespace NorreLia.UserInterface
             {
                 // All pages lose their tab stop first. If no name matches, including null, they
                 // all stay off and nothing else changes.
-                this.AllNodes.ToList().ForEach(n => n.Page.TabStop = false); // set all panels to tabstop = false
+                this.AllNodes.Where(n => n.Page != null).ToList().ForEach(n => n.Page.TabStop = false); // set all panels to tabstop = false
                 // With duplicate names, the first node wins.
                 TreeNode selectedNode = this.AllNodes.FirstOrDefault(n => n.Name == value); // get the selceted panel
                 if (selectedNode != null)
@@ -132,7 +132,7 @@ namespace NorreLia.UserInterface
             Control control = iControl.ToControl();
             TreeViewUserControl[] all = this.AllNodes.Select(n => n.Page).ToArray();
             // A control on no page leaves the current page shown, but the base handler still runs.
-            TreeViewUserControl page = all.FirstOrDefault(p => p.GetControls().Contains(control));
+            TreeViewUserControl page = all.FirstOrDefault(p => p != null && p.GetControls().Contains(control));
             if (page != null)
             {
                 // This is never null, because the page was taken from AllNodes.
