@@ -105,7 +105,7 @@ namespace NorreLia.UserInterface
             {
                 // Tab stops are cleared on every page first. An unmatched or null value leaves all
                 // of them cleared and changes nothing else.
-                this.AllNodes.ToList().ForEach(n => n.Page.TabStop = false); // set all panels to tabstop = false
+                this.AllNodes.Where(n => n.Page != null).ToList().ForEach(n => n.Page.TabStop = false); // set all panels to tabstop = false
                 // If names repeat, the earliest node is used.
                 TreeNode selectedNode = this.AllNodes.FirstOrDefault(n => n.Name == value); // get the selceted panel
                 if (selectedNode != null)
@@ -137,7 +137,7 @@ namespace NorreLia.UserInterface
             TreeViewUserControl[] all = this.AllNodes.Select(n => n.Page).ToArray();
             // If no page holds the control, there is no jump, and the base handler is still
             // called.
-            TreeViewUserControl page = all.FirstOrDefault(p => p.GetControls().Contains(control));
+            TreeViewUserControl page = all.FirstOrDefault(p => p != null && p.GetControls().Contains(control));
             if (page != null)
             {
                 // Cannot be null, since the page came from a node in AllNodes.
