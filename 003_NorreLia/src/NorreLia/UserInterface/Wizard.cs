@@ -180,12 +180,12 @@ namespace NorreLia.UserInterface
 		}
 
 		/// <summary>
-		/// Loops until the named page is current; if the name never appears in Path, GoPrevious
-		/// stops changing anything once Path is empty and this never ends.
+		/// Loops until the named page is current; if the name never appears in Path, the loop
+		/// stops once Path is empty.
 		/// </summary>
 		public void GoPrevious(string page)
 		{
-			while (this.Current != page)
+			while (this.Current != page && this.Path.Any())
 			{
 				this.GoPrevious();
 			}
