@@ -80,10 +80,6 @@ namespace BuildingModel.LoadAssign
 
         public void ConvertUnits()
         {
-            // Relative distances go through the same length conversion as absolute ones, so a
-            // fraction of member length is rescaled too.
-            _relativeDistanceA = UnitConverter.Convert(_relativeDistanceA, eUnitConvertionFormat.L);
-            _relativeDistanceB = UnitConverter.Convert(_relativeDistanceB, eUnitConvertionFormat.L);
             _absoluteDistanceA = UnitConverter.Convert(_absoluteDistanceA, eUnitConvertionFormat.L);
             _absoluteDistanceB = UnitConverter.Convert(_absoluteDistanceB, eUnitConvertionFormat.L);
 
