@@ -185,7 +185,7 @@ namespace BuildingModel.LoadCombinations
                 D09 = new Dictionary<string, double>()
                 {
                     { "D", 0.9 },
-                    { "EZ", 1 },
+                    { "EZ", -1 },
                     { "++--EX", 0.3 },
                     { "+-+-EY", 0.3 }
                 };
