@@ -28,10 +28,10 @@ namespace BuildingModel.Section
             {
                 var fc = (this.Material as Concrete).Fc;
                 var Area = this.Area;
-                // 0.13·√(fc/10)·Area·100, and the result is then multiplied by 10. The scale
+                // 0.13·√(fc/10)·Area·100, and the result is then divided by 10. The scale
                 // factors follow the units of Fc and Area.
                 var Vc = (0.13 * MyMath.Sqrt(fc/10) * Area*100);
-                return Vc*10;
+                return Vc/10;
             }
         }
         public double BiggestDimension => Diameter;
