@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Runtime.CompilerServices;
 
@@ -275,7 +276,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
                     {
                         try
                         {
-                            temp = (T)Convert.ChangeType(currentValue, typeof(T));
+                            temp = (T)Convert.ChangeType(currentValue, typeof(T), CultureInfo.InvariantCulture);
                             if (typeof(T) == typeof(string) && temp == null)
                                 temp = (T)Convert.ChangeType("", typeof(T));
                         }
