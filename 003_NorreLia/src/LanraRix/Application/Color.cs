@@ -24,10 +24,11 @@ namespace Lanrarix.Application
 			Refrence = global::Autodesk.AutoCAD.Colors.Color.FromColorIndex(color, index);
 		}
 		/// <summary>
-		/// A bare index is always treated as ByColor.
+		/// A bare index is always treated as a plain colour index (ByAci).
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public Color(short index) : this(ColorMethod.ByColor, index) { }
+		public Color(short index)
+		{ Refrence = global::Autodesk.AutoCAD.Colors.Color.FromColorIndex(global::Autodesk.AutoCAD.Colors.ColorMethod.ByAci, index); }
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public Color(ColorName name) : this((short)name) { }
