@@ -232,7 +232,8 @@ namespace LanraRix.Geometry.Space3D
         /// </summary>
         public double GetLength()
         {
-            var result = LengthAt(EndParameter);
+            var interval = Reference.GetInterval();
+            var result = LengthAt(interval.LowerBound, interval.UpperBound);
 
             return result;
         }
