@@ -174,8 +174,7 @@ namespace NorreLia.Application
                 string type = item.GetType().Name;
 
                 // The match is on the short runtime type name, so any generic List of any element
-                // type matches "List`1". The cast on the next line then requires it to be a List
-                // of object.
+                // type matches "List`1". Its case then reads it as a sequence of boxed elements.
                 switch (type)
                 {
                     case "DxfProcedureTransaction":
@@ -208,7 +207,7 @@ namespace NorreLia.Application
                         break;
                     case "List`1":
                         result.Add(new TypedValue(5016, 1));
-                        ((List<object>)item).ToArray().AppendToResultBuffer(result);
+                        ((System.Collections.IEnumerable)item).Cast<object>().ToArray().AppendToResultBuffer(result);
                         result.Add(new TypedValue(5017, 1));
                         // Each nested collection advances the progress bar one step. The progress
                         // is only meaningful when this is called through the overload that starts
