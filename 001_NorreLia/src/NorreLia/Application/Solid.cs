@@ -85,8 +85,7 @@ namespace NorreLia.Application
         }
 
         /// <summary>
-        /// Any failure from the native path extrusion is swallowed, so the solid is left unchanged
-        /// and the caller is not told.
+        /// Any failure from the native path extrusion is passed on to the caller.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Extrude(Region region, Curve path, double taperAngle)
@@ -97,6 +96,7 @@ namespace NorreLia.Application
             }
             catch (System.Exception)
             {
+                throw;
             }
         }
 
