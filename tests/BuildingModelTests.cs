@@ -103,6 +103,53 @@ $ END OF MODEL FILE
             Assert.Equal(new[] { "1", "2", "3", "4" }, floor.Nodes.Select(n => n.Label).ToArray());
         }
 
+        // The same file on a machine whose culture writes decimals with a comma.
+        [Fact]
+        public void E2kDecimalsAreReadAlikeUnderACommaCulture()
+        {
+            string path = Write("model.e2k", E2kText.Replace("POINT \"3\"  6  5", "POINT \"3\"  6.25  5"));
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                var wrapper = new Wrapper();
+                wrapper.InitTables(eTableLevel.LowImportanceWarning);
+                wrapper.ReadE2k(path);
+                wrapper.Building = new Building();
+                wrapper.FillBuilding(eModelingSource.E2k);
+
+                Assert.Equal(6.25, wrapper.Building.Nodes.Single(n => n.Label == "3").LocX);
+                Assert.Equal(6.5, wrapper.Building.Stories[0].Elevation, 9);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        // A model with no CONCRETE SECTIONS block (an all-steel building): its frame sections and
+        // the end length offsets of its lines are read all the same.
+        [Fact]
+        public void E2kFrameSectionsAndEndOffsetsAreReadWithoutConcreteSections()
+        {
+            string text = E2kText
+                .Replace("$ CONCRETE SECTIONS\n", "")
+                .Replace("  CONCRETESECTION  \"C40X60\"  LONGBARMATERIAL \"C30\"  CONFINEBARMATERIAL \"C30\"  TYPE \"COLUMN\"  PATTERN \"R3-2\"  COVER 0.04\n", "")
+                .Replace("SECTION \"C40X60\"\n", "SECTION \"C40X60\"  LENGTHOFFI 0.1  LENGTHOFFJ 0.2\n");
+            Assert.DoesNotContain("CONCRETE", text);
+            string path = Write("steel.e2k", text);
+            var wrapper = new Wrapper();
+            wrapper.InitTables(eTableLevel.LowImportanceWarning);
+            wrapper.ReadE2k(path);
+            wrapper.Building = new Building();
+            wrapper.FillBuilding(eModelingSource.E2k);
+
+            Assert.Equal(new[] { "C40X60" }, wrapper.Building.FrameSections.Select(f => f.Name).ToArray());
+            var column = wrapper.Building.Stories[1].Columns.Single();
+            Assert.Equal(0.1, column.EndLengthOffsets.EndI);
+            Assert.Equal(0.2, column.EndLengthOffsets.EndJ);
+        }
+
         [Fact]
         public void E2kVersionNineIsTakenForItsOwnTables()
         {

@@ -149,6 +149,33 @@ namespace NorreLia.Tests
             Assert.Equal(new[] { 0.48, 2 * 0.6, 0, 13 * 3.8 * 0.1 * 0.25 }, new[] { results[1].Column, results[1].SlabBeam, results[1].Wall, results[1].Joist }.Select(v => System.Math.Round(v, 6)));
         }
 
+        /// <summary>
+        /// A ground slab 4 x 5 m, 0.2 thick, at the level where the 0.4 x 0.5 column starts (0),
+        /// and a 4 x 5 m slab at +3.00 on its top: both levels are chosen, and the ground level is
+        /// measured from that same level, so it holds only its slab.
+        /// </summary>
+        [Fact]
+        public void ConcreteVolumeRunTakesAGroundSlabAtTheColumnsBase()
+        {
+            var db = NewDrawing();
+            using (var tr = db.TransactionManager.StartTransaction())
+            {
+                (string, object[]) X(string app, params object[] values) => (app, values);
+                Add(tr, db, new Line(new Point3d(0, 0, 0), new Point3d(0, 0, 3)), X("SAZE_SAP", "1"), X("SAZE_FR_COLUMN", new object[] { "COLUMN" }), X("SAZE_SIZE_BH", "0.4X0.5"), X("SAZE_LP_VN", new Point3d(0, 1, 0)));
+                Add(tr, db, Rectangle(10, 0, 4, 5, 0), X("SAZE_FLOOR_TYPE", "SLAB"), X("SAZE_SLAB_SLABDEPTH", 0.2));
+                Add(tr, db, Rectangle(10, 0, 4, 5, 3), X("SAZE_FLOOR_TYPE", "SLAB"), X("SAZE_SLAB_SLABDEPTH", 0.2));
+                tr.Commit();
+            }
+
+            var model = NorreLia.Application.AutoCAD.Document.Model;
+            Assert.Equal(new[] { 0.0, 3.0 }, model.Elevations.Select(e => e.Level));
+            var results = NorreLia.Application.Miscellaneous.ConcreteVolume.Core.Create(model, new[] { 0, 1 }, p => { }).Run();
+
+            Assert.Equal(new[] { 0.0, 3.0 }, results.Select(r => r.Step));
+            Assert.Equal(new[] { 0, 4.0 }, new[] { results[0].Column, results[0].SlabBeam }.Select(v => System.Math.Round(v, 6)));
+            Assert.Equal(new[] { 0.6, 4.0 }, new[] { results[1].Column, results[1].SlabBeam }.Select(v => System.Math.Round(v, 6)));
+        }
+
         private static List<object> L(params object[] items) => items.ToList();
 
         /// <summary>

@@ -168,6 +168,17 @@ namespace NorreLia.Tests
             Assert.DoesNotContain("; error", output);
         }
         /// <summary>
+        /// The spandrel's section title and its scale are centred under the spandrel, whose ends
+        /// lie at x 0.45 and 1.95: each text is placed at the point the drawing gives it, once.
+        /// </summary>
+        [Fact]
+        public void SpandrelTitlesAreCentredUnderTheSpandrel()
+        {
+            var output = Acad("(SpandrelDraw " + SpandrelRecord + ")", "list", "all");
+            Assert.Contains("    Position = (1.2,-1.24,0)\n    Rotation = 0\n    TextString = %%uS1\n", output);
+            Assert.Contains("    Position = (1.2,-1.72,0)\n    Rotation = 0\n    TextString = Scale1:100\n", output);
+        }
+        /// <summary>
         /// The property palette lists what is picked in the drawing: all of the spandrel drawing
         /// gives each type, its texts, multiline texts and dimensions among them, and "All";
         /// picking nothing empties it.

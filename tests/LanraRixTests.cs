@@ -129,6 +129,39 @@ $ END OF MODEL FILE
             }
         }
 
+        // A brace whose section is an auto-select list has no section of its own: it is drawn and
+        // tagged with the list's first section, as beams and columns are.
+        [Fact]
+        public void FastImportTagsABraceOfAnAutoSelectListWithTheListsFirstSection()
+        {
+            string e2k = Write("model.e2k", E2kText
+                .Replace("$ CONCRETE SECTIONS", "  FRAMESECTION  \"AUTOB\"  SHAPE \"Auto Select\"\n\n$ AUTO SELECT SECTION LISTS\n  AUTOSECTION \"AUTOB\" \"B30X50\"\n\n$ CONCRETE SECTIONS")
+                .Replace("$ AREA CONNECTIVITIES", "  LINE  \"D1\"  BRACE  \"2\"  \"3\"  0\n\n$ AREA CONNECTIVITIES")
+                .Replace("$ AREA ASSIGNS", "  LINEASSIGN  \"D1\"  \"Story1\"  SECTION \"AUTOB\"\n\n$ AREA ASSIGNS"));
+            var documents = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager;
+            documents.MdiActiveDocument = documents.Add(null);
+            var args = new ResultBuffer(new TypedValue((int)LispDataType.Text, e2k),
+                new TypedValue((int)LispDataType.Text, Path.ChangeExtension(e2k, ".mdb")));
+            Assert.Equal(e2k, new NorreLia.Commands.LispFunctions().FastImport(args));
+
+            var db = documents.MdiActiveDocument.Database;
+            using (var tr = db.TransactionManager.StartTransaction())
+            {
+                var table = (BlockTable)tr.GetObject(db.BlockTableId, OpenMode.ForRead);
+                var space = (BlockTableRecord)tr.GetObject(table[BlockTableRecord.ModelSpace], OpenMode.ForRead);
+                string Get(Entity e, string key)
+                {
+                    var values = e.XData.AsArray();
+                    int at = Array.FindIndex(values, v => v.TypeCode == 1001 && (string)v.Value == "QUARELIX_" + key);
+                    return at < 0 ? null : values[at + 1].Value.ToString();
+                }
+                var brace = space.Cast<ObjectId>().Select(id => tr.GetObject(id, OpenMode.ForRead)).OfType<Line>().Single(l => Get(l, "FR_ID") == "D1");
+                Assert.Equal(new[] { new Point3d(6, 0, 3), new Point3d(6, 5, 3) }, new[] { brace.StartPoint, brace.EndPoint });
+                Assert.Equal("B30X50", Get(brace, "AUTOSELECTLIST"));
+                Assert.Equal("B30X50", Get(brace, "FR_SECIDI"));
+            }
+        }
+
         // The slab sign sits at the area centroid of the outline, not at the mean of its corners:
         // for an L-shape of area 6 that is (1.5, 1), whichever way round the outline runs.
         [Fact]

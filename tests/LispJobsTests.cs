@@ -42,6 +42,19 @@ namespace NorreLia.Tests
         }
 
         /// <summary>
+        /// Eurocode, 20 mm bar, Fy 4000 and Fc 600 kg/cm2 (C60, above C50/60 the mean tensile
+        /// strength is 2.12 ln(1 + (fck + 8) / 10) = 4.35 MPa), cover 40 mm: the lap 1.5 x 0.85 x
+        /// 20 x 400 / (4 x 1.15 x 2.25 x 0.7 x 4.35 / 1.5) = 485 mm, rounded up to 500 mm.
+        /// </summary>
+        [Fact]
+        public void EurocodeLapAboveC50TakesTheMeanStrengthOfTheConcrete()
+        {
+            var output = CommandsTests.Acad(With(Settings("Eurocode"), "(ss_overlaplength \"20\" \"TOP\" 4000 600)"));
+
+            Assert.Contains("(ss_overlaplength \"20\" \"TOP\" 4000 600)\n0.5\n", output);
+        }
+
+        /// <summary>
         /// ACI 318-19 hooked bar, 20 mm, Fy 4000, Fc 250: 0.043 x psi x (25 / 105 + 0.6) x 1.25 x 400
         /// / 5 x 20^1.5 mm, psi 1.6 when the bars (As cm2, spacing cm, in that order) are closer
         /// than 6 diameters and As is 22 or more (516 mm, rounded up to 550), else 1.0 (322 mm, 350).
