@@ -65,7 +65,7 @@ namespace NorreLia.Spandrel
                         k = k + 2;
                     }
                 }
-                else if (this.DiagonalReinforcment.Top.Count == 6)
+                else if (this.MidDiagonalReinforcment.Top.Count == 6)
                 {
                     Point pMiddle = new Point(width / 2, height / 2);
                     int k = 0;
@@ -85,7 +85,7 @@ namespace NorreLia.Spandrel
                         k = k + 2;
                     }
                 }
-                else if (this.DiagonalReinforcment.Bottom.Count == 8)
+                else if (this.MidDiagonalReinforcment.Bottom.Count == 8)
                 {
                     Point pMiddle = new Point(width / 2, height / 2);
                     int k = 0;
@@ -496,6 +496,8 @@ namespace NorreLia.Spandrel
 
                 pLines = points;
             }
+            if (pLines.Count < 2)
+                return pLines;
            
                 // Slope of the line through the two anchor ends. Their X values always differ,
                 // because pLines[0] lies left of zero and pLines[1] lies right of length whenever
