@@ -62,9 +62,8 @@ namespace NorreLia.Spandrel
                     txt = "~" + diameter.ToString() + "@" + dist.ToString();
                 }
                 // The leader points at the bar just below the middle of the Right list. For
-                // example, with 6 bars it points at index 2. Fewer than 2 bars give index -1 and
-                // throw.
-                var midindex = horizontalStirrup.Right.Count / 2 - 1;
+                // example, with 6 bars it points at index 2. With a single bar it points at index 0.
+                var midindex = Math.Max(0, horizontalStirrup.Right.Count / 2 - 1);
                 Application.Point point1 = new Application.Point(horizontalStirrup.Right[midindex].Section.Center.X, horizontalStirrup.Right[midindex].Section.Center.Y);
                 Application.Point point2 = new Application.Point(point1.X + 0.15 * leaderFarness, point1.Y + 0.3 * leaderFarness);
                 // The third point sits 0.01*leaderFarness beyond point2 at the same height, which
