@@ -179,6 +179,30 @@ namespace NorreLia.Tests
             Assert.Contains("    Position = (1.2,-1.72,0)\n    Rotation = 0\n    TextString = Scale1:100\n", output);
         }
         /// <summary>
+        /// The same spandrel with horizontal bars at 1 m, so one bar per face, and diagonal bars:
+        /// its sections and their leaders are drawn.
+        /// </summary>
+        [Fact]
+        public void SpandrelWithOneHorizontalBarIsDrawn()
+        {
+            var record = SpandrelRecord.Replace("(\"DISTANCE\" 20)", "(\"DISTANCE\" 100)").Replace("(\"DIAGONAL\" 0)", "(\"DIAGONAL\" 5)");
+            var output = Acad("(DesignSpandrel " + record + ")", "(SpandrelDraw " + record + ")");
+            Assert.Contains("(\"2~18+1~25\" \"~12@1000\" \"~16@200\" \"4~16\"", output);
+            Assert.DoesNotContain("; error", output);
+        }
+        /// <summary>
+        /// A horizontal steel of 50 cm2/m that none of the sizes 6 to 12 mm gives at the closest
+        /// spacing: the design still answers, with the horizontal bars of the record.
+        /// </summary>
+        [Fact]
+        public void SpandrelIsDesignedWhenNoSizeGivesItsHorizontalSteel()
+        {
+            var record = SpandrelRecord.Replace("(\"DIAGONAL_BARSIZE\" (16 20 25 28))", "(\"DIAGONAL_BARSIZE\" (6 8 10 12))").Replace("(\"HORIZONTAL\" 20)", "(\"HORIZONTAL\" 50)");
+            var output = Acad("(DesignSpandrel " + record + ")", "(SpandrelDraw " + record + ")");
+            Assert.Contains("(\"2~18+1~25\" \"~12@200\" \"~16@200\"", output);
+            Assert.DoesNotContain("; error", output);
+        }
+        /// <summary>
         /// The property palette lists what is picked in the drawing: all of the spandrel drawing
         /// gives each type, its texts, multiline texts and dimensions among them, and "All";
         /// picking nothing empties it.
