@@ -62,6 +62,32 @@ namespace NorreLia.Tests
         [Fact]
         public void JoistDesignLaysTheJoistsOfTheFilledDeck()
         {
+            var joists = DesignTheFilledDeck(500.0, 200.0);
+
+            // The deck inside its beams' half widths is 3.70 x 5.70: seven ribs at 0.5 m from its far edge,
+            // each a 5.70 m joist along Y, all of one position.
+            Assert.Equal(new[] { 0.35, 0.85, 1.35, 1.85, 2.35, 2.85, 3.35 }, joists.Select(j => System.Math.Round(j.Line.StartPoint.X, 6)).OrderBy(x => x));
+            Assert.All(joists, j => Assert.Equal(5.7, j.Line.Length, 6));
+            Assert.All(joists, j => Assert.Equal(1, j.Pos));
+        }
+
+        /// <summary>
+        /// The same deck under 4000 kg/m2 dead load: the mid-span steel the ribs need passes the
+        /// maximum steel ratio, single or double, so every joist fails its main bar check (not a
+        /// mere deflection error on the smallest bar) and none gets a position.
+        /// </summary>
+        [Fact]
+        public void JoistDesignRefusesJoistsThatNeedMoreThanTheMaximumSteel()
+        {
+            var joists = DesignTheFilledDeck(4000.0, 200.0);
+
+            Assert.NotEmpty(joists);
+            Assert.All(joists, j => Assert.Equal(NorreLia.Joist.JoistError.Mainbar, j.Error));
+            Assert.All(joists, j => Assert.Null(j.Pos));
+        }
+
+        private static List<NorreLia.Joist.Joist> DesignTheFilledDeck(double deadLoad, double liveLoad)
+        {
             var db = NewDrawing();
             using (var tr = db.TransactionManager.StartTransaction())
             {
@@ -72,7 +98,7 @@ namespace NorreLia.Tests
                 Add(tr, db, Rectangle(0, 0, 4, 6, 3),
                     ("SAZE_JST_BOUNDARY", new object[] { "1" }), ("SAZE_JST_ANGLE", new object[] { 90.0 }), ("SAZE_DECK_TYPE", new object[] { "FILLED" }),
                     ("SAZE_DECK_RIBDEPTH", new object[] { 0.25 }), ("SAZE_DECK_RIBWIDTH", new object[] { 0.1 }), ("SAZE_DECK_RIBSPACING", new object[] { 0.5 }),
-                    ("SAZE_DECK_SLABDEPTH", new object[] { 0.05 }), ("SAZE_FLOOR_LOAD_DEAD", new object[] { 500.0 }), ("SAZE_FLOOR_LOAD_LIVE", new object[] { 200.0 }),
+                    ("SAZE_DECK_SLABDEPTH", new object[] { 0.05 }), ("SAZE_FLOOR_LOAD_DEAD", new object[] { deadLoad }), ("SAZE_FLOOR_LOAD_LIVE", new object[] { liveLoad }),
                     ("SAZE_FLOOR_TYPE", new object[] { "DECK" }), ("SAZE_JST_handle", new object[] { sign }));
                 tr.Commit();
             }
@@ -100,13 +126,7 @@ namespace NorreLia.Tests
             model.JoistData.Add("MinimumJoistLength", 1.0);
             model.JoistData.Add("TieBeamWidth", 0.125);
             model.Design();
-            var joists = NorreLia.Joist.Model.SetJoistPoses(new[] { model });
-
-            // The deck inside its beams' half widths is 3.70 x 5.70: seven ribs at 0.5 m from its far edge,
-            // each a 5.70 m joist along Y, all of one position.
-            Assert.Equal(new[] { 0.35, 0.85, 1.35, 1.85, 2.35, 2.85, 3.35 }, joists.Select(j => System.Math.Round(j.Line.StartPoint.X, 6)).OrderBy(x => x));
-            Assert.All(joists, j => Assert.Equal(5.7, j.Line.Length, 6));
-            Assert.All(joists, j => Assert.Equal(1, j.Pos));
+            return NorreLia.Joist.Model.SetJoistPoses(new[] { model });
         }
 
         /// <summary>
