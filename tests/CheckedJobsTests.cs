@@ -62,6 +62,32 @@ namespace NorreLia.Tests
         [Fact]
         public void JoistDesignLaysTheJoistsOfTheFilledDeck()
         {
+            var joists = DesignTheFilledDeck(500.0, 200.0);
+
+            // The deck inside its beams' half widths is 3.70 x 5.70: seven ribs at 0.5 m from its far edge,
+            // each a 5.70 m joist along Y, all of one position.
+            Assert.Equal(new[] { 0.35, 0.85, 1.35, 1.85, 2.35, 2.85, 3.35 }, joists.Select(j => System.Math.Round(j.Line.StartPoint.X, 6)).OrderBy(x => x));
+            Assert.All(joists, j => Assert.Equal(5.7, j.Line.Length, 6));
+            Assert.All(joists, j => Assert.Equal(1, j.Pos));
+        }
+
+        /// <summary>
+        /// The same deck under 4000 kg/m2 dead load: the mid-span steel the ribs need passes the
+        /// maximum steel ratio, single or double, so every joist fails its main bar check (not a
+        /// mere deflection error on the smallest bar) and none gets a position.
+        /// </summary>
+        [Fact]
+        public void JoistDesignRefusesJoistsThatNeedMoreThanTheMaximumSteel()
+        {
+            var joists = DesignTheFilledDeck(4000.0, 200.0);
+
+            Assert.NotEmpty(joists);
+            Assert.All(joists, j => Assert.Equal(NorreLia.Joist.JoistError.Mainbar, j.Error));
+            Assert.All(joists, j => Assert.Null(j.Pos));
+        }
+
+        private static List<NorreLia.Joist.Joist> DesignTheFilledDeck(double deadLoad, double liveLoad)
+        {
             var db = NewDrawing();
             using (var tr = db.TransactionManager.StartTransaction())
             {
@@ -72,7 +98,7 @@ namespace NorreLia.Tests
                 Add(tr, db, Rectangle(0, 0, 4, 6, 3),
                     ("SAZE_JST_BOUNDARY", new object[] { "1" }), ("SAZE_JST_ANGLE", new object[] { 90.0 }), ("SAZE_DECK_TYPE", new object[] { "FILLED" }),
                     ("SAZE_DECK_RIBDEPTH", new object[] { 0.25 }), ("SAZE_DECK_RIBWIDTH", new object[] { 0.1 }), ("SAZE_DECK_RIBSPACING", new object[] { 0.5 }),
-                    ("SAZE_DECK_SLABDEPTH", new object[] { 0.05 }), ("SAZE_FLOOR_LOAD_DEAD", new object[] { 500.0 }), ("SAZE_FLOOR_LOAD_LIVE", new object[] { 200.0 }),
+                    ("SAZE_DECK_SLABDEPTH", new object[] { 0.05 }), ("SAZE_FLOOR_LOAD_DEAD", new object[] { deadLoad }), ("SAZE_FLOOR_LOAD_LIVE", new object[] { liveLoad }),
                     ("SAZE_FLOOR_TYPE", new object[] { "DECK" }), ("SAZE_JST_handle", new object[] { sign }));
                 tr.Commit();
             }
@@ -100,13 +126,7 @@ namespace NorreLia.Tests
             model.JoistData.Add("MinimumJoistLength", 1.0);
             model.JoistData.Add("TieBeamWidth", 0.125);
             model.Design();
-            var joists = NorreLia.Joist.Model.SetJoistPoses(new[] { model });
-
-            // The deck inside its beams' half widths is 3.70 x 5.70: seven ribs at 0.5 m from its far edge,
-            // each a 5.70 m joist along Y, all of one position.
-            Assert.Equal(new[] { 0.35, 0.85, 1.35, 1.85, 2.35, 2.85, 3.35 }, joists.Select(j => System.Math.Round(j.Line.StartPoint.X, 6)).OrderBy(x => x));
-            Assert.All(joists, j => Assert.Equal(5.7, j.Line.Length, 6));
-            Assert.All(joists, j => Assert.Equal(1, j.Pos));
+            return NorreLia.Joist.Model.SetJoistPoses(new[] { model });
         }
 
         /// <summary>
@@ -147,6 +167,33 @@ namespace NorreLia.Tests
             Assert.Equal(new[] { 3.0, 6.0 }, results.Select(r => r.Step));
             Assert.Equal(new[] { 0.6, 4.0 + 0.6, 3.0, 0 }, new[] { results[0].Column, results[0].SlabBeam, results[0].Wall, results[0].Joist }.Select(v => System.Math.Round(v, 6)));
             Assert.Equal(new[] { 0.48, 2 * 0.6, 0, 13 * 3.8 * 0.1 * 0.25 }, new[] { results[1].Column, results[1].SlabBeam, results[1].Wall, results[1].Joist }.Select(v => System.Math.Round(v, 6)));
+        }
+
+        /// <summary>
+        /// A ground slab 4 x 5 m, 0.2 thick, at the level where the 0.4 x 0.5 column starts (0),
+        /// and a 4 x 5 m slab at +3.00 on its top: both levels are chosen, and the ground level is
+        /// measured from that same level, so it holds only its slab.
+        /// </summary>
+        [Fact]
+        public void ConcreteVolumeRunTakesAGroundSlabAtTheColumnsBase()
+        {
+            var db = NewDrawing();
+            using (var tr = db.TransactionManager.StartTransaction())
+            {
+                (string, object[]) X(string app, params object[] values) => (app, values);
+                Add(tr, db, new Line(new Point3d(0, 0, 0), new Point3d(0, 0, 3)), X("SAZE_SAP", "1"), X("SAZE_FR_COLUMN", new object[] { "COLUMN" }), X("SAZE_SIZE_BH", "0.4X0.5"), X("SAZE_LP_VN", new Point3d(0, 1, 0)));
+                Add(tr, db, Rectangle(10, 0, 4, 5, 0), X("SAZE_FLOOR_TYPE", "SLAB"), X("SAZE_SLAB_SLABDEPTH", 0.2));
+                Add(tr, db, Rectangle(10, 0, 4, 5, 3), X("SAZE_FLOOR_TYPE", "SLAB"), X("SAZE_SLAB_SLABDEPTH", 0.2));
+                tr.Commit();
+            }
+
+            var model = NorreLia.Application.AutoCAD.Document.Model;
+            Assert.Equal(new[] { 0.0, 3.0 }, model.Elevations.Select(e => e.Level));
+            var results = NorreLia.Application.Miscellaneous.ConcreteVolume.Core.Create(model, new[] { 0, 1 }, p => { }).Run();
+
+            Assert.Equal(new[] { 0.0, 3.0 }, results.Select(r => r.Step));
+            Assert.Equal(new[] { 0, 4.0 }, new[] { results[0].Column, results[0].SlabBeam }.Select(v => System.Math.Round(v, 6)));
+            Assert.Equal(new[] { 0.6, 4.0 }, new[] { results[1].Column, results[1].SlabBeam }.Select(v => System.Math.Round(v, 6)));
         }
 
         private static List<object> L(params object[] items) => items.ToList();
