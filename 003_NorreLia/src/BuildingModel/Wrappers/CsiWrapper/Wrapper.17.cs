@@ -157,14 +157,6 @@ namespace BuildingModel.Wrappers.CsiWrapper
                         // A bar created here gets the shared user-type name and the exported area.
                         // It is added to Building.Rebars, so later lookups in the same run can
                         // match it.
-                        if (edgeRebar == null)
-                        {
-                            edgeRebar = new Rebar();
-                            edgeRebar.Name = UserTypeRebarName;
-                            edgeRebar.Area = barAreaL;
-                            edgeRebar.IsUserType = true;
-                            Building.Rebars.Add(edgeRebar);
-                        }
                         if (cornerRebar == null)
                         {
                             cornerRebar = new Rebar();
@@ -181,14 +173,14 @@ namespace BuildingModel.Wrappers.CsiWrapper
                         // corner bar null here.
                         edgeRebar = Building.Rebars.Find(x => x.Name == barSize);
                         cornerRebar = Building.Rebars.Find(x => x.Name == cornerBarSize);
-                        if (edgeRebar == null)
-                        {
-                            edgeRebar = new Rebar();
-                            edgeRebar.Name = UserTypeRebarName;
-                            edgeRebar.Area = barAreaL;
-                            edgeRebar.IsUserType = true;
-                            Building.Rebars.Add(edgeRebar);
-                        }
+                    }
+                    if (edgeRebar == null)
+                    {
+                        edgeRebar = new Rebar();
+                        edgeRebar.Name = UserTypeRebarName;
+                        edgeRebar.Area = barAreaL;
+                        edgeRebar.IsUserType = true;
+                        Building.Rebars.Add(edgeRebar);
                     }
                     rectPattern.CornerRebar = cornerRebar;
                     rectPattern.EdgeRebar = edgeRebar;
@@ -257,26 +249,18 @@ namespace BuildingModel.Wrappers.CsiWrapper
                             Math.Abs(x.Area - barAreaL)).Min();
                         circularRebar = Building.Rebars.Find(
                             x => Math.Abs(x.Area - barAreaL) == minDiff);
-                        if (circularRebar == null)
-                        {
-                            circularRebar = new Rebar();
-                            circularRebar.Name = UserTypeRebarName;
-                            circularRebar.Area = barAreaL;
-                            circularRebar.IsUserType = true;
-                            Building.Rebars.Add(circularRebar);
-                        }
                     }
                     else
                     {
                         circularRebar = Building.Rebars.Find(x => x.Name == barSize);
-                        if (circularRebar == null)
-                        {
-                            circularRebar = new Rebar();
-                            circularRebar.Name = UserTypeRebarName;
-                            circularRebar.Area = barAreaL;
-                            circularRebar.IsUserType = true;
-                            Building.Rebars.Add(circularRebar);
-                        }
+                    }
+                    if (circularRebar == null)
+                    {
+                        circularRebar = new Rebar();
+                        circularRebar.Name = UserTypeRebarName;
+                        circularRebar.Area = barAreaL;
+                        circularRebar.IsUserType = true;
+                        Building.Rebars.Add(circularRebar);
                     }
                     circularPattern.Rebar = circularRebar;
 
