@@ -55,17 +55,14 @@ namespace NorreLia.Application
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
+                var center = Center;
                 // All four widths are set so the ring has even thickness.
                 Refrence.SetStartWidthAt(0, value);
                 Refrence.SetEndWidthAt(0, value);
                 Refrence.SetStartWidthAt(1, value);
                 Refrence.SetEndWidthAt(1, value);
-                var firstVertix = Vertices[0];
-                var secondVertix = Vertices[1];
-                var midX = (firstVertix.X + secondVertix.X) / 2;
-                // Places the vertices about their midpoint, each pulled in by half the width.
-                Vertices[0] = new Point(midX + Radius - value / 2, firstVertix.Y);
-                Vertices[1] = new Point(midX - Radius + value / 2, secondVertix.Y);
+                // Places the vertices again about the same center for the new width.
+                Center = center;
             }
         }
         public Point Center
