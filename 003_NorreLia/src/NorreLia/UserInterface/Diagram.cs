@@ -248,8 +248,9 @@ namespace NorreLia.UserInterface
             Mesh.Clear();
             Rebar.Clear();
             Axe.Clear();
+            SpecialX.Clear();
             // LeftSide and RightSide are replaced rather than cleared, so Plan still holds the
-            // earlier outline polylines; SpecialX is not cleared here.
+            // earlier outline polylines.
             LeftSide = new Polyline();
             RightSide = new Polyline();
         }
