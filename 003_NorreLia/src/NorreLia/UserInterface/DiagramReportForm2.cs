@@ -255,8 +255,9 @@ namespace NorreLia.UserInterface
                         phi = diagram.Phi;
                         barArea = diagram.As;
                         // R grows by 40 inside the call, so series get R = 50, 90, ... 250; the
-                        // next one resets R to 10 and lowers G by 20 to 199.
-                        if (R + 10 > 255) { R = 10; G -= random.Next(20, 200); }
+                        // next one resets R to 10 and lowers G by 20 to 199, adding 256 when G
+                        // goes below 0.
+                        if (R + 10 > 255) { R = 10; G -= random.Next(20, 200); if (G < 0) G += 256; }
                         diagram1.CreateSeries("Elevation " + diagram.Elevation, Color.FromArgb(G,R += 40 ,40), DashStyle.Solid, 1f, DiagramType.LinearDiagram);
 
                         for (int i = 0; i < diagram.Points.Count; i++)
