@@ -86,7 +86,8 @@ namespace NorreLia.UserInterface
             {
                 // Writes into the drawing's named object dictionary, so settings travel with the
                 // drawing.
-                Document.Database.NOD.Parameters[DictionaryKey] = result;
+                if (this.Document != null)
+                    Document.Database.NOD.Parameters[DictionaryKey] = result;
             }
             else
                 IO.File.Write(filename, result);
