@@ -112,10 +112,12 @@ public abstract class ListBoxBase : System.Windows.Forms.ListBox, IControl
         get => new Values(SelectedItems.OfType<object>().ToArray());
         set
         {
-            // Anything that is not an IEnumerable of objects is ignored, and nothing is cleared
-            // first, so matches are added to the current selection.
+            // Anything that is not an IEnumerable of objects is ignored; otherwise the current
+            // selection is cleared first, so matches replace it.
             if (value is IEnumerable<object> values)
             {
+                ClearSelected();
+
                 foreach (var value0 in values)
                 {
                     object? select = value0;
