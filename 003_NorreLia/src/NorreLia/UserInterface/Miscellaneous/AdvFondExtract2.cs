@@ -151,10 +151,10 @@ namespace NorreLia.UserInterface.Miscellaneous
 
         private void cmb_slabs_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The current project must be loaded before keymode, which also reloads the radio
-            // choice for the new group.
-            GetCurrentProjectTable();
+            // keymode reloads the radio choice for the new group, so it runs before the current
+            // project is loaded and its table is read into the form.
             keymode();
+            GetCurrentProjectTable();
         }
 
         /// <summary>
@@ -223,9 +223,9 @@ namespace NorreLia.UserInterface.Miscellaneous
         {
             // PressedKey is set before submitting so the caller sees "Extract"; it is cleared
             // again when the check fails, leaving a plain close distinguishable.
-            AdvFondExtract.PressedKey = "Extract";
+            PressedKey = "Extract";
             if (!CheckAndSubmit())
-                AdvFondExtract.PressedKey = "";
+                PressedKey = "";
             else
             {
                 // save settings
@@ -279,7 +279,7 @@ namespace NorreLia.UserInterface.Miscellaneous
 
         private void FormToTable()
         {
-            if (rdo_QuarelixFondTypicalReinf.Value)
+            if (rdo_QuarelixFondTypicalReinf.Value && CurrentProject != null)
             {
                 var table_Strips = CurrentProject.GetStripsTable();
                 // Every strip row of the current group gets the same typical values; nothing is
