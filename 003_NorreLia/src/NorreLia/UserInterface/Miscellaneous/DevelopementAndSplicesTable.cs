@@ -61,7 +61,8 @@ namespace NorreLia.UserInterface.Miscellaneous
 			var dataTable = new DataTable("lengths");
 			InitializeTable(ref dataTable);
 			// Bars defined after the list was saved get their rows added before the list is read.
-			UpgradeSourceList(ref sourceList);
+			if (sourceList != null)
+				UpgradeSourceList(ref sourceList);
 			if (sourceList != null)
 				for (var i = 0; i < sourceList.Count(); i++)
 				{
