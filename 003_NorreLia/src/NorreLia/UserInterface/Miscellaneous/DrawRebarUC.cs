@@ -67,7 +67,7 @@ namespace NorreLia.UserInterface.Miscellaneous
             // Typed scales outside ScaleList are accepted.
             cmb_quarelixRebarScale.OnlyFromList = false;
             dbl_quarelixVisHook.Value = DrawRebarToolPalette.Document.Lisp.GetSymbol("quarelixVisHook").ToDouble();
-            dbl_quarelixRebarTime.Value = DrawRebarToolPalette.Document.Lisp.GetSymbol("quarelixLeaderHeight").ToInt();
+            dbl_quarelixRebarTime.Value = DrawRebarToolPalette.Document.Lisp.GetSymbol("quarelixRebarTime").ToInt();
             cmb_quarelixRebarLUnit.Value = (DrawRebarToolPalette.Document.Lisp.GetSymbol("quarelixRebarLUnit").ToString()); ;
             cmb_quarelixRebarType.Value = (DrawRebarToolPalette.Document.Lisp.GetSymbol("quarelixRebarType").ToString());
             cmb_quarelixRebarScale.Value = (DrawRebarToolPalette.Document.Lisp.GetSymbol("quarelixRebarScale").ToString());
