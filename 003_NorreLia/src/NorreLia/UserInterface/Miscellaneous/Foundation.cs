@@ -122,6 +122,7 @@ namespace NorreLia.UserInterface.Miscellaneous
                         strip.Handle
                         );
                 }
+                StripsTable.AcceptChanges();
             }
             return StripsTable;
         }
