@@ -50,6 +50,9 @@ namespace NorreLia.UserInterface.Miscellaneous
 			get
 			{
 				// The stored text is matched to a Codes member by its string value.
+				// A missing key falls back to the default Codes value.
+				if (_parameters["tog_code"] == null) return _selectedCode;
+
 				var codeString = _parameters["tog_code"].ToString();
 
 				return codeString.GetEnumByStringValue<Codes>();
