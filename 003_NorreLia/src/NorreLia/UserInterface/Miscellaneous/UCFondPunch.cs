@@ -28,6 +28,7 @@ namespace NorreLia.UserInterface.Miscellaneous
             // and ToArray then throws.
             chk_SazeFondPunchStirrupsBarsList.Values.AddRange((Parameters["barscat"] as Values).ToArray());
             cmb_SazeFondPunch_ReinfStyle.Values.AddRange(new string[] { "STUD", "STIRRUP" });
+            chb_SazeFondPunchReinfPriority.Values.Clear();
             chb_SazeFondPunchReinfPriority.Values.AddRange((Parameters["SazeFondPunchReinfPriorityItems"] as Values).ToArray());
 
         }
