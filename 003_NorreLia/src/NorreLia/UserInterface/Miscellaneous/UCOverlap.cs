@@ -138,14 +138,14 @@ namespace NorreLia.UserInterface.Miscellaneous
             keyMode();
         }
         /// <summary>
-        /// Lays out the panel for Options.SelectedCode. Only the Eurocode branch hides
-        /// groupBox_CalcMode, and no branch shows it again, so switching away from Eurocode while
-        /// the control stays open leaves it hidden.
+        /// Lays out the panel for Options.SelectedCode. groupBox_CalcMode is shown first and only
+        /// the Eurocode branch hides it, so switching away from Eurocode shows it again.
         /// </summary>
         public void keyMode()
         {
             // Hidden first so that only the Eurocode branch shows it.
             Eurocode_Panel.Visible = false;
+            groupBox_CalcMode.Visible = true;
             switch (Options.SelectedCode)
             {
 				case Codes.Subject9_99:
