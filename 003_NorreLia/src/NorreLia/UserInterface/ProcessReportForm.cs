@@ -146,10 +146,11 @@ namespace NorreLia.UserInterface
 
              double secDim1 = 0, secDim2 = 0;
              string secDim = "";
-             // A "CC" pattern shows a single dimension. Any other pattern shows dim1 x dim2 and
-             // sets secDim1 and secDim2, which are needed for dw at line 557.
+             // A "CC" pattern shows a single dimension and uses it for both secDim1 and secDim2.
+             // Any other pattern shows dim1 x dim2 and sets secDim1 and secDim2. Both are needed
+             // for dw in the Vs check below.
              if (((string)lisp.Assoc("pattern", properties)).ToUpper() == "CC")
-                 secDim = (lisp.Assoc("sec_dim1", properties).ToDouble() * 100).ToString();
+                 secDim = (secDim1 = secDim2 = lisp.Assoc("sec_dim1", properties).ToDouble() * 100).ToString();
              else
              {
                  secDim1 = lisp.Assoc("sec_dim1", properties).ToDouble() * 100;
@@ -577,7 +578,7 @@ namespace NorreLia.UserInterface
                      double Maxs2 = AvsOutput.Max(p => ((List<object>)p)[2].ToDouble());
                      double Vs = Math.Round(Math.Max(Maxs1, Maxs2),3);
                      // dw is the smaller section side minus the cover, both in cm. For a circular
-                     // section ("CC") secDim1 and secDim2 stay 0, so dw is negative.
+                     // section ("CC") secDim1 and secDim2 both hold the diameter.
                      double dw = Math.Min(secDim1, secDim2) - cover;
                      ReportParagraph pr = new ReportParagraph();
                      // Example: Vs 0.05, Fy 4000 and dw 35 give 0.05*4000*35 = 7000.
