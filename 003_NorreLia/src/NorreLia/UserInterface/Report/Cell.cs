@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Web.UI;
 using System.Drawing;
+using System.Globalization;
 using System.Web.UI.HtmlControls;
 using System.Xml.Serialization;
 
@@ -107,16 +108,16 @@ namespace NorreLia.UserInterface.Report
                // gives "100%". A larger width is written as is, e.g. 120 gives "120". Height is
                // always written raw.
                if (Size.Width <= 1)
-                    cell.Width = (Size.Width * 100).ToString() + "%";
+                    cell.Width = (Size.Width * 100).ToString(CultureInfo.InvariantCulture) + "%";
                 else
                     cell.Width = Size.Width.ToString();
                 cell.Height = Size.Height.ToString();
             }
 
 
-            // Written as a known colour name, e.g. "Red".
+            // Written as a known colour name, e.g. "Red", or as a hex value otherwise.
             if (!BackGroundColor.IsEmpty)
-                cell.BgColor = BackGroundColor.ToKnownColor().ToString();
+                cell.BgColor = ColorTranslator.ToHtml(BackGroundColor);
             
             // Zero means unset, so the attribute is left out. The same holds for RowSpan.
             if (ColumnSpan!=0)
@@ -126,10 +127,10 @@ namespace NorreLia.UserInterface.Report
 
             // Each edge becomes a CSS border of thickness, line type and colour, e.g. "1px Solid
             // Black". Reading BorderStyle here creates default edges if none were set.
-            cell.Style.Add("border-bottom", this.BorderStyle.Bottom.Thickness.ToString() + "px " + this.BorderStyle.Bottom.LineType.ToString() + " " + this.BorderStyle.Bottom.Color.ToKnownColor().ToString());
-            cell.Style.Add("border-Top", this.BorderStyle.Top.Thickness.ToString() + "px " + this.BorderStyle.Top.LineType.ToString() + " " + this.BorderStyle.Top.Color.ToKnownColor().ToString());
-            cell.Style.Add("border-Left", this.BorderStyle.Left.Thickness.ToString() + "px " + this.BorderStyle.Left.LineType.ToString() + " " + this.BorderStyle.Left.Color.ToKnownColor().ToString());
-            cell.Style.Add("border-Right", this.BorderStyle.Right.Thickness.ToString() + "px " + this.BorderStyle.Right.LineType.ToString() + " " + this.BorderStyle.Right.Color.ToKnownColor().ToString());
+            cell.Style.Add("border-bottom", this.BorderStyle.Bottom.Thickness.ToString() + "px " + this.BorderStyle.Bottom.LineType.ToString() + " " + ColorTranslator.ToHtml(this.BorderStyle.Bottom.Color));
+            cell.Style.Add("border-Top", this.BorderStyle.Top.Thickness.ToString() + "px " + this.BorderStyle.Top.LineType.ToString() + " " + ColorTranslator.ToHtml(this.BorderStyle.Top.Color));
+            cell.Style.Add("border-Left", this.BorderStyle.Left.Thickness.ToString() + "px " + this.BorderStyle.Left.LineType.ToString() + " " + ColorTranslator.ToHtml(this.BorderStyle.Left.Color));
+            cell.Style.Add("border-Right", this.BorderStyle.Right.Thickness.ToString() + "px " + this.BorderStyle.Right.LineType.ToString() + " " + ColorTranslator.ToHtml(this.BorderStyle.Right.Color));
             return cell;
         }
 
