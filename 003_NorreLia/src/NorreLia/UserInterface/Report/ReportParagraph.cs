@@ -23,8 +23,8 @@ namespace NorreLia.UserInterface.Report
         TextAlign _align;
 
         /// <summary>
-        /// Shared instance: paragraphs that take this default hold the same Margins object, so
-        /// editing its fields affects all of them.
+        /// Each Add gives the paragraph a copy of this default, so editing one paragraph's margins
+        /// afterwards leaves the other paragraphs alone.
         /// </summary>
         public static Margins MarginDefault=new Margins(){Left=5};
         Margins _margins;
@@ -77,8 +77,8 @@ namespace NorreLia.UserInterface.Report
         }
 
         /// <summary>
-        /// Setting this also overwrites MarginDefault; the same Margins object is then shared with
-        /// paragraphs that add content later.
+        /// Setting this also overwrites MarginDefault; paragraphs that add content later take a
+        /// copy of it.
         /// </summary>
         public Margins Margins
         {
@@ -133,14 +133,14 @@ namespace NorreLia.UserInterface.Report
         {
             _innerContent.Add(content);
             _align = AlignDefault;
-            _margins = MarginDefault;
+            _margins = CopyMarginDefault();
         }
 
         public void Add(ReportImage content)
         {
             _innerContent.Add(content);
             _align = AlignDefault;
-            _margins = MarginDefault;
+            _margins = CopyMarginDefault();
         }
 
         /// <summary>
@@ -160,7 +160,7 @@ namespace NorreLia.UserInterface.Report
             }
             Add(content, TextStyle.Default);
             _align = AlignDefault;
-            _margins = MarginDefault;
+            _margins = CopyMarginDefault();
         }
 
         public void Add(string content, TextStyle textStyle)
@@ -170,7 +170,12 @@ namespace NorreLia.UserInterface.Report
             rt.TextStyle = textStyle;
             Add(rt);
             _align = AlignDefault;
-            _margins = MarginDefault;
+            _margins = CopyMarginDefault();
+        }
+
+        private static Margins CopyMarginDefault()
+        {
+            return new Margins(){Left=MarginDefault.Left,Right=MarginDefault.Right,Top=MarginDefault.Top,Bottom=MarginDefault.Bottom};
         }
 
         #endregion Methods
