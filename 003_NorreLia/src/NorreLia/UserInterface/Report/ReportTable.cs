@@ -185,19 +185,19 @@ namespace NorreLia.UserInterface.Report
             // table border.
             table.Style.Add(HtmlTextWriterStyle.BorderCollapse, "collapse");
             if (!BackGroundColor.IsEmpty)
-                table.BgColor = BackGroundColor.ToKnownColor().ToString();
+                table.BgColor = ColorTranslator.ToHtml(BackGroundColor);
             table.Style.Add("border-bottom",
                 BorderStyle.Bottom.Thickness +"px " + BorderStyle.Bottom.LineType +
-                " " + BorderStyle.Bottom.Color.ToKnownColor());
+                " " + ColorTranslator.ToHtml(BorderStyle.Bottom.Color));
             table.Style.Add("border-Top",
                 BorderStyle.Top.Thickness +"px " + BorderStyle.Top.LineType +
-                " " + BorderStyle.Top.Color.ToKnownColor());
+                " " + ColorTranslator.ToHtml(BorderStyle.Top.Color));
             table.Style.Add("border-Left",
                 BorderStyle.Left.Thickness + "px " + BorderStyle.Left.LineType +
-                " " + BorderStyle.Left.Color.ToKnownColor());
+                " " + ColorTranslator.ToHtml(BorderStyle.Left.Color));
             table.Style.Add("border-Right",
                 BorderStyle.Right.Thickness + "px " + BorderStyle.Right.LineType +
-                " " + BorderStyle.Right.Color.ToKnownColor());
+                " " + ColorTranslator.ToHtml(BorderStyle.Right.Color));
             table.Style.Add(HtmlTextWriterStyle.MarginLeft, Margins.Left + "px ");
             table.Style.Add(HtmlTextWriterStyle.MarginRight, Margins.Right + "px ");
             table.Style.Add(HtmlTextWriterStyle.MarginTop, Margins.Top + "px ");
@@ -207,7 +207,7 @@ namespace NorreLia.UserInterface.Report
                 // A width of 1 or less is read as a fraction of the container, e.g. 0.5 becomes
                 // "50%"; larger values are taken as absolute widths.
                 if (Size.Width <= 1)
-                    table.Width = (Size.Width * 100) + "%";
+                    table.Width = (Size.Width * 100).ToString(System.Globalization.CultureInfo.InvariantCulture) + "%";
                 else
                     table.Width = Size.Width.ToString();
                 table.Height = Size.Height.ToString();
@@ -242,11 +242,12 @@ namespace NorreLia.UserInterface.Report
                         {
                             Cells[i][k].Skip = true;
                         }
-                        // Marks the cells below in the same column only; a cell spanning both rows
-                        // and columns leaves the lower-right block unmarked.
+                        // Marks the cells below across the spanned columns, so a cell spanning
+                        // both rows and columns also hides the lower-right block.
                         for (int k = i; k < Math.Min(i + rowSpan, Cells.Length); k++)
                         {
-                            Cells[k][j].Skip = true;
+                            for (int m = j; m < Math.Min(j + Math.Max(1, colSpan), Cells[k].Length); m++)
+                                Cells[k][m].Skip = true;
                         }
                     }
                 }
