@@ -61,9 +61,9 @@ namespace NorreLia.UserInterface.Report
             htmlWriter.Write("<font");
 
             htmlWriter.WriteAttribute("face", _textStyle.FontName);
-            // ToKnownColor gives 0 for colors not in the KnownColor table, so custom RGB colors do
-            // not come through as a color name.
-            htmlWriter.WriteAttribute("Color", _textStyle.Color.ToKnownColor().ToString());
+            // ColorTranslator.ToHtml gives a color name for known colors and #RRGGBB for custom RGB
+            // colors.
+            htmlWriter.WriteAttribute("Color", ColorTranslator.ToHtml(_textStyle.Color));
             htmlWriter.WriteAttribute("size", _textStyle.Size.ToString());
             htmlWriter.Write(">");
             if (_textStyle.Bold)
