@@ -501,8 +501,11 @@ namespace NorreLia.UserInterface.Staircase
                         break;
                 }
 
-                this.panel_OnFoundation.Visible = false;
-                this.panel_firstsupp.Visible = true;
+                if (firstOrEnd == "First")
+                {
+                    this.panel_OnFoundation.Visible = false;
+                    this.panel_firstsupp.Visible = true;
+                }
 
                 switch (senderComboBox.Value as string)
                 {
@@ -654,9 +657,10 @@ namespace NorreLia.UserInterface.Staircase
         {
             this.doubleBox_EndLandingElevation.Value = this.doubleBox_FirstLandingElevation.Value + this.doubleBox_Height.Value;
 
-            // Support heights are recomputed only on a direct user edit of the first elevation.
-            // Derived changes coming from Height do not re-run auto-calc.
-            if (this.doubleBox_FirstLandingElevation.Focused)
+            // Support heights are recomputed only on a direct user edit of the first elevation,
+            // height, rise or step count. Changes made while loading do not re-run auto-calc.
+            if (this.doubleBox_FirstLandingElevation.Focused || this.doubleBox_Height.Focused
+                || this.doubleBox_Rise.Focused || this.intBox_NumOfSteps.Focused)
             {
                 this.checkBox_FirstAutoCalc_ValueChanged(sender, e);
                 this.checkBox_EndAutoCalc_ValueChanged(sender, e);
