@@ -126,9 +126,9 @@ namespace NorreLia.UserInterface
 			get
 			{
 				IEnumerable<string> returnPoints = this.Pages.Where(p => p.IsReturnPoint).Select(p => p.Name);
-				// Path may hold the same name more than once, and IndexOf returns its first
-				// position, so the ordering uses each name's earliest position in the route.
-				IOrderedEnumerable<object> route = this.Path.Where(p => returnPoints.Contains(p.ToString())).OrderByDescending(p => this.Path.IndexOf(p));
+				// Path may hold the same name more than once, so the ordering uses each name's
+				// latest position in the route.
+				IOrderedEnumerable<object> route = this.Path.Where(p => returnPoints.Contains(p.ToString())).OrderByDescending(p => this.Path.LastIndexOf(p));
 				return (route.FirstOrDefault() == null) ? null : (route.FirstOrDefault()).ToString();
 			}
 		}
@@ -175,7 +175,7 @@ namespace NorreLia.UserInterface
 			if (last != null)
 			{
 				this.Current = last.ToString();
-				this.Path.Remove(last);
+				this.Path.RemoveAt(this.Path.Count - 1);
 			}
 		}
 
