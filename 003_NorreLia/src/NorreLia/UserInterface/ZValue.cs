@@ -268,13 +268,13 @@ namespace NorreLia.UserInterface
                             }
                         }
                         i += 1;
-                        // If every mesh is used up and the total is still below MaxSeries, the
+                        // If every mesh is used up and the total has not passed MaxSeries, the
                         // loop stays on the last mesh, removes that mesh's TotalArea from the sum,
                         // raises its N by one and counts it again. This changes the caller's
                         // MyRebarMesh objects, so each read of YMax can leave N larger than it
                         // was. Whether the loop ends depends on TotalArea keeping pace with the
                         // bar area times N.
-                        if ((i >= Mesh.Count) && (totalBarArea < MaxSeries))
+                        if ((i >= Mesh.Count) && (totalBarArea <= MaxSeries))
                         {
                             i -= 1;
                             totalBarArea -= currentMesh.TotalArea / 100;
@@ -462,6 +462,8 @@ namespace NorreLia.UserInterface
             underLine = null;
             if ((Height > 0) & (Width > 0))
             {
+                if (bitmap != null)
+                    bitmap.Dispose();
                 bitmap = new Bitmap(Width, Height);
                 Graphics g = Graphics.FromImage(bitmap);
                 g.SmoothingMode = SmoothingMode.Default;
@@ -538,8 +540,9 @@ namespace NorreLia.UserInterface
                     // 水平尺
                     stepSize = FloorFive(XMax * 5 / (DrawingSize.Width));
                     g.ResetClip();
-                    // FloorFive returns 0 for inputs from 1 to 10, so a step of 1 is used instead
-                    // to keep the loop finite.
+                    // FloorFive returns 0 for inputs from 1 to 10 and for inputs of 0 or less (no
+                    // series, or all values at 0), so a step of 1 is used instead to keep the loop
+                    // finite.
                     if (stepSize == 0)
                         stepSize = 1;
 
@@ -622,19 +625,20 @@ namespace NorreLia.UserInterface
 
                 // Draws image
                 Graphics.DrawImage(bitmap, new PointF(0, 0));
+                g.Dispose();
             }
         }
 
         /// <summary>
         /// The value is scaled into 1 to 10 by powers of ten, rounded up to a multiple of 5, then
         /// scaled back. For example, 0.1147 becomes 1.147, then 5, then 0.5. And 0.0314 becomes
-        /// 3.14, then 5, then 0.05. Values from 1 to 10 return 0.
+        /// 3.14, then 5, then 0.05. Values from 1 to 10, zero and negative values return 0.
         /// </summary>
         private double FloorFive(double Input)
         {
             int i = 0;
             double output;
-            if (Input < 1)
+            if (Input > 0 && Input < 1)
             {
                 while (Input < 1)
                 {
