@@ -70,7 +70,7 @@ namespace NorreLia.UserInterface
                 var returnPoints = Pages.Where(page => page.IsReturnPoint).Select(page => page.Name);
                 // Picks the return point visited most recently, which is the one with the highest
                 // index in Path.
-                var returnPoint = Path.Where(p => returnPoints.Contains(p.ToString())).OrderByDescending(p => Path.IndexOf(p)).FirstOrDefault();
+                var returnPoint = Path.Where(p => returnPoints.Contains(p.ToString())).OrderByDescending(p => Path.LastIndexOf(p)).FirstOrDefault();
                 return returnPoint != null ? returnPoint.ToString() : null;
             }
         }
@@ -114,7 +114,7 @@ namespace NorreLia.UserInterface
             if (name != null)
             {
                 CurrentPageName = name.ToString();
-                Path.Remove(name);
+                Path.RemoveAt(Path.Count - 1);
             }
         }
 
