@@ -154,12 +154,14 @@ namespace NorreLia.UserInterface
             }
             set
             {
-                // Anything that is not an IEnumerable<object> is ignored. Existing selections are
-                // kept because entries are only ever added.
+                // Anything that is not an IEnumerable<object> is ignored. Otherwise the current
+                // selection is cleared first, so the entries replace it.
                 var values = value as IEnumerable<object>;
 
                 if (values == null)
                     return;
+
+                ClearSelected();
 
                 foreach (object k in values)
                 {
