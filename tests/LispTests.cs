@@ -103,6 +103,25 @@ namespace NorreLia.Tests
             Assert.Equal(0.80, lisp.sazeLdlength(Bar("BOT")), 6);
             Assert.Equal(0.0, lisp.sazeLdlength(Args(new TypedValue((int)LispDataType.Text, "20"))));
         }
+        /// <summary>
+        /// Settings that hold no design code yet, as a fresh store: the length is worked out under
+        /// the default code, ABA, as an unknown code name is.
+        /// </summary>
+        [Fact]
+        public void DevelopmentLengthWithNoCodeInTheSettingsTakesTheDefaultCode()
+        {
+            var nod = NorreLia.Application.AutoCAD.Document.Database.NOD;
+            const string bars = "\"rebarDefinition\":[[\"20\",20.0,3.14]]";
+            var lisp = new LispFunctions();
+            var bar = Args(new TypedValue((int)LispDataType.Text, "20"), new TypedValue((int)LispDataType.Text, "TOP"),
+                new TypedValue((int)LispDataType.Int32, 4000), new TypedValue((int)LispDataType.Int32, 250));
+
+            nod.Parameters["VALDANEX_Setting"] = "{\"tog_code\":\"Iranian Concrete Code (ABA)\"," + bars + "}";
+            double aba = lisp.sazeLdlength(bar);
+            nod.Parameters["VALDANEX_Setting"] = "{" + bars + "}";
+
+            Assert.Equal(aba, lisp.sazeLdlength(bar), 6);
+        }
         [Fact]
         public void LoadingTwiceAddsTheInstallFolderToTheTrustedPathsOnce()
         {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
@@ -6,9 +7,12 @@ using System.Linq;
 using System.Web.UI.HtmlControls;
 using System.Windows.Forms;
 using Autodesk.AutoCAD.DatabaseServices;
+using NorreLia.Common.Core.Slab.ModelingTools;
+using NorreLia.Geometry;
 using NorreLia.UserInterface;
 using NorreLia.UserInterface.Miscellaneous;
 using NorreLia.UserInterface.Report;
+using NorreLia.UserInterface.myDiagram;
 using Xunit;
 
 namespace NorreLia.Tests
@@ -75,6 +79,38 @@ namespace NorreLia.Tests
             Assert.Equal(new[] { "10", "12", "14", "16", "20" }, bars);
         }
 
+        [Fact]
+        public void DevelopmentLengthPageShowsTheCalculatingModeAgainWhenTheCodeChangesFromEurocode()
+        {
+            NorreLia.Application.AutoCAD.Document.Database.NOD.Parameters["VALDANEX_Setting"] = Settings.Replace("ACI 318-19", "Eurocode");
+            bool? hidden = null, shown = null;
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (var options in System.Windows.Forms.Application.OpenForms.OfType<frmOptions>().ToList())
+                {
+                    var tree = options.Controls.OfType<System.Windows.Forms.TreeView>().Single();
+                    tree.SelectedNode = tree.Nodes["general"].Nodes["develipnigLength"];
+                    var calcMode = Descendants(Descendants(options).OfType<UCOverlap>().Single()).OfType<System.Windows.Forms.GroupBox>().Single(g => g.Text == "Calculating Mode");
+                    hidden = !calcMode.Visible;
+                    // The user picks another code on the code page (Mono's binding does not carry
+                    // the pick into the parameters, so they are set as the binding would).
+                    var code = Descendants(options).OfType<UCCodeDuctility>().Single();
+                    options.Parameters["tog_code"] = "ACI 318-19";
+                    Descendants(code).OfType<System.Windows.Forms.ComboBox>().Single(c => c.Name == "cmb_tog_code").SelectedItem = "ACI 318-19";
+                    shown = calcMode.Visible;
+                    options.Close();
+                }
+            };
+            timer.Start();
+            // Lisp (Form_ShowOptions "general")
+            new NorreLia.Commands.LispFunctions().sazeOptions(new ResultBuffer(new TypedValue((int)LispDataType.Text, "general")));
+            timer.Stop();
+
+            Assert.True(hidden);
+            Assert.True(shown);
+        }
+
         private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control) =>
             control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
 
@@ -128,6 +164,58 @@ namespace NorreLia.Tests
         }
 
         [Fact]
+        public void AdvFondationStripReinfOkKeepsTheGroupDefaultsOutOfAnUneditedStrip()
+        {
+            NorreLia.Application.AutoCAD.Document.Database.NOD.Parameters["VALDANEX_Setting"] = Settings.TrimEnd('}')
+                + ",\"QuarelixFondMainBarSizeTop\":\"16\",\"QuarelixFondAddBarSizeTop\":\"12\",\"QuarelixFondMainBarDistTop\":20"
+                + ",\"QuarelixFondMainBarSizeBot\":\"16\",\"QuarelixFondAddBarSizeBot\":\"12\",\"QuarelixFondMainBarDistBot\":20"
+                + ",\"QuarelixFondLateralBarSize\":\"10\",\"QuarelixFondLateralDist\":25,\"UseLateral\":false}";
+            // A strip of group G1 as the product's Lisp side tags it, with no reinforcement of its own.
+            var strip = new Autodesk.AutoCAD.DatabaseServices.Polyline();
+            strip.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(0, 0), 0, 0, 0);
+            strip.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(5, 0), 0, 0, 0);
+            var db = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Database;
+            using (var tr = db.TransactionManager.StartTransaction())
+            {
+                var ms = (BlockTableRecord)tr.GetObject(((BlockTable)tr.GetObject(db.BlockTableId, OpenMode.ForRead))[BlockTableRecord.ModelSpace], OpenMode.ForWrite);
+                ms.AppendEntity(strip);
+                tr.AddNewlyCreatedDBObject(strip, true);
+                var apps = (RegAppTable)tr.GetObject(db.RegAppTableId, OpenMode.ForWrite);
+                var xdata = new ResultBuffer();
+                foreach (var (app, value) in new[] { ("QUARELIX_SLAB_GROUP_G1", "G1"), ("QUARELIX_SLAB_STRIP_ID_1", "S1"),
+                    ("QUARELIX_SLAB_STRIP_LAYER", "STRIPS"), ("QUARELIX_SLAB_STRIP_DESIGNTYPE", "X") })
+                {
+                    var r = new RegAppTableRecord { Name = app };
+                    apps.Add(r);
+                    tr.AddNewlyCreatedDBObject(r, true);
+                    xdata.Add(new TypedValue((int)DxfCode.ExtendedDataRegAppName, app));
+                    xdata.Add(new TypedValue((int)DxfCode.Text, value));
+                }
+                strip.XData = xdata;
+                tr.Commit();
+            }
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (var dialog in System.Windows.Forms.Application.OpenForms.OfType<AdvFondCustomReinforcement>().ToList())
+                {
+                    dialog.cmb_FondSlabList.Value = "G1";
+                    Descendants(dialog).OfType<ButtonOK>().Single().PerformClick();
+                }
+            };
+            timer.Start();
+            // Lisp (showAdvFondationStripReinf '(("G1" "Slab 1"))), the group picked, then OK
+            var result = new NorreLia.Commands.LispFunctions().showAdvFondationStripReinf(new ResultBuffer(
+                new TypedValue((int)LispDataType.ListBegin),
+                new TypedValue((int)LispDataType.ListBegin), new TypedValue((int)LispDataType.Text, "G1"), new TypedValue((int)LispDataType.Text, "Slab 1"), new TypedValue((int)LispDataType.ListEnd),
+                new TypedValue((int)LispDataType.ListEnd)));
+            timer.Stop();
+
+            Assert.Equal("OK", result);
+            Assert.Null(strip.GetXDataForApplication("QUARELIX_SLAB_STRIP_MAINBARSIZE_TOP"));
+        }
+
+        [Fact]
         public void RememberedLoginReadsBackTheUserAndPassword()
         {
             var login = new LoginClass { UserName = "engineer", Password = "p4ss word" };
@@ -167,6 +255,139 @@ namespace NorreLia.Tests
 
             Assert.Equal(new[] { 3, 2, 2 }, new[] { html.Rows[0].Cells.Count, html.Rows[1].Cells.Count, html.Rows[2].Cells.Count });
             Assert.Equal("100%", html.Width);
+        }
+
+        [Fact]
+        public void ReportTableWritesBlockSpansFractionsAndRgbColoursAsHtmlReadsThem()
+        {
+            // A cell spanning two rows and two columns, an eighth of the width, on a comma culture.
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                var table = new ReportTable(3, 3) { Size = new SizeF(0.125f, 40) };
+                table.Cells[0][0].RowSpan = 2;
+                table.Cells[0][0].ColumnSpan = 2;
+                table.Cells[0][2].Size = new SizeF(0.125f, 20);
+                table.Cells[0][2].BackGroundColor = Color.FromArgb(12, 34, 56);
+                table.Cells[0][2].Add(new ReportParagraph("x", new TextStyle { Color = Color.FromArgb(12, 34, 56) }));
+
+                var html = (HtmlTable)table.ToHtml();
+                var cell = html.Rows[0].Cells[1];
+                var text = ((HtmlAnchor)cell.Controls[0]).InnerHtml;
+
+                Assert.Equal(new[] { 2, 1, 3 }, new[] { html.Rows[0].Cells.Count, html.Rows[1].Cells.Count, html.Rows[2].Cells.Count });
+                Assert.Equal(new[] { "12.5%", "12.5%", "#0C2238" }, new[] { html.Width, cell.Width, cell.BgColor });
+                Assert.Contains("#0C2238", text);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
+        public void ReportParagraphMarginChangedAfterAddLeavesTheOtherParagraphsAlone()
+        {
+            // The diagram report's As min rows: a label at 5px, then a value paragraph moved to 15px.
+            var label = new ReportParagraph("1: A<sub>s min</sub>") { Margins = new Margins { Left = 5 } };
+            var value = new ReportParagraph();
+            value.Add("A<sub>s min</sub> = 3.12");
+            value.Margins.Left = 15;
+
+            Assert.Contains("margin-left:5px;", ((HtmlAnchor)label.ToHtml()).InnerHtml);
+            Assert.Contains("margin-left:15px;", ((HtmlAnchor)value.ToHtml()).InnerHtml);
+        }
+
+        /// <summary>
+        /// A wizard whose route can come back to a page: A, B, C, then B and C again, D ends it.
+        /// B and C are return points, as the start-up wizard's detailing pages are.
+        /// </summary>
+        private class LoopWizard : Wizard
+        {
+            public LoopWizard() { Pages = new WizardPage[] { new A(), new B(), new C(), new D() }; }
+            private class A : WizardPage { public override string Next => nameof(B); }
+            private class B : WizardPage { public B() { IsReturnPoint = true; } public override string Next => nameof(C); }
+            private class C : WizardPage { public C() { IsReturnPoint = true; } public override string Next => nameof(B); }
+            private class D : WizardPage { }
+        }
+
+        private static void Press(Control form, string text) =>
+            Descendants(form).OfType<System.Windows.Forms.Button>().Single(b => b.Text == text).PerformClick();
+
+        [Fact]
+        public void WizardPreviousRetracesARouteThatCameBackToAPage()
+        {
+            using (var wizard = new LoopWizard())
+            {
+                wizard.Show();
+                // A, B, C, B, C: the route so far holds A B C B.
+                for (int i = 0; i < 4; i++) Press(wizard, "Next");
+
+                var pages = new System.Collections.Generic.List<string>();
+                for (int i = 0; i < 4; i++) { Press(wizard, "Previous"); pages.Add(wizard.Current); }
+
+                Assert.Equal(new[] { "B", "C", "B", "A" }, pages);
+            }
+        }
+
+        [Fact]
+        public void WizardReturnGoesToTheReturnPointVisitedLast()
+        {
+            using (var wizard = new LoopWizard())
+            {
+                wizard.Show();
+                for (int i = 0; i < 4; i++) Press(wizard, "Next");
+
+                Press(wizard, "Return");
+
+                Assert.Equal("B", wizard.Current);
+            }
+        }
+
+        [Fact]
+        public void DiagramChartWithNoSeriesDrawsItsRuler()
+        {
+            // The ruler's steps come from XMax and YMax, which are double.MinValue and 0 with no
+            // series. The chart is drawn on a thread of its own, so a loop that never ends fails
+            // the test instead of stopping the run.
+            Exception error = null;
+            var thread = new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    using (var chart = new ZValue { Size = new System.Drawing.Size(400, 230) })
+                        chart.Refresh();
+                }
+                catch (Exception e) { error = e; }
+            }) { IsBackground = true };
+            thread.Start();
+
+            Assert.True(thread.Join(20000), "the chart was still drawing after 20 s");
+            Assert.Null(error);
+        }
+
+        [Fact]
+        public void DiagramChartAddsAMeshBarWhenItsBarsJustReachTheCurvesPeak()
+        {
+            var meshes = new List<MyRebarMesh>();
+            var curves = new List<Series>();
+            using (var chart = new ZValue(meshes, curves, new List<Rebar>(), new List<SpecialX>()) { Size = new System.Drawing.Size(400, 230) })
+            {
+                // As Diagram does, the data goes into the lists the chart was made over: one 20 mm
+                // bar (3.14 cm2) and a curve that peaks at that same area. The chart's top needs
+                // one more bar of the mesh to pass the peak.
+                var mesh = new MyRebarMesh { RebarProperties = new RebarProperties { φ = 20 }, N = 1 };
+                meshes.Add(mesh);
+                var curve = new Series("Output", DiagramType.LinearDiagram);
+                curve.Polyline.AddPoint(new NorreLia.Geometry.Point(0, 0));
+                curve.Polyline.AddPoint(new NorreLia.Geometry.Point(5, mesh.TotalArea / 100));
+                curves.Add(curve);
+
+                chart.Refresh();
+
+                Assert.Equal(2, mesh.N);
+            }
         }
     }
 }
