@@ -111,7 +111,7 @@ namespace NorreLia.Tests
             Assert.True(shown);
         }
 
-        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control) =>
+        private static IEnumerable<Control> Descendants(Control control) =>
             control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
 
         [Fact]
@@ -324,7 +324,7 @@ namespace NorreLia.Tests
                 // A, B, C, B, C: the route so far holds A B C B.
                 for (int i = 0; i < 4; i++) Press(wizard, "Next");
 
-                var pages = new System.Collections.Generic.List<string>();
+                var pages = new List<string>();
                 for (int i = 0; i < 4; i++) { Press(wizard, "Previous"); pages.Add(wizard.Current); }
 
                 Assert.Equal(new[] { "B", "C", "B", "A" }, pages);
