@@ -128,6 +128,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
         }
         public override string ToString() => "(" + MinPoint + "," + MaxPoint + ")";
         public string ToString(string format, IFormatProvider provider) => "(" + MinPoint.ToString(provider) + "," + MaxPoint.ToString(provider) + ")";
+        public static bool operator ==(Extents3d a, Extents3d b) => a.MinPoint == b.MinPoint && a.MaxPoint == b.MaxPoint;
+        public static bool operator !=(Extents3d a, Extents3d b) => !(a == b);
     }
 
     // ---- symbol tables ----
@@ -323,7 +325,20 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public DbDictionaryEnumerator GetEnumerator() => new DbDictionaryEnumerator(entries.Where(e => !e.Value.IsErased).ToList());
         IEnumerator<DBDictionaryEntry> IEnumerable<DBDictionaryEntry>.GetEnumerator() => GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
-        
+    }
+
+    /// <summary>Walks a dictionary's entries; Key and Value are those of the current entry.</summary>
+    public partial class DbDictionaryEnumerator : IEnumerator<DBDictionaryEntry>
+    {
+        private readonly List<DBDictionaryEntry> entries; private int i = -1;
+        internal DbDictionaryEnumerator(List<DBDictionaryEntry> entries) { this.entries = entries; }
+        public DBDictionaryEntry Current => entries[i];
+        object IEnumerator.Current => Current;
+        public string Key => Current.Key;
+        public ObjectId Value => Current.Value;
+        public bool MoveNext() => ++i < entries.Count;
+        public void Reset() => i = -1;
+        public void Dispose() { }
     }
 
     public partial class Xrecord : DBObject
