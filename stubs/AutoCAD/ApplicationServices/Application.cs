@@ -103,6 +103,19 @@ namespace Autodesk.AutoCAD.ApplicationServices
         public static event EventHandler BeginQuit { add { } remove { } }
     }
 
+    /// <summary>
+    /// The host's COM application object as late-bound callers reach it (Application.AcadApplication):
+    /// the console shows no view, so zooming changes nothing.
+    /// </summary>
+    public sealed class AcadApplication
+    {
+        internal static readonly AcadApplication Instance = new AcadApplication();
+
+        private AcadApplication() { }
+
+        public void ZoomExtents() { }
+    }
+
     public partial class DocumentCollectionEventArgs : EventArgs
     {
         public DocumentCollectionEventArgs(Document d) { Document = d; }

@@ -20,6 +20,8 @@ namespace Autodesk.AutoCAD.GraphicsInterface
         public bool Italic { get; }
         public int CharacterSet { get; }
         public int PitchAndFamily { get; }
+        public static bool operator ==(FontDescriptor a, FontDescriptor b) => a.Equals(b);
+        public static bool operator !=(FontDescriptor a, FontDescriptor b) => !a.Equals(b);
     }
 }
 

@@ -1,38 +1,12 @@
-// Stand-in for the AutoCAD host API (Autodesk.AutoCAD.*): members and geometry types that the
-// LanraRix wrappers and their Test*.cs routines call and the stand-in did not have yet, in their
-// smallest working form. The host renders nothing, so zooming does nothing.
-
-namespace Autodesk.AutoCAD.GraphicsInterface
-{
-    public partial struct FontDescriptor
-    {
-        public static bool operator ==(FontDescriptor a, FontDescriptor b) => a.Equals(b);
-        public static bool operator !=(FontDescriptor a, FontDescriptor b) => !a.Equals(b);
-    }
-}
-
-namespace Autodesk.AutoCAD.ApplicationServices
-{
-    /// <summary>
-    /// The host's COM application object as late-bound callers reach it (Application.AcadApplication):
-    /// the console shows no view, so zooming changes nothing.
-    /// </summary>
-    public sealed class AcadApplication
-    {
-        internal static readonly AcadApplication Instance = new AcadApplication();
-
-        private AcadApplication() { }
-
-        public void ZoomExtents() { }
-    }
-}
+// Stand-in for the AutoCAD host's API: 2d elliptical, polyline and spline curves, cylinders and
+// points on surfaces, and the further constructors and queries of curves and planes that go with
+// them, in their smallest working form (Autodesk.AutoCAD.Geometry).
+using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace Autodesk.AutoCAD.Geometry
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Linq;
-
     public partial class Interval
     {
         /// <summary>An unbounded interval with the given tolerance.</summary>
