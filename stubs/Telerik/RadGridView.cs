@@ -73,6 +73,11 @@ namespace Telerik.WinControls.UI
 
         public string ThemeName { get; set; }
 
+        /// <summary>
+        /// Kept as set: the DataGridView under the stand-in scrolls by itself.
+        /// </summary>
+        public bool AutoScroll { get; set; }
+
         public bool ShowRowHeaderColumn
         {
             get { return RowHeadersVisible; }
