@@ -39,7 +39,7 @@ namespace NorreLia.Tests
         }
 
         /// <summary>
-        /// Valdanex reads the registry once, when the type is first used, and other areas' tests
+        /// Valdanex reads the registry once, when the type is first used, and other test classes
         /// use it too: the values are written when this assembly loads, before any test runs.
         /// </summary>
         [System.Runtime.CompilerServices.ModuleInitializer]
