@@ -1,25 +1,26 @@
-using BuildingModel.Structure;
+using BuildingModel.FoundationModel.Assignments;
+using System.Web.UI.WebControls;
 
 namespace BuildingModel.FoundationModel.Structure
 {
     /// <summary>
-    /// Foundation.Strcutre.Frame
+    /// A line element between NodeI and NodeJ. None of its fields are set here, so both nodes and
+    /// the insertion point are null until assigned.
     /// </summary>
-    public class Beam : Frame
+    public class Frame
     {
-        private Section.Beam _section;
-        /// <summary>
-        /// Hides the base Section with the foundation beam section type; code holding a Frame
-        /// reference sees the base property.
-        /// </summary>
-        public new Section.Beam Section { get => _section; set => _section = value; }
-    }
-    public class Column : Frame
-    {
-        private Section.Column _section;
-        private double _localAxisAngle;
+        //Label
+        private string _label;
+        public string Label { get { return _label; } set { _label = value; } }
+        //NodeI
+        private Node _nodeI;
+        public Node NodeI { get { return _nodeI; } set { _nodeI = value; } }
+        //NodeJ
+        private Node _nodeJ;
+        public Node NodeJ { get { return _nodeJ; } set { _nodeJ = value; } }
+        //InsertionPoint
+        private InsertionPoint _insertionPoint;
+        public InsertionPoint InsertionPoint { get { return _insertionPoint; } set { _insertionPoint = value; } }
 
-        public new Section.Column Section { get => _section; set => _section = value; }
-        public double LocalAxisAngle { get => _localAxisAngle; set => _localAxisAngle = value; }
     }
 }
