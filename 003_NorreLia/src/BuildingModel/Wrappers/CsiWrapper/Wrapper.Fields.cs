@@ -14,17 +14,17 @@ namespace BuildingModel.Wrappers.CsiWrapper
         private const string LongeLeg_M2 = "RB2";
 
         // Backing fields of the properties declared in the other parts.
-        private Building eto;
-        private Foundation etp;
-        private eSource etq;
-        private string etr;
-        private LengthUnit ets;
-        private ForceUnit ett;
-        private TemperatureUnit etu;
-        private LengthUnit etv;
-        private ForceUnit etw;
-        private TemperatureUnit etx;
-        private List<eTable> ety = new List<eTable>();
-        private Dictionary<eTable, eTableLevel> etz = new Dictionary<eTable, eTableLevel>();
+        private Building _building;
+        private Foundation _foundation;
+        private eSource _source;
+        private string _version;
+        private LengthUnit _e2kLengthUnit;
+        private ForceUnit _e2kForceUnit;
+        private TemperatureUnit _e2kTempUnit;
+        private LengthUnit _accessOrApiLengthUnit;
+        private ForceUnit _accessOrApiForceUnit;
+        private TemperatureUnit _accessOrApiTempUnit;
+        private List<eTable> _tablesFound = new List<eTable>();
+        private Dictionary<eTable, eTableLevel> _tableLevels = new Dictionary<eTable, eTableLevel>();
     }
 }

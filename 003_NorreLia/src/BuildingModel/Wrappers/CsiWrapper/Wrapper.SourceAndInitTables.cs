@@ -19,12 +19,12 @@ namespace BuildingModel.Wrappers.CsiWrapper
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return etv;
+                return _accessOrApiLengthUnit;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             private set
             {
-                etv = value;
+                _accessOrApiLengthUnit = value;
             }
         }
 
@@ -36,12 +36,12 @@ namespace BuildingModel.Wrappers.CsiWrapper
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return etw;
+                return _accessOrApiForceUnit;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             private set
             {
-                etw = value;
+                _accessOrApiForceUnit = value;
             }
         }
 
@@ -53,12 +53,12 @@ namespace BuildingModel.Wrappers.CsiWrapper
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return etx;
+                return _accessOrApiTempUnit;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             private set
             {
-                etx = value;
+                _accessOrApiTempUnit = value;
             }
         }
 
@@ -210,12 +210,12 @@ namespace BuildingModel.Wrappers.CsiWrapper
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ety;
+                return _tablesFound;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             private set
             {
-                ety = value;
+                _tablesFound = value;
             }
         }
 
@@ -228,12 +228,12 @@ namespace BuildingModel.Wrappers.CsiWrapper
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return etz;
+                return _tableLevels;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                etz = value;
+                _tableLevels = value;
             }
         }
 

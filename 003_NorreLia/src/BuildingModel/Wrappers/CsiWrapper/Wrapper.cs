@@ -781,8 +781,8 @@ namespace BuildingModel.Wrappers.CsiWrapper
                 }
             }
         }
-        public Building Building { [MethodImpl(MethodImplOptions.NoInlining)] get => eto; [MethodImpl(MethodImplOptions.NoInlining)] set => eto = value; }
-        public Foundation Foundation { [MethodImpl(MethodImplOptions.NoInlining)] get => etp; [MethodImpl(MethodImplOptions.NoInlining)] set => etp = value; }
+        public Building Building { [MethodImpl(MethodImplOptions.NoInlining)] get => _building; [MethodImpl(MethodImplOptions.NoInlining)] set => _building = value; }
+        public Foundation Foundation { [MethodImpl(MethodImplOptions.NoInlining)] get => _foundation; [MethodImpl(MethodImplOptions.NoInlining)] set => _foundation = value; }
         /// <summary>
         /// Only a getter is exposed, so callers can read the connection to the analysis model but
         /// cannot replace it.
@@ -793,13 +793,13 @@ namespace BuildingModel.Wrappers.CsiWrapper
         /// Source, version and the unit properties have private setters, so only this class assigns
         /// them.
         /// </summary>
-        public eSource Source { [MethodImpl(MethodImplOptions.NoInlining)] get => etq; [MethodImpl(MethodImplOptions.NoInlining)] private set => etq = value; }
-        public string Version { [MethodImpl(MethodImplOptions.NoInlining)] get => etr; [MethodImpl(MethodImplOptions.NoInlining)] private set => etr = value; }
+        public eSource Source { [MethodImpl(MethodImplOptions.NoInlining)] get => _source; [MethodImpl(MethodImplOptions.NoInlining)] private set => _source = value; }
+        public string Version { [MethodImpl(MethodImplOptions.NoInlining)] get => _version; [MethodImpl(MethodImplOptions.NoInlining)] private set => _version = value; }
         /// <summary>
         /// These are the length, force and temperature units recorded when the model was imported.
         /// </summary>
-        public LengthUnit E2kLengthUnit { [MethodImpl(MethodImplOptions.NoInlining)] get => ets; [MethodImpl(MethodImplOptions.NoInlining)] private set => ets = value; }
-        public ForceUnit E2kForceUnit { [MethodImpl(MethodImplOptions.NoInlining)] get => ett; [MethodImpl(MethodImplOptions.NoInlining)] private set => ett = value; }
-        public TemperatureUnit E2kTempUnit { [MethodImpl(MethodImplOptions.NoInlining)] get => etu; [MethodImpl(MethodImplOptions.NoInlining)] private set => etu = value; }
+        public LengthUnit E2kLengthUnit { [MethodImpl(MethodImplOptions.NoInlining)] get => _e2kLengthUnit; [MethodImpl(MethodImplOptions.NoInlining)] private set => _e2kLengthUnit = value; }
+        public ForceUnit E2kForceUnit { [MethodImpl(MethodImplOptions.NoInlining)] get => _e2kForceUnit; [MethodImpl(MethodImplOptions.NoInlining)] private set => _e2kForceUnit = value; }
+        public TemperatureUnit E2kTempUnit { [MethodImpl(MethodImplOptions.NoInlining)] get => _e2kTempUnit; [MethodImpl(MethodImplOptions.NoInlining)] private set => _e2kTempUnit = value; }
     }
 }
