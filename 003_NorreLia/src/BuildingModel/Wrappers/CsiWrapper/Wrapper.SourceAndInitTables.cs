@@ -72,27 +72,27 @@ namespace BuildingModel.Wrappers.CsiWrapper
         public void SetSourceByE2k()
         {
             E2kBlock e2kBlock = _e2k.Blocks.Find((E2kBlock x) => x.Header == "$ PROGRAM INFORMATION");
-            string text = e2kBlock.Body[0];
-            E2kParameterValue<string> e2kValue = Ops.GetE2kValue<string>(text, "VERSION");
-            Version = e2kValue.FirstValue;
-            E2kParameterValue<string> e2kValue2 = Ops.GetE2kValue<string>(text, "PROGRAM");
+            string programInfoLine = e2kBlock.Body[0];
+            E2kParameterValue<string> versionValue = Ops.GetE2kValue<string>(programInfoLine, "VERSION");
+            Version = versionValue.FirstValue;
+            E2kParameterValue<string> programValue = Ops.GetE2kValue<string>(programInfoLine, "PROGRAM");
             // The prefix match is case-sensitive in this path. The Access/API path upper-cases the
             // name before matching.
-            if (e2kValue2.FirstValue.StartsWith("SAP"))
+            if (programValue.FirstValue.StartsWith("SAP"))
             {
                 Source = eSource.Sap;
                 return;
             }
 
-            if (e2kValue2.FirstValue.StartsWith("ETABS"))
+            if (programValue.FirstValue.StartsWith("ETABS"))
             {
                 // The major version is the text before the first dot, for example "17.0.1" gives
                 // 17. A non-numeric segment makes Convert.ToInt32 throw FormatException, which
                 // this method does not catch.
-                int num = Convert.ToInt32(e2kValue.FirstValue.Split('.')[0]);
+                int majorVersion = Convert.ToInt32(versionValue.FirstValue.Split('.')[0]);
                 // Version 9 must be tested before the "<= 17" branch, otherwise it would be
                 // classed as EtabsBefore2017.
-                if (num == 9)
+                if (majorVersion == 9)
                 {
                     Source = eSource.Etabs9;
                     return;
@@ -100,13 +100,13 @@ namespace BuildingModel.Wrappers.CsiWrapper
 
                 // Together with the ">= 18" test this covers every integer, so any ETABS version
                 // sets a Source.
-                if (num <= 17)
+                if (majorVersion <= 17)
                 {
                     Source = eSource.EtabsBefore2017;
                     return;
                 }
 
-                if (num >= 18)
+                if (majorVersion >= 18)
                 {
                     Source = eSource.EtabsAfter2018;
                 }
@@ -153,27 +153,27 @@ namespace BuildingModel.Wrappers.CsiWrapper
             {
                 // The name is trimmed and upper-cased before prefix matching, so " etabs" still
                 // matches ETABS. A DBNull value becomes an empty string and matches nothing.
-                string text = Convert.ToString(dataTable.Rows[0]["ProgramName"]).Trim().ToUpper();
-                string text2 = Convert.ToString(dataTable.Rows[0]["Version"]);
-                Version = text2;
+                string programName = Convert.ToString(dataTable.Rows[0]["ProgramName"]).Trim().ToUpper();
+                string version = Convert.ToString(dataTable.Rows[0]["Version"]);
+                Version = version;
                 // SAP is tested before SAFE. The two prefixes differ after "SA", so the order does
                 // not change the result. A name matching no branch leaves Source unchanged.
-                if (text.StartsWith("SAP"))
+                if (programName.StartsWith("SAP"))
                 {
                     Source = eSource.Sap;
                     return;
                 }
 
-                if (text.StartsWith("SAFE"))
+                if (programName.StartsWith("SAFE"))
                 {
                     Source = eSource.Safe;
                     return;
                 }
 
-                if (text.StartsWith("ETABS"))
+                if (programName.StartsWith("ETABS"))
                 {
                     // Any version text starting with "9" counts as ETABS 9, for example "9.7.4".
-                    if (text2.StartsWith("9"))
+                    if (version.StartsWith("9"))
                     {
                         Source = eSource.Etabs9;
                         return;
@@ -181,9 +181,9 @@ namespace BuildingModel.Wrappers.CsiWrapper
 
                     // TryParse leaves result at 0 when the major part is not numeric. Such a
                     // version therefore falls through to EtabsBefore2017 rather than throwing.
-                    string[] array = text2.Split('.');
+                    string[] versionParts = version.Split('.');
                     int result = 0;
-                    int.TryParse(array[0], out result);
+                    int.TryParse(versionParts[0], out result);
                     // For example "18.1.1" gives 18, which maps to EtabsAfter2018. "17.0" or an
                     // unparsable text gives EtabsBefore2017.
                     if (result >= 18)
