@@ -13,8 +13,7 @@ namespace BuildingModel.GeometryExtensions
         public static bool IsAtDirectionOnXYPlane(this UnitVector3D vector3D,eAxis axis, double tol = 45)
         {
             Vector2D vector2D = new Vector2D(vector3D.X, vector3D.Y);
-            bool result = vector2D.IsAtDirection(axis, tol);
-            return result;
+            return vector2D.IsAtDirection(axis, tol);
         }
         public static bool IsAtDirection(this Vector2D vector, eAxis axis, double tol)
         {

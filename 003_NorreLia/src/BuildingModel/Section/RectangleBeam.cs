@@ -124,9 +124,7 @@ namespace BuildingModel.Section
 
                 // Unit weight times gross area; for example 25 per unit volume times 0.12 area
                 // gives 3.0 per unit length.
-                double res = gamma * area;
-
-                return res;
+                return gamma * area;
             }
         }
 
@@ -141,9 +139,7 @@ namespace BuildingModel.Section
                 double h = Depth;
                 // Rectangular bending stiffness about the axis along the width, bw * h^3 / 12; for
                 // example 0.3 by 0.5 gives 0.003125.
-                double res = bw * Math.Pow(h, 3) / 12;
-
-                return res;
+                return bw * Math.Pow(h, 3) / 12;
             }
         }
 

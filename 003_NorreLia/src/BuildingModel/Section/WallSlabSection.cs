@@ -46,9 +46,7 @@ namespace BuildingModel.Section
                 // null and this line throws NullReferenceException.
                 double weigthPerVolume = (Material as Concrete).WeightPerUnitVolume;
                 double maxThickness0 = Math.Max(MembraneThickness, BendingThickness);
-                double result = weigthPerVolume * maxThickness0;
-
-                return result;
+                return weigthPerVolume * maxThickness0;
             }
         }
 

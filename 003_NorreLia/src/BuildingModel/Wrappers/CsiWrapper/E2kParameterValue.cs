@@ -15,8 +15,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
                 // can use the result directly.
                 if (Values.Count == 0){
                     if (typeof(T) == (typeof(string))){
-                        T zz = (T)Convert.ChangeType("",typeof(T));
-                        return zz;
+                        return (T)Convert.ChangeType("",typeof(T));
                     }else{
                         // For other types an empty list gives default(T), e.g. 0 for int,
                         // indistinguishable from a real zero; check Found or Values.Count.
