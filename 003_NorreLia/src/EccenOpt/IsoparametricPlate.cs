@@ -79,13 +79,11 @@ namespace EccenOpt
         /// </summary>
         public double rond_fi_kisi(Fi f, double k, double e, NodeType nt, double tol)
         {
-            double value = (f(k + tol, e,nt) - f(k - tol, e,nt)) / (2 * tol);
-            return value;
+            return (f(k + tol, e,nt) - f(k - tol, e,nt)) / (2 * tol);
         }
         public double rond_fi_eta(Fi f, double k, double e, NodeType nt, double tol)
         {
-            double value = (f(k, e + tol,nt) -f(k, e - tol, nt)) / (2 * tol);
-            return value;
+            return (f(k, e + tol,nt) -f(k, e - tol, nt)) / (2 * tol);
         }
         public Matrix CN
         {
@@ -125,9 +123,7 @@ namespace EccenOpt
         public Matrix Jacobian(double kisi, double eta)
         {
             
-            Matrix value = DL(kisi, eta).Multiply(CN);
-            Matrix result = value;
-            return result;
+            return DL(kisi, eta).Multiply(CN);
         }
 
         /// <summary>
@@ -142,8 +138,7 @@ namespace EccenOpt
             double d3 = Jacobian(g, g).Determine();
             double d4 = Jacobian(-g, g).Determine();
             double value = f(-g,-g,nt) * d1 + f(g, -g,nt) * d2 + f(g, g,nt) * d3 + f(-g, g,nt) * d4;
-            double result = value * k;
-            return result;
+            return value * k;
         }
 
         /// <summary>

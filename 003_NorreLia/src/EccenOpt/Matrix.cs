@@ -37,8 +37,7 @@ namespace EccenOpt
         }
         public double GetArray(int i, int j)
         {
-            double Result = matrix[i, j];
-            return Result;
+            return matrix[i, j];
         }
         public void SetArray(int i, int j, double Value)
         {
