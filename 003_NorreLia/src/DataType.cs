@@ -73,8 +73,7 @@ Joist Optimize(List<Joist> joists)
 	// list order wins, which is added-bar order and then main-bar order.
 	double minWeight = joists.Min(joist => joist.MainBarAddedbarWeight);
 	var tempJoists = joists.Where(joist => joist.MainBarAddedbarWeight == minWeight);
-	var res = tempJoists.First();
-	return res;
+	return tempJoists.First();
 }
 [MethodImpl(MethodImplOptions.NoInlining)]
 Joist DesignedJoist()
