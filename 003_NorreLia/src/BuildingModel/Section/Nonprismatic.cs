@@ -16,10 +16,10 @@ namespace BuildingModel.Section
     {
         #region Private Variables
 
-        private string fwp;
-        private IMaterial fwq;
-        private sFramePropertyModifiers fwr;
-        private List<NonprismaticSegment> fws;
+        private string _name;
+        private IMaterial _material;
+        private sFramePropertyModifiers _propertyModifiers;
+        private List<NonprismaticSegment> _segments;
 
         #endregion
 
@@ -37,23 +37,23 @@ namespace BuildingModel.Section
 
         public Nonprismatic()
         {
-            fwq = null;
+            _material = null;
             // Segments starts empty rather than null, so callers can add to it at once; Material
             // stays null until assigned.
-            fws = new List<NonprismaticSegment>();
+            _segments = new List<NonprismaticSegment>();
         }
 
         #endregion
 
         #region IFrameSection
-        public string Name { get => fwp; set => fwp = value; }
-        public IMaterial Material { get => fwq; set => fwq = value; }
+        public string Name { get => _name; set => _name = value; }
+        public IMaterial Material { get => _material; set => _material = value; }
         public double Area => 0.0;
-        public sFramePropertyModifiers PropertyModifiers { get => fwr; set => fwr = value; }
+        public sFramePropertyModifiers PropertyModifiers { get => _propertyModifiers; set => _propertyModifiers = value; }
 
         public double WeightPerUnitLength => 0.0;
 
-        public List<NonprismaticSegment> Segments { get => fws; set => fws = value; }
+        public List<NonprismaticSegment> Segments { get => _segments; set => _segments = value; }
 
         public override string ToString()
         {

@@ -8,26 +8,26 @@ namespace BuildingModel.Section
     {
         #region Private Variables
 
-        private IFrameSection fwt;
-        private IFrameSection fwu;
-        private eAbsoluteOtRelative fwv;
-        private double fww;
-        private eVariation fwx;
-        private eVariation fwy;
+        private IFrameSection _startSection;
+        private IFrameSection _endSection;
+        private eAbsoluteOtRelative _lengthType;
+        private double _length;
+        private eVariation _ei33Variation;
+        private eVariation _ei22Variation;
 
         #endregion
 
         #region Public Variables
 
-        public IFrameSection StartSection { get => fwt; set => fwt = value; }
-        public IFrameSection EndSection { get => fwu; set => fwu = value; }
-        public eAbsoluteOtRelative LengthType { get => fwv; set => fwv = value; }
-        public double Length { get => fww; set => fww = value; }
+        public IFrameSection StartSection { get => _startSection; set => _startSection = value; }
+        public IFrameSection EndSection { get => _endSection; set => _endSection = value; }
+        public eAbsoluteOtRelative LengthType { get => _lengthType; set => _lengthType = value; }
+        public double Length { get => _length; set => _length = value; }
         /// <summary>
         /// Each stiffness axis carries its own variation along the span.
         /// </summary>
-        public eVariation EI33Variation { get => fwx; set => fwx = value; }
-        public eVariation EI22Variation { get => fwy; set => fwy = value; }
+        public eVariation EI33Variation { get => _ei33Variation; set => _ei33Variation = value; }
+        public eVariation EI22Variation { get => _ei22Variation; set => _ei22Variation = value; }
 
         #endregion
     }

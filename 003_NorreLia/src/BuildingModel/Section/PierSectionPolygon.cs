@@ -13,16 +13,16 @@ namespace BuildingModel.Section
     {
         #region Private Variables
 
-        private string fwz;
-        private Polygon fxa;
-        private IMaterial fxb;
+        private string _shapeName;
+        private Polygon _polygon;
+        private IMaterial _material;
 
         #endregion
 
         #region IPierSection
-        public string ShapeName { get => fwz; set => fwz = value; }
-        public Polygon Polygon { get => fxa; set => fxa = value; }
-        public IMaterial Material { get => fxb; set => fxb = value; }
+        public string ShapeName { get => _shapeName; set => _shapeName = value; }
+        public Polygon Polygon { get => _polygon; set => _polygon = value; }
+        public IMaterial Material { get => _material; set => _material = value; }
 
         #endregion
 

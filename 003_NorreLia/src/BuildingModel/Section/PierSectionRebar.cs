@@ -13,19 +13,19 @@ namespace BuildingModel.Section
     {
         #region Private Variables
 
-        private string fxc;
-        private Point2D fxd;
-        private Rebar fxe;
-        private BuildingModel.Material.Rebar fxf;
+        private string _shapeName;
+        private Point2D _location;
+        private Rebar _rebar;
+        private BuildingModel.Material.Rebar _material;
 
         #endregion
 
         #region IPierSection
 
-        public string ShapeName { get => fxc; set => fxc = value; }
-        public Point2D Location { get => fxd; set => fxd = value; }
-        public Rebar Rebar { get => fxe; set => fxe = value; }
-        public BuildingModel.Material.Rebar Material { get => fxf; set => fxf = value; }
+        public string ShapeName { get => _shapeName; set => _shapeName = value; }
+        public Point2D Location { get => _location; set => _location = value; }
+        public Rebar Rebar { get => _rebar; set => _rebar = value; }
+        public BuildingModel.Material.Rebar Material { get => _material; set => _material = value; }
 
         #endregion
 
