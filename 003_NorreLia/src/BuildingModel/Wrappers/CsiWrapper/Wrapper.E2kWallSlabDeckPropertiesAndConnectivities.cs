@@ -98,8 +98,8 @@ namespace BuildingModel.Wrappers.CsiWrapper
                         // named RB1 and RB2, and only when a concrete material is also named.
                         if (Source == eSource.Etabs9)
                         {
-                            slabSection.LongitudinalRebarMaterial = Building.Materials.Find(x => x.Name == "RB1") as Rebar;                                                    
-                            slabSection.ConfinementRebarMaterial = Building.Materials.Find(x => x.Name == "RB2") as Rebar;
+                            slabSection.LongitudinalRebarMaterial = Building.Materials.Find(x => x.Name == LongeLeg_M1) as Rebar;                                                    
+                            slabSection.ConfinementRebarMaterial = Building.Materials.Find(x => x.Name == LongeLeg_M2) as Rebar;
                         }
                     }
                     if (slabModelingType != eSlabModelingType.Unknown)
@@ -156,8 +156,8 @@ namespace BuildingModel.Wrappers.CsiWrapper
                             filledDeckSection.SlabMaterial = Building.Materials.Find(x => x.Name == matName.FirstValue) as BuildingModel.Material.Concrete;
                             if (Source == eSource.Etabs9)
                             {
-                                filledDeckSection.LongitudinalRebarMaterial = Building.Materials.Find(x => x.Name == "RB1") as Rebar;
-                                filledDeckSection.ConfinementRebarMaterial = Building.Materials.Find(x => x.Name == "RB2") as Rebar;
+                                filledDeckSection.LongitudinalRebarMaterial = Building.Materials.Find(x => x.Name == LongeLeg_M1) as Rebar;
+                                filledDeckSection.ConfinementRebarMaterial = Building.Materials.Find(x => x.Name == LongeLeg_M2) as Rebar;
                             }
                         }
                         if (slabDepth.Found)
@@ -274,8 +274,8 @@ namespace BuildingModel.Wrappers.CsiWrapper
                             solidSlabDeckSection.SlabMaterial = Building.Materials.Find(x => x.Name == matName.FirstValue) as BuildingModel.Material.Concrete;
                             if (Source == eSource.Etabs9)
                             {
-                                solidSlabDeckSection.LongitudinalRebarMaterial = Building.Materials.Find(x => x.Name == "RB1") as Rebar;
-                                solidSlabDeckSection.ConfinementRebarMaterial = Building.Materials.Find(x => x.Name == "RB2") as Rebar;
+                                solidSlabDeckSection.LongitudinalRebarMaterial = Building.Materials.Find(x => x.Name == LongeLeg_M1) as Rebar;
+                                solidSlabDeckSection.ConfinementRebarMaterial = Building.Materials.Find(x => x.Name == LongeLeg_M2) as Rebar;
                             }
                         }
                         if (slabDepth.Found)
@@ -327,8 +327,8 @@ namespace BuildingModel.Wrappers.CsiWrapper
                         wallSlabSection.Material = material;
                         if (Source == eSource.Etabs9)
                         {
-                            wallSlabSection.LongitudinalRebarMaterial = Building.Materials.Find(x => x.Name == "RB1") as Rebar;                            
-                            wallSlabSection.ConfinementRebarMaterial = Building.Materials.Find(x => x.Name == "RB2") as Rebar;
+                            wallSlabSection.LongitudinalRebarMaterial = Building.Materials.Find(x => x.Name == LongeLeg_M1) as Rebar;                            
+                            wallSlabSection.ConfinementRebarMaterial = Building.Materials.Find(x => x.Name == LongeLeg_M2) as Rebar;
                         }
 
                     }
