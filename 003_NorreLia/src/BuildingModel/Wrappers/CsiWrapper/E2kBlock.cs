@@ -4,11 +4,11 @@ namespace BuildingModel.Wrappers.CsiWrapper
 {
     public class E2kBlock
     {
-        public string Name {get => _title; set => _title = value;}
+        public string Name {get => _name; set => _name = value;}
         public string Header {get => _header; set => _header = value;}
         public List<string> Body {get => _body; set => _body = value;}
 
-        string _title;
+        string _name;
         string _header;
         List<string> _body;
 
