@@ -381,13 +381,13 @@ namespace BuildingModel.Wrappers.CsiWrapper
                     E2kParameterValue<String> sdSection = Ops.GetE2kValue<String>(item, "SDSECTION", 1);
                     if (!sdSection.Found) continue;
                     E2kParameterValue<String> baseMaterial = Ops.GetE2kValue<String>(item, "BASEMATERIAL", 1);
-                    List<String> temp = new List<string>();
+                    List<String> sectionLines = new List<string>();
                     // Every following body line whose text names this same SDSECTION is collected
-                    // into temp, starting with the header line itself. The loop stops at the first
+                    // into sectionLines, starting with the header line itself. The loop stops at the first
                     // line for another section or at the end of the block.
                     do
                     {
-                        temp.Add(item);
+                        sectionLines.Add(item);
                         i++;
                         if (i == block.Body.Count) break;
                         item = block.Body[i];
@@ -396,11 +396,11 @@ namespace BuildingModel.Wrappers.CsiWrapper
                     SDSection section = new SDSection();
                     section.BaseMaterial = Building.Materials.Find(m => m.Name == baseMaterial.FirstValue);
                     section.Name = sdSection.FirstValue;
-                    // The loop starts at 1 because temp[0] is the section header line, which only
+                    // The loop starts at 1 because sectionLines[0] is the section header line, which only
                     // holds the name and base material.
-                    for (int j = 1; j < temp.Count; j++)
+                    for (int j = 1; j < sectionLines.Count; j++)
                     {
-                        item = temp[j];
+                        item = sectionLines[j];
                         if (item.Contains("SHAPETYPE \"POLYGON\""))
                         {
                             E2kParameterValue<String> matName = Ops.GetE2kValue<String>(item, "MATERIAL", 1);
@@ -410,10 +410,10 @@ namespace BuildingModel.Wrappers.CsiWrapper
                             List<Point2D> points = new List<Point2D>();
                             // The polygon header line carries no points. The coordinates start on
                             // the next line, and the loop keeps reading while lines name the same
-                            // SHAPE. If the header is the last line of temp, this index runs past
+                            // SHAPE. If the header is the last line of sectionLines, this index runs past
                             // the end of the list.
                             j++;
-                            item = temp[j];
+                            item = sectionLines[j];
                             do
                             {
                                 E2kParameterValue<Double> x = Ops.GetE2kValue<Double>(item, "X", 1);
@@ -424,8 +424,8 @@ namespace BuildingModel.Wrappers.CsiWrapper
                                 }
 
                                 j++;
-                                if (j == temp.Count) break;
-                                item = temp[j];
+                                if (j == sectionLines.Count) break;
+                                item = sectionLines[j];
                             } while (item.Contains("SHAPE \"" + shapeName.FirstValue + "\""));
 
                             pierSection.Polygon = new BuildingModel.Geometry.Polygon(points);

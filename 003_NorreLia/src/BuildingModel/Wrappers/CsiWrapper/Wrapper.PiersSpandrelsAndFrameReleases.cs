@@ -35,9 +35,9 @@ namespace BuildingModel.Wrappers.CsiWrapper
                 // Labels from columns and walls are merged, duplicates across both lists are
                 // removed, and null or blank labels are dropped. For example, columns {P1, null}
                 // and walls {P1, P2} give P1 and P2.
-                List<string> temp = pierNames.Where(z => !string.IsNullOrWhiteSpace(z)).Select(z => z).Distinct().ToList();
+                List<string> distinctPierNames = pierNames.Where(z => !string.IsNullOrWhiteSpace(z)).Select(z => z).Distinct().ToList();
 
-                foreach (string pier in temp)
+                foreach (string pier in distinctPierNames)
                 {
                     string pierLabel = pier;
 
@@ -78,9 +78,9 @@ namespace BuildingModel.Wrappers.CsiWrapper
 
                 // Same merge as for piers: beam and wall labels are combined, blanks dropped,
                 // duplicates removed.
-                List<string> temp = spandrelNames.Where(z => !string.IsNullOrWhiteSpace(z)).Select(z => z).Distinct().ToList();
+                List<string> distinctSpandrelNames = spandrelNames.Where(z => !string.IsNullOrWhiteSpace(z)).Select(z => z).Distinct().ToList();
 
-                foreach (string spandrel in temp)
+                foreach (string spandrel in distinctSpandrelNames)
                 {
                     string spanLabel = spandrel;
 
