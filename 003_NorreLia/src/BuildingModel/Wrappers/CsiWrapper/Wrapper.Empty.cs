@@ -1,6 +1,0 @@
-namespace BuildingModel.Wrappers.CsiWrapper
-{
-    public partial class Wrapper
-    {
-    }
-}
