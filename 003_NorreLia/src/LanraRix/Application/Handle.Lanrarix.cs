@@ -46,7 +46,7 @@ namespace Lanrarix.Application
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
-                base.Refrence = (object)(value);
+                base.Refrence = value;
             }
         }
 

@@ -25,7 +25,7 @@ namespace Lanrarix.Application
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
-                base.Refrence = (object)(value);
+                base.Refrence = value;
             }
         }
 

@@ -41,12 +41,12 @@ namespace LanraRix.Drawing
 		}
 
 		/// <summary>
-		/// The native value is widened to int and mapped onto the program's enum, so both enums
+		/// The native int value is mapped onto the program's enum, so both enums
 		/// must share the same numeric values.
 		/// </summary>
 		public Application.DimensionTextVerticalMode VerticalMode
 		{
-			get => ((int)Reference.Dimjust).As<Application.DimensionTextVerticalMode>();
+			get => Reference.Dimjust.As<Application.DimensionTextVerticalMode>();
 			set => Reference.Dimjust = (int)value;
 		}
 
@@ -56,7 +56,7 @@ namespace LanraRix.Drawing
 		/// </summary>
 		public Application.DimensionTextHorizontalMode HorizontalMode
 		{
-			get => ((int)Reference.Dimtad).As<Application.DimensionTextHorizontalMode>();
+			get => Reference.Dimtad.As<Application.DimensionTextHorizontalMode>();
 			set => Reference.Dimtad = (int)value;
 		}
 
@@ -66,7 +66,7 @@ namespace LanraRix.Drawing
 		/// </summary>
 		public Application.DimensionTextMoveMode MoveMode
 		{
-			get => ((int)Reference.Dimtmove).As<Application.DimensionTextMoveMode>();
+			get => Reference.Dimtmove.As<Application.DimensionTextMoveMode>();
 			set => Reference.Dimtmove = (int)value;
 		}
 

@@ -18,7 +18,7 @@ namespace Lanrarix.Application.Global
             Set<T> result = new();
             foreach (object item in source)
             {
-                XObject temp = XObject.CreateFrom(item) as XObject;
+                XObject temp = XObject.CreateFrom(item);
                 T value = temp as T;
                 result.Add(value);
             }
