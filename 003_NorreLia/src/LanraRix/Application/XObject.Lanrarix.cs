@@ -84,64 +84,55 @@ namespace Lanrarix.Application
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.ApplicationServices.Document refrence)
         {
-            var xAs = refrence.CreateXObject<Document>();
-            return xAs;
+            return refrence.CreateXObject<Document>();
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.ApplicationServices.DocumentLock refrence)
         {
-            var xAs = refrence.CreateXObject<DocumentLock>();
-            return xAs;
+            return refrence.CreateXObject<DocumentLock>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.EditorInput.Editor refrence)
         {
-            var xAs = refrence.CreateXObject<Editor>();
-            return xAs;
+            return refrence.CreateXObject<Editor>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.DatabaseServices.Database refrence)
         {
-            var xAs = refrence.CreateXObject<Database>();
-            return xAs;
+            return refrence.CreateXObject<Database>();
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.DatabaseServices.TransactionManager refrence)
         {
-             var xAs = refrence.CreateXObject<TransactionManager>();
-             return xAs;
+             return refrence.CreateXObject<TransactionManager>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.DatabaseServices.Transaction refrence)
         {
-            var xAs = refrence.CreateXObject<Transaction>();
-            return xAs;
+            return refrence.CreateXObject<Transaction>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.DatabaseServices.BlockTable refrence)
         {
-            var xAs = refrence.CreateXObject<BlockTable>();
-            return xAs;
+            return refrence.CreateXObject<BlockTable>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.DatabaseServices.BlockTableRecord refrence)
         {
-            var xAs = refrence.CreateXObject<BlockTableRecord>();
-            return xAs;
+            return refrence.CreateXObject<BlockTableRecord>();
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.DatabaseServices.TextStyleTable refrence)
         {
-            var xAs = refrence.CreateXObject<TextStyleTable>();
-            return xAs;
+            return refrence.CreateXObject<TextStyleTable>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -149,242 +140,208 @@ namespace Lanrarix.Application
         {
             // Table records map to wrappers without the "TableRecord" suffix: TextStyleTableRecord
             // becomes TextStyle, and likewise LineType and DimensionStyle below.
-            var xAs = refrence.CreateXObject<TextStyle>();
-            return xAs;
+            return refrence.CreateXObject<TextStyle>();
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.DatabaseServices.LinetypeTable refrence)
         {
-            var xAs = refrence.CreateXObject<LineTypeTable>();
-            return xAs;
+            return refrence.CreateXObject<LineTypeTable>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.DatabaseServices.LinetypeTableRecord refrence)
         {
-            var xAs = refrence.CreateXObject<LineType>();
-            return xAs;
+            return refrence.CreateXObject<LineType>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.DatabaseServices.DimStyleTable refrence)
         {
-            var xAs = refrence.CreateXObject<DimensionStyleTable>();
-            return xAs;
+            return refrence.CreateXObject<DimensionStyleTable>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.DatabaseServices.DimStyleTableRecord refrence)
         {
-            var xAs = refrence.CreateXObject<DimensionStyle>();
-            return xAs;
+            return refrence.CreateXObject<DimensionStyle>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.DatabaseServices.ObjectId refrence)
         {
-            var xAs = refrence.CreateXObject<ObjectId>();
-            return xAs;
+            return refrence.CreateXObject<ObjectId>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.DatabaseServices.DBDictionary refrence)
         {
-            var xAs = refrence.CreateXObject<DBDictionary>();
-            return xAs;
+            return refrence.CreateXObject<DBDictionary>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.DatabaseServices.Xrecord refrence)
         {
-            var xAs = refrence.CreateXObject<XRecord>();
-            return xAs;
+            return refrence.CreateXObject<XRecord>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.DatabaseServices.ResultBuffer refrence)
         {
-            var xAs = refrence.CreateXObject<ResultBuffer>();
-            return xAs;
+            return refrence.CreateXObject<ResultBuffer>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.DatabaseServices.TypedValue refrence)
         {
-            var xAs = refrence.CreateXObject<TypedValue>();
-            return xAs;
+            return refrence.CreateXObject<TypedValue>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.DatabaseServices.Handle refrence)
         {
-            var xAs = refrence.CreateXObject<Handle>();
-            return xAs;
+            return refrence.CreateXObject<Handle>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.DatabaseServices.Extents3d refrence)
         {
             // Extents3d maps to the Extents wrapper.
-            var xAs = refrence.CreateXObject<Extents>();
-            return xAs;
+            return refrence.CreateXObject<Extents>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.DatabaseServices.Line refrence)
         {
-            var xAs = refrence.CreateXObject<Line>();
-            return xAs;
+            return refrence.CreateXObject<Line>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.DatabaseServices.Arc refrence)
         {
-            var xAs = refrence.CreateXObject<Arc>();
-            return xAs;
+            return refrence.CreateXObject<Arc>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.DatabaseServices.Circle refrence)
         {           
-            var xAs = refrence.CreateXObject<Circle>();
-            return xAs;
+            return refrence.CreateXObject<Circle>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.DatabaseServices.Ellipse refrence)
         {           
-            var xAs = refrence.CreateXObject<Ellipse>();
-            return xAs;
+            return refrence.CreateXObject<Ellipse>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.DatabaseServices.Polyline refrence)
         {
-            var xAs = refrence.CreateXObject<Polyline>();
-            return xAs;
+            return refrence.CreateXObject<Polyline>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.DatabaseServices.Polyline3d refrence)
         {
-            var xAs = refrence.CreateXObject<Polyline3d>();
-            return xAs;
+            return refrence.CreateXObject<Polyline3d>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.DatabaseServices.Ray refrence)
         {
-            var xAs = refrence.CreateXObject<Ray>();
-            return xAs;
+            return refrence.CreateXObject<Ray>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.DatabaseServices.Xline refrence)
         {
-            var xAs = refrence.CreateXObject<Xline>();
-            return xAs;
+            return refrence.CreateXObject<Xline>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.DatabaseServices.Spline refrence)
         {            
-            var xAs = refrence.CreateXObject<Spline>();
-            return xAs;
+            return refrence.CreateXObject<Spline>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.DatabaseServices.Solid3d refrence)
         {
             // Solid3d maps to the Solid wrapper.
-            var xAs = refrence.CreateXObject<Solid>();
-            return xAs;
+            return refrence.CreateXObject<Solid>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.DatabaseServices.Region refrence)
         {
-            var xAs = refrence.CreateXObject<Region>();
-            return xAs;
+            return refrence.CreateXObject<Region>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.DatabaseServices.Section refrence)        
         {
-            var xAs = refrence.CreateXObject<Section>();
-            return xAs;
+            return refrence.CreateXObject<Section>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.DatabaseServices.Surface refrence)        
         {
-            var xAs = refrence.CreateXObject<Surface>();
-            return xAs;
+            return refrence.CreateXObject<Surface>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.DatabaseServices.SubentityId refrence)
         {
-            var xAs = refrence.CreateXObject<SubentityId>();
-            return xAs;
+            return refrence.CreateXObject<SubentityId>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.DatabaseServices.Leader refrence)        
         {
-            var xAs = refrence.CreateXObject<Leader>();
-            return xAs;
+            return refrence.CreateXObject<Leader>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.DatabaseServices.MText refrence)        
         {
-            var xAs = refrence.CreateXObject<MText>();
-            return xAs;
+            return refrence.CreateXObject<MText>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.DatabaseServices.DBText refrence)        
         {
             // DBText maps to the Text wrapper.
-            var xAs = refrence.CreateXObject<Text>();
-            return xAs;
+            return refrence.CreateXObject<Text>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.DatabaseServices.Hatch refrence)        
         {
-            var xAs = refrence.CreateXObject<Hatch>();
-            return xAs;
+            return refrence.CreateXObject<Hatch>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.DatabaseServices.Dimension refrence)        
         {
-            var xAs = refrence.CreateXObject<Dimension>();
-            return xAs;
+            return refrence.CreateXObject<Dimension>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.DatabaseServices.AlignedDimension refrence)        
         {
-            var xAs = refrence.CreateXObject<AlignedDimension>();
-            return xAs;
+            return refrence.CreateXObject<AlignedDimension>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.DatabaseServices.RotatedDimension refrence)        
         {
-            var xAs = refrence.CreateXObject<RotatedDimension>();
-            return xAs;
+            return refrence.CreateXObject<RotatedDimension>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.GraphicsInterface.FontDescriptor refrence)        
         {
-            var xAs = refrence.CreateXObject<FontDescriptor>();
-            return xAs;
+            return refrence.CreateXObject<FontDescriptor>();
         }
 
         /// <summary>
@@ -395,22 +352,19 @@ namespace Lanrarix.Application
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.Geometry.Point3d refrence)        
         {
-            var xAs = refrence.CreateXObject<Point>();
-            return xAs;
+            return refrence.CreateXObject<Point>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.Geometry.Vector3d refrence)        
         {
-            var xAs = refrence.CreateXObject<Vector>();
-            return xAs;
+            return refrence.CreateXObject<Vector>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.Geometry.Matrix3d refrence)        
         {
-            var xAs = refrence.CreateXObject<Matrix>();
-            return xAs;
+            return refrence.CreateXObject<Matrix>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -418,102 +372,88 @@ namespace Lanrarix.Application
         {
             // The unbounded Line3d maps to Geometry.Xline. The bounded LineSegment3d below maps to
             // Geometry.Line.
-            var xAs = refrence.CreateXObject<Geometry.Xline>();
-            return xAs;
+            return refrence.CreateXObject<Geometry.Xline>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.Geometry.LineSegment3d refrence)        
         {
-            var xAs = refrence.CreateXObject<Geometry.Line>();
-            return xAs;
+            return refrence.CreateXObject<Geometry.Line>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.Geometry.Tolerance refrence)        
         {
-            var xAs = refrence.CreateXObject<Geometry.Tolerance>();
-            return xAs;
+            return refrence.CreateXObject<Geometry.Tolerance>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.Geometry.BoundBlock3d refrence)        
         {
-            var xAs = refrence.CreateXObject<Geometry.Bound>();
-            return xAs;
+            return refrence.CreateXObject<Geometry.Bound>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.Geometry.Plane refrence)        
         {
             // The fully qualified name keeps this wrapper apart from the host's own Plane type.
-            var xAs = refrence.CreateXObject<Geometry.Global.Plane>();
-            return xAs;
+            return refrence.CreateXObject<Geometry.Global.Plane>();
         }
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.Geometry.CircularArc3d refrence)        
         {
-            var xAs = refrence.CreateXObject<Geometry.Circular>();
-            return xAs;
+            return refrence.CreateXObject<Geometry.Circular>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.Geometry.EllipticalArc3d refrence)        
         {
-            var xAs = refrence.CreateXObject<Geometry.Elliptical>();
-            return xAs;
+            return refrence.CreateXObject<Geometry.Elliptical>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.Geometry.PointOnCurve3d refrence)        
         {
-            var xAs = refrence.CreateXObject<Geometry.PointOnCurve>();
-            return xAs;
+            return refrence.CreateXObject<Geometry.PointOnCurve>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.Geometry.PolylineCurve3d refrence)        
         {
-            var xAs = refrence.CreateXObject<Geometry.Polyline>();
-            return xAs;
+            return refrence.CreateXObject<Geometry.Polyline>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.Geometry.CompositeCurve3d refrence)        
         {
-            var xAs = refrence.CreateXObject<Geometry.Composite>();
-            return xAs;
+            return refrence.CreateXObject<Geometry.Composite>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.Geometry.CompositeParameter refrence)        
         {
-            var xAs = refrence.CreateXObject<Geometry.CompositeParameter>();
-            return xAs;
+            return refrence.CreateXObject<Geometry.CompositeParameter>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.Geometry.Ray3d refrence)        
         {
-            var xAs = refrence.CreateXObject<Geometry.Ray>();
-            return xAs;
+            return refrence.CreateXObject<Geometry.Ray>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.Geometry.NurbCurve3d refrence)        
         {
-            var xAs = refrence.CreateXObject<Geometry.Nurb>();
-            return xAs;
+            return refrence.CreateXObject<Geometry.Nurb>();
         }
         
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static XObject From(Autodesk.AutoCAD.Geometry.Interval refrence)        
         {
-            var xAs = refrence.CreateXObject<Geometry.Interval>();
-            return xAs;
+            return refrence.CreateXObject<Geometry.Interval>();
         }
         
         #endregion
