@@ -26,8 +26,7 @@ namespace Lanrarix.Application
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                var e = ((Autodesk.AutoCAD.GraphicsInterface.FontDescriptor)base.Refrence);
-                return e;
+                return (Autodesk.AutoCAD.GraphicsInterface.FontDescriptor)base.Refrence;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
@@ -41,8 +40,7 @@ namespace Lanrarix.Application
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                var e = (Refrence.Bold);
-                return e;
+                return Refrence.Bold;
             }
         }
 
@@ -51,8 +49,7 @@ namespace Lanrarix.Application
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                var e = (Refrence.CharacterSet);
-                return e;
+                return Refrence.CharacterSet;
             }
         }
 
@@ -61,8 +58,7 @@ namespace Lanrarix.Application
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                var e = (Refrence.Italic);
-                return e;
+                return Refrence.Italic;
             }
         }
 
@@ -71,8 +67,7 @@ namespace Lanrarix.Application
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                var e = (Refrence.PitchAndFamily);
-                return e;
+                return Refrence.PitchAndFamily;
             }
         }
 
@@ -81,8 +76,7 @@ namespace Lanrarix.Application
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                var e = (Refrence.TypeFace);
-                return e;
+                return Refrence.TypeFace;
             }
         }
 
@@ -94,8 +88,7 @@ namespace Lanrarix.Application
             if (obj == null)
                 return false;
             var b = obj as FontDescriptor;
-            var e = Refrence.Equals(b.Refrence);
-            return e;
+            return Refrence.Equals(b.Refrence);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -40,8 +40,7 @@ namespace Lanrarix.Application
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                var e = ((Autodesk.AutoCAD.DatabaseServices.Handle)base.Refrence);
-                return e;
+                return (Autodesk.AutoCAD.DatabaseServices.Handle)base.Refrence;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
@@ -55,8 +54,7 @@ namespace Lanrarix.Application
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                var e = (Refrence.Value);
-                return e;
+                return Refrence.Value;
             }
         }
     }

@@ -17,7 +17,6 @@ public class Layers : DocumentItems<Layer> {
         Add(o);
     }
     public static Layers From(Document document) {
-        var o = new Layers(document);
-        return o;
+        return new Layers(document);
     }
 }

@@ -19,8 +19,7 @@ namespace Lanrarix.Application
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                var e = ((Autodesk.AutoCAD.DatabaseServices.ObjectId)base.Refrence);
-                return e;
+                return (Autodesk.AutoCAD.DatabaseServices.ObjectId)base.Refrence;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
@@ -33,15 +32,13 @@ namespace Lanrarix.Application
         public static bool operator ==(ObjectId a, ObjectId b)
         {
             // Compares wrapped ids; a null wrapper equals only another null wrapper.
-            var e = ReferenceEquals(a, b) || (!ReferenceEquals(a, null) && !ReferenceEquals(b, null) && a.Refrence == b.Refrence);
-            return e;
+            return ReferenceEquals(a, b) || (!ReferenceEquals(a, null) && !ReferenceEquals(b, null) && a.Refrence == b.Refrence);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool operator !=(ObjectId a, ObjectId b)
         {
-            var e = !(a == b);
-            return e;
+            return !(a == b);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -52,8 +49,7 @@ namespace Lanrarix.Application
             // Any non-null object of another type gives a null here, and the next line then
             // throws.
             var b = obj as ObjectId;
-            var e = Refrence.Equals(b.Refrence);
-            return e;
+            return Refrence.Equals(b.Refrence);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -72,8 +68,7 @@ namespace Lanrarix.Application
             get
             {
                 var a = Autodesk.AutoCAD.DatabaseServices.ObjectId.Null;
-                var e = a.ToXObject<ObjectId>();
-                return e;
+                return a.ToXObject<ObjectId>();
             }
         }
     }

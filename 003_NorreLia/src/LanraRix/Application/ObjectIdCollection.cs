@@ -25,8 +25,7 @@ namespace LanraRix.Application
         public int Add(ObjectId id)
         {
             var objectid = id.Ref<Autodesk.AutoCAD.DatabaseServices.ObjectId>();
-            var temp = Reference.Add(objectid);
-            return temp;
+            return Reference.Add(objectid);
         }
     }
 }

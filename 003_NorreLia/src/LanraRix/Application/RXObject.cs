@@ -34,15 +34,13 @@ namespace Lanrarix.Application
             // not manage.
             var a = Refrence.Clone() as Autodesk.AutoCAD.Runtime.RXObject;
             // T must fit the runtime type of the clone, which is decided by the conversion helper.
-            var e = a.ToXObject<T>();
-            return e;
+            return a.ToXObject<T>();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public new RXObject Clone()
         {
-            var e = this.Clone<RXObject>();
-            return e;
+            return this.Clone<RXObject>();
         }
     }
 }

@@ -13,7 +13,6 @@ public class Registers : DocumentItems<Register> {
         Database.Register(keys);
     }
     public static Registers From(Document document) {
-        var o = new Registers(document);
-        return o;
+        return new Registers(document);
     }
 }

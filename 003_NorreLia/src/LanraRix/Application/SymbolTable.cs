@@ -29,8 +29,7 @@ namespace Lanrarix.Application
             {
                 // The AutoCAD indexer throws for a name that is absent, so call Has first.
                 var a = Refrence[key];
-                var e = a.ToObjectId();
-                return e;
+                return a.ToObjectId();
             }
         }
 
@@ -41,23 +40,20 @@ namespace Lanrarix.Application
             // open transaction.
             var a = record.Refrence;
             var b = Refrence.Add(a);
-            var e = b.ToObjectId();
-            return e;
+            return b.ToObjectId();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool Has(ObjectId id)
         {
             var a = id.Refrence;
-            var e = Refrence.Has(a);
-            return e;
+            return Refrence.Has(a);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool Has(string key)
         {
-            var e = Refrence.Has(key);
-            return e;
+            return Refrence.Has(key);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -38,15 +38,13 @@ namespace LanraRix.Application
             get
             {
                 var objectid = Reference[key];
-                var temp = objectid.Ref<ObjectId>();
-                return temp;
+                return objectid.Ref<ObjectId>();
             }
         }
 
         public bool Has(string key)
         {
-            var temp = Reference.Has(key);
-            return temp;
+            return Reference.Has(key);
         }
 
         /// <summary>

@@ -52,8 +52,7 @@ namespace Lanrarix.Application
             // Opening for write fails on an erased or locked object; the object stays open only
             // while the transaction is active.
             var c = Refrence.GetObject(a, b);
-            var e = c.ToXObject<Lanrarix.Application.DBObject>();
-            return e;
+            return c.ToXObject<Lanrarix.Application.DBObject>();
         }
     }
 }

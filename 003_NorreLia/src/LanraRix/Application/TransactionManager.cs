@@ -33,8 +33,7 @@ namespace Lanrarix.Application
             // A transaction started while another is active nests inside it, so inner changes last
             // only if the outer one also commits.
             var a = Refrence.StartTransaction();
-            var e = a.ToXObject<Lanrarix.Application.Transaction>();
-            return e;
+            return a.ToXObject<Lanrarix.Application.Transaction>();
         }
 
         public Lanrarix.Application.Transaction TopTransaction
@@ -44,8 +43,7 @@ namespace Lanrarix.Application
             {
                 // With no active transaction the top is null, and its conversion decides what is
                 // returned.
-                var e = Refrence.TopTransaction.ToXObject<Lanrarix.Application.Transaction>();
-                return e;
+                return Refrence.TopTransaction.ToXObject<Lanrarix.Application.Transaction>();
             }
         }
     }

@@ -35,7 +35,6 @@ public class XDictionaries : DocumentItems<XDictionary> {
         Database.SetNamedObjectDictionary(name, record);
     }
     public static XDictionaries From(Document document) {
-        var o = new XDictionaries(document);
-        return o;
+        return new XDictionaries(document);
     }
 }

@@ -21,8 +21,7 @@ namespace Lanrarix.Geometry
             {
                 // Hard cast, so a wrapped object of another type throws InvalidCastException
                 // instead of returning null.
-                var x = (AcGeo.CompositeParameter)base.Refrence;
-                return x;
+                return (AcGeo.CompositeParameter)base.Refrence;
             }
             set => base.Refrence = value;
         }

@@ -32,8 +32,7 @@ public abstract class Entity : Application.GObject, ICloneable {
             // Any failure while copying or wrapping, including a wrong T, is swallowed and gives
             // null.
             var obj = Refrence.Clone() as AG.Entity3d;
-            var gObj = obj.ToXObject<T>();
-            return gObj;
+            return obj.ToXObject<T>();
         }
         catch {
             return default;
@@ -57,8 +56,7 @@ public abstract class Entity : Application.GObject, ICloneable {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public object Clone() {
         // ICloneable form, returns null on failure like the generic version.
-        var res = Clone<Entity>();
-        return res;
+        return Clone<Entity>();
     }
 
 
