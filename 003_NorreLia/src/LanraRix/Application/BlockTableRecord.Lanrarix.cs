@@ -68,12 +68,12 @@ namespace Lanrarix.Application
             var enumerator = Refrence.GetEnumerator();
             while(enumerator.MoveNext())
             {
-                Autodesk.AutoCAD.DatabaseServices.ObjectId ξObjectId = enumerator.Current;
+                Autodesk.AutoCAD.DatabaseServices.ObjectId nativeId = enumerator.Current;
             
                 // Each native id is wrapped individually before it goes into the set.
-                ObjectId xObjectId = ξObjectId.ToXObject<ObjectId>();
+                ObjectId objectId = nativeId.ToXObject<ObjectId>();
 
-                result.Add(xObjectId);
+                result.Add(objectId);
             }
             
             return result;

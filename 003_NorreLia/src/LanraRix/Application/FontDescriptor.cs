@@ -87,8 +87,8 @@ namespace Lanrarix.Application
             // makes the cast yield null and the next line then throws.
             if (obj == null)
                 return false;
-            var b = obj as FontDescriptor;
-            return Refrence.Equals(b.Refrence);
+            var other = obj as FontDescriptor;
+            return Refrence.Equals(other.Refrence);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

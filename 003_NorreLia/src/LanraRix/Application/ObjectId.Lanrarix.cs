@@ -48,8 +48,8 @@ namespace Lanrarix.Application
                 return false;
             // Any non-null object of another type gives a null here, and the next line then
             // throws.
-            var b = obj as ObjectId;
-            return Refrence.Equals(b.Refrence);
+            var other = obj as ObjectId;
+            return Refrence.Equals(other.Refrence);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -67,8 +67,8 @@ namespace Lanrarix.Application
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                var a = Autodesk.AutoCAD.DatabaseServices.ObjectId.Null;
-                return a.ToXObject<ObjectId>();
+                var nativeNull = Autodesk.AutoCAD.DatabaseServices.ObjectId.Null;
+                return nativeNull.ToXObject<ObjectId>();
             }
         }
     }

@@ -32,9 +32,9 @@ namespace Lanrarix.Application
         {
             // Clone comes from AutoCAD; the result is a new native object that this wrapper does
             // not manage.
-            var a = Refrence.Clone() as Autodesk.AutoCAD.Runtime.RXObject;
+            var nativeClone = Refrence.Clone() as Autodesk.AutoCAD.Runtime.RXObject;
             // T must fit the runtime type of the clone, which is decided by the conversion helper.
-            return a.ToXObject<T>();
+            return nativeClone.ToXObject<T>();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -57,9 +57,9 @@ namespace Lanrarix.Application
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public TypedValue[] ToArray()
         {
-            var a = Refrence.AsArray();
-            var b = a.Select(e => e.ToXObject<TypedValue>()).ToArray();
-            return b;
+            var nativeValues = Refrence.AsArray();
+            var values = nativeValues.Select(e => e.ToXObject<TypedValue>()).ToArray();
+            return values;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -67,11 +67,11 @@ namespace Lanrarix.Application
         {
             // Groups extended data by application name: the values after each name code, up to the
             // next name, belong to that name.
-            var a = new Dictionary<string, object>();
-            var b = ToArray();
+            var dictionary = new Dictionary<string, object>();
+            var typedValues = ToArray();
             var name = string.Empty;
             var buffer = new List<object>();
-            foreach (var item in b)
+            foreach (var item in typedValues)
             {
                 // Values before the first name code are collected but then dropped when the first
                 // name starts a new group.
@@ -83,24 +83,24 @@ namespace Lanrarix.Application
                     {
                         // A single value is stored bare and several as an array: name A, 1, 2,
                         // name B, 3 gives A as {1, 2} and B as 3. A repeated name throws.
-                        a.Add(name, buffer.Count == 1 ? buffer[0] : buffer.ToArray());
+                        dictionary.Add(name, buffer.Count == 1 ? buffer[0] : buffer.ToArray());
                         buffer.Clear();
                     }
                     name = item.Value.ToString();
                 }
                 else
                 {
-                    var c = item.ToObject();
-                    buffer.Add(c);
+                    var value = item.ToObject();
+                    buffer.Add(value);
                 }
             }
             // The last name is kept only when it has values, unlike earlier names.
             if (name != string.Empty && buffer.Count > 0)
             {
-                a.Add(name, buffer.Count == 1 ? buffer[0] : buffer.ToArray());
+                dictionary.Add(name, buffer.Count == 1 ? buffer[0] : buffer.ToArray());
                 buffer.Clear();
             }
-            return a;
+            return dictionary;
         }
     }
 }

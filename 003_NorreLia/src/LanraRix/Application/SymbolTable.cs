@@ -28,8 +28,8 @@ namespace Lanrarix.Application
             get
             {
                 // The AutoCAD indexer throws for a name that is absent, so call Has first.
-                var a = Refrence[key];
-                return a.ToObjectId();
+                var nativeId = Refrence[key];
+                return nativeId.ToObjectId();
             }
         }
 
@@ -38,16 +38,16 @@ namespace Lanrarix.Application
         {
             // The record must be new and not yet in a database; after adding, register it with the
             // open transaction.
-            var a = record.Refrence;
-            var b = Refrence.Add(a);
-            return b.ToObjectId();
+            var nativeRecord = record.Refrence;
+            var nativeId = Refrence.Add(nativeRecord);
+            return nativeId.ToObjectId();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool Has(ObjectId id)
         {
-            var a = id.Refrence;
-            return Refrence.Has(a);
+            var nativeId = id.Refrence;
+            return Refrence.Has(nativeId);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -61,12 +61,12 @@ namespace Lanrarix.Application
         {
             // The set holds ids only and opens no record; erased records may also be listed.
             var set = new LanraRix.Data.Set<ObjectId>();
-            var k = Refrence.GetEnumerator();
-            while (k.MoveNext())
+            var enumerator = Refrence.GetEnumerator();
+            while (enumerator.MoveNext())
             {
-                var e = k.Current;
-                var es = e.ToXObject<ObjectId>();
-                set.Add(es);
+                var nativeId = enumerator.Current;
+                var id = nativeId.ToXObject<ObjectId>();
+                set.Add(id);
             }
             return set;
         }

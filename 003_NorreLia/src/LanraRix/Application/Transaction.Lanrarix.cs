@@ -46,13 +46,13 @@ namespace Lanrarix.Application
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual Lanrarix.Application.DBObject Get(Lanrarix.Application.ObjectId id, Lanrarix.Application.OpenMode mode)
         {
-            var a = id.Refrence;
+            var nativeId = id.Refrence;
             // The enum conversion depends on the wrapper open modes matching AutoCAD's.
-            var b = mode.ConvertEnum<Autodesk.AutoCAD.DatabaseServices.OpenMode>();
+            var nativeMode = mode.ConvertEnum<Autodesk.AutoCAD.DatabaseServices.OpenMode>();
             // Opening for write fails on an erased or locked object; the object stays open only
             // while the transaction is active.
-            var c = Refrence.GetObject(a, b);
-            return c.ToXObject<Lanrarix.Application.DBObject>();
+            var nativeObject = Refrence.GetObject(nativeId, nativeMode);
+            return nativeObject.ToXObject<Lanrarix.Application.DBObject>();
         }
     }
 }

@@ -32,8 +32,8 @@ namespace Lanrarix.Application
         {
             // A transaction started while another is active nests inside it, so inner changes last
             // only if the outer one also commits.
-            var a = Refrence.StartTransaction();
-            return a.ToXObject<Lanrarix.Application.Transaction>();
+            var nativeTransaction = Refrence.StartTransaction();
+            return nativeTransaction.ToXObject<Lanrarix.Application.Transaction>();
         }
 
         public Lanrarix.Application.Transaction TopTransaction
