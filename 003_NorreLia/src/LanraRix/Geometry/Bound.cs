@@ -17,15 +17,15 @@ namespace Lanrarix.Geometry
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Bound(Point origin, Vector size, Vector angle, Vector angle0)
         {
-            var a0 = origin.Refrence;
-            var a1 = a0 + size.Refrence;
-            var block = new AWO.BoundBlock3d(a0, a1);
+            var nativeOrigin = origin.Refrence;
+            var nativeCorner = nativeOrigin + size.Refrence;
+            var block = new AWO.BoundBlock3d(nativeOrigin, nativeCorner);
             var turn = angle.Refrence - angle0.Refrence;
             if (!turn.IsZeroLength())
             {
-                block.TransformBy(AWO.Matrix3d.Rotation(turn.X, AWO.Vector3d.XAxis, a0));
-                block.TransformBy(AWO.Matrix3d.Rotation(turn.Y, AWO.Vector3d.YAxis, a0));
-                block.TransformBy(AWO.Matrix3d.Rotation(turn.Z, AWO.Vector3d.ZAxis, a0));
+                block.TransformBy(AWO.Matrix3d.Rotation(turn.X, AWO.Vector3d.XAxis, nativeOrigin));
+                block.TransformBy(AWO.Matrix3d.Rotation(turn.Y, AWO.Vector3d.YAxis, nativeOrigin));
+                block.TransformBy(AWO.Matrix3d.Rotation(turn.Z, AWO.Vector3d.ZAxis, nativeOrigin));
             }
             Refrence = block;
         }

@@ -23,12 +23,12 @@ public class Elliptical : Curve {
 
         // Each argument is unwrapped to its engine value before the arc is built, so a null
         // argument throws here.
-        var a0 = center.Refrence;
-        var a1 = majorAxis.Refrence;
-        var a2 = minorAxis.Refrence;
+        var nativeCenter = center.Refrence;
+        var nativeMajorAxis = majorAxis.Refrence;
+        var nativeMinorAxis = minorAxis.Refrence;
         // Angles are passed through unchanged in the engine's units; this form gives an arc from
         // startAngle to endAngle.
-        Refrence = new AWO.EllipticalArc3d(a0, a1, a2, majorRadius, minorRadius, startAngle, endAngle);
+        Refrence = new AWO.EllipticalArc3d(nativeCenter, nativeMajorAxis, nativeMinorAxis, majorRadius, minorRadius, startAngle, endAngle);
 
     }
 
@@ -36,11 +36,11 @@ public class Elliptical : Curve {
     public Elliptical(Global.Point center, Global.Vector majorAxis, Global.Vector minorAxis, 
         double majorRadius, double minorRadius) {
 
-        var a0 = center.Refrence; 
-        var a1 = majorAxis.Refrence;
-        var a2 = minorAxis.Refrence;
+        var nativeCenter = center.Refrence; 
+        var nativeMajorAxis = majorAxis.Refrence;
+        var nativeMinorAxis = minorAxis.Refrence;
         // Without angles the engine builds the full ellipse.
-        Refrence = new AWO.EllipticalArc3d(a0, a1, a2, majorRadius, minorRadius);
+        Refrence = new AWO.EllipticalArc3d(nativeCenter, nativeMajorAxis, nativeMinorAxis, majorRadius, minorRadius);
 
     }
 

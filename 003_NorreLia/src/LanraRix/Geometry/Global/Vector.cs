@@ -42,10 +42,10 @@ namespace Lanrarix.Geometry.Global
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static Vector operator -(Vector a)
 		{
-			var b = a.Refrence;
-			var c = -b;
-			var d = c.ToVector();
-			return d;
+			var nativeA = a.Refrence;
+			var nativeNegated = -nativeA;
+			var negated = nativeNegated.ToVector();
+			return negated;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

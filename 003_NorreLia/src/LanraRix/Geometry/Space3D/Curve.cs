@@ -75,21 +75,21 @@ namespace LanraRix.Geometry.Space3D
         /// </summary>
         private double ParameterAt(double length)
         {
-            var a = StartParameter;
-            var b = true;
-            var c = DefaultTolerance.EqualPoint;
+            var startParameter = StartParameter;
+            var forward = true;
+            var equalPoint = DefaultTolerance.EqualPoint;
 
-            var result = Reference.GetParameterAtLength(a, length, b, c);
+            var result = Reference.GetParameterAtLength(startParameter, length, forward, equalPoint);
 
             return result;
         }
 
         private double ParameterAt(Point point, Tolerance tolerance)
         {
-            var a = point.Ref<Point3d>();
-            var b = tolerance.Ref<Autodesk.AutoCAD.Geometry.Tolerance>();
+            var nativePoint = point.Ref<Point3d>();
+            var nativeTolerance = tolerance.Ref<Autodesk.AutoCAD.Geometry.Tolerance>();
 
-            var result = Reference.GetParameterOf(a, b);
+            var result = Reference.GetParameterOf(nativePoint, nativeTolerance);
 
             return result;
 
@@ -126,10 +126,10 @@ namespace LanraRix.Geometry.Space3D
         {
             var result = new PointsOnCurve();
 
-            var a = curve.Ref<Curve3d>();
+            var nativeCurve = curve.Ref<Curve3d>();
 
-            var b = Reference.GetClosestPointTo(a);
-            b.Select(e => e.Ref<PointOnCurve>()).ToSet().ForEach(e => result.Add(e));
+            var closestPoints = Reference.GetClosestPointTo(nativeCurve);
+            closestPoints.Select(e => e.Ref<PointOnCurve>()).ToSet().ForEach(e => result.Add(e));
 
 
             return result;
@@ -156,20 +156,20 @@ namespace LanraRix.Geometry.Space3D
 
         public Entity GetProjectedEntity(Plane plane, Vector direction)
         {
-            var a = plane.Ref<Autodesk.AutoCAD.Geometry.Plane>();
-            var v = direction.Ref<Vector3d>();
-            var e = Reference.GetProjectedEntity(a, v);
+            var nativePlane = plane.Ref<Autodesk.AutoCAD.Geometry.Plane>();
+            var nativeDirection = direction.Ref<Vector3d>();
+            var projected = Reference.GetProjectedEntity(nativePlane, nativeDirection);
 
-            var result = e.Ref<Entity>();
+            var result = projected.Ref<Entity>();
 
             return result;
         }
 
         public double GetDistanceTo(Curve curve)
         {
-            var a = curve.Ref<Curve3d>();
+            var nativeCurve = curve.Ref<Curve3d>();
 
-            var result = Reference.GetDistanceTo(a);
+            var result = Reference.GetDistanceTo(nativeCurve);
 
             return result;
         }
@@ -178,10 +178,10 @@ namespace LanraRix.Geometry.Space3D
         {
             var result = new Curves();
 
-            var a = normal.Ref<Vector3d>();
-            var b = type.As<Autodesk.AutoCAD.Geometry.OffsetCurveExtensionType>();
+            var nativeNormal = normal.Ref<Vector3d>();
+            var nativeType = type.As<Autodesk.AutoCAD.Geometry.OffsetCurveExtensionType>();
 
-            var curves = Reference.GetTrimmedOffset(distance, a, b);
+            var curves = Reference.GetTrimmedOffset(distance, nativeNormal, nativeType);
 
             curves.Select(e => e.Ref<Curve>()).ToSet().ForEach(e => result.Add(e));
 
@@ -329,9 +329,9 @@ namespace LanraRix.Geometry.Space3D
 
         public Curve GetReverseParameterCurve()
         {
-            var c = Reference.GetReverseParameterCurve();
+            var reversed = Reference.GetReverseParameterCurve();
 
-            var result = c.Ref<Curve>();
+            var result = reversed.Ref<Curve>();
 
             return result;
         }
@@ -352,11 +352,11 @@ namespace LanraRix.Geometry.Space3D
         {
             var result = new Curves();
 
-            var a = planeNormal.Ref<Vector3d>();
-            var b = type.To<Autodesk.AutoCAD.Geometry.OffsetCurveExtensionType>();
-            var c = tolerance.Ref<Autodesk.AutoCAD.Geometry.Tolerance>();
+            var nativeNormal = planeNormal.Ref<Vector3d>();
+            var nativeType = type.To<Autodesk.AutoCAD.Geometry.OffsetCurveExtensionType>();
+            var nativeTolerance = tolerance.Ref<Autodesk.AutoCAD.Geometry.Tolerance>();
 
-            var curves = Reference.GetTrimmedOffset(distance, a, b, c);
+            var curves = Reference.GetTrimmedOffset(distance, nativeNormal, nativeType, nativeTolerance);
             curves.ToSet().ForEach(e => result.Add(e.Ref<Curve>()));
 
             return result;
