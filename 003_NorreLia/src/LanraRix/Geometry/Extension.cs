@@ -56,27 +56,27 @@ namespace LanraRix.Geometry
         public static Point GetCentroid(this IEnumerable<Point> points)
         {
             var source = new Points(points);
-            var AML__ = 0d;
-            var MMX__ = 0d;
-            var A_____ = 0d;
-            var M_____ = 0d;
+            var momentAboutX = 0d;
+            var areaToXAxis = 0d;
+            var momentAboutY = 0d;
+            var areaToYAxis = 0d;
             var n = source.Count; for (var i = 0; i < n; i++)
             {
                 // Wraps the last edge back to vertex 0 so that the polygon is closed.
                 var j = (i == n - 1) ? 0 : i + 1;
-                var _a = new Space3D.Line(source[i], source[j]);
-                Couple<Double, Double> AML_ = AreaMomentAboutYAxis(_a);
-                A_____ += AML_.Keys.First();
-                M_____ += AML_.Values.First();
-                Couple<Double, Double> MMX_ = AreaMomentAboutXAxis(_a);
-                AML__ += MMX_.Keys.First();
-                MMX__ += MMX_.Values.First();
+                var edge = new Space3D.Line(source[i], source[j]);
+                Couple<Double, Double> momentAndAreaY = AreaMomentAboutYAxis(edge);
+                momentAboutY += momentAndAreaY.Keys.First();
+                areaToYAxis += momentAndAreaY.Values.First();
+                Couple<Double, Double> momentAndAreaX = AreaMomentAboutXAxis(edge);
+                momentAboutX += momentAndAreaX.Keys.First();
+                areaToXAxis += momentAndAreaX.Values.First();
             }
             // Each edge gives a signed area and its moment. The signs cancel the outside parts, so
             // direction of travel does not matter. With fewer than three distinct points the area
             // is zero and the division gives NaN or infinity.
-            double x = A_____ / M_____;
-            double y = AML__ / MMX__;
+            double x = momentAboutY / areaToYAxis;
+            double y = momentAboutX / areaToXAxis;
             // The input is enumerated again here, so it must give the same points on each pass.
             double z = points.Select(e => e.Z).Sum() / points.Count();
             var result = new Point(x, y, z);
@@ -92,14 +92,14 @@ namespace LanraRix.Geometry
         {
             var startPoint = source.Start; var endPoint = source.End;
             // Rectangle part. The signed height (dy) sets the sign of the contribution.
-            var t1 = (endPoint.Y - startPoint.Y) * Math.Min(startPoint.X, endPoint.X);
-            var d1 = Math.Min(startPoint.X, endPoint.X) / 2;
-            var t2 = (endPoint.Y - startPoint.Y) * (Math.Abs(endPoint.X - startPoint.X) / 2);
-            var d2 = Math.Min(startPoint.X, endPoint.X) + Math.Abs(endPoint.X - startPoint.X) / 3;
-            var p1 = t1 * d1 + t2 * d2;
-            var g1 = t1 + t2;
+            var rectangleArea = (endPoint.Y - startPoint.Y) * Math.Min(startPoint.X, endPoint.X);
+            var rectangleArm = Math.Min(startPoint.X, endPoint.X) / 2;
+            var triangleArea = (endPoint.Y - startPoint.Y) * (Math.Abs(endPoint.X - startPoint.X) / 2);
+            var triangleArm = Math.Min(startPoint.X, endPoint.X) + Math.Abs(endPoint.X - startPoint.X) / 3;
+            var moment = rectangleArea * rectangleArm + triangleArea * triangleArm;
+            var area = rectangleArea + triangleArea;
             var result = new Couple<Double, Double>();
-            result.Add(p1, g1);
+            result.Add(moment, area);
             return result;
         }
         /// <summary>
@@ -110,14 +110,14 @@ namespace LanraRix.Geometry
         private static Couple<Double, Double> AreaMomentAboutXAxis(Space3D.Line source)
         {
             var startPoint = source.Start; var endPoint = source.End;
-            var t1 = (endPoint.X - startPoint.X) * Math.Min(startPoint.Y, endPoint.Y);
-            var d1 = Math.Min(startPoint.Y, endPoint.Y) / 2;
-            var t2 = (endPoint.X - startPoint.X) * (Math.Abs(endPoint.Y - startPoint.Y) / 2);
-            var d2 = Math.Min(startPoint.Y, endPoint.Y) + Math.Abs(endPoint.Y - startPoint.Y) / 3;
-            var p1 = t1 * d1 + t2 * d2;
-            var g1 = t1 + t2;
+            var rectangleArea = (endPoint.X - startPoint.X) * Math.Min(startPoint.Y, endPoint.Y);
+            var rectangleArm = Math.Min(startPoint.Y, endPoint.Y) / 2;
+            var triangleArea = (endPoint.X - startPoint.X) * (Math.Abs(endPoint.Y - startPoint.Y) / 2);
+            var triangleArm = Math.Min(startPoint.Y, endPoint.Y) + Math.Abs(endPoint.Y - startPoint.Y) / 3;
+            var moment = rectangleArea * rectangleArm + triangleArea * triangleArm;
+            var area = rectangleArea + triangleArea;
             var result = new Couple<Double, Double>();
-            result.Add(p1, g1);
+            result.Add(moment, area);
             return result;
         }
 
