@@ -38,8 +38,8 @@ namespace Lanrarix.Application
             if (ss.Status == PromptStatus.OK)
             {
                 Autodesk.AutoCAD.DatabaseServices.ObjectId[] ids = ss.Value.GetObjectIds();
-                IEnumerable<ObjectId> temp = ids.Select(e => e.ToXObject<ObjectId>());
-                result.Add(temp);
+                IEnumerable<ObjectId> objectIds = ids.Select(e => e.ToXObject<ObjectId>());
+                result.Add(objectIds);
             }
             return result;
         }

@@ -98,11 +98,11 @@ namespace LanraRix.Application
         private void SetXData(string key, object value)
         {
             var couple = Owner.XData;
-            var temp = (couple != XData.Empty) ? couple.AsCouple() : new Couple<string, object>();
+            var values = (couple != XData.Empty) ? couple.AsCouple() : new Couple<string, object>();
 
-            temp[key] = value;
+            values[key] = value;
 
-            Owner.XData = By(temp);
+            Owner.XData = By(values);
         }
 
         public Record ToRecord()
@@ -121,8 +121,8 @@ namespace LanraRix.Application
 
         private Couple<string, object> AsCouple()
         {
-            var temp = AsArray();
-            var result = ToCouple(temp);
+            var typeds = AsArray();
+            var result = ToCouple(typeds);
             return result;
         }
 
@@ -207,8 +207,8 @@ namespace LanraRix.Application
             foreach (var item in couple)
             {
                 result.Add(new Typed(DxfCode.ExtendedDataRegAppName, item.Key));
-                var temp = GetXDictionaryValues(item.Value);
-                temp.ForEach(e => result.Add(e));
+                var entries = GetXDictionaryValues(item.Value);
+                entries.ForEach(e => result.Add(e));
             }
 
             return result;
@@ -232,8 +232,8 @@ namespace LanraRix.Application
                     // written before the first name.
                     if (key != string.Empty)
                     {
-                        var temp = (value.Count == 1) ? value.First() : value;
-                        result.Add(key, temp);
+                        var groupValue = (value.Count == 1) ? value.First() : value;
+                        result.Add(key, groupValue);
                     }
 
                     key = entry.Value.ToString();
@@ -257,8 +257,8 @@ namespace LanraRix.Application
 
             // Closes the last group; input with no application name entry leaves value null and
             // fails here.
-            var temp2 = (value.Count == 1) ? value.First() : value;
-            result.Add(key, temp2);
+            var lastGroupValue = (value.Count == 1) ? value.First() : value;
+            result.Add(key, lastGroupValue);
             return result;
         }
 

@@ -45,8 +45,8 @@ namespace LanraRix.Application
         {
             get
             {
-                var temp = this.Reference.Data;
-                return temp == null ? null : temp.Ref<Buffer>();
+                var data = this.Reference.Data;
+                return data == null ? null : data.Ref<Buffer>();
             }
 
             set

@@ -51,46 +51,46 @@ namespace LanraRix.Commands
           // for drawing.
           void action(Models.Story story)
           {
-            var temp = new Controllers.Controllers();
+            var controllersOfStory = new Controllers.Controllers();
 
             void mapJoint(Models.Joint e)
             {
-              temp.Add(new Controllers.Joint(e));
+              controllersOfStory.Add(new Controllers.Joint(e));
             }
 
             void mapPanel(Models.Panel e)
             {
-              temp.Add(new Controllers.Panel(e));
+              controllersOfStory.Add(new Controllers.Panel(e));
             }
 
             void mapOpening(Models.Opening e)
             {
-              temp.Add(new Controllers.Opening(e));
+              controllersOfStory.Add(new Controllers.Opening(e));
             }
 
             void mapColumn(Models.Column e)
             {
-              temp.Add(new Controllers.Column(e));
+              controllersOfStory.Add(new Controllers.Column(e));
             }
 
             void mapBeam(Models.Beam e)
             {
-              temp.Add(new Controllers.Beam(e));
+              controllersOfStory.Add(new Controllers.Beam(e));
             }
 
             void mapEdge(Models.Edge e)
             {
-              temp.Add(new Controllers.Edge(e));
+              controllersOfStory.Add(new Controllers.Edge(e));
             }
 
             void mapBrace(Models.Brace e)
             {
-              temp.Add(new Controllers.Brace(e));
+              controllersOfStory.Add(new Controllers.Brace(e));
             }
 
             void mapWall(Models.Wall e)
             {
-              temp.Add(new Controllers.Wall(e));
+              controllersOfStory.Add(new Controllers.Wall(e));
             }
 
             story.Joints
@@ -117,8 +117,8 @@ namespace LanraRix.Commands
             story.Walls
               .ForEach(mapWall);
 
-            controllers.Add(temp);
-            storyControllers.Add(story, temp);
+            controllers.Add(controllersOfStory);
+            storyControllers.Add(story, controllersOfStory);
           }
 
           building.Stories.ForEach(action);

@@ -137,22 +137,22 @@ namespace Lanrarix.Geometry
             var newCurves = curves
                 .Select(e => e.Clone<Curve>());
 
-            Set<Curve> temp = new Set<Curve>();
+            Set<Curve> flatCurves = new Set<Curve>();
             foreach (var e in newCurves)
             {
                 if (e as Composite == null)
                 {
-                    temp.Add(e);
+                    flatCurves.Add(e);
                 }
                 else
                 {
-                    var x = e as Composite;
-                    var refCurves = x.GetCurves();
-                    temp.Add(refCurves);
+                    var composite = e as Composite;
+                    var refCurves = composite.GetCurves();
+                    flatCurves.Add(refCurves);
                 }
             }
 
-            var result = new Composite(temp);
+            var result = new Composite(flatCurves);
             return result;
         }
     }

@@ -235,14 +235,14 @@ namespace Lanrarix.Geometry
         public Set<Curve> Split(System.Collections.Generic.IEnumerable<Point> points)
         {
             var result = new Set<Curve>();
-            var temp = this;
+            var tail = this;
             foreach (var item in points)
             {
-                var curves = temp.Split(item);
+                var curves = tail.Split(item);
                 result.Add(curves.First());
-                temp = curves.Last();
+                tail = curves.Last();
             }
-            result.Add(temp);
+            result.Add(tail);
             return result;
         }
 

@@ -18,8 +18,8 @@ namespace Lanrarix.Application.Global
             Set<T> result = new();
             foreach (object item in source)
             {
-                XObject temp = XObject.CreateFrom(item);
-                T value = temp as T;
+                XObject xobject = XObject.CreateFrom(item);
+                T value = xobject as T;
                 result.Add(value);
             }
             return result;
