@@ -31,9 +31,7 @@ namespace LanraRix
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static T To<T>(this object source)
         {
-            T result = default(T);
-            result = source.To(typeof(T)).As<T>();
-            return result;
+            return source.To(typeof(T)).As<T>();
         }
         /// <summary>
         /// Converts through the target's TypeCode, so an enum target is first converted to its
@@ -95,10 +93,9 @@ namespace LanraRix
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static object Get(this object source, string property)
         {
-            object target = source;
-            PropertyInfo info = GetPropertyInfo(target, property);
+            PropertyInfo info = GetPropertyInfo(source, property);
 
-            object value = info?.GetValue(target);
+            object value = info?.GetValue(source);
             return value != null ? value : null;
         }
 

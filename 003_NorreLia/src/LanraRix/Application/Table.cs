@@ -54,9 +54,7 @@ namespace LanraRix.Application
         {
             var symbolordinary = record.Ref<Autodesk.AutoCAD.DatabaseServices.SymbolTableRecord>();
             var objectid = Reference.Add(symbolordinary);
-            var temp = objectid.Ref<LanraRix.Application.ObjectId>();
-
-            return temp;
+            return objectid.Ref<LanraRix.Application.ObjectId>();
         }
     }
 }

@@ -49,9 +49,7 @@ namespace LanraRix.Application
             var modeRef = mode.As<Autodesk.AutoCAD.DatabaseServices.OpenMode>();
             var dbobjectRef = Reference.GetObject(idRef, modeRef);
 
-            var temp = dbobjectRef.Ref<T>();
-
-            return temp;
+            return dbobjectRef.Ref<T>();
         }
 
         /// <summary>
