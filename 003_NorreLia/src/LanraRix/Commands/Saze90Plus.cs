@@ -213,8 +213,8 @@ namespace LanraRix.Commands
           foreach (var bound in bounds)
           {
             // Single throws unless exactly one overlap is found for a bound.
-            var signect = controllers.SetPanelsOverlaps(bound).Single();
-            item.Bounds.Add(signect);
+            var boundEntity = controllers.GetStructureEntities(bound).Single();
+            item.Bounds.Add(boundEntity);
           }
         }
         // Handles are set after all bounds of the panel are added.

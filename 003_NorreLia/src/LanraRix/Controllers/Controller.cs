@@ -46,7 +46,7 @@ namespace LanraRix.Controllers
 
     public class Controllers : Set<Controller>
     { 
-        public Entities SetPanelsOverlaps(Model model)
+        public Entities GetStructureEntities(Model model)
         {
             // Single throws when no controller, or more than one, holds this model.
             Entities _entities = this.Single(c => c.Model == model).View.GetEntities(DraftMode.Structure);
