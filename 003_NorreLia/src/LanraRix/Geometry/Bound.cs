@@ -1,4 +1,4 @@
-using AWO = Autodesk.AutoCAD.Geometry;
+using AcGeo = Autodesk.AutoCAD.Geometry;
 using Lanrarix.Application.Global;
 using Lanrarix.Geometry.Global;
 using System.Runtime.CompilerServices;
@@ -19,13 +19,13 @@ namespace Lanrarix.Geometry
         {
             var nativeOrigin = origin.Refrence;
             var nativeCorner = nativeOrigin + size.Refrence;
-            var block = new AWO.BoundBlock3d(nativeOrigin, nativeCorner);
+            var block = new AcGeo.BoundBlock3d(nativeOrigin, nativeCorner);
             var turn = angle.Refrence - angle0.Refrence;
             if (!turn.IsZeroLength())
             {
-                block.TransformBy(AWO.Matrix3d.Rotation(turn.X, AWO.Vector3d.XAxis, nativeOrigin));
-                block.TransformBy(AWO.Matrix3d.Rotation(turn.Y, AWO.Vector3d.YAxis, nativeOrigin));
-                block.TransformBy(AWO.Matrix3d.Rotation(turn.Z, AWO.Vector3d.ZAxis, nativeOrigin));
+                block.TransformBy(AcGeo.Matrix3d.Rotation(turn.X, AcGeo.Vector3d.XAxis, nativeOrigin));
+                block.TransformBy(AcGeo.Matrix3d.Rotation(turn.Y, AcGeo.Vector3d.YAxis, nativeOrigin));
+                block.TransformBy(AcGeo.Matrix3d.Rotation(turn.Z, AcGeo.Vector3d.ZAxis, nativeOrigin));
             }
             Refrence = block;
         }
@@ -45,10 +45,10 @@ namespace Lanrarix.Geometry
             get => Refrence.GetMaximumPoint().ToPoint();
         }
 
-        internal new AWO.BoundBlock3d Refrence
+        internal new AcGeo.BoundBlock3d Refrence
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => base.Refrence as AWO.BoundBlock3d;
+            get => base.Refrence as AcGeo.BoundBlock3d;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => base.Refrence = value;
         }

@@ -1,4 +1,4 @@
-using AWO = Autodesk.AutoCAD.Geometry;
+using AcGeo = Autodesk.AutoCAD.Geometry;
 using Lanrarix.Geometry.Global;
 using System.Runtime.CompilerServices;
 
@@ -12,16 +12,16 @@ namespace Lanrarix.Geometry
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Circular(Point center, double radius, Vector normal)
         {
-            Refrence = new AWO.CircularArc3d(center.Refrence, normal.Refrence, radius);
+            Refrence = new AcGeo.CircularArc3d(center.Refrence, normal.Refrence, radius);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private Circular() { }
 
-        internal new AWO.CircularArc3d Refrence
+        internal new AcGeo.CircularArc3d Refrence
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => base.Refrence as AWO.CircularArc3d;
+            get => base.Refrence as AcGeo.CircularArc3d;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => base.Refrence = value;
         }

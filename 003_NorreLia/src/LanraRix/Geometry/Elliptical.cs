@@ -1,4 +1,4 @@
-using AWO = Autodesk.AutoCAD.Geometry;
+using AcGeo = Autodesk.AutoCAD.Geometry;
 using System.Runtime.CompilerServices;
 using Lanrarix.Application.Global;
 using Lanrarix.Geometry.Global;
@@ -28,7 +28,7 @@ public class Elliptical : Curve {
         var nativeMinorAxis = minorAxis.Refrence;
         // Angles are passed through unchanged in the engine's units; this form gives an arc from
         // startAngle to endAngle.
-        Refrence = new AWO.EllipticalArc3d(nativeCenter, nativeMajorAxis, nativeMinorAxis, majorRadius, minorRadius, startAngle, endAngle);
+        Refrence = new AcGeo.EllipticalArc3d(nativeCenter, nativeMajorAxis, nativeMinorAxis, majorRadius, minorRadius, startAngle, endAngle);
 
     }
 
@@ -40,7 +40,7 @@ public class Elliptical : Curve {
         var nativeMajorAxis = majorAxis.Refrence;
         var nativeMinorAxis = minorAxis.Refrence;
         // Without angles the engine builds the full ellipse.
-        Refrence = new AWO.EllipticalArc3d(nativeCenter, nativeMajorAxis, nativeMinorAxis, majorRadius, minorRadius);
+        Refrence = new AcGeo.EllipticalArc3d(nativeCenter, nativeMajorAxis, nativeMinorAxis, majorRadius, minorRadius);
 
     }
 
@@ -112,9 +112,9 @@ public class Elliptical : Curve {
     /// Typed view of the base reference; yields null when the stored object is not an
     /// EllipticalArc3d.
     /// </summary>
-    internal new AWO.EllipticalArc3d Refrence {
+    internal new AcGeo.EllipticalArc3d Refrence {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        get => base.Refrence as AWO.EllipticalArc3d;
+        get => base.Refrence as AcGeo.EllipticalArc3d;
         [MethodImpl(MethodImplOptions.NoInlining)]
         set => base.Refrence = value;
     }

@@ -1,4 +1,4 @@
-using AWO = Autodesk.AutoCAD.Geometry;
+using AcGeo = Autodesk.AutoCAD.Geometry;
 
 
 
@@ -23,7 +23,7 @@ public class Interval : Application.WObject {
 
         // The bounds and tolerance are handed to the engine unchecked; their order is not tested
         // here.
-        Refrence = new AWO.Interval(lower, upper, tolerance);
+        Refrence = new AcGeo.Interval(lower, upper, tolerance);
 
     }
 
@@ -45,9 +45,9 @@ public class Interval : Application.WObject {
     /// <summary>
     /// Null when the stored reference is not an Interval.
     /// </summary>
-    internal new AWO.Interval Refrence {
+    internal new AcGeo.Interval Refrence {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        get => base.Refrence as AWO.Interval;
+        get => base.Refrence as AcGeo.Interval;
         [MethodImpl(MethodImplOptions.NoInlining)]
         set => base.Refrence = value;
     }

@@ -1,4 +1,4 @@
-using AWO = Autodesk.AutoCAD.Geometry;
+using AcGeo = Autodesk.AutoCAD.Geometry;
 
 
 
@@ -25,7 +25,7 @@ public class Line : Linear {
     public Line(Global.Point startPoint, Global.Point endPoint) {
 
         // A bounded segment between the two points, unlike Ray and Xline.
-        Refrence = new AWO.LineSegment3d(startPoint.Refrence, endPoint.Refrence);
+        Refrence = new AcGeo.LineSegment3d(startPoint.Refrence, endPoint.Refrence);
 
     }
 
@@ -58,9 +58,9 @@ public class Line : Linear {
     /// <summary>
     /// Null when the stored reference is not a LineSegment3d.
     /// </summary>
-    internal new AWO.LineSegment3d Refrence {
+    internal new AcGeo.LineSegment3d Refrence {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        get => base.Refrence as AWO.LineSegment3d;
+        get => base.Refrence as AcGeo.LineSegment3d;
         [MethodImpl(MethodImplOptions.NoInlining)]
         set => base.Refrence = value;
     }

@@ -1,4 +1,4 @@
-using AWO = Autodesk.AutoCAD.Geometry;
+using AcGeo = Autodesk.AutoCAD.Geometry;
 
 
 
@@ -36,9 +36,9 @@ public abstract class Linear : Curve {
     #endregion
     #region [. Hide members .]
 
-    internal new AWO.LinearEntity3d Refrence {
+    internal new AcGeo.LinearEntity3d Refrence {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        get => base.Refrence as AWO.LinearEntity3d;
+        get => base.Refrence as AcGeo.LinearEntity3d;
         [MethodImpl(MethodImplOptions.NoInlining)]
         set => base.Refrence = value;
     }

@@ -1,4 +1,4 @@
-using AWO = Autodesk.AutoCAD.Geometry;
+using AcGeo = Autodesk.AutoCAD.Geometry;
 
 
 
@@ -30,7 +30,7 @@ public class Nurb : Spline {
         // The points are enumerated once into an engine collection before construction.
         var collection = points.ToCollection();
 
-        Refrence = new AWO.NurbCurve3d(collection);
+        Refrence = new AcGeo.NurbCurve3d(collection);
 
     }
 
@@ -46,9 +46,9 @@ public class Nurb : Spline {
     /// <summary>
     /// Null when the stored reference is not a NurbCurve3d.
     /// </summary>
-    internal new AWO.NurbCurve3d Refrence {
+    internal new AcGeo.NurbCurve3d Refrence {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        get => base.Refrence as AWO.NurbCurve3d;
+        get => base.Refrence as AcGeo.NurbCurve3d;
         [MethodImpl(MethodImplOptions.NoInlining)]
         set => base.Refrence = value;
     }

@@ -1,4 +1,4 @@
-using AWO = Autodesk.AutoCAD.Geometry;
+using AcGeo = Autodesk.AutoCAD.Geometry;
 
 
 
@@ -20,9 +20,9 @@ public abstract class Planar : Surface {
     /// <summary>
     /// Null when the stored reference is not a PlanarEntity.
     /// </summary>
-    internal new AWO.PlanarEntity Refrence {
+    internal new AcGeo.PlanarEntity Refrence {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        get => base.Refrence as AWO.PlanarEntity;
+        get => base.Refrence as AcGeo.PlanarEntity;
         [MethodImpl(MethodImplOptions.NoInlining)]
         set => base.Refrence = value;
     }

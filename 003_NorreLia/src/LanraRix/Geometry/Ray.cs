@@ -1,4 +1,4 @@
-using AWO = Autodesk.AutoCAD.Geometry;
+using AcGeo = Autodesk.AutoCAD.Geometry;
 
 
 using System.Runtime.CompilerServices;
@@ -19,7 +19,7 @@ public class Ray : Linear {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public Ray(Global.Point point1, Global.Point point2) {
 
-        Refrence = new AWO.Ray3d(point1.Refrence, point2.Refrence);
+        Refrence = new AcGeo.Ray3d(point1.Refrence, point2.Refrence);
 
     }
 
@@ -33,9 +33,9 @@ public class Ray : Linear {
     /// <summary>
     /// Null when the stored reference is not a Ray3d.
     /// </summary>
-    internal new AWO.Ray3d Refrence {
+    internal new AcGeo.Ray3d Refrence {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        get => base.Refrence as AWO.Ray3d;
+        get => base.Refrence as AcGeo.Ray3d;
         [MethodImpl(MethodImplOptions.NoInlining)]
         set => base.Refrence = value;
     }

@@ -1,4 +1,4 @@
-using AWO = Autodesk.AutoCAD.Geometry;
+using AcGeo = Autodesk.AutoCAD.Geometry;
 
 
 
@@ -28,9 +28,9 @@ public abstract class Spline : Curve {
     /// <summary>
     /// Null when the stored reference is not a SplineEntity3d.
     /// </summary>
-    internal new AWO.SplineEntity3d Refrence {
+    internal new AcGeo.SplineEntity3d Refrence {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        get => base.Refrence as AWO.SplineEntity3d;
+        get => base.Refrence as AcGeo.SplineEntity3d;
         [MethodImpl(MethodImplOptions.NoInlining)]
         set => base.Refrence = value;
     }

@@ -1,4 +1,4 @@
-using AWO = Autodesk.AutoCAD.Geometry;
+using AcGeo = Autodesk.AutoCAD.Geometry;
 using System.Runtime.CompilerServices;
 
 
@@ -15,9 +15,9 @@ public abstract class Surface : Entity {
     /// <summary>
     /// Null when the stored reference is not a Surface.
     /// </summary>
-    internal new AWO.Surface Refrence {
+    internal new AcGeo.Surface Refrence {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        get => base.Refrence as AWO.Surface;
+        get => base.Refrence as AcGeo.Surface;
         [MethodImpl(MethodImplOptions.NoInlining)]
         set => base.Refrence = value;
     }

@@ -1,4 +1,4 @@
-using AWO = Autodesk.AutoCAD.Geometry;
+using AcGeo = Autodesk.AutoCAD.Geometry;
 
 
 
@@ -24,7 +24,7 @@ public class Tolerance : Application.XObject {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public Tolerance(double equalVector, double equalPoint) {
 
-        Refrence = new AWO.Tolerance(equalVector, equalPoint);
+        Refrence = new AcGeo.Tolerance(equalVector, equalPoint);
 
     }
 
@@ -47,9 +47,9 @@ public class Tolerance : Application.XObject {
     /// <summary>
     /// A direct cast, so a stored object of another type throws instead of giving null.
     /// </summary>
-    public new AWO.Tolerance Refrence {
+    public new AcGeo.Tolerance Refrence {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        get => (AWO.Tolerance)base.Refrence;
+        get => (AcGeo.Tolerance)base.Refrence;
         [MethodImpl(MethodImplOptions.NoInlining)]
         set => base.Refrence = value;
     }
@@ -77,8 +77,8 @@ public class Tolerance : Application.XObject {
         get {
 
             if (_Global is null) {
-                var tolerance = AWO.Tolerance.Global;
-                _Global = AWO.Tolerance.Global.ToXObject<Tolerance>();
+                var tolerance = AcGeo.Tolerance.Global;
+                _Global = AcGeo.Tolerance.Global.ToXObject<Tolerance>();
             }
 
             return _Global;

@@ -1,4 +1,4 @@
-using AWO = Autodesk.AutoCAD.Geometry;
+using AcGeo = Autodesk.AutoCAD.Geometry;
 
 
 
@@ -17,7 +17,7 @@ public class Xline : Linear {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public Xline(Global.Point point1, Global.Point point2) {
         // Built as a Line3d, which extends without end in both directions.
-        Refrence = new AWO.Line3d(point1.Refrence, point2.Refrence);
+        Refrence = new AcGeo.Line3d(point1.Refrence, point2.Refrence);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -30,9 +30,9 @@ public class Xline : Linear {
     /// <summary>
     /// Null when the stored reference is not a Line3d.
     /// </summary>
-    internal new AWO.Line3d Refrence {
+    internal new AcGeo.Line3d Refrence {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        get => base.Refrence as AWO.Line3d;
+        get => base.Refrence as AcGeo.Line3d;
         [MethodImpl(MethodImplOptions.NoInlining)]
         set => base.Refrence = value;
     }
