@@ -125,7 +125,7 @@ namespace LanraRix.Geometry
         /// Returns the members of linears that overlap linear within the 1e-3 bounds tolerance.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Set<Linear> HasOverlap(this Linear linear, IEnumerable<Linear> linears)
+        public static Set<Linear> GetOverlapping(this Linear linear, IEnumerable<Linear> linears)
         {
             Set<Linear> result = new Set<Linear>();
             foreach (var item in linears)
@@ -140,7 +140,7 @@ namespace LanraRix.Geometry
         /// Set treats them as equal.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Set<Point> HasIntersect(this Linear linear, IEnumerable<Linear> linears)
+        public static Set<Point> GetIntersectionPoints(this Linear linear, IEnumerable<Linear> linears)
         {
             Set<Point> result = new Set<Point>();
             foreach (Linear item in linears)

@@ -1160,7 +1160,7 @@ namespace LanraRix.Structure
                 // 1-2, 2-3 and 3-0.
                 int k = (i == count-1 ? 0 : i + 1);
                 Line boundary = new Line(set[i].ToPoint(),set[k].ToPoint());
-                Set<Linear> overlaps = boundary.HasOverlap(lines);
+                Set<Linear> overlaps = boundary.GetOverlapping(lines);
                 foreach(var overlap in overlaps)
                 {
                     var overRef= overlap.Cast<Line>();
