@@ -44,8 +44,7 @@ namespace Lanrarix.Geometry.Global
 		{
 			var nativeA = a.Refrence;
 			var nativeNegated = -nativeA;
-			var negated = nativeNegated.ToVector();
-			return negated;
+			return nativeNegated.ToVector();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -54,8 +53,7 @@ namespace Lanrarix.Geometry.Global
 			var nativeA = a.Refrence;
 			var nativeB = b.Refrence;
 			var nativeC = nativeA - nativeB;
-			var c = nativeC.ToVector();
-			return c;
+			return nativeC.ToVector();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -64,8 +62,7 @@ namespace Lanrarix.Geometry.Global
 			var nativeA = a.Refrence;
 			var nativeB = b.Refrence;
 			var nativeC = nativeA + nativeB;
-			var c = nativeC.ToVector();
-			return c;
+			return nativeC.ToVector();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -77,8 +74,7 @@ namespace Lanrarix.Geometry.Global
 				return true;
 			var nativeA = a.Refrence;
 			var nativeB = b.Refrence;
-			var flag = nativeA != nativeB;
-			return flag;
+			return nativeA != nativeB;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -90,8 +86,7 @@ namespace Lanrarix.Geometry.Global
 				return false;
 			var nativeA = a.Refrence;
 			var nativeB = b.Refrence;
-			var flag = nativeA == nativeB;
-			return flag;
+			return nativeA == nativeB;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
