@@ -49,8 +49,7 @@ namespace LanraRix.Controllers
         public Entities GetStructureEntities(Model model)
         {
             // Single throws when no controller, or more than one, holds this model.
-            Entities _entities = this.Single(c => c.Model == model).View.GetEntities(DraftMode.Structure);
-            return _entities;
+            return this.Single(c => c.Model == model).View.GetEntities(DraftMode.Structure);
         }
     }
 }

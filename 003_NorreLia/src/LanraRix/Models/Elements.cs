@@ -116,8 +116,7 @@ namespace LanraRix.Models
             Geometry.Point a1 = new Geometry.Point(a.Location.X, a.Location.Y, a.Location.Z);
             Geometry.Point b1 = new Geometry.Point(b.Location.X, b.Location.Y, b.Location.Z);
             LanraRix.Geometry.Space3D.Line line = new Geometry.Space3D.Line(a1,b1);
-            double l = line.Length;
-            return l;
+            return line.Length;
         }
     }
 
@@ -154,8 +153,7 @@ namespace LanraRix.Models
         /// </summary>
         public double GetLength()
         {
-            double l = Ruler.Distance(this.From, this.To);
-            return l;
+            return Ruler.Distance(this.From, this.To);
         }
         /// <summary>
         /// Assignments has a private setter, so every linear element starts with its own empty set
