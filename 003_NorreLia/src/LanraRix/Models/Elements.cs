@@ -113,9 +113,9 @@ namespace LanraRix.Models
         {
             // Pointer is copied into geometry points so the length comes from the geometry Line
             // rather than being computed here.
-            Geometry.Point a1 = new Geometry.Point(a.Location.X, a.Location.Y, a.Location.Z);
-            Geometry.Point b1 = new Geometry.Point(b.Location.X, b.Location.Y, b.Location.Z);
-            LanraRix.Geometry.Space3D.Line line = new Geometry.Space3D.Line(a1,b1);
+            Geometry.Point pointA = new Geometry.Point(a.Location.X, a.Location.Y, a.Location.Z);
+            Geometry.Point pointB = new Geometry.Point(b.Location.X, b.Location.Y, b.Location.Z);
+            LanraRix.Geometry.Space3D.Line line = new Geometry.Space3D.Line(pointA,pointB);
             return line.Length;
         }
     }
