@@ -26,13 +26,12 @@ namespace Lanrarix.Application
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                var e = ((Autodesk.AutoCAD.GraphicsInterface.FontDescriptor)base.Refrence);
-                return e;
+                return (Autodesk.AutoCAD.GraphicsInterface.FontDescriptor)base.Refrence;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
-                base.Refrence = (object)(value);
+                base.Refrence = value;
             }
         }
 
@@ -41,8 +40,7 @@ namespace Lanrarix.Application
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                var e = (Refrence.Bold);
-                return e;
+                return Refrence.Bold;
             }
         }
 
@@ -51,8 +49,7 @@ namespace Lanrarix.Application
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                var e = (Refrence.CharacterSet);
-                return e;
+                return Refrence.CharacterSet;
             }
         }
 
@@ -61,8 +58,7 @@ namespace Lanrarix.Application
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                var e = (Refrence.Italic);
-                return e;
+                return Refrence.Italic;
             }
         }
 
@@ -71,8 +67,7 @@ namespace Lanrarix.Application
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                var e = (Refrence.PitchAndFamily);
-                return e;
+                return Refrence.PitchAndFamily;
             }
         }
 
@@ -81,8 +76,7 @@ namespace Lanrarix.Application
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                var e = (Refrence.TypeFace);
-                return e;
+                return Refrence.TypeFace;
             }
         }
 
@@ -93,9 +87,8 @@ namespace Lanrarix.Application
             // makes the cast yield null and the next line then throws.
             if (obj == null)
                 return false;
-            var b = obj as FontDescriptor;
-            var e = Refrence.Equals(b.Refrence);
-            return e;
+            var other = obj as FontDescriptor;
+            return Refrence.Equals(other.Refrence);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -38,15 +38,13 @@ namespace LanraRix.Application
             get
             {
                 var objectid = Reference[key];
-                var temp = objectid.Ref<ObjectId>();
-                return temp;
+                return objectid.Ref<ObjectId>();
             }
         }
 
         public bool Has(string key)
         {
-            var temp = Reference.Has(key);
-            return temp;
+            return Reference.Has(key);
         }
 
         /// <summary>
@@ -56,9 +54,7 @@ namespace LanraRix.Application
         {
             var symbolordinary = record.Ref<Autodesk.AutoCAD.DatabaseServices.SymbolTableRecord>();
             var objectid = Reference.Add(symbolordinary);
-            var temp = objectid.Ref<LanraRix.Application.ObjectId>();
-
-            return temp;
+            return objectid.Ref<LanraRix.Application.ObjectId>();
         }
     }
 }

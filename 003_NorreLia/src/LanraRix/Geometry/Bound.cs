@@ -1,4 +1,4 @@
-using AWO = Autodesk.AutoCAD.Geometry;
+using AcGeo = Autodesk.AutoCAD.Geometry;
 using Lanrarix.Application.Global;
 using Lanrarix.Geometry.Global;
 using System.Runtime.CompilerServices;
@@ -17,15 +17,15 @@ namespace Lanrarix.Geometry
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Bound(Point origin, Vector size, Vector angle, Vector angle0)
         {
-            var a0 = origin.Refrence;
-            var a1 = a0 + size.Refrence;
-            var block = new AWO.BoundBlock3d(a0, a1);
+            var nativeOrigin = origin.Refrence;
+            var nativeCorner = nativeOrigin + size.Refrence;
+            var block = new AcGeo.BoundBlock3d(nativeOrigin, nativeCorner);
             var turn = angle.Refrence - angle0.Refrence;
             if (!turn.IsZeroLength())
             {
-                block.TransformBy(AWO.Matrix3d.Rotation(turn.X, AWO.Vector3d.XAxis, a0));
-                block.TransformBy(AWO.Matrix3d.Rotation(turn.Y, AWO.Vector3d.YAxis, a0));
-                block.TransformBy(AWO.Matrix3d.Rotation(turn.Z, AWO.Vector3d.ZAxis, a0));
+                block.TransformBy(AcGeo.Matrix3d.Rotation(turn.X, AcGeo.Vector3d.XAxis, nativeOrigin));
+                block.TransformBy(AcGeo.Matrix3d.Rotation(turn.Y, AcGeo.Vector3d.YAxis, nativeOrigin));
+                block.TransformBy(AcGeo.Matrix3d.Rotation(turn.Z, AcGeo.Vector3d.ZAxis, nativeOrigin));
             }
             Refrence = block;
         }
@@ -45,10 +45,10 @@ namespace Lanrarix.Geometry
             get => Refrence.GetMaximumPoint().ToPoint();
         }
 
-        internal new AWO.BoundBlock3d Refrence
+        internal new AcGeo.BoundBlock3d Refrence
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => base.Refrence as AWO.BoundBlock3d;
+            get => base.Refrence as AcGeo.BoundBlock3d;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => base.Refrence = value;
         }
