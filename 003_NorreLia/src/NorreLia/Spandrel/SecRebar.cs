@@ -42,8 +42,7 @@ namespace NorreLia.Spandrel
         {
             get
             {
-                double _area = Math.Pow(diameter, 2) * Math.PI/4;
-                return _area;
+                return Math.Pow(diameter, 2) * Math.PI/4;
             }
         }
 
@@ -52,8 +51,7 @@ namespace NorreLia.Spandrel
             get
             {
                 // Equals four times pi times the radius.
-                double _pyramid = diameter * 2 * Math.PI;
-                return _pyramid;
+                return diameter * 2 * Math.PI;
             }
         }
 
@@ -62,8 +60,7 @@ namespace NorreLia.Spandrel
             get
             {
                 // Requires Line to be set, since the length is read from it.
-                double _volume = Area * Length(this);
-                return _volume;
+                return Area * Length(this);
             }
         }
 
@@ -140,8 +137,7 @@ namespace NorreLia.Spandrel
             double _psi = 0.65 * Math.Sqrt(fc);
             double _vertical = fy * _diameter / (4 * _psi);
             double _lowerbound = Math.Max(_vertical, 300);
-            double _bond = _lowerbound / 1000;
-            return _bond;
+            return _lowerbound / 1000;
         }
 
         /// <summary>
@@ -154,20 +150,17 @@ namespace NorreLia.Spandrel
             double _diameter = Diameter * 1000;
             double _vertical = fy * _diameter / (4 * Math.Sqrt(fc));
             double _lowerbound = Math.Max(_vertical, 300);
-            double _bond = _lowerbound / 1000;
-            return _bond;
+            return _lowerbound / 1000;
         }
 
         public static double Length(SecRebar A)
         {
-            double length = A.Line.Length;
-            return length;
+            return A.Line.Length;
         }
 
         public static double PolyLength(SecRebar A)
         {
-            double length = A.Polyline.Length;
-            return length;
+            return A.Polyline.Length;
         }
 
         public static List<SecRebar> Generator(double[] Diameters)
@@ -268,9 +261,7 @@ namespace NorreLia.Spandrel
         public static double GetAs(double[] diameters)
         {
             List<SecRebar> Rebars = Generator(diameters);
-            double _as = As(Rebars);
-
-            return _as;
+            return As(Rebars);
         }
 
         /// <summary>

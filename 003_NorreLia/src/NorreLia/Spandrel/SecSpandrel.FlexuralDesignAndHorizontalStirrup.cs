@@ -812,8 +812,7 @@ namespace NorreLia.Spandrel
         {
             var mid = flexuralbottom.Main[0];
             var mit = flexuraltop.Main[0];
-            double domain = height - covers.Top - covers.Bottom - mid.Diameter - mit.Diameter;
-            return domain;
+            return height - covers.Top - covers.Bottom - mid.Diameter - mit.Diameter;
         }
         /// <summary>
         /// Picks one horizontal bar diameter and spacing for a required steel area per unit length

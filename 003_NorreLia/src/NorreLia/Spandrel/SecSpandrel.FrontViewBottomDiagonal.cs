@@ -327,8 +327,7 @@ namespace NorreLia.Spandrel {
                 // bottom − 2·diagonal cover, over the beam length. For example, height 0.8, covers
                 // 0.05 each and length 1.2 give rise 0.6 and alpha = atan(0.5) ≈ 0.4636 rad. A
                 // zero length divides by zero.
-                double alpha = Math.Atan((this.height - this.covers.Top - this.covers.Bottom - this.covers.Diagonal - this.covers.Diagonal) / this.length);
-                return alpha;
+                return Math.Atan((this.height - this.covers.Top - this.covers.Bottom - this.covers.Diagonal - this.covers.Diagonal) / this.length);
             }
         }
 

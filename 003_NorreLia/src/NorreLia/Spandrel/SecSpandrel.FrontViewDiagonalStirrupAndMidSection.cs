@@ -120,8 +120,7 @@ namespace NorreLia.Spandrel
             // 0.05, the ends are (0, 0.1) and (2, 0.7), which gives sqrt(4 + 0.36) ≈ 2.088.
             Point start = new Point(0, covers.Bottom + covers.Diagonal);
             Point end = new Point(length, height - covers.Top - covers.Diagonal);
-            var distance = Math.Sqrt(Math.Pow((start.X - end.X), 2) + Math.Pow((start.Y - end.Y), 2));
-            return distance;
+            return Math.Sqrt(Math.Pow((start.X - end.X), 2) + Math.Pow((start.Y - end.Y), 2));
         }
         public double BottomDiagonalDomain()
         {
@@ -129,14 +128,12 @@ namespace NorreLia.Spandrel
             // bottom covers are equal.
             Point start = new Point(0, height - covers.Top - covers.Diagonal);
             Point end = new Point(length, covers.Bottom + covers.Diagonal);
-            var distance = Math.Sqrt(Math.Pow((start.X - end.X), 2) + Math.Pow((start.Y - end.Y), 2));
-            return distance;
+            return Math.Sqrt(Math.Pow((start.X - end.X), 2) + Math.Pow((start.Y - end.Y), 2));
         }
 
         public int num()
         {
-            var num = horizontalStirrup.Left.Count;
-            return num;
+            return horizontalStirrup.Left.Count;
         }
 
         public bool odd(int a)
@@ -199,8 +196,7 @@ namespace NorreLia.Spandrel
                 points.Add(p2);
                 points.Add(p3);
                 points.Add(p4);
-                Polyline Polyline = new Polyline(points.ToArray(), true);
-                return Polyline;
+                return new Polyline(points.ToArray(), true);
             }
         }
 

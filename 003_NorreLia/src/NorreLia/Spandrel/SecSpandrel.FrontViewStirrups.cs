@@ -17,9 +17,7 @@ namespace NorreLia.Spandrel
             // length - Left cover - Right cover.
             Point p1 = new Point(covers.Left, covers.Bottom);
             Point p2 = new Point(length - covers.Right, covers.Bottom);
-            double distance = Math.Sqrt(Math.Pow(p1.X - p2.X, 2) + Math.Pow(p1.Y - p2.Y, 2));
-
-            return distance;
+            return Math.Sqrt(Math.Pow(p1.X - p2.X, 2) + Math.Pow(p1.Y - p2.Y, 2));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

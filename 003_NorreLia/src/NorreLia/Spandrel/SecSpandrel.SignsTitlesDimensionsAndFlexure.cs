@@ -607,8 +607,7 @@ namespace NorreLia.Spandrel
         private double rebarArea(double Diameter)
         {
          // Circle area from diameter. Example: 0.02 gives about 3.14e-4.
-         double rebararea =Math.PI*Math.Pow(Diameter,2)/ 4;
-         return(rebararea);
+         return Math.PI*Math.Pow(Diameter,2)/ 4;
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]

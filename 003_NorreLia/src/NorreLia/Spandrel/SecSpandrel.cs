@@ -219,40 +219,35 @@ namespace NorreLia.Spandrel
         {
             get
             {
-                Handle FlexuralHandleFv = SecFlexuralleadersFv[0].Handle;
-                return FlexuralHandleFv;
+                return SecFlexuralleadersFv[0].Handle;
             }
         }
         public Handle FvDiagonalHandle
         {
             get
             {
-                Handle DiagonalHandle = diagonalleadersFv[0].Handle;
-                return DiagonalHandle;
+                return diagonalleadersFv[0].Handle;
             }
         }
         public Handle FvVerticalLeaderHandle
         {
             get
             {
-                Handle FlexuralHandleFv = verticalleadersFv[0].Handle;
-                return FlexuralHandleFv;
+                return verticalleadersFv[0].Handle;
             }
         }
         public Handle FvLeaderHandle
         {
             get
             {
-                Handle FlexuralHandleFv = FlexuralleadersFv[0].Handle;
-                return FlexuralHandleFv;
+                return FlexuralleadersFv[0].Handle;
             }
         }
         public Handle FvHorizontalLeaderHandle
         {
             get
             {
-                Handle FlexuralHandleFv = horizontalleadersFv[0].Handle;
-                return FlexuralHandleFv;
+                return horizontalleadersFv[0].Handle;
             }
         }
         public double LeaderFarness
