@@ -177,8 +177,7 @@ namespace NorreLia.Joist
                 double d7 = Line.EndPoint.X + (MainExtend / 2) * Math.Cos(dd), d8 = Line.EndPoint.Y + (MainExtend / 2) * Math.Sin(dd);
 
                 Point p1 = new Point(Math.Round(d5, 10), Math.Round(d6, 10)), p2 = new Point(Math.Round(d7, 10), Math.Round(d8, 10));
-                Line l = new Line(p1, p2);
-                return l;
+                return new Line(p1, p2);
             }
         }
 
@@ -244,8 +243,7 @@ namespace NorreLia.Joist
                 double x2n = Line.EndPoint.X - z * cosa, y2n = Line.EndPoint.Y - z * sina;
                 Point p2 = new Point(x2n, y2n);
 
-                Line l = new Line(p1, p2);
-                return l;
+                return new Line(p1, p2);
             }
         }
         public double MainBarAddedbarWeight => Mainbar.Weight * NumberOfMain + Addedbar.Weight * NumberOfAdded;
@@ -262,7 +260,7 @@ namespace NorreLia.Joist
         //TopBar
         internal double TopBarDiameter { get { double d = 0.014; if (Length < 3) d = 0.006; else if (Length < 4) d = 0.008; else if (Length < 5.5) d = 0.01; else if (Length < 7) d = 0.012; return d; } }
 
-        internal double NegativebarDiameter { get { double d = Math.Sqrt(AsHalf * 0.15 * 4 / Math.PI); return d; } }
+        internal double NegativebarDiameter { get { return Math.Sqrt(AsHalf * 0.15 * 4 / Math.PI); } }
         /// <summary>
         /// With rounding set, the length is rounded up and then one more step is added; a rounding
         /// value of 0 keeps the raw length.
@@ -327,7 +325,7 @@ namespace NorreLia.Joist
 
         double Ma(double q)
         {
-            double m = q * Math.Pow(Length, 2) / 8; return m;
+            return q * Math.Pow(Length, 2) / 8;
         }
         double Icr(double As)
         {
@@ -352,18 +350,17 @@ namespace NorreLia.Joist
             }
             // Cracked inertia of the transformed section; the flange overhang below the neutral
             // axis is taken off only when it is positive.
-            double i = (As * Mainbar.Steel.Module) / Ec * Math.Pow(x, 2) + (Be * Math.Pow((D - x), 3)) / 3 - Math.Max((Be - Width) * Math.Pow(D - x - Tc, 3) / 3, 0);
-            return i;
+            return (As * Mainbar.Steel.Module) / Ec * Math.Pow(x, 2) + (Be * Math.Pow((D - x), 3)) / 3 - Math.Max((Be - Width) * Math.Pow(D - x - Tc, 3) / 3, 0);
         }
         double Ie(double icr, double ma)
         {
             // Effective inertia from the cubic blend of gross and cracked inertia, capped at the
             // gross value Lg.
-            var t = Math.Min(Math.Pow(Mcr / ma, 3) * Lg + (1 - Math.Pow(Mcr / ma, 3)) * icr, Lg); return t;
+            return Math.Min(Math.Pow(Mcr / ma, 3) * Lg + (1 - Math.Pow(Mcr / ma, 3)) * icr, Lg);
         }
         double ExistDeflect(double q, double ie)
         {
-            double d = 5.0 / 384 * q * Math.Pow(Length, 4) / Ec / ie; return d;
+            return 5.0 / 384 * q * Math.Pow(Length, 4) / Ec / ie;
         }
         double Deflect(DeflectType deflectType)
         {
@@ -470,8 +467,7 @@ namespace NorreLia.Joist
         public Joist Clone()
         {
             // Shallow copy: the bars, Line, Bounds and Block are shared with the source joist.
-            Joist s = this.MemberwiseClone() as Joist;
-            return s;
+            return this.MemberwiseClone() as Joist;
         }
         public override string ToString()
         {

@@ -38,8 +38,7 @@ namespace NorreLia.Joist
         {
             get
             {
-                var result = Diameter / 2;
-                return result;
+                return Diameter / 2;
             }
         }        
 
@@ -60,8 +59,7 @@ namespace NorreLia.Joist
         {
             get
             {
-                var result = Line.Length;
-                return result;
+                return Line.Length;
             }
         }
 
@@ -74,8 +72,7 @@ namespace NorreLia.Joist
             {
                 // Weight per metre from density and diameter. The 1/100 factor links the units
                 // used for density and diameter.
-                var result = Math.PI / 4f * Steel.Density * Math.Pow(Diameter, 2) / 100f;
-                return result;
+                return Math.PI / 4f * Steel.Density * Math.Pow(Diameter, 2) / 100f;
             }
         }
 
@@ -86,8 +83,7 @@ namespace NorreLia.Joist
         {
             get
             {
-                var result = WeightUnit * Length;
-                return result;
+                return WeightUnit * Length;
             }
         }
 

@@ -36,8 +36,7 @@ namespace NorreLia.Joist
             get
             {
                 // Incline angle from twice Hr over the stirrup step.
-                var result = Math.Atan(Joist.Hr * 2 / Step);
-                return result;
+                return Math.Atan(Joist.Hr * 2 / Step);
             }
         }
 
@@ -46,8 +45,7 @@ namespace NorreLia.Joist
             get
             {
                 // Inclined length, longer than the joist by a factor of 1/cos(Angle).
-                var result = Joist.Length / Math.Cos(Angle);
-                return result;
+                return Joist.Length / Math.Cos(Angle);
             }
         }
 
@@ -55,8 +53,7 @@ namespace NorreLia.Joist
         {
             get
             {
-                var result = Length * Rebar.WeightUnit;
-                return result;
+                return Length * Rebar.WeightUnit;
             }
         }
 

@@ -68,9 +68,7 @@ namespace NorreLia.Joist
             {
                 // Half of AsHalf is required below a live load of 350. At exactly 350 the full
                 // AsHalf is required, while Number adds its extra beam only above 350.
-                var result = Joist.LiveLoad < 350 ? Joist.AsHalf / 2 : Joist.AsHalf;
-
-                return result;
+                return Joist.LiveLoad < 350 ? Joist.AsHalf / 2 : Joist.AsHalf;
             }
         }
 
@@ -78,9 +76,7 @@ namespace NorreLia.Joist
         {
             get
             {
-                var result = NumberOfRebar * Rebar.Weight;
-
-                return result;
+                return NumberOfRebar * Rebar.Weight;
             }
         }
 
@@ -88,9 +84,7 @@ namespace NorreLia.Joist
         {
             get
             {
-                var result = Rebar.Area * NumberOfRebar;
-
-                return result;
+                return Rebar.Area * NumberOfRebar;
             }
         }
 
