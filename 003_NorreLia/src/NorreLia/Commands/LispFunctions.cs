@@ -1084,8 +1084,7 @@ namespace NorreLia.Commands
             object[] Results = new object[5];
             Spandrel.Core.Design(args, ref Results);
 
-            object returnv = LispExtention.ObjToRes(Results);
-            return returnv;
+            return LispExtention.ObjToRes(Results);
         }
         [LispFunction("SpandrelDraw")]
         public ResultBuffer SpandrelDraw(ResultBuffer InputData)
@@ -1198,16 +1197,12 @@ namespace NorreLia.Commands
                             l.Add(sheet.Position.Y - item.Y);
                             pints.Add(l);
                         }
-                        object ret;
-                        ret = LispExtention.ObjToRes(pints);
-                        return ret;
+                        return LispExtention.ObjToRes(pints);
                     }
                     else
                     {
                         // When no box could be placed, Lisp receives nil and not an empty list.
-                        ResultBuffer resbuf = new ResultBuffer(new TypedValue[] { new TypedValue((Int32)LispDataType.Nil) });
-
-                        return resbuf;
+                        return new ResultBuffer(new TypedValue[] { new TypedValue((Int32)LispDataType.Nil) });
                     }
                 }
             }
@@ -1432,8 +1427,7 @@ namespace NorreLia.Commands
                     DBObject obj = tr.GetObject((ObjectId)args[0], OpenMode.ForRead);
                     // The result is nil when the object has no xdata registered under this
                     // application name.
-                    ResultBuffer res = obj.GetXDataForApplication(args[1].ToString());
-                    return res;
+                    return obj.GetXDataForApplication(args[1].ToString());
                 }
             }
 
