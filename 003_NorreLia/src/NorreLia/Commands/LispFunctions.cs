@@ -833,14 +833,14 @@ namespace NorreLia.Commands
             
             int start = 0;
             if (args.Count >= 5)
-               start = ((object)args[4]).ToInt();
+               start = args[4].ToInt();
 
             // The length is the rows left after start, capped by the requested count. For 10 rows
             // with start 3 and count 20, length is 7. If start is at or past the row count, the
             // function returns nil.
             int length = data.Rows.Count - start;
             if (args.Count >= 6)
-                length = Math.Min(((object)args[5]).ToInt(), length);
+                length = Math.Min(args[5].ToInt(), length);
 
             if (length > 0)
             {

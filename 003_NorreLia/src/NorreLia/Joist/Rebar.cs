@@ -50,8 +50,7 @@ namespace NorreLia.Joist
             get
             {
                 // Area in the square of the Diameter unit.
-                var result = (double)(Math.PI * Math.Pow(Radius, 2));
-                return result;
+                return Math.PI * Math.Pow(Radius, 2);
             }
         }
 

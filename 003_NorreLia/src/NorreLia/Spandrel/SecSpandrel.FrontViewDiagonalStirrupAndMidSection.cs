@@ -27,8 +27,8 @@ namespace NorreLia.Spandrel
                 Polyline stirrup = new Polyline(points.ToArray(), false);
                 // The two offsets on either side of the diagonal set the band the ties span. With
                 // width 0.30 each side is 0.03 from the diagonal, so the tie is 0.06 across.
-                Polyline offset_07 = (Polyline)(stirrup.Offset(width / 10));
-                Polyline offset07 = (Polyline)(stirrup.Offset(-width / 10));
+                Polyline offset_07 = stirrup.Offset(width / 10);
+                Polyline offset07 = stirrup.Offset(-width / 10);
 
                 // The start points of the two offset curves are joined to make the base line, so
                 // its length is set only by the offset distances chosen above.
@@ -45,7 +45,7 @@ namespace NorreLia.Spandrel
                     // The tie for i = 0 sits on the base line, and each later tie is shifted a
                     // further diagonal.step along the band. With step 0.1 the fourth tie sits 0.3
                     // from the first.
-                    Polyline spandrelStirrup = (Polyline)(basestirrup.Offset(diagonal.step * i));
+                    Polyline spandrelStirrup = basestirrup.Offset(diagonal.step * i);
                     spandrelStirrup.XData["VALDANEX_SPND_DIAGONALSTIRRUP"] = "1";
                     diagonal.Tops[i].Polyline = spandrelStirrup;
                 }
@@ -58,8 +58,8 @@ namespace NorreLia.Spandrel
                 Polyline stirrup = new Polyline(points.ToArray(), false);
                 // Six bars widen the band by 0.025 on each side. With width 0.30 each side is 0.03
                 // + 0.025 = 0.055.
-                Polyline offset_07 = (Polyline)(stirrup.Offset(width / 10 + 0.025));
-                Polyline offset07 = (Polyline)(stirrup.Offset(-width / 10 - 0.025));
+                Polyline offset_07 = stirrup.Offset(width / 10 + 0.025);
+                Polyline offset07 = stirrup.Offset(-width / 10 - 0.025);
 
                 Point p1 = new Application.Point(offset_07.Segments[0].StartPoint.X, offset_07.Segments[0].StartPoint.Y);
                 Point p2 = new Application.Point(offset07.Segments[0].StartPoint.X, offset07.Segments[0].StartPoint.Y);
@@ -71,7 +71,7 @@ namespace NorreLia.Spandrel
 
                 for (int i = 0; i < diagonal.Tops.Count; i++)
                 {
-                    Polyline spandrelStirrup = (Polyline)(basestirrup.Offset(diagonal.step * i));
+                    Polyline spandrelStirrup = basestirrup.Offset(diagonal.step * i);
                     spandrelStirrup.XData["VALDANEX_SPND_DIAGONALSTIRRUP"] = "1";
                     diagonal.Tops[i].Polyline = spandrelStirrup;
                 }
@@ -84,8 +84,8 @@ namespace NorreLia.Spandrel
                 Polyline stirrup = new Polyline(points.ToArray(), false);
                 // Eight bars use 1.5 times the six-bar offset. With width 0.30 each side is 0.045
                 // + 0.0375 = 0.0825.
-                Polyline offset_07 = (Polyline)(stirrup.Offset(1.5 * width / 10 + 0.025 * 1.5));
-                Polyline offset07 = (Polyline)(stirrup.Offset(-1.5 * width / 10 - 0.025 * 1.5));
+                Polyline offset_07 = stirrup.Offset(1.5 * width / 10 + 0.025 * 1.5);
+                Polyline offset07 = stirrup.Offset(-1.5 * width / 10 - 0.025 * 1.5);
 
                 Point p1 = new Application.Point(offset_07.Segments[0].StartPoint.X, offset_07.Segments[0].StartPoint.Y);
                 Point p2 = new Application.Point(offset07.Segments[0].StartPoint.X, offset07.Segments[0].StartPoint.Y);
@@ -97,7 +97,7 @@ namespace NorreLia.Spandrel
 
                 for (int i = 0; i < diagonal.Tops.Count; i++)
                 {
-                    Polyline spandrelStirrup = (Polyline)(basestirrup.Offset(diagonal.step * i));
+                    Polyline spandrelStirrup = basestirrup.Offset(diagonal.step * i);
                     spandrelStirrup.XData["VALDANEX_SPND_DIAGONALSTIRRUP"] = "1";
                     diagonal.Tops[i].Polyline = spandrelStirrup;
                 }
