@@ -645,7 +645,7 @@ namespace NorreLia.Commands
             var resultList = parametersQuery(args[1] as string, obj);
             // A key that is not found returns code 5019, which ends the function without returning
             // any data.
-            if (resultList.Count == 0) return new TypedValue(5019, 1);
+            if (resultList.Count == 0) return new TypedValue((int)LispDataType.Nil, 1);
             var data = ((object[])resultList[0]).Skip(1);
             // Only the first value after the key is returned, even when the entry holds more than
             // one.
@@ -1360,7 +1360,7 @@ namespace NorreLia.Commands
                         {
                             // The codes 5016 and 5017 mark the start and end of a Lisp list. They
                             // are skipped so that only the value items are stored.
-                            if (rb.TypeCode == 5016 || rb.TypeCode == 5017)
+                            if (rb.TypeCode == (int)LispDataType.ListBegin || rb.TypeCode == (int)LispDataType.ListEnd)
                             {
 
                             }
@@ -1455,7 +1455,7 @@ namespace NorreLia.Commands
                     rb2.Add(new TypedValue((int)DxfCode.ExtendedDataRegAppName, args[1].ToString()));
                     foreach (var item in rb.AsArray().Skip(2))
                     {
-                        if (item.TypeCode == 5016 || item.TypeCode == 5017)//List begin and end
+                        if (item.TypeCode == (int)LispDataType.ListBegin || item.TypeCode == (int)LispDataType.ListEnd)//List begin and end
                         {
 
                         }
