@@ -258,30 +258,30 @@ namespace NorreLia.Spandrel
                 string alltext;
                 // Tops must hold at least one bar and Bottoms at least one polyline, or the
                 // indexing below throws.
-                var d22 = this.diagonal.Tops[0].Diameter * 1000;
-                double m81 = 0;
+                var diameter = this.diagonal.Tops[0].Diameter * 1000;
+                double spacing = 0;
                 if (userUnit == "mm")
                 {
-                    m81 = horizontalStirrup.Step * 1000;
+                    spacing = horizontalStirrup.Step * 1000;
                 }
                 else if (userUnit == "cm")
                 {
-                    m81 = horizontalStirrup.Step * 100;
+                    spacing = horizontalStirrup.Step * 100;
                 }
                 else if (userUnit == "m")
                 {
-                    m81 = horizontalStirrup.Step;
+                    spacing = horizontalStirrup.Step;
                 }
 
                 if (settingControl == 1)
                 {
                     // With settingControl 1 the count comes first, for example "4~12@10". Any
                     // other setting gives "~12@10 n=4".
-                    alltext = diagonal.Tops.Count.ToString() + "~" + d22.ToString() + "@" + m81.ToString();
+                    alltext = diagonal.Tops.Count.ToString() + "~" + diameter.ToString() + "@" + spacing.ToString();
                 }
                 else
                 {
-                    alltext = "~" + d22.ToString() + "@" + m81.ToString() + " n=" + diagonal.Tops.Count.ToString();
+                    alltext = "~" + diameter.ToString() + "@" + spacing.ToString() + " n=" + diagonal.Tops.Count.ToString();
                 }
                 // The leader is anchored at the midpoint of the first segment of the last bottom
                 // diagonal tie.
@@ -304,28 +304,28 @@ namespace NorreLia.Spandrel
             {
                 int bottoms = this.diagonal.Bottoms.Count;
                 string alltext;
-                var d22 = this.diagonal.Tops[0].Diameter * 1000;
-                double m81 = 0;
+                var diameter = this.diagonal.Tops[0].Diameter * 1000;
+                double spacing = 0;
                 if (userUnit == "mm")
                 {
-                    m81 = horizontalStirrup.Step * 1000;
+                    spacing = horizontalStirrup.Step * 1000;
                 }
                 else if (userUnit == "cm")
                 {
-                    m81 = horizontalStirrup.Step * 100;
+                    spacing = horizontalStirrup.Step * 100;
                 }
                 else if (userUnit == "m")
                 {
-                    m81 = horizontalStirrup.Step;
+                    spacing = horizontalStirrup.Step;
                 }
 
                 if (settingControl == 1)
                 {
-                    alltext = diagonal.Tops.Count.ToString() + "~" + d22.ToString() + "@" + m81.ToString();
+                    alltext = diagonal.Tops.Count.ToString() + "~" + diameter.ToString() + "@" + spacing.ToString();
                 }
                 else
                 {
-                    alltext = "~" + d22.ToString() + "@" + m81.ToString() + " n=" + diagonal.Tops.Count.ToString();
+                    alltext = "~" + diameter.ToString() + "@" + spacing.ToString() + " n=" + diagonal.Tops.Count.ToString();
                 }
                 Application.Point pt1 = new Application.Point((diagonal.Bottoms[bottoms - 1].Polyline.Segments[0].StartPoint.X + diagonal.Bottoms[bottoms - 1].Polyline.Segments[0].EndPoint.X) / 2, (diagonal.Bottoms[bottoms - 1].Polyline.Segments[0].StartPoint.Y + diagonal.Bottoms[bottoms - 1].Polyline.Segments[0].EndPoint.Y) / 2);
                 Point pt2 = new Application.Point(pt1.X + 0.15 * leaderFarness, pt1.Y + 0.3 * leaderFarness);
@@ -355,9 +355,9 @@ namespace NorreLia.Spandrel
             if (this.DiagonalReinforcement != 0)
             {
                 int bottoms = this.diagonal.Bottoms.Count;
-                var d22 = this.diagonal.Tops[0].Diameter * 1000;// user unit convert to mm for text output
-                double m81 = diagonal.step * 1000;
-                myvalue = "~" + d22.ToString() + "@" + m81.ToString();
+                var diameter = this.diagonal.Tops[0].Diameter * 1000;// user unit convert to mm for text output
+                double spacing = diagonal.step * 1000;
+                myvalue = "~" + diameter.ToString() + "@" + spacing.ToString();
             }
             else
             {
@@ -624,12 +624,12 @@ namespace NorreLia.Spandrel
         {
             if (mesh == 1)
             {
-                double d1 = this.flexuraltop.Main[0].Diameter * 1000;
-                int n11 = this.flexuraltop.Main.Count;
+                double mainDiameter = this.flexuraltop.Main[0].Diameter * 1000;
+                int mainCount = this.flexuraltop.Main.Count;
 
                 // A zero diameter is treated as not yet chosen and is shown as "~?" with no bar
                 // count.
-                if (d1 == 0)
+                if (mainDiameter == 0)
                 {
                     mainMidFlexuralTop = "~?";
 
@@ -644,7 +644,7 @@ namespace NorreLia.Spandrel
                 }
                 else
                 {
-                    mainMidFlexuralTop = n11.ToString() + "~" + d1.ToString();
+                    mainMidFlexuralTop = mainCount.ToString() + "~" + mainDiameter.ToString();
                     Point ptt1 = new Point(this.Midflexuraltop.Main[0].Section.Center.X, this.Midflexuraltop.Main[0].Section.Center.Y);
                     Point ptt2 = new Point(ptt1.X + width / 2 * leaderFarness, ptt1.Y + width / 3 * leaderFarness);
                     Leader left1 = new Leader(mainMidFlexuralTop, ptt1, ptt2);
@@ -655,10 +655,10 @@ namespace NorreLia.Spandrel
             }
             else
             {
-                double d1 = this.flexuraltop.Main[0].Diameter * 1000;
-                int n11 = this.flexuraltop.Main.Count;
+                double mainDiameter = this.flexuraltop.Main[0].Diameter * 1000;
+                int mainCount = this.flexuraltop.Main.Count;
 
-                if (d1 == 0)
+                if (mainDiameter == 0)
                 {
                     mainMidFlexuralTop = "~?";
 
@@ -676,7 +676,7 @@ namespace NorreLia.Spandrel
                 {
                     if (flexuraltop.Added.Count == 0)
                     {
-                        mainMidFlexuralTop = n11.ToString() + "~" + d1.ToString();
+                        mainMidFlexuralTop = mainCount.ToString() + "~" + mainDiameter.ToString();
 
                         Point ptt1 = new Point(this.Midflexuraltop.Main[1].Section.Center.X, this.Midflexuraltop.Main[1].Section.Center.Y);
                         Point ptt2 = new Point(ptt1.X + (0.15) * leaderFarness, ptt1.Y + (0.3) * leaderFarness);
@@ -689,7 +689,7 @@ namespace NorreLia.Spandrel
                     }
                     else
                     {
-                        mainMidFlexuralTop = n11.ToString() + "~" + d1.ToString();
+                        mainMidFlexuralTop = mainCount.ToString() + "~" + mainDiameter.ToString();
 
                         Point ptt1 = new Point(this.Midflexuraltop.Main[1].Section.Center.X, this.Midflexuraltop.Main[1].Section.Center.Y);
                         Point ptt2 = new Point(ptt1.X + (0.15) * leaderFarness, ptt1.Y + (0.3) * leaderFarness);
@@ -701,9 +701,9 @@ namespace NorreLia.Spandrel
 
                         //adeed
 
-                        double d2 = this.flexuraltop.Added[0].Diameter * 1000;
-                        int n12 = this.flexuraltop.Added.Count;
-                        adeedMidFlexuralTop = n12.ToString() + "~" + d2.ToString();
+                        double addedDiameter = this.flexuraltop.Added[0].Diameter * 1000;
+                        int addedCount = this.flexuraltop.Added.Count;
+                        adeedMidFlexuralTop = addedCount.ToString() + "~" + addedDiameter.ToString();
 
                         Point ptt4 = new Point(this.Midflexuraltop.Added[0].Section.Center.X, this.Midflexuraltop.Added[0].Section.Center.Y);
                         // The added-bar leader runs up and to the left, mirroring the main leader
