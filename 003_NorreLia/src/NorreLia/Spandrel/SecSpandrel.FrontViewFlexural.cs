@@ -101,21 +101,21 @@ namespace NorreLia.Spandrel
             if (mesh == 1)
             {
                 var pts = new List<Point>();
-                double bondtop, bondadded, bond;
+                double bondmain, bondadded, bond;
                 if (flexuraltop.Added.Count != 0)
                 {
-                    bondtop = SecRebar.HookBond(flexuraltop.Main[0].Diameter, fc, fy);
+                    bondmain = SecRebar.HookBond(flexuraltop.Main[0].Diameter, fc, fy);
                     bondadded = SecRebar.HookBond(flexuraltop.Added[0].Diameter, fc, fy);
                 }
                 else
                 {
-                    bondtop = SecRebar.HookBond(flexuraltop.Main[0].Diameter, fc, fy);
+                    bondmain = SecRebar.HookBond(flexuraltop.Main[0].Diameter, fc, fy);
                     bondadded = 0;
                 }
                 // The hook length covers the larger of the main and added bar diameters, so one
                 // polyline reaches far enough for both. With no added bars only the main diameter
                 // counts.
-                bond = Math.Max(bondtop, bondadded);
+                bond = Math.Max(bondmain, bondadded);
                 // Points run in this order: hook tip, bar start, bar end, hook tip. Each 0.1 drop
                 // below the bar line draws the hooks pointing down into the section. Segments[1]
                 // is therefore the straight run, and the label code reads it.
@@ -137,18 +137,18 @@ namespace NorreLia.Spandrel
             else
             {
                 var pts = new List<Point>();
-                double bondtop, bondadded, bond;
+                double bondmain, bondadded, bond;
                 if (flexuraltop.Added.Count != 0)
                 {
-                    bondtop = SecRebar.HookBond(flexuraltop.Main[0].Diameter, fc, fy);
+                    bondmain = SecRebar.HookBond(flexuraltop.Main[0].Diameter, fc, fy);
                     bondadded = SecRebar.HookBond(flexuraltop.Added[0].Diameter, fc, fy);
                 }
                 else
                 {
-                    bondtop = SecRebar.HookBond(flexuraltop.Main[0].Diameter, fc, fy);
+                    bondmain = SecRebar.HookBond(flexuraltop.Main[0].Diameter, fc, fy);
                     bondadded = 0;
                 }
-                bond = Math.Max(bondtop, bondadded);
+                bond = Math.Max(bondmain, bondadded);
                 var start = new Point(0 - bond, height - covers.Top);
                 var start2 = new Point(start.X, start.Y - 0.1);
                 var end = new Point(length + bond, height - covers.Top);
@@ -173,18 +173,18 @@ namespace NorreLia.Spandrel
             if (mesh == 1)
             {
                 var pts = new List<Point>();
-                double bondtop, bondadded, bond;
+                double bondmain, bondadded, bond;
                 if (flexuralbottom.Added.Count != 0)
                 {
-                    bondtop = SecRebar.HookBond(flexuralbottom.Main[0].Diameter, fc, fy);
+                    bondmain = SecRebar.HookBond(flexuralbottom.Main[0].Diameter, fc, fy);
                     bondadded = SecRebar.HookBond(flexuralbottom.Added[0].Diameter, fc, fy);
                 }
                 else
                 {
-                    bondtop = SecRebar.HookBond(flexuralbottom.Main[0].Diameter, fc, fy);
+                    bondmain = SecRebar.HookBond(flexuralbottom.Main[0].Diameter, fc, fy);
                     bondadded = 0;
                 }
-                bond = Math.Max(bondtop, bondadded);
+                bond = Math.Max(bondmain, bondadded);
                 var start = new Point(0 - bond, covers.Bottom);
                 // Bottom bars mirror the top ones: hooks rise 0.1 above the cover line, so they
                 // also point into the section.
@@ -203,19 +203,19 @@ namespace NorreLia.Spandrel
             else
             {
                 var pts = new List<Point>();
-                double bondtop, bondadded, bond;
+                double bondmain, bondadded, bond;
                 if (flexuralbottom.Added.Count != 0)
                 {
-                    bondtop = SecRebar.HookBond(flexuralbottom.Main[0].Diameter, fc, fy);
+                    bondmain = SecRebar.HookBond(flexuralbottom.Main[0].Diameter, fc, fy);
                     bondadded = SecRebar.HookBond(flexuralbottom.Added[0].Diameter, fc, fy);
                 }
                 else
                 {
-                    bondtop = SecRebar.HookBond(flexuralbottom.Main[0].Diameter, fc, fy);
+                    bondmain = SecRebar.HookBond(flexuralbottom.Main[0].Diameter, fc, fy);
                     bondadded = 0;
                 }
 
-                bond = Math.Max(bondtop, bondadded);
+                bond = Math.Max(bondmain, bondadded);
 
                 var start = new Point(0 - bond, covers.Bottom);
                 var start2 = new Point(start.X, start.Y + 0.1);
@@ -301,9 +301,9 @@ namespace NorreLia.Spandrel
                 string txt1;
                 // The diameter is scaled by 1000 for the label, and a zero diameter means "NO
                 // DESIGN". For a diameter of 0.02 the label reads "4~20" with four main bars.
-                var diamax = flexuraltop.Main[0].Diameter * 1000;
+                var mainDiameter = flexuraltop.Main[0].Diameter * 1000;
                 var count = flexuraltop.Main.Count;
-                if (diamax == 0)
+                if (mainDiameter == 0)
                 {
                     txt1 = "NO DESIGN";
                     // The leader starts on the straight run (Segments[1]), a quarter of the full
@@ -322,7 +322,7 @@ namespace NorreLia.Spandrel
                 }
                 else
                 {
-                    txt1 = count.ToString() + "~" + diamax.ToString();
+                    txt1 = count.ToString() + "~" + mainDiameter.ToString();
                     var farstart = new Point(flexuraltop.Main[0].Polyline.Segments[1].EndPoint.X - flexuraltop.Main[0].Polyline.Length / 4, (flexuraltop.Main[0].Polyline.Segments[1].StartPoint.Y + flexuraltop.Main[0].Polyline.Segments[1].EndPoint.Y) / 2);
                     var secstart = new Point(farstart.X + 0.15 * leaderFarness, farstart.Y + 0.3 * leaderFarness);
                     var end = new Point(farstart.X + 0.16 * leaderFarness, farstart.Y + 0.3 * leaderFarness);
@@ -335,8 +335,8 @@ namespace NorreLia.Spandrel
             else
             {
                 string txt1;
-                var diamax = flexuraltop.Main[0].Diameter * 1000;
-                if (diamax == 0)
+                var mainDiameter = flexuraltop.Main[0].Diameter * 1000;
+                if (mainDiameter == 0)
                 {
                     txt1 = "NO DESIGN";
                     var farstart = new Point(flexuraltop.Main[0].Polyline.Segments[1].EndPoint.X - flexuraltop.Main[0].Polyline.Length / 4, (flexuraltop.Main[0].Polyline.Segments[1].StartPoint.Y + flexuraltop.Main[0].Polyline.Segments[1].EndPoint.Y) / 2);
@@ -351,7 +351,7 @@ namespace NorreLia.Spandrel
                 {
                     if (flexuraltop.Added.Count == 0)
                     {
-                        txt1 = flexuraltop.Main.Count.ToString() + "~" + diamax.ToString();
+                        txt1 = flexuraltop.Main.Count.ToString() + "~" + mainDiameter.ToString();
                         var farstart = new Point(flexuraltop.Main[0].Polyline.Segments[1].EndPoint.X - flexuraltop.Main[0].Polyline.Length / 4, (flexuraltop.Main[0].Polyline.Segments[1].StartPoint.Y + flexuraltop.Main[0].Polyline.Segments[1].EndPoint.Y) / 2);
                         var secstart = new Point(farstart.X + 0.15 * leaderFarness, farstart.Y + 0.3 * leaderFarness);
                         var end = new Point(farstart.X + 0.16 * leaderFarness, farstart.Y + 0.3 * leaderFarness);
@@ -364,18 +364,18 @@ namespace NorreLia.Spandrel
                     else
                     {
                         var diaAdded = flexuraltop.Added[0].Diameter * 1000;
-                        var countMnAddedt = flexuraltop.Main.Count;
+                        var mainCount = flexuraltop.Main.Count;
                         var countAdded = flexuraltop.Added.Count;
                         // When the added bars match the main diameter, the counts merge into one
                         // group. For example, 3 main plus 2 added at 20 reads "5~20". Otherwise
                         // each group is listed, as "3~20+2~16".
-                        if (diamax == diaAdded)
+                        if (mainDiameter == diaAdded)
                         {
-                            txt1 = (countMnAddedt + countAdded).ToString() + "~" + diamax.ToString();
+                            txt1 = (mainCount + countAdded).ToString() + "~" + mainDiameter.ToString();
                         }
                         else
                         {
-                            txt1 = countMnAddedt.ToString() + "~" + diamax.ToString() + "+" + countAdded.ToString() + "~" + diaAdded.ToString();
+                            txt1 = mainCount.ToString() + "~" + mainDiameter.ToString() + "+" + countAdded.ToString() + "~" + diaAdded.ToString();
                         }
                         var farstart = new Point(flexuraltop.Main[0].Polyline.Segments[1].EndPoint.X - flexuraltop.Main[0].Polyline.Length / 4, (flexuraltop.Main[0].Polyline.Segments[1].StartPoint.Y + flexuraltop.Main[0].Polyline.Segments[1].EndPoint.Y) / 2);
                         var secstart = new Point(farstart.X + 0.15 * leaderFarness, farstart.Y + 0.3 * leaderFarness);
@@ -409,20 +409,20 @@ namespace NorreLia.Spandrel
             else
             {
                 var pts = new List<Point>();
-                double bondtop, bondadded, bond;
+                double bondmain, bondadded, bond;
                 // The hook length is the larger of the two diameters, and it is 0 for the added
                 // side when there are no added bars.
                 if (secflexuraltop.Added.Count != 0)
                 {
-                    bondtop = SecRebar.HookBond(secflexuraltop.Main[0].Diameter, fc, fy);
+                    bondmain = SecRebar.HookBond(secflexuraltop.Main[0].Diameter, fc, fy);
                     bondadded = SecRebar.HookBond(secflexuraltop.Added[0].Diameter, fc, fy);
                 }
                 else
                 {
-                    bondtop = SecRebar.HookBond(secflexuraltop.Main[0].Diameter, fc, fy);
+                    bondmain = SecRebar.HookBond(secflexuraltop.Main[0].Diameter, fc, fy);
                     bondadded = 0;
                 }
-                bond = Math.Max(bondtop, bondadded);
+                bond = Math.Max(bondmain, bondadded);
                 // The second top layer is hooked downward like the main layer. Its depth still
                 // comes from the main top bar's radius, so the main top list must hold a bar.
                 var start = new Point(0 - bond, height - covers.Top - flexuraltop.Main[0].Radius - 0.035);
@@ -460,19 +460,19 @@ namespace NorreLia.Spandrel
             else
             {
                 var pts = new List<Point>();
-                double bondtop, bondadded, bond;
+                double bondmain, bondadded, bond;
                 if (secflexuralbottom.Added.Count != 0)
                 {
-                    bondtop = SecRebar.HookBond(secflexuralbottom.Main[0].Diameter, fc, fy);
+                    bondmain = SecRebar.HookBond(secflexuralbottom.Main[0].Diameter, fc, fy);
                     bondadded = SecRebar.HookBond(secflexuralbottom.Added[0].Diameter, fc, fy);
                 }
                 else
                 {
-                    bondtop = SecRebar.HookBond(secflexuralbottom.Main[0].Diameter, fc, fy);
+                    bondmain = SecRebar.HookBond(secflexuralbottom.Main[0].Diameter, fc, fy);
                     bondadded = 0;
                 }
 
-                bond = Math.Max(bondtop, bondadded);
+                bond = Math.Max(bondmain, bondadded);
                 var start = new Point(0 - bond, covers.Bottom + flexuralbottom.Main[0].Radius + 0.035);
                 var start2 = new Point(start.X, start.Y + 0.1);
                 var end = new Point(length + bond, covers.Bottom + flexuralbottom.Main[0].Radius + 0.035);
@@ -550,9 +550,9 @@ namespace NorreLia.Spandrel
             if (mesh == 1)
             {
                 string txt1;
-                var diamax = secflexuraltop.Main[0].Diameter * 1000;
+                var mainDiameter = secflexuraltop.Main[0].Diameter * 1000;
                 var count = secflexuraltop.Main.Count;
-                if (diamax == 0)
+                if (mainDiameter == 0)
                 {
                     txt1 = "NO DESIGN";
                     // In mesh 1, a "NO DESIGN" label starts a quarter-length in from the left of
@@ -567,7 +567,7 @@ namespace NorreLia.Spandrel
                 }
                 else
                 {
-                    txt1 = count.ToString() + "~" + diamax.ToString();
+                    txt1 = count.ToString() + "~" + mainDiameter.ToString();
                     var farstart = new Point(secflexuraltop.Main[0].Polyline.Segments[0].EndPoint.X - secflexuraltop.Main[0].Polyline.Length / 4, (secflexuraltop.Main[0].Polyline.Segments[0].StartPoint.Y + secflexuraltop.Main[0].Polyline.Segments[0].EndPoint.Y) / 2);
                     // The second-layer label drops downward (-0.3 * leaderFarness), while the
                     // main-layer label rises. This keeps the two texts from stacking on each
@@ -583,8 +583,8 @@ namespace NorreLia.Spandrel
             else
             {
                 string txt1;
-                var diamax = secflexuraltop.Main[0].Diameter * 1000;
-                if (diamax == 0)
+                var mainDiameter = secflexuraltop.Main[0].Diameter * 1000;
+                if (mainDiameter == 0)
                 {
                     txt1 = "NO DESIGN";
                     // Outside mesh 1, the leader starts 0.05 before the right end of the straight
@@ -601,7 +601,7 @@ namespace NorreLia.Spandrel
                 {
                     if (secflexuraltop.Added.Count == 0)
                     {
-                        txt1 = secflexuraltop.Main.Count.ToString() + "~" + diamax.ToString();
+                        txt1 = secflexuraltop.Main.Count.ToString() + "~" + mainDiameter.ToString();
                         var farstart = new Point(secflexuraltop.Main[0].Polyline.Segments[1].EndPoint.X - 0.05, (secflexuraltop.Main[0].Polyline.Segments[1].StartPoint.Y + secflexuraltop.Main[0].Polyline.Segments[1].EndPoint.Y) / 2);
                         var secstart = new Point(farstart.X + 0.15 * leaderFarness, farstart.Y - 0.3 * leaderFarness);
                         var leader = new Leader(txt1, new Point[] { farstart, secstart });
@@ -612,17 +612,17 @@ namespace NorreLia.Spandrel
                     else
                     {
                         var diaAdded = secflexuraltop.Added[0].Diameter * 1000;
-                        var countMnAddedt = secflexuraltop.Main.Count;
+                        var mainCount = secflexuraltop.Main.Count;
                         var countAdded = secflexuraltop.Added.Count;
                         // Labels follow the same merge rule as the main layer: equal diameters
                         // give one summed count, and different ones give "n~d+m~e".
-                        if (diamax == diaAdded)
+                        if (mainDiameter == diaAdded)
                         {
-                            txt1 = (countMnAddedt + countAdded).ToString() + "~" + diamax.ToString();
+                            txt1 = (mainCount + countAdded).ToString() + "~" + mainDiameter.ToString();
                         }
                         else
                         {
-                            txt1 = countMnAddedt.ToString() + "~" + diamax.ToString() + "+" + countAdded.ToString() + "~" + diaAdded.ToString();
+                            txt1 = mainCount.ToString() + "~" + mainDiameter.ToString() + "+" + countAdded.ToString() + "~" + diaAdded.ToString();
                         }
                         var farstart = new Point(secflexuraltop.Main[0].Polyline.Segments[1].EndPoint.X - 0.05, (secflexuraltop.Main[0].Polyline.Segments[1].StartPoint.Y + secflexuraltop.Main[0].Polyline.Segments[1].EndPoint.Y) / 2);
                         var secstart = new Point(farstart.X + 0.15 * leaderFarness, farstart.Y - 0.3 * leaderFarness);
