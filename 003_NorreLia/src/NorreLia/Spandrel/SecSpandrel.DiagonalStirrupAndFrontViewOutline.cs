@@ -562,21 +562,21 @@ namespace NorreLia.Spandrel
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void leftlineofspandrel()
         {
-            double top = 0;
+            double hookExtent = 0;
             if (this.DiagonalReinforcment.Top.Count != 0)
-                top = SecRebar.HookBond(this.DiagonalReinforcment.Top[0].Diameter, fc, fy) * 1.7 * Math.Sin(alpha);
+                hookExtent = SecRebar.HookBond(this.DiagonalReinforcment.Top[0].Diameter, fc, fy) * 1.7 * Math.Sin(alpha);
 
 
-            double point = 0;
+            double upExtend = 0;
             // Taking the larger value keeps the line at least long enough to cover the vertical
             // reach of an anchored diagonal bar.
-            if (top > this.height / 4)
-                point = top;
+            if (hookExtent > this.height / 4)
+                upExtend = hookExtent;
             else
-                point = this.height / 4;
+                upExtend = this.height / 4;
 
-            var pt1 = new Point(0 - this.boundryElementLeft, 0 - point);
-            var pt2 = new Point(0 - this.boundryElementLeft, 0 + point + this.height);
+            var pt1 = new Point(0 - this.boundryElementLeft, 0 - upExtend);
+            var pt2 = new Point(0 - this.boundryElementLeft, 0 + upExtend + this.height);
             this.FrontView.Top = new Line(pt1, pt2);
             this.FrontView.Top.XData["VALDANEX_SPND_BODY"] = "1";
         }
@@ -588,18 +588,18 @@ namespace NorreLia.Spandrel
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void leftlineofspandrel2()
         {
-            double top = 0;
+            double hookExtent = 0;
             if (this.DiagonalReinforcment.Top.Count != 0)
-                top = SecRebar.HookBond(this.DiagonalReinforcment.Top[0].Diameter, fc, fy) * 1.7 * Math.Sin(alpha);
+                hookExtent = SecRebar.HookBond(this.DiagonalReinforcment.Top[0].Diameter, fc, fy) * 1.7 * Math.Sin(alpha);
 
 
-            double point = 0;
-            if (top > this.height / 4)
-                point = top;
+            double upExtend = 0;
+            if (hookExtent > this.height / 4)
+                upExtend = hookExtent;
             else
-                point = this.height / 4;
+                upExtend = this.height / 4;
 
-            var pt1 = new Point(0 - this.boundryElementLeft, 0 - point);
+            var pt1 = new Point(0 - this.boundryElementLeft, 0 - upExtend);
             var pt2 = new Point(0 - this.boundryElementLeft, 0 + this.height);
             this.FrontView.Top = new Line(pt1, pt2);
             this.FrontView.Top.XData["VALDANEX_SPND_BODY"] = "1";

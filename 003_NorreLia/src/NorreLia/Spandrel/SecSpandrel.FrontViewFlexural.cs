@@ -15,18 +15,18 @@ namespace NorreLia.Spandrel
         /// </summary>
         private void rightLineofSpandrel()
         {
-            double diaMax = 0;
-            // With no top diagonal bars diaMax stays 0, so the quarter-height extension always
+            double hookExtent = 0;
+            // With no top diagonal bars hookExtent stays 0, so the quarter-height extension always
             // wins.
             if (DiagonalReinforcment.Top.Count != 0)
-                diaMax = SecRebar.HookBond(DiagonalReinforcment.Top[0].Diameter, fc, fy) * 1.7 * Math.Sin(alpha);
+                hookExtent = SecRebar.HookBond(DiagonalReinforcment.Top[0].Diameter, fc, fy) * 1.7 * Math.Sin(alpha);
             double upExtend = 0;
             // The right end line reaches past the beam by whichever is larger: a quarter of the
             // height, or the hook length of the first top diagonal bar times 1.7 times sin(alpha).
             // For height 0.8, the quarter is 0.2, so a hook extent of 0.15 is ignored and 0.25 is
             // used.
-            if (diaMax > height / 4)
-                upExtend = diaMax;
+            if (hookExtent > height / 4)
+                upExtend = hookExtent;
             else
             {
                 upExtend = height / 4;
@@ -42,12 +42,12 @@ namespace NorreLia.Spandrel
         /// </summary>
         private void rightLineofSpandrel2()
         {
-            double diaMax = 0;
+            double hookExtent = 0;
             if (DiagonalReinforcment.Top.Count != 0)
-                diaMax = SecRebar.HookBond(DiagonalReinforcment.Top[0].Diameter, fc, fy) * 1.7 * Math.Sin(alpha);
+                hookExtent = SecRebar.HookBond(DiagonalReinforcment.Top[0].Diameter, fc, fy) * 1.7 * Math.Sin(alpha);
             double upExtend = 0;
-            if (diaMax > height / 4)
-                upExtend = diaMax;
+            if (hookExtent > height / 4)
+                upExtend = hookExtent;
             else
             {
                 upExtend = height / 4;
