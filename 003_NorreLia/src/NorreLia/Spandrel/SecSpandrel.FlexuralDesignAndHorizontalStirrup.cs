@@ -272,8 +272,8 @@ namespace NorreLia.Spandrel
                 string text;
                 // Diameter is multiplied by 1000 to turn metres into the millimetre figure shown
                 // in the label. A zero diameter marks a section with no design.
-                double tedadtop = flexuraltop.Main[0].Diameter * 1000;
-                if (tedadtop == 0)
+                double mainDiameter = flexuraltop.Main[0].Diameter * 1000;
+                if (mainDiameter == 0)
                 {
                     text = "NO DESIGN";
                     var point0 = new Point(flexuraltop.Main[0].Section.Center.X, flexuraltop.Main[0].Section.Center.Y);
@@ -287,7 +287,7 @@ namespace NorreLia.Spandrel
                 }
                 else
                 {
-                    text = "~" + tedadtop;
+                    text = "~" + mainDiameter;
                     var point0 = new Point(flexuraltop.Main[0].Section.Center.X, flexuraltop.Main[0].Section.Center.Y);
                     var point1 = new Point(point0.X - width * leaderFarness, point0.Y + width / 2 * leaderFarness);
                     var leader = new Leader(text, point0, point1);
@@ -299,9 +299,9 @@ namespace NorreLia.Spandrel
             else
             {
                 string text;
-                double tedadtop = flexuraltop.Main[0].Diameter * 1000;
+                double mainDiameter = flexuraltop.Main[0].Diameter * 1000;
                 int num = flexuraltop.Main.Count;
-                if (num == 0 || tedadtop == 0)
+                if (num == 0 || mainDiameter == 0)
                 {
                     text = "~?";
                     var point0 = new Point(flexuraltop.Main[0].Section.Center.X, flexuraltop.Main[0].Section.Center.Y);
@@ -315,7 +315,7 @@ namespace NorreLia.Spandrel
                 else
                 {
                     // The label format is "count~diameter", for example "2~16" for two 16 mm bars.
-                    text = (flexuraltop.Main.Count).ToString() + "~" + (tedadtop).ToString();
+                    text = (flexuraltop.Main.Count).ToString() + "~" + (mainDiameter).ToString();
                     var length = text.Length * 0.15;
                     var point0 = new Point(flexuraltop.Main[0].Section.Center.X, flexuraltop.Main[0].Section.Center.Y);
                     var point1 = new Point(point0.X - 0.15 * leaderFarness, point0.Y + 0.3 * leaderFarness);
@@ -330,8 +330,8 @@ namespace NorreLia.Spandrel
                     else
                     {
                         string addtext;
-                        double tedadttop = flexuraltop.Added[0].Diameter * 1000;
-                        addtext = (flexuraltop.Added.Count).ToString() + "~" + (tedadttop).ToString();
+                        double addedDiameter = flexuraltop.Added[0].Diameter * 1000;
+                        addtext = (flexuraltop.Added.Count).ToString() + "~" + (addedDiameter).ToString();
                         // This check repeats the branch condition; the leader points at the last
                         // additional bar.
                         if (flexuraltop.Added.Count != 0)
@@ -362,27 +362,27 @@ namespace NorreLia.Spandrel
             object text = null;
             if (mesh == 1)
             {
-                var tedadtop = flexuraltop.Main[0].Diameter * 1000;
-                if (tedadtop == 0)
+                var mainDiameter = flexuraltop.Main[0].Diameter * 1000;
+                if (mainDiameter == 0)
                 {
                     var num = flexuraltop.Main.Count;
                     text = "";
                     return text;
                 }
 
-                text = (flexuraltop.Main.Count).ToString() + "~" + (tedadtop).ToString();
+                text = (flexuraltop.Main.Count).ToString() + "~" + (mainDiameter).ToString();
                 return text;
             }
             else
             {
-                var tedadtop = flexuraltop.Main[0].Diameter * 1000;
-                if (tedadtop == 0)
+                var mainDiameter = flexuraltop.Main[0].Diameter * 1000;
+                if (mainDiameter == 0)
                 {
                     var num = flexuraltop.Main.Count;
                 }
                 else
                 {
-                    text = (flexuraltop.Main.Count).ToString() + "~" + (tedadtop).ToString();
+                    text = (flexuraltop.Main.Count).ToString() + "~" + (mainDiameter).ToString();
                     if (flexuraltop.Added.Count == 0)
                     {
                         text = text;
@@ -390,8 +390,8 @@ namespace NorreLia.Spandrel
                     else
                     {
                         string addtext;
-                        double tedadttop = flexuraltop.Added[0].Diameter * 1000;
-                        addtext = (flexuraltop.Added.Count).ToString() + "~" + (tedadttop).ToString();
+                        double addedDiameter = flexuraltop.Added[0].Diameter * 1000;
+                        addtext = (flexuraltop.Added.Count).ToString() + "~" + (addedDiameter).ToString();
                         text = text + "+" + addtext;
                     }
                 }
@@ -554,8 +554,8 @@ namespace NorreLia.Spandrel
                 string text;
                 // The labels are taken from the bottom second layer, and the same text is used for
                 // both layers.
-                double tedadtop = secflexuralbottom.Main[0].Diameter * 1000;
-                if (tedadtop == 0)
+                double mainDiameter = secflexuralbottom.Main[0].Diameter * 1000;
+                if (mainDiameter == 0)
                 {
                     text = "~?";
                     var point0 = new Point(secflexuraltop.Main[0].Section.Center.X, secflexuraltop.Main[0].Section.Center.Y);
@@ -567,7 +567,7 @@ namespace NorreLia.Spandrel
                 }
                 else
                 {
-                    text = "~" + tedadtop;
+                    text = "~" + mainDiameter;
                     var point0 = new Point(flexuraltop.Main[0].Section.Center.X, flexuraltop.Main[0].Section.Center.Y);
                     var point1 = new Point(point0.X - width * leaderFarness, point0.Y + (width / 2) * leaderFarness);
 
@@ -580,9 +580,9 @@ namespace NorreLia.Spandrel
             else
             {
                 string text;
-                double tedadtop = secflexuralbottom.Main[0].Diameter * 1000;
+                double mainDiameter = secflexuralbottom.Main[0].Diameter * 1000;
                 int num = secflexuralbottom.Main.Count;
-                if (num == 0 || tedadtop == 0)
+                if (num == 0 || mainDiameter == 0)
                 {
                     text = "~?";
                     var point0 = new Point(secflexuralbottom.Main[0].Section.Center.X, secflexuralbottom.Main[0].Section.Center.Y);
@@ -595,7 +595,7 @@ namespace NorreLia.Spandrel
                 }
                 else
                 {
-                    text = (num).ToString() + "~" + (tedadtop).ToString();
+                    text = (num).ToString() + "~" + (mainDiameter).ToString();
                     var point0 = new Point(secflexuralbottom.Main[0].Section.Center.X, secflexuralbottom.Main[0].Section.Center.Y);
                     var point1 = new Point(point0.X - 0.15 * leaderFarness, point0.Y + 0.3 * leaderFarness);
                     var point2 = new Point(point0.X - 0.16 * leaderFarness, point0.Y + 0.3 * leaderFarness);
@@ -609,8 +609,8 @@ namespace NorreLia.Spandrel
                     else
                     {
                         string addtext;
-                        double tedadttop = secflexuralbottom.Added[0].Diameter * 1000;
-                        addtext = (secflexuralbottom.Added.Count).ToString() + "~" + (tedadttop).ToString();
+                        double addedDiameter = secflexuralbottom.Added[0].Diameter * 1000;
+                        addtext = (secflexuralbottom.Added.Count).ToString() + "~" + (addedDiameter).ToString();
                         if (secflexuralbottom.Added.Count != 0)
                         {
                             
@@ -653,28 +653,28 @@ namespace NorreLia.Spandrel
             object text = null;
             if (mesh == 1)
             {
-                var tedadtop = secflexuralbottom.Main[0].Diameter * 1000;
-                if (tedadtop == 0)
+                var mainDiameter = secflexuralbottom.Main[0].Diameter * 1000;
+                if (mainDiameter == 0)
                 {
                     var num = secflexuralbottom.Main.Count;
                     text = "";
                     return text;
                 }
 
-                text = (secflexuralbottom.Main.Count).ToString() + "~" + (tedadtop).ToString();
+                text = (secflexuralbottom.Main.Count).ToString() + "~" + (mainDiameter).ToString();
                 return text;
             }
 
 
-            var tedadbot = secflexuralbottom.Main[0].Diameter * 1000;
-            if (tedadbot == 0)
+            var bottomMainDiameter = secflexuralbottom.Main[0].Diameter * 1000;
+            if (bottomMainDiameter == 0)
             {
                 var num = secflexuralbottom.Main.Count;
                 text = "";
                 return text;
             }
 
-            text = (secflexuralbottom.Main.Count).ToString() + "~" + (tedadbot).ToString();
+            text = (secflexuralbottom.Main.Count).ToString() + "~" + (bottomMainDiameter).ToString();
 
             var count1 = secflexuralbottom.Added.Count;
             if (count1 == 0)
@@ -684,8 +684,8 @@ namespace NorreLia.Spandrel
 
 
             string addtext;
-            double tedadttop = secflexuralbottom.Added[0].Diameter * 1000;
-            addtext = count1 + "~" + (tedadttop).ToString();
+            double addedDiameter = secflexuralbottom.Added[0].Diameter * 1000;
+            addtext = count1 + "~" + (addedDiameter).ToString();
             return text + "+" + addtext;
 
         }
@@ -730,19 +730,19 @@ namespace NorreLia.Spandrel
         {
             if (mesh == 1)
             {
-                var A = flexuralbottom.Main[0];
-                var A1 = flexuraltop.Main[0];
+                var bottomMain = flexuralbottom.Main[0];
+                var topMain = flexuraltop.Main[0];
                 // Horizontal bars fill the height between the bottom and top main bars with Count
                 // + 1 even gaps. For example, a clear height of 0.5 with 4 bars gives a spacing of
                 // 0.1.
-                double lenght = height - covers.Top - covers.Bottom - A.Radius - A1.Radius;
+                double lenght = height - covers.Top - covers.Bottom - bottomMain.Radius - topMain.Radius;
                 double space = lenght / (horizontalStirrup.Left.Count + 1);
                 double move = space;        
                 foreach (SecRebar item in horizontalStirrup.Left)
                 {
                     // In the single-bar case all horizontal bars sit on the centreline, and the
                     // right list is not placed.
-                    item.center = new Point(width / 2, covers.Bottom + A.Radius + move);
+                    item.center = new Point(width / 2, covers.Bottom + bottomMain.Radius + move);
                     item.Section.Center = item.center;
                     item.Section.XData["VALDANEX_SPND_SEC_HORIZONTAL"] = "1";
                     move += space;
@@ -750,16 +750,16 @@ namespace NorreLia.Spandrel
             }
             else
             {
-                var A = flexuralbottom.Main[0];
-                var A1 = flexuraltop.Main[0];
-                double lenght = height - covers.Top - covers.Bottom - A.Radius - A1.Radius;
+                var bottomMain = flexuralbottom.Main[0];
+                var topMain = flexuraltop.Main[0];
+                double lenght = height - covers.Top - covers.Bottom - bottomMain.Radius - topMain.Radius;
                 double space = lenght / (horizontalStirrup.Left.Count + 1);
                 double move = space;              
                 foreach (SecRebar item in horizontalStirrup.Left)
                 {
                     
                     // The left face uses the bottom main bar radius as its inset from cover.
-                    item.center = new Point(covers.Left + A.Radius, covers.Bottom + A.Radius + move);
+                    item.center = new Point(covers.Left + bottomMain.Radius, covers.Bottom + bottomMain.Radius + move);
                     item.Section.Center = item.center;
                     item.Section.XData["VALDANEX_SPND_SEC_HORIZONTAL"] = "1";
                     move += space;
@@ -776,16 +776,16 @@ namespace NorreLia.Spandrel
             }
             else
             {
-                var A = flexuralbottom.Main[0];
-                var A1 = flexuraltop.Main[0];
-                double lenght = height - covers.Bottom - covers.Top - A.Radius - A1.Radius;
+                var bottomMain = flexuralbottom.Main[0];
+                var topMain = flexuraltop.Main[0];
+                double lenght = height - covers.Bottom - covers.Top - bottomMain.Radius - topMain.Radius;
                 double space = lenght / (horizontalStirrup.Right.Count + 1);
                 double move = space;
                 foreach (SecRebar item in horizontalStirrup.Right)
                 {
                     // The right face is inset by the same bottom main bar radius, so both faces
                     // line up.
-                    item.center = new Point(width - covers.Right - A.Radius, covers.Bottom + A.Radius + move);
+                    item.center = new Point(width - covers.Right - bottomMain.Radius, covers.Bottom + bottomMain.Radius + move);
                     item.Section.Center = item.center;
                     item.Section.XData["VALDANEX_SPND_SEC_HORIZONTAL"] = "1";
                     move += space;
@@ -810,9 +810,9 @@ namespace NorreLia.Spandrel
         [MethodImpl(MethodImplOptions.NoInlining)]
         public double CrossHorizontalStirrupDomain()
         {
-            var mid = flexuralbottom.Main[0];
-            var mit = flexuraltop.Main[0];
-            return height - covers.Top - covers.Bottom - mid.Diameter - mit.Diameter;
+            var bottomMain = flexuralbottom.Main[0];
+            var topMain = flexuraltop.Main[0];
+            return height - covers.Top - covers.Bottom - bottomMain.Diameter - topMain.Diameter;
         }
         /// <summary>
         /// Picks one horizontal bar diameter and spacing for a required steel area per unit length
