@@ -153,20 +153,20 @@ namespace NorreLia.Spandrel
         /// </summary>
         private Point inter1()
         {
-            int v = 0;
+            int index = 0;
             int d = num();
-            bool a = odd(num());
-            if (!a)
-                v = (num()) / 2;
-            else if (a)
+            bool isOdd = odd(num());
+            if (!isOdd)
+                index = (num()) / 2;
+            else if (isOdd)
             {
                 double g = Convert.ToDouble(num()) / 2 - 1;
-                v = Convert.ToInt32(Math.Ceiling(g));
+                index = Convert.ToInt32(Math.Ceiling(g));
             }
 
-            // Both Left[v] and Top[0] must already have polylines, so the top diagonal ties have
+            // Both Left[index] and Top[0] must already have polylines, so the top diagonal ties have
             // to be placed before this runs.
-            Curve firststirrup = horizontalStirrup.Left[v].Polyline.Segments[0];
+            Curve firststirrup = horizontalStirrup.Left[index].Polyline.Segments[0];
             Curve secondstirrup = DiagonalReinforcment.Top[0].Polyline.Segments[0];
             Point[] firstinter = firststirrup.Intersect(secondstirrup);
 

@@ -312,9 +312,9 @@ namespace NorreLia.Spandrel
             if (mesh == 1)
             {             
                 int amount = horizontalStirrup.Left.Count;
-                // odd() returns "even" here; the branch below treats false as the case with one
+                // odd() is true for an odd count; the branch below treats false as the case with one
                 // leader on the right side.
-                bool even = odd(horizontalStirrup.Left.Count);
+                bool isOdd = odd(horizontalStirrup.Left.Count);
                 string txt;
                 double diameter = horizontalStirrup.Left[0].Diameter * 1000;
                 double hstep = 0;
@@ -340,7 +340,7 @@ namespace NorreLia.Spandrel
                     txt = "~" + diameter.ToString() + "@" + hstep.ToString();
                 }
 
-                if (even == false)
+                if (isOdd == false)
                 {
                     //1 leader : right side
                     List<Point> path = new List<Point>();
@@ -383,7 +383,7 @@ namespace NorreLia.Spandrel
             else
             {
                 int amount = horizontalStirrup.Left.Count;
-                bool even = odd(horizontalStirrup.Left.Count);
+                bool isOdd = odd(horizontalStirrup.Left.Count);
                 string txt;
                 double diameter = horizontalStirrup.Left[0].Diameter * 1000;
                 double hstep = 0;
@@ -408,7 +408,7 @@ namespace NorreLia.Spandrel
                     txt = "~" + diameter.ToString() + "@" + hstep.ToString();
                 }
 
-                if (even == false)
+                if (isOdd == false)
                 {
                     List<Point> path = new List<Point>();
                     // Starts 0.1 to the left of the bar's right end so the leader clears the edge
@@ -457,8 +457,8 @@ namespace NorreLia.Spandrel
                 if (mesh == 1)
                 {
                     int amount = horizontalStirrup.Left.Count;
-                    bool even = odd(horizontalStirrup.Left.Count);
-                    if (even == false)
+                    bool isOdd = odd(horizontalStirrup.Left.Count);
+                    if (isOdd == false)
                     {
                         line = amount / 2 - 1;
                     }
@@ -470,8 +470,8 @@ namespace NorreLia.Spandrel
                 else
                 {
                     int amount = horizontalStirrup.Left.Count;
-                    bool even = odd(horizontalStirrup.Left.Count);
-                    if (even == false)
+                    bool isOdd = odd(horizontalStirrup.Left.Count);
+                    if (isOdd == false)
                     {
                         line = amount / 2 - 1;
                     }
