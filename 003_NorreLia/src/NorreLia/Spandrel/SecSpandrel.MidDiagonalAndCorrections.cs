@@ -510,13 +510,13 @@ namespace NorreLia.Spandrel
                 // Y where the same line crosses x = length. With the example points and length 2,
                 // this is -1 - 0.5 + 2 = 0.5, which matches y = -0.5x + 1.5 at x = 2.
                 double rx = m * this.length - m * pLines[0].X + pLines[0].Y;
-                // Despite its name, this point is on the x = 0 face. The list is returned in
+                // This point is on the x = 0 face. The list is returned in
                 // order: the x = 0 crossing first, then the x = length crossing.
-                Point rightBorder = new Point(0, rz);
-                Point leftBorder = new Point(this.length, rx);
+                Point leftBorder = new Point(0, rz);
+                Point rightBorder = new Point(this.length, rx);
                 List<Point> squarePoints = new List<Point>();
-                squarePoints.Add(rightBorder);
                 squarePoints.Add(leftBorder);
+                squarePoints.Add(rightBorder);
 
                 return squarePoints;
 
