@@ -32,8 +32,8 @@ namespace NorreLia.Spandrel
                 var HookBond = SecRebar.HookBond(d, this.fc, this.fy);// استطول مهاري قضيب با قلاب
 
 
-                var flag1 = true;
-                var flag2 = true;
+                var isRightStraight = true;
+                var isLeftStraight = true;
 
 
                 // left
@@ -42,22 +42,22 @@ namespace NorreLia.Spandrel
                     // From here on bondLeft holds the hooked length, so the point formulas below
                     // pick it up without further branching.
                     bondLeft = HookBond;
-                    // The left test clears flag2, not flag1. The four branches below build
+                    // The left test clears isLeftStraight. The four branches below build
                     // identical points, so the flags do not change the result; the hook choice
                     // acts only through bondLeft and bondRight.
-                    flag2 = false;
+                    isLeftStraight = false;
                 }
 
                 // right
                 if ( (Right-0.05) < (bondRight* System.Math.Cos(this.alpha)) )
                 {
-                    // The right test clears flag1.
+                    // The right test clears isRightStraight.
                     bondRight = HookBond;
-                    flag1 = false;
+                    isRightStraight = false;
                 }
 
 
-                if (flag1 == true && flag2 == true)
+                if (isRightStraight == true && isLeftStraight == true)
                 {
                     // The start point is moved back along the bar direction by 1.5 times the bond
                     // length, starting from the bottom cover plus the diagonal cover at X = 0.
@@ -69,14 +69,14 @@ namespace NorreLia.Spandrel
                     topStirrup.Add(left);
                     topStirrup.Add(right);
                 }
-                else if (flag1 == false && flag2 == true)
+                else if (isRightStraight == false && isLeftStraight == true)
                 {
                     var left = new NorreLia.Application.Point(0 - (1.5 * bondLeft * System.Math.Cos(alpha)), this.covers.Bottom + this.covers.Diagonal - (1.5 * bondLeft * System.Math.Sin(alpha)));
                     var right = new NorreLia.Application.Point(this.length + (1.5 * bondRight * System.Math.Cos(alpha)), this.height - this.covers.Top - this.covers.Diagonal + (1.5 * bondRight * System.Math.Sin(alpha)));
                     topStirrup.Add(left);
                     topStirrup.Add(right);
                 }
-                else if (flag1 == true && flag2 == false)
+                else if (isRightStraight == true && isLeftStraight == false)
                 {
                     var left = new NorreLia.Application.Point(0 - (1.5 * bondLeft * System.Math.Cos(alpha)), this.covers.Bottom + this.covers.Diagonal - (1.5 * bondLeft * System.Math.Sin(alpha)));
                     var right = new NorreLia.Application.Point(this.length + (1.5 * bondRight * System.Math.Cos(alpha)), this.height - this.covers.Top - this.covers.Diagonal + (1.5 * bondRight * System.Math.Sin(alpha)));
@@ -84,7 +84,7 @@ namespace NorreLia.Spandrel
                     topStirrup.Add(right);
                 }
 
-                else if (flag1 == false && flag2 == false)
+                else if (isRightStraight == false && isLeftStraight == false)
                 {
                     var left = new NorreLia.Application.Point(0 - (1.5 * bondLeft * System.Math.Cos(alpha)), this.covers.Bottom + this.covers.Diagonal - (1.5 * bondLeft * System.Math.Sin(alpha)));
                     var right = new NorreLia.Application.Point(this.length + (1.5 * bondRight * System.Math.Cos(alpha)), this.height - this.covers.Top - this.covers.Diagonal + (1.5 * bondRight * System.Math.Sin(alpha)));
@@ -108,40 +108,40 @@ namespace NorreLia.Spandrel
                 var HookBond = SecRebar.HookBond(d, this.fc, this.fy);// استطول مهاري قضيب با قلاب
 
 
-                var flag1 = true;
-                var flag2 = true;
+                var isRightStraight = true;
+                var isLeftStraight = true;
 
 
                 // left
                 if ((Left-0.05) < (bondLeft * System.Math.Cos(this.alpha)) )
                 {
                     bondLeft = HookBond;
-                    flag2 = false;
+                    isLeftStraight = false;
                 }
 
                 // right
                 if ((Right-0.05) < (bondRight * System.Math.Cos(this.alpha)) )
                 {
                     bondRight = HookBond;
-                    flag1 = false;
+                    isRightStraight = false;
                 }
 
 
-                if (flag1 == true && flag2 == true)
+                if (isRightStraight == true && isLeftStraight == true)
                 {
                     var left = new NorreLia.Application.Point(0 - (1.5 * bondLeft * System.Math.Cos(alpha)), this.covers.Bottom + this.covers.Diagonal - (1.5 * bondLeft * System.Math.Sin(alpha)));
                     var right = new NorreLia.Application.Point(this.length + (1.5 * bondRight * System.Math.Cos(alpha)), this.height - this.covers.Top - this.covers.Diagonal + (1.5 * bondRight * System.Math.Sin(alpha)));
                     topStirrup.Add(left);
                     topStirrup.Add(right);
                 }
-                else if (flag1 == false && flag2 == true)
+                else if (isRightStraight == false && isLeftStraight == true)
                 {
                     var left = new NorreLia.Application.Point(0 - (1.5 * bondLeft * System.Math.Cos(alpha)), this.covers.Bottom + this.covers.Diagonal - (1.5 * bondLeft * System.Math.Sin(alpha)));
                     var right = new NorreLia.Application.Point(this.length + (1.5 * bondRight * System.Math.Cos(alpha)), this.height - this.covers.Top - this.covers.Diagonal + (1.5 * bondRight * System.Math.Sin(alpha)));
                     topStirrup.Add(left);
                     topStirrup.Add(right);
                 }
-                else if (flag1 == true && flag2 == false)
+                else if (isRightStraight == true && isLeftStraight == false)
                 {
                     var left = new NorreLia.Application.Point(0 - (1.5 * bondLeft * System.Math.Cos(alpha)), this.covers.Bottom + this.covers.Diagonal - (1.5 * bondLeft * System.Math.Sin(alpha)));
                     var right = new NorreLia.Application.Point(this.length + (1.5 * bondRight * System.Math.Cos(alpha)), this.height - this.covers.Top - this.covers.Diagonal + (1.5 * bondRight * System.Math.Sin(alpha)));
@@ -149,7 +149,7 @@ namespace NorreLia.Spandrel
                     topStirrup.Add(right);
                 }
 
-                else if (flag1 == false && flag2 == false)
+                else if (isRightStraight == false && isLeftStraight == false)
                 {
                     var left = new NorreLia.Application.Point(0 - (1.5 * bondLeft * System.Math.Cos(alpha)), this.covers.Bottom + this.covers.Diagonal - (1.5 * bondLeft * System.Math.Sin(alpha)));
                     var right = new NorreLia.Application.Point(this.length + (1.5 * bondRight * System.Math.Cos(alpha)), this.height - this.covers.Top - this.covers.Diagonal + (1.5 * bondRight * System.Math.Sin(alpha)));
@@ -169,40 +169,40 @@ namespace NorreLia.Spandrel
                 var HookBond = SecRebar.HookBond(d, this.fc, this.fy);// استطول مهاري قضيب با قلاب
 
 
-                var flag1 = true;
-                var flag2 = true;
+                var isRightStraight = true;
+                var isLeftStraight = true;
 
 
                 // left
                 if ((Left-0.05) < (bondLeft * System.Math.Cos(this.alpha)))
                 {
                     bondLeft = HookBond;
-                    flag2 = false;
+                    isLeftStraight = false;
                 }
 
                 // right
                 if ((Right-0.05) < (bondRight * System.Math.Cos(this.alpha)))
                 {
                     bondRight = HookBond;
-                    flag1 = false;
+                    isRightStraight = false;
                 }
 
 
-                if (flag1 == true && flag2 == true)
+                if (isRightStraight == true && isLeftStraight == true)
                 {
                     var left = new NorreLia.Application.Point(0 - (1.5 * bondLeft * System.Math.Cos(alpha)), this.covers.Bottom + this.covers.Diagonal - (1.5 * bondLeft * System.Math.Sin(alpha)));
                     var right = new NorreLia.Application.Point(this.length + (1.5 * bondRight * System.Math.Cos(alpha)), this.height - this.covers.Top - this.covers.Diagonal + (1.5 * bondRight * System.Math.Sin(alpha)));
                     topStirrup.Add(left);
                     topStirrup.Add(right);
                 }
-                else if (flag1 == false && flag2 == true)
+                else if (isRightStraight == false && isLeftStraight == true)
                 {
                     var left = new NorreLia.Application.Point(0 - (1.5 * bondLeft * System.Math.Cos(alpha)), this.covers.Bottom + this.covers.Diagonal - (1.5 * bondLeft * System.Math.Sin(alpha)));
                     var right = new NorreLia.Application.Point(this.length + (1.5 * bondRight * System.Math.Cos(alpha)), this.height - this.covers.Top - this.covers.Diagonal + (1.5 * bondRight * System.Math.Sin(alpha)));
                     topStirrup.Add(left);
                     topStirrup.Add(right);
                 }
-                else if (flag1 == true && flag2 == false)
+                else if (isRightStraight == true && isLeftStraight == false)
                 {
                     var left = new NorreLia.Application.Point(0 - (1.5 * bondLeft * System.Math.Cos(alpha)), this.covers.Bottom + this.covers.Diagonal - (1.5 * bondLeft * System.Math.Sin(alpha)));
                     var right = new NorreLia.Application.Point(this.length + (1.5 * bondRight * System.Math.Cos(alpha)), this.height - this.covers.Top - this.covers.Diagonal + (1.5 * bondRight * System.Math.Sin(alpha)));
@@ -210,7 +210,7 @@ namespace NorreLia.Spandrel
                     topStirrup.Add(right);
                 }
 
-                else if (flag1 == false && flag2 == false)
+                else if (isRightStraight == false && isLeftStraight == false)
                 {
                     var left = new NorreLia.Application.Point(0 - (1.5 * bondLeft * System.Math.Cos(alpha)), this.covers.Bottom + this.covers.Diagonal - (1.5 * bondLeft * System.Math.Sin(alpha)));
                     var right = new NorreLia.Application.Point(this.length + (1.5 * bondRight * System.Math.Cos(alpha)), this.height - this.covers.Top - this.covers.Diagonal + (1.5 * bondRight * System.Math.Sin(alpha)));

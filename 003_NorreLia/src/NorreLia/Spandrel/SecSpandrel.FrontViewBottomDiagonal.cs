@@ -20,8 +20,8 @@ namespace NorreLia.Spandrel {
                 double startbond = SecRebar.Bond(DiagonalReinforcment.Top[0].Diameter, this.fc, this.fy);
                 double endbond = SecRebar.Bond(DiagonalReinforcment.Top[0].Diameter, this.fc, this.fy);
                 double bondHook = SecRebar.HookBond(DiagonalReinforcment.Top[0].Diameter, this.fc, this.fy);
-                bool isendhook = true;
-                bool isstarthook = true;
+                bool isEndStraight = true;
+                bool isStartStraight = true;
                 // The straight run is kept only if the horizontal projection of the full bond
                 // length fits within the Left support, less 0.05. Otherwise the shorter hook bond
                 // is used and a hook leg is added at this end. Note the flag: false here means the
@@ -29,7 +29,7 @@ namespace NorreLia.Spandrel {
                 if (this.Left - 0.05 <
                     startbond * Math.Cos(this.alpha)) {
                     startbond = bondHook;
-                    isstarthook = false;
+                    isStartStraight = false;
                 }
 
                 // This is the same test for the Right support. When it fails, the end switches to
@@ -37,10 +37,10 @@ namespace NorreLia.Spandrel {
                 if (this.Right - 0.05 <
                     endbond * Math.Cos(this.alpha)) {
                     endbond = bondHook;
-                    isendhook = false;
+                    isEndStraight = false;
                 }
 
-                if (isendhook && isstarthook) {
+                if (isEndStraight && isStartStraight) {
                     // The bar runs from the top-left corner inside the covers to the bottom-right
                     // corner. Each end extends past its beam face by 1.5 times the chosen bond
                     // length along the bar. For example, with bond 0.6 and alpha 0.4636, the start
@@ -54,7 +54,7 @@ namespace NorreLia.Spandrel {
                     points.Add(start);
                     points.Add(end);
                 }
-                else if (!isendhook && isstarthook) {
+                else if (!isEndStraight && isStartStraight) {
                     Point start = new Point(0 - 1.5 * startbond * Math.Cos(this.alpha),
                         this.height - this.covers.Top - this.covers.Diagonal + 1.5 * startbond * Math.Sin(this.alpha));
 
@@ -71,7 +71,7 @@ namespace NorreLia.Spandrel {
                     points.Add(end);
                     points.Add(endhook);
                 }
-                else if (isendhook && !isstarthook) {
+                else if (isEndStraight && !isStartStraight) {
                     Point start = new Point(0 - 1.5 * startbond * Math.Cos(this.alpha),
                         this.height - this.covers.Top - this.covers.Diagonal + 1.5 * startbond * Math.Sin(this.alpha));
 
@@ -89,7 +89,7 @@ namespace NorreLia.Spandrel {
                     points.Add(start);
                     points.Add(end);
                 }
-                else if (!isendhook && !isstarthook) {
+                else if (!isEndStraight && !isStartStraight) {
                     Point start = new Point(0 - 1.5 * startbond * Math.Cos(this.alpha),
                         this.height - this.covers.Top - this.covers.Diagonal + 1.5 * startbond * Math.Sin(this.alpha));
 
@@ -136,21 +136,21 @@ namespace NorreLia.Spandrel {
                 double startbond = SecRebar.Bond(DiagonalReinforcment.Top[0].Diameter, this.fc, this.fy);
                 double endbond = SecRebar.Bond(DiagonalReinforcment.Top[0].Diameter, this.fc, this.fy);
                 double bondHook = SecRebar.HookBond(DiagonalReinforcment.Top[0].Diameter, this.fc, this.fy);
-                bool isendhook = true;
-                bool isstarthook = true;
+                bool isEndStraight = true;
+                bool isStartStraight = true;
                 if (this.Left - 0.05 <
                     startbond * Math.Cos(this.alpha)) {
                     startbond = bondHook;
-                    isstarthook = false;
+                    isStartStraight = false;
                 }
 
                 if (this.Right - 0.05 <
                     endbond * Math.Cos(this.alpha)) {
                     endbond = bondHook;
-                    isendhook = false;
+                    isEndStraight = false;
                 }
 
-                if (isendhook && isstarthook) {
+                if (isEndStraight && isStartStraight) {
                     Point start = new Point(0 - 1.5 * startbond * Math.Cos(this.alpha),
                         this.height - this.covers.Top - this.covers.Diagonal + 1.5 * startbond * Math.Sin(this.alpha));
 
@@ -160,7 +160,7 @@ namespace NorreLia.Spandrel {
                     points.Add(start);
                     points.Add(end);
                 }
-                else if (!isendhook && isstarthook) {
+                else if (!isEndStraight && isStartStraight) {
                     Point start = new Point(0 - 1.5 * startbond * Math.Cos(this.alpha),
                         this.height - this.covers.Top - this.covers.Diagonal + 1.5 * startbond * Math.Sin(this.alpha));
 
@@ -174,7 +174,7 @@ namespace NorreLia.Spandrel {
                     points.Add(end);
                     points.Add(endhook);
                 }
-                else if (isendhook && !isstarthook) {
+                else if (isEndStraight && !isStartStraight) {
                     Point start = new Point(0 - 1.5 * startbond * Math.Cos(this.alpha),
                         this.height - this.covers.Top - this.covers.Diagonal + 1.5 * startbond * Math.Sin(this.alpha));
 
@@ -188,7 +188,7 @@ namespace NorreLia.Spandrel {
                     points.Add(start);
                     points.Add(end);
                 }
-                else if (!isendhook && !isstarthook) {
+                else if (!isEndStraight && !isStartStraight) {
                     Point start = new Point(0 - 1.5 * startbond * Math.Cos(this.alpha),
                         this.height - this.covers.Top - this.covers.Diagonal + 1.5 * startbond * Math.Sin(this.alpha));
 
@@ -227,21 +227,21 @@ namespace NorreLia.Spandrel {
                 double startbond = SecRebar.Bond(DiagonalReinforcment.Top[0].Diameter, this.fc, this.fy);
                 double endbond = SecRebar.Bond(DiagonalReinforcment.Top[0].Diameter, this.fc, this.fy);
                 double bondHook = SecRebar.HookBond(DiagonalReinforcment.Top[0].Diameter, this.fc, this.fy);
-                bool isendhook = true;
-                bool isstarthook = true;
+                bool isEndStraight = true;
+                bool isStartStraight = true;
                 if (this.Left - 0.05 <
                     startbond * Math.Cos(this.alpha)) {
                     startbond = bondHook;
-                    isstarthook = false;
+                    isStartStraight = false;
                 }
 
                 if (this.Right - 0.05 <
                     endbond * Math.Cos(this.alpha)) {
                     endbond = bondHook;
-                    isendhook = false;
+                    isEndStraight = false;
                 }
 
-                if (isendhook && isstarthook) {
+                if (isEndStraight && isStartStraight) {
                     Point start = new Point(0 - 1.5 * startbond * Math.Cos(this.alpha),
                         this.height - this.covers.Top - this.covers.Diagonal + 1.5 * startbond * Math.Sin(this.alpha));
 
@@ -251,7 +251,7 @@ namespace NorreLia.Spandrel {
                     points.Add(start);
                     points.Add(end);
                 }
-                else if (!isendhook && isstarthook) {
+                else if (!isEndStraight && isStartStraight) {
                     Point start = new Point(0 - 1.5 * startbond * Math.Cos(this.alpha),
                         this.height - this.covers.Top - this.covers.Diagonal + 1.5 * startbond * Math.Sin(this.alpha));
 
@@ -265,7 +265,7 @@ namespace NorreLia.Spandrel {
                     points.Add(end);
                     points.Add(endhook);
                 }
-                else if (isendhook && !isstarthook) {
+                else if (isEndStraight && !isStartStraight) {
                     Point start = new Point(0 - 1.5 * startbond * Math.Cos(this.alpha),
                         this.height - this.covers.Top - this.covers.Diagonal + 1.5 * startbond * Math.Sin(this.alpha));
 
@@ -279,7 +279,7 @@ namespace NorreLia.Spandrel {
                     points.Add(start);
                     points.Add(end);
                 }
-                else if (!isendhook && !isstarthook) {
+                else if (!isEndStraight && !isStartStraight) {
                     Point start = new Point(0 - 1.5 * startbond * Math.Cos(this.alpha),
                         this.height - this.covers.Top - this.covers.Diagonal + 1.5 * startbond * Math.Sin(this.alpha));
 
