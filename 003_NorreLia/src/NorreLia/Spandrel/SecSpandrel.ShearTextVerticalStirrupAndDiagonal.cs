@@ -242,7 +242,7 @@ namespace NorreLia.Spandrel
         public double[] VstirrupCreator(double avpers, List<double> phis)
         {
             var output = new double[3];
-            var As = new List<double>();
+            var weights = new List<double>();
             var sizes = new List<double>();            
             var phiss = new List<double>();
             foreach (double phi in phis)
@@ -265,9 +265,9 @@ namespace NorreLia.Spandrel
                         // A weight estimate, not an area: stirrup count times bar area times
                         // length times 7870, the density of steel in kg/m³. It is only used to
                         // rank the candidates against each other.
-                        var As1 = N * twoAbar * length * 7870;
+                        var weight = N * twoAbar * length * 7870;
                         phiss.Add(phi);
-                        As.Add(As1);
+                        weights.Add(weight);
                         sizes.Add(s);
                         break;
                     }                    
@@ -275,8 +275,8 @@ namespace NorreLia.Spandrel
             }
             // Min throws InvalidOperationException when no diameter meets avpers at any spacing,
             // or when phis is empty. Ties go to the earliest diameter in phis.
-            var min = As.Min();
-            var index = As.IndexOf(min);
+            var min = weights.Min();
+            var index = weights.IndexOf(min);
             output[0] = phiss[index];
             output[1] = sizes[index];
             return output;
