@@ -8,7 +8,7 @@ namespace NorreLia.Spandrel
 {
     public partial class SecSpandrel
     {
-        #region nullel
+        #region Fields
 
         private bool lastStory = false;
         private double dimScale;
@@ -64,7 +64,7 @@ namespace NorreLia.Spandrel
 
         #endregion
 
-        #region second nullel
+        #region Title and dimension fields
         private List<Text> titlesection2 = new List<Text>();
         private List<Text> titlesection1 = new List<Text>();
         private List<Text> titlefront = new List<Text>();
@@ -74,7 +74,7 @@ namespace NorreLia.Spandrel
         
         #endregion
 
-        #region third nullel
+        #region Reinforcement and leader fields
         public FlexuralTop flexuraltop = new FlexuralTop();
         public FlexuralBottom flexuralbottom = new FlexuralBottom();
         private List<Leader> Flexuralleaders = new List<Leader>();
