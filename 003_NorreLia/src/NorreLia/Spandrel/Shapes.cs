@@ -67,13 +67,12 @@ namespace NorreLia.Spandrel
             double HorizontalRatio = Convert.ToDouble(Lisp.Assoc("HORIZONTAL", AllData)) / 10000;
             double CoversTop = Convert.ToDouble(Lisp.Assoc("COVERTOP", Material)) / 100;
             double CoversBot = Convert.ToDouble(Lisp.Assoc("COVERBOT", Material)) / 100;
-            double Left1_1 = Convert.ToDouble(Lisp.Assoc("LEFT1", AllData)) / 100;
-            // The names cross over here: Left1_2 holds RIGHT2 and Left3 holds RIGHT1. Lines 117
-            // and 120 rely on this mapping, so renaming these locals must keep each key tied to
-            // the same spandrel property.
-            double Left1_2 = Convert.ToDouble(Lisp.Assoc("RIGHT2", AllData)) / 100;
+            double Left1 = Convert.ToDouble(Lisp.Assoc("LEFT1", AllData)) / 100;
+            // The numbering crosses over below: RIGHT2 feeds spandrel.Right and RIGHT1 feeds
+            // BoundryElementRight, while LEFT1 feeds Left and LEFT2 feeds BoundryElementLeft.
+            double Right2 = Convert.ToDouble(Lisp.Assoc("RIGHT2", AllData)) / 100;
             double Left2 = Convert.ToDouble(Lisp.Assoc("LEFT2", AllData)) / 100;
-            double Left3 = Convert.ToDouble(Lisp.Assoc("RIGHT1", AllData)) / 100;
+            double Right1 = Convert.ToDouble(Lisp.Assoc("RIGHT1", AllData)) / 100;
             double DiagonalRatio = Convert.ToDouble(Lisp.Assoc("DIAGONAL", AllData)) / 10000;
             string Diagoal2 = Convert.ToString(Lisp.Assoc("DIAREQUIRED", AllData));
             string Label = Convert.ToString(Lisp.Assoc("SectionName", AllData));
@@ -91,11 +90,11 @@ namespace NorreLia.Spandrel
             string UserUnit = Convert.ToString(Lisp.Assoc("DISTANCE_UNIT", AllData));
             string GeometryUnit = Convert.ToString(Lisp.Assoc("DIMENSION_UNIT", AllData));
             double Bar = 0.0;
-            string ss = Convert.ToString(Lisp.Assoc("BARSIZE", horizontal));
-            bool LAstS = Convert.ToBoolean(Lisp.Assoc("LASTSTORY", AllData));
+            string BarSizeText = Convert.ToString(Lisp.Assoc("BARSIZE", horizontal));
+            bool LastStory = Convert.ToBoolean(Lisp.Assoc("LASTSTORY", AllData));
             // "?" marks a horizontal bar size that is not defined. In that case Bar stays 0.0 and
             // the horizontal bars on lines 216 and 294 are generated with a zero diameter.
-            if (ss != "?")
+            if (BarSizeText != "?")
             {
                 Bar = Convert.ToDouble(Lisp.Assoc("BARSIZE", horizontal)) / 1000;
             }
@@ -104,9 +103,9 @@ namespace NorreLia.Spandrel
             int strrupmode = Convert.ToInt32(Lisp.Assoc("STRRUPS_MODE", AllData));
             // Only the first element of each size list is used as the table of available
             // diameters.
-            var Table = (List<object>)DiameterArealist[0];
-            var Table4 = (List<object>)vertical[0];
-            var Table2 = (List<object>)diagonal[0];
+            var FlexuralTable = (List<object>)DiameterArealist[0];
+            var VerticalTable = (List<object>)vertical[0];
+            var DiagonalTable = (List<object>)diagonal[0];
             Point = (double[])drawingpoint[0];
             
      
@@ -143,15 +142,15 @@ namespace NorreLia.Spandrel
             spandrel.VerticalRatio = Math.Max(VerticalRatio, 0.0012);
             spandrel.DiagonalReinforcement = DiagonalRatio;
             spandrel.Scale = TextScale;
-            spandrel.Right = Left1_2;
-            spandrel.Left = Left1_1;
+            spandrel.Right = Right2;
+            spandrel.Left = Left1;
             spandrel.BoundryElementLeft = Left2;
-            spandrel.BoundryElementRight = Left3;
+            spandrel.BoundryElementRight = Right1;
             spandrel.DiagonalSituation = Diagoal2;
             spandrel.Label = Label;
             spandrel.SettingControl = strrupmode;
             spandrel.HorizontalExpression = Exp;
-            spandrel.LastStory = LAstS;
+            spandrel.LastStory = LastStory;
             spandrel.UserUnit = UserUnit;
 
             if (!(With_Bot == With_Top))
@@ -168,19 +167,17 @@ namespace NorreLia.Spandrel
 
             List<double> topflexuralList = new List<double>();
             List<double> BottomflexuralList = new List<double>();
-            List<double> rightShearlList = new List<double>();
-            List<double> LeftShearlList = new List<double>();
-            // The top and bottom lists are both filled from the same flexural size table. The
-            // table called LeftShearlList actually comes from the diagonal sizes, and the one
-            // called rightShearlList from the vertical sizes.
-            foreach (var item in Table)
+            List<double> verticalSizeList = new List<double>();
+            List<double> diagonalSizeList = new List<double>();
+            // The top and bottom lists are both filled from the same flexural size table.
+            foreach (var item in FlexuralTable)
                 topflexuralList.Add(Convert.ToDouble(item) / 1000);
-            foreach (var item in Table)
+            foreach (var item in FlexuralTable)
                 BottomflexuralList.Add(Convert.ToDouble(item) / 1000);
-            foreach (var item in Table4)
-                rightShearlList.Add(Convert.ToDouble(item) / 1000);
-            foreach (var item in Table2)
-                LeftShearlList.Add(Convert.ToDouble(item) / 1000);
+            foreach (var item in VerticalTable)
+                verticalSizeList.Add(Convert.ToDouble(item) / 1000);
+            foreach (var item in DiagonalTable)
+                diagonalSizeList.Add(Convert.ToDouble(item) / 1000);
 
 
             // Mesh 1 is the single-layer layout, with one main bar per face and fixed values for
@@ -196,11 +193,11 @@ namespace NorreLia.Spandrel
 
                 // In this branch the horizontal and vertical bars are sized from fixed ratios of
                 // 0.0019 and 0.0010 and the diagonal size table, not from the ratios read above.
-                double[] HShearTable = spandrel.HstirrupCreator(0.0019, LeftShearlList);
+                double[] HShearTable = spandrel.HstirrupCreator(0.0019, diagonalSizeList);
                 spandrel.horizontalStirrup.Step = (HShearTable[1]);
                 spandrel.horizontalStirrup.Left = SecRebar.HGenrator(spandrel.CrossHorizontalStirrupDomain(), HShearTable[1], HShearTable[0]);
 
-                double[] VShearTable1 = spandrel.VstirrupCreator(0.0010, LeftShearlList);
+                double[] VShearTable1 = spandrel.VstirrupCreator(0.0010, diagonalSizeList);
                 spandrel.VerticalStirrup1.Step = (VShearTable1[1]);
                 spandrel.VerticalStirrup1.Left = SecRebar.Generator(new double[] { VShearTable1[0] });
 
@@ -258,7 +255,7 @@ namespace NorreLia.Spandrel
                     spandrel.secflexuraltop.Main = SecRebar.Generator(new double[] { flexTable1[1], flexTable1[1] });
                     spandrel.secflexuraltop.Added = SecRebar.Generator((int)(flexTable1[3]), flexTable1[2]);
                 }
-                double[] HShearTable = spandrel.HstirrupCreator(HorizontalRatio, LeftShearlList);
+                double[] HShearTable = spandrel.HstirrupCreator(HorizontalRatio, diagonalSizeList);
                 // The horizontal bars use the spacing and bar size read from HORIZONTAL_BARS, so
                 // HShearTable does not affect the drawn bars in this branch.
                 spandrel.horizontalStirrup.Step = (Space);
@@ -287,7 +284,7 @@ namespace NorreLia.Spandrel
                     spandrel.secflexuralbottom.Main = SecRebar.Generator(new double[2]);
                     spandrel.secflexuraltop.Main = SecRebar.Generator(new double[2]);
                 }
-                double[] VShearTable = spandrel.VstirrupCreator(spandrel.VerticalRatio, rightShearlList);
+                double[] VShearTable = spandrel.VstirrupCreator(spandrel.VerticalRatio, verticalSizeList);
                 spandrel.VerticalStirrup1.Step = (VShearTable[1]);
                 spandrel.VerticalStirrup1.Left = SecRebar.Generator(new double[] { VShearTable[0] });
                 spandrel.VerticalStirrup1.Right = SecRebar.Generator(new double[] { VShearTable[0] });
@@ -295,7 +292,7 @@ namespace NorreLia.Spandrel
 
                 // The diagonal design always runs, but its result is applied only when a diagonal
                 // ratio exists.
-                double[] diagTable = spandrel.DiagonlDesigner(spandrel.DiagonalReinforcement, LeftShearlList);
+                double[] diagTable = spandrel.DiagonlDesigner(spandrel.DiagonalReinforcement, diagonalSizeList);
                 if (spandrel.DiagonalReinforcement != 0)
                 {
                     spandrel.DiagonalReinforcment.Top = SecRebar.Generator(Convert.ToInt32(diagTable[1]), diagTable[0]);
