@@ -42,12 +42,12 @@ namespace NorreLia.Spandrel
                 double fmov = (shape.spandrel.Left + shape.spandrel.Right);
                 Extension.Move(shape, new Vector(fmov + 2, 0));
                 // Index before section 1 so that only its entities get the extra offset below.
-                int fp = shape.Count;
+                int firstOfSection1 = shape.Count;
 
                 shape.section1();
 
-                int sp = shape.Count;
-                for (int i = fp; i < sp; i++)
+                int endOfSection1 = shape.Count;
+                for (int i = firstOfSection1; i < endOfSection1; i++)
                 {
                     Extension.Move(shape[i], new Vector(shape.spandrel.Left, shape.spandrel.TopHeight));
                 }
@@ -63,8 +63,8 @@ namespace NorreLia.Spandrel
             {
 
                 // Without diagonal bars section 3 is skipped entirely here.
-                int loop1 = shape.spandrel.DiagonalReinforcment.Top.Count;
-                if (loop1 != 0)
+                int diagonalTopCount = shape.spandrel.DiagonalReinforcment.Top.Count;
+                if (diagonalTopCount != 0)
                 {
                     shape.section3();
                     Extension.Move(shape, new Vector(2, 0));
@@ -74,12 +74,12 @@ namespace NorreLia.Spandrel
                 // The shift also includes the beam length, unlike the mesh case.
                 double mov = (shape.spandrel.Left + shape.spandrel.Right + shape.spandrel.Length);
                 Extension.Move(shape, new Vector(mov+2, 0));
-                int p = shape.Count;
+                int firstOfSection1 = shape.Count;
 
                 shape.section1();
 
-                int f = shape.Count;
-                for (int i = p; i < f; i++)
+                int endOfSection1 = shape.Count;
+                for (int i = firstOfSection1; i < endOfSection1; i++)
                 {
                     Extension.Move(shape[i], new Vector(shape.spandrel.Left, shape.spandrel.TopHeight));
                 }
@@ -97,13 +97,13 @@ namespace NorreLia.Spandrel
             shape.Load2();
            if(shape.spandrel.Mesh==1)
             {
-                int n = shape.Count;
+                int firstLeader = shape.Count;
                 shape.Secition1Leaders();
                 shape.Section2Leders();
                 shape.Section3Leder();
-                int m = shape.Count;
+                int endOfLeaders = shape.Count;
                 Entities leaders = new Entities();
-                for (int i = n; i < m; i++)
+                for (int i = firstLeader; i < endOfLeaders; i++)
                 {
                     leaders.Add(shape[i]);
                 }
@@ -111,13 +111,13 @@ namespace NorreLia.Spandrel
             }
            else
             {
-                int n = shape.Count;
+                int firstLeader = shape.Count;
                 shape.Secition1Leaders();
                 shape.Section2Leders();
                 shape.Section3Leder();
-                int m = shape.Count;
+                int endOfLeaders = shape.Count;
                 Entities leaders = new Entities();
-                for (int i = n; i < m; i++)
+                for (int i = firstLeader; i < endOfLeaders; i++)
                 {
                     leaders.Add(shape[i]);
                 }
