@@ -169,14 +169,14 @@ namespace NorreLia.Joist
         {
             get
             {
-                double dd = Math.Atan2(Line.EndPoint.Y - Line.StartPoint.Y, Line.EndPoint.X - Line.StartPoint.X);
+                double angle = Math.Atan2(Line.EndPoint.Y - Line.StartPoint.Y, Line.EndPoint.X - Line.StartPoint.X);
 
                 // Main bar reaches past each end of the joist line by half of MainExtend, along
                 // the joist direction, so its full length equals JoistSpan.
-                double d5 = Line.StartPoint.X - (MainExtend / 2) * Math.Cos(dd), d6 = Line.StartPoint.Y - (MainExtend / 2) * Math.Sin(dd);
-                double d7 = Line.EndPoint.X + (MainExtend / 2) * Math.Cos(dd), d8 = Line.EndPoint.Y + (MainExtend / 2) * Math.Sin(dd);
+                double startX = Line.StartPoint.X - (MainExtend / 2) * Math.Cos(angle), startY = Line.StartPoint.Y - (MainExtend / 2) * Math.Sin(angle);
+                double endX = Line.EndPoint.X + (MainExtend / 2) * Math.Cos(angle), endY = Line.EndPoint.Y + (MainExtend / 2) * Math.Sin(angle);
 
-                Point p1 = new Point(Math.Round(d5, 10), Math.Round(d6, 10)), p2 = new Point(Math.Round(d7, 10), Math.Round(d8, 10));
+                Point p1 = new Point(Math.Round(startX, 10), Math.Round(startY, 10)), p2 = new Point(Math.Round(endX, 10), Math.Round(endY, 10));
                 return new Line(p1, p2);
             }
         }

@@ -22,12 +22,12 @@ namespace NorreLia.Joist
             get
             {
                 // Step is the smallest of the required spacing, D/2 and 0.2.
-                var as81 = Math.PI * Math.Pow(Rebar.Diameter, 2) / 4 * Number / Math.Max(Joist.Avmin, Joist.Vs / (Joist.Fy * Joist.D));
-                var d82 = Joist.D / 2;
-                var dm83 = Math.Min(as81, d82); dm83 = Math.Min(dm83, 0.2);
+                var requiredSpacing = Math.PI * Math.Pow(Rebar.Diameter, 2) / 4 * Number / Math.Max(Joist.Avmin, Joist.Vs / (Joist.Fy * Joist.D));
+                var halfDepth = Joist.D / 2;
+                var step = Math.Min(requiredSpacing, halfDepth); step = Math.Min(step, 0.2);
                 
                 // Check() passes only when the required spacing does not limit Step.
-                return dm83;
+                return step;
             }
         }
 
