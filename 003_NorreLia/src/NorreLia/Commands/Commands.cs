@@ -28,20 +28,20 @@ namespace NorreLia.Commands
         public void Initialize()
         {
             //Updating NorreLia location to trusted paths
-            var temp = Autodesk.AutoCAD.ApplicationServices.Core.Application.TryGetSystemVariable("ACADVER").ToString().Substring(0, 4);
-            double myDouble = Convert.ToDouble(temp, System.Globalization.CultureInfo.InvariantCulture);
-            if (myDouble >= 19.1)
+            var acadVersionText = Autodesk.AutoCAD.ApplicationServices.Core.Application.TryGetSystemVariable("ACADVER").ToString().Substring(0, 4);
+            double acadVersion = Convert.ToDouble(acadVersionText, System.Globalization.CultureInfo.InvariantCulture);
+            if (acadVersion >= 19.1)
             {
-                var v = Autodesk.AutoCAD.ApplicationServices.Core.Application.TryGetSystemVariable("TRUSTEDPATHS").ToString().ToUpper();
+                var trustedPaths = Autodesk.AutoCAD.ApplicationServices.Core.Application.TryGetSystemVariable("TRUSTEDPATHS").ToString().ToUpper();
                 // The comparison is case-insensitive because both sides are upper-cased; the
                 // trailing "..." makes the host trust subfolders too, and checking for it first
                 // keeps the entry from being appended again on every load.
-                if (!v.Contains(Valdanex.Path.ToUpper() + "..."))
+                if (!trustedPaths.Contains(Valdanex.Path.ToUpper() + "..."))
                 {
-                    // The original casing of the existing paths is lost here, since v was
+                    // The original casing of the existing paths is lost here, since trustedPaths was
                     // upper-cased before being written back.
-                    v = v + ";" + Valdanex.Path + "...";
-                    Autodesk.AutoCAD.ApplicationServices.Core.Application.SetSystemVariable("TRUSTEDPATHS", v);
+                    trustedPaths = trustedPaths + ";" + Valdanex.Path + "...";
+                    Autodesk.AutoCAD.ApplicationServices.Core.Application.SetSystemVariable("TRUSTEDPATHS", trustedPaths);
                 }
             }
         }
