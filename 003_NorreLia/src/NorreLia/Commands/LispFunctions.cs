@@ -168,12 +168,12 @@ namespace NorreLia.Commands
             // Get the assemblies loaded in the current domain
             System.Reflection.Assembly[] arrAssembly = System.AppDomain.CurrentDomain.GetAssemblies();
 
-            List<object> ass = new List<object>();
+            List<object> assemblies = new List<object>();
 
-            foreach (System.Reflection.Assembly an in arrAssembly)
+            foreach (System.Reflection.Assembly assembly in arrAssembly)
             {
-                string dllName = an.ManifestModule.Name;
-                string version = an.FullName;
+                string dllName = assembly.ManifestModule.Name;
+                string version = assembly.FullName;
 
                 if (version.Contains("Version="))
                 {
@@ -185,10 +185,10 @@ namespace NorreLia.Commands
                     version = "";
                 }
 
-                ass.Add(new object[] { dllName, version });
+                assemblies.Add(new object[] { dllName, version });
             }
 
-            return LispExtention.ObjToRes(ass, null);
+            return LispExtention.ObjToRes(assemblies, null);
         }
 
         [LispFunction("Form_ShowOptions")]
@@ -1219,9 +1219,9 @@ namespace NorreLia.Commands
         /// Drops the null entries in the array returned by SheetManager.Load, so that only real
         /// positions are handed back.
         /// </summary>
-        private Point[] removeNulls(Point[] aa)
+        private Point[] removeNulls(Point[] points)
         {
-            return aa.Where(p => p != null).ToArray();
+            return points.Where(p => p != null).ToArray();
         }
 
         [LispFunction("form_showhelp")]
