@@ -37,12 +37,12 @@ namespace NorreLia.Spandrel {
                 // تعیین موقعیت میلگرد های افزوده فلکسور بالایی
                 // برای موقعیت بندی آن
                 // 25cm :فاصله میان دوشبکه میلگرد ها
-                double ahratedMinRadio = 0.25;
+                double meshDistance = 0.25;
                 // The 0.25 band is split into Added.Count+1 equal gaps, so the added bars sit
                 // between the top cover line and 0.25 below it and never reach either end. For
                 // example, 3 added bars give a step of 0.0625, placing them 0.0625, 0.125 and
                 // 0.1875 below height-covers.Top.
-                double flexuralTopAdditionStep = ahratedMinRadio / (MidSecflexuraltop.Added.Count + 1);
+                double flexuralTopAdditionStep = meshDistance / (MidSecflexuraltop.Added.Count + 1);
                 double d = flexuralTopAdditionStep;
                 foreach (var item in MidSecflexuraltop.Added) {
                     // Added bars are offset from the cover line by d alone, not by their radius.
@@ -119,11 +119,11 @@ namespace NorreLia.Spandrel {
                 // تعیین موقعیت میلگرد های افزوده فلکسور پایینی
                 // برای موقعیت بندی آنها
                 // 25cm :فاصله میان دوشبکه میلگرد ها
-                double ahratedMinRadio = 0.25;
+                double meshDistance = 0.25;
                 // Same rule as the top: the added bottom bars are spread over 0.25 above
                 // covers.Bottom in Added.Count+1 gaps. For example, 1 added bar sits 0.125 above
                 // the cover.
-                double flexuralBottomAdditionStep = ahratedMinRadio / (MidSecflexuralbottom.Added.Count + 1);
+                double flexuralBottomAdditionStep = meshDistance / (MidSecflexuralbottom.Added.Count + 1);
                 double d = flexuralBottomAdditionStep;
 
                 foreach (var item in MidSecflexuralbottom.Added) {
@@ -224,22 +224,22 @@ namespace NorreLia.Spandrel {
                 var topflexure = Midflexuraltop.Main[0];  // フレクサートップ
                 // This is the clear height between the bottom and top main bars, measured from the
                 // covers minus both radii.
-                double tinglistan = height - covers.Top - covers.Bottom - bottomflexure.Radius - topflexure.Radius;
+                double clearHeight = height - covers.Top - covers.Bottom - bottomflexure.Radius - topflexure.Radius;
                 // The height is split into Count+1 gaps using horizontalStirrup.Left.Count. For
                 // example, a clear height of 0.6 with 5 stirrups gives a step of 0.1, starting 0.1
                 // above the bottom bar's edge.
-                double jaedayeshcha_ooil = tinglistan / (horizontalStirrup.Left.Count + 1);
-                double d = jaedayeshcha_ooil;
-                foreach (var _shearal_ufoqi in MidhorizontalStirrup.Left) {
+                double step = clearHeight / (horizontalStirrup.Left.Count + 1);
+                double d = step;
+                foreach (var horizontalBar in MidhorizontalStirrup.Left) {
                     // In single mesh, the horizontal bars sit just left of the centre line,
                     // shifted by the difference between the top-bar radius and their own radius.
                     // When both radii are equal, the shift is zero.
-                    _shearal_ufoqi.center = new Point(
-                        width / 2 - Math.Abs(Midflexuraltop.Main[0].Radius - _shearal_ufoqi.Radius),
+                    horizontalBar.center = new Point(
+                        width / 2 - Math.Abs(Midflexuraltop.Main[0].Radius - horizontalBar.Radius),
                         covers.Bottom + bottomflexure.Radius + d);
-                    _shearal_ufoqi.Section.Center = _shearal_ufoqi.center;
-                    _shearal_ufoqi.Section.XData["VALDANEX_SPND_SEC_HORIZONTAL"] = "1";
-                    d = d + jaedayeshcha_ooil;
+                    horizontalBar.Section.Center = horizontalBar.center;
+                    horizontalBar.Section.XData["VALDANEX_SPND_SEC_HORIZONTAL"] = "1";
+                    d = d + step;
 
                 }
 
@@ -247,17 +247,17 @@ namespace NorreLia.Spandrel {
             else {
                 var bottomflexure = Midflexuralbottom.Main[0];   // フレクサー底
                 var topflexure = Midflexuraltop.Main[0];  // フレクサートップ
-                double tinglistan = height - covers.Top - covers.Bottom - bottomflexure.Radius - topflexure.Radius;
-                double jaedayeshcha_ooil = tinglistan / (horizontalStirrup.Left.Count + 1);
-                double d = jaedayeshcha_ooil;
-                foreach (var _shearal_ufoqi in MidhorizontalStirrup.Left) {
+                double clearHeight = height - covers.Top - covers.Bottom - bottomflexure.Radius - topflexure.Radius;
+                double step = clearHeight / (horizontalStirrup.Left.Count + 1);
+                double d = step;
+                foreach (var horizontalBar in MidhorizontalStirrup.Left) {
                     // In double mesh, the left horizontal bars are aligned one bottom-bar radius
                     // inside the left cover, on the same vertical line as the left flexural bars.
-                    _shearal_ufoqi.center = new Point(covers.Left + bottomflexure.Radius,
+                    horizontalBar.center = new Point(covers.Left + bottomflexure.Radius,
                         covers.Bottom + bottomflexure.Radius + d);
-                    _shearal_ufoqi.Section.Center = _shearal_ufoqi.center;
-                    _shearal_ufoqi.Section.XData["VALDANEX_SPND_SEC_HORIZONTAL"] = "1";
-                    d = d + jaedayeshcha_ooil;
+                    horizontalBar.Section.Center = horizontalBar.center;
+                    horizontalBar.Section.XData["VALDANEX_SPND_SEC_HORIZONTAL"] = "1";
+                    d = d + step;
 
                 }
 
@@ -277,19 +277,19 @@ namespace NorreLia.Spandrel {
 
             var bottomflexure = Midflexuralbottom.Main[0];   // フレクサー底
             var topflexure = Midflexuraltop.Main[0];  // フレクサートップ
-            double fasele = height - covers.Bottom - covers.Top - bottomflexure.Radius - topflexure.Radius;
+            double clearHeight = height - covers.Bottom - covers.Top - bottomflexure.Radius - topflexure.Radius;
             // The right side uses the same gap rule as the left, but with
             // horizontalStirrup.Right.Count.
-            double ddmontag = fasele / (horizontalStirrup.Right.Count + 1);
-            double d = ddmontag;
+            double step = clearHeight / (horizontalStirrup.Right.Count + 1);
+            double d = step;
 
-            foreach (var _shearal_ufoqi in MidhorizontalStirrup.Right) {
+            foreach (var horizontalBar in MidhorizontalStirrup.Right) {
                 // Right bars mirror the left ones: one bottom-bar radius inside the right cover.
-                _shearal_ufoqi.center = new Point(width - covers.Right - bottomflexure.Radius,
+                horizontalBar.center = new Point(width - covers.Right - bottomflexure.Radius,
                     covers.Bottom + bottomflexure.Radius + d);
-                _shearal_ufoqi.Section.Center = _shearal_ufoqi.center;
-                _shearal_ufoqi.Section.XData["VALDANEX_SPND_SEC_HORIZONTAL"] = "1";
-                d = d + ddmontag;
+                horizontalBar.Section.Center = horizontalBar.center;
+                horizontalBar.Section.XData["VALDANEX_SPND_SEC_HORIZONTAL"] = "1";
+                d = d + step;
             }
         }
 
@@ -454,7 +454,7 @@ namespace NorreLia.Spandrel {
         private void setMidLeftVerticalStirrupPosition() {
             if (mesh == 1) {
                 var points = new List<Point>();
-                var Left_shearal_amodi_ufoqi = MidVerticalStirrup.Left[0];
+                var leftStirrup = MidVerticalStirrup.Left[0];
                 // The single-mesh vertical stirrup is drawn as a thin closed rectangle whose inner
                 // edge lies at width/2 minus the bottom-bar radius. Its top and bottom clear the
                 // flexural bars by one top-bar radius plus one stirrup radius.
@@ -467,8 +467,8 @@ namespace NorreLia.Spandrel {
 
                 // The rectangle's second edge is offset left by the stirrup diameter, so the drawn
                 // outline is exactly one bar thick.
-                var newUp = new Point(uptPoint.X - Left_shearal_amodi_ufoqi.Diameter, uptPoint.Y);
-                var newBottom = new Point(bottomPoint.X - Left_shearal_amodi_ufoqi.Diameter, bottomPoint.Y);
+                var newUp = new Point(uptPoint.X - leftStirrup.Diameter, uptPoint.Y);
+                var newBottom = new Point(bottomPoint.X - leftStirrup.Diameter, bottomPoint.Y);
                 // Points are added as bottom, top, top-left, bottom-left. Segment 0 is therefore
                 // the inner vertical edge, and segment 1 is the top edge. The leader code relies
                 // on these segment indices.
@@ -478,16 +478,16 @@ namespace NorreLia.Spandrel {
                 points.Add(newBottom);
 
                 var rectangle = new Polyline(points.ToArray(), closed: true);
-                Left_shearal_amodi_ufoqi.Polyline = rectangle;
+                leftStirrup.Polyline = rectangle;
                 MidVerticalStirrup.Left[0].Polyline = rectangle;
                 MidVerticalStirrup.Left[0].Polyline.XData["VALDANEX_SPND_SEC_VERTICAL"] = "1";
                 // The diameter is copied after the polyline is built, so the rectangle's thickness
                 // uses the diameter the stirrup had before this line.
-                Left_shearal_amodi_ufoqi.Diameter = VerticalStirrup.Left[0].Diameter;
+                leftStirrup.Diameter = VerticalStirrup.Left[0].Diameter;
             }
             else {
                 var points = new List<Point>();
-                var Left_shearal_amodi_ufoqi = MidVerticalStirrup.Left[0];
+                var leftStirrup = MidVerticalStirrup.Left[0];
                 // In double mesh, the left stirrup is an open four-point polyline that wraps
                 // around the main flexural bars, offset by one top-bar radius plus one stirrup
                 // radius.
@@ -510,12 +510,12 @@ namespace NorreLia.Spandrel {
                 points.Add(newBottom);
                 // The polyline is left open (closed: false), so the stirrup is drawn without a
                 // closing segment.
-                var pliny = new Polyline(points.ToArray(), closed: false);
+                var outline = new Polyline(points.ToArray(), closed: false);
 
-                Left_shearal_amodi_ufoqi.Polyline = pliny;
-                MidVerticalStirrup.Left[0].Polyline = pliny;
+                leftStirrup.Polyline = outline;
+                MidVerticalStirrup.Left[0].Polyline = outline;
                 MidVerticalStirrup.Left[0].Polyline.XData["VALDANEX_SPND_SEC_VERTICAL"] = "1";
-                Left_shearal_amodi_ufoqi.Diameter = VerticalStirrup.Left[0].Diameter;
+                leftStirrup.Diameter = VerticalStirrup.Left[0].Diameter;
             }
         }
 
@@ -547,12 +547,12 @@ namespace NorreLia.Spandrel {
             points.Add(newUp);
             points.Add(newBottom);
 
-            var pliny = new Polyline(points.ToArray(), closed: false);
-            var Right_shearal_amodi_ufoqi = MidVerticalStirrup.Right[0];
-            Right_shearal_amodi_ufoqi.Polyline = pliny;
-            MidVerticalStirrup.Right[0].Polyline = pliny;
+            var outline = new Polyline(points.ToArray(), closed: false);
+            var rightStirrup = MidVerticalStirrup.Right[0];
+            rightStirrup.Polyline = outline;
+            MidVerticalStirrup.Right[0].Polyline = outline;
             MidVerticalStirrup.Right[0].Polyline.XData["VALDANEX_SPND_SEC_VERTICAL"] = "1";
-            Right_shearal_amodi_ufoqi.Diameter = VerticalStirrup.Right[0].Diameter;
+            rightStirrup.Diameter = VerticalStirrup.Right[0].Diameter;
         }
 
         /// <summary>
