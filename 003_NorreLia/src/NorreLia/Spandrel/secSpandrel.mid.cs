@@ -364,79 +364,79 @@ namespace NorreLia.Spandrel {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void midsetShearalTxt() {
             if (mesh == 1) {
-                string shearalStirrupLeaderBalan1;
-                double shearalStirrupLeaderBalan1ghotr =
+                string leaderText;
+                double diameter =
                     horizontalStirrup.Left[0].Diameter * 1000; // روز2020-تغییر یونیت
                 // The mm value is set first, so an unrecognised userUnit falls back to millimetres
                 // in single mesh. Step is held in metres: a 0.15 step prints as 150, 15 or 0.15.
-                double shearalStirrupLeaderBalan1step = horizontalStirrup.Step * 1000;
+                double step = horizontalStirrup.Step * 1000;
 
                 // روز2020-تغییر یونیت
                 if (userUnit == "mm")
-                    shearalStirrupLeaderBalan1step = horizontalStirrup.Step * 1000;
+                    step = horizontalStirrup.Step * 1000;
                 if (userUnit == "cm")
-                    shearalStirrupLeaderBalan1step = horizontalStirrup.Step * 100;
+                    step = horizontalStirrup.Step * 100;
                 if (userUnit == "m")
-                    shearalStirrupLeaderBalan1step = horizontalStirrup.Step;
+                    step = horizontalStirrup.Step;
                 // A zero diameter prints "?" in place of the size, keeping the "~size@step" shape.
                 // For example, a 0.012 bar at 0.15 in mm prints "~12@150".
-                if (shearalStirrupLeaderBalan1ghotr == 0) {
-                    shearalStirrupLeaderBalan1 = "~?@" + shearalStirrupLeaderBalan1step.ToString();
+                if (diameter == 0) {
+                    leaderText = "~?@" + step.ToString();
                 }
                 else {
-                    shearalStirrupLeaderBalan1 = "~" + shearalStirrupLeaderBalan1ghotr.ToString() + "@" +
-                                                 shearalStirrupLeaderBalan1step.ToString();
+                    leaderText = "~" + diameter.ToString() + "@" +
+                                                 step.ToString();
                 }
 
-                var lerItemHzbal1land1 = new Point(MidhorizontalStirrup.Left[0].Section.Center.X,
+                var barPoint = new Point(MidhorizontalStirrup.Left[0].Section.Center.X,
                     MidhorizontalStirrup.Left[0].Section.Center.Y);
                 // The leader elbow is offset by half the width to the right and a third of the
                 // width upward, both scaled by leaderFarness. Wider beams therefore draw longer
                 // leaders.
-                var lerItemHzbal1land2 = new Point(lerItemHzbal1land1.X + ((width / 2) * leaderFarness),
-                    lerItemHzbal1land1.Y + ((width / 3) * leaderFarness));
-                var leader = new Leader(shearalStirrupLeaderBalan1, lerItemHzbal1land1, lerItemHzbal1land2);
+                var elbowPoint = new Point(barPoint.X + ((width / 2) * leaderFarness),
+                    barPoint.Y + ((width / 3) * leaderFarness));
+                var leader = new Leader(leaderText, barPoint, elbowPoint);
                 leader.XData["VALDANEX_SPND_SEC_HORIZONTAL_LDR"] = "1";
                 leader.Annotation.XData["VALDANEX_SPND_SEC_HORIZONTAL_TXT"] = "1";
                 midshearalleaders.Add(leader);
             }
             else {
-                string shearalStirrupLeaderBalan5;
-                double shearalStirrupLeaderBalan5ghotr =
+                string leaderText;
+                double diameter =
                     horizontalStirrup.Right[0].Diameter * 1000; // روز2020-تغییر یونیت
                 // Here the step starts at 0, so an unrecognised userUnit prints a step of 0.
-                double shearalStirrupLeaderBalan5step = 0;
+                double step = 0;
                 if (userUnit == "mm")
-                    shearalStirrupLeaderBalan5step = horizontalStirrup.Step * 1000;
+                    step = horizontalStirrup.Step * 1000;
                 if (userUnit == "cm")
-                    shearalStirrupLeaderBalan5step = horizontalStirrup.Step * 100;
+                    step = horizontalStirrup.Step * 100;
                 if (userUnit == "m")
-                    shearalStirrupLeaderBalan5step = horizontalStirrup.Step;
-                if (shearalStirrupLeaderBalan5ghotr == 0) {
-                    shearalStirrupLeaderBalan5 = "~?@" + shearalStirrupLeaderBalan5step.ToString();
+                    step = horizontalStirrup.Step;
+                if (diameter == 0) {
+                    leaderText = "~?@" + step.ToString();
                 }
                 else {
-                    shearalStirrupLeaderBalan5 = "~" + shearalStirrupLeaderBalan5ghotr.ToString() + "@" +
-                                                 shearalStirrupLeaderBalan5step.ToString();
+                    leaderText = "~" + diameter.ToString() + "@" +
+                                                 step.ToString();
                 }
 
                 // The leader points at the bar just below the middle of the right column. With 4
                 // bars the index is 1. With a single bar the index is 0.
                 int index = Math.Max(0, MidhorizontalStirrup.Right.Count / 2 - 1);
-                var lerItemHzbal5land1 = new Point(MidhorizontalStirrup.Right[index].Section.Center.X,
+                var barPoint = new Point(MidhorizontalStirrup.Right[index].Section.Center.X,
                     MidhorizontalStirrup.Right[index].Section.Center.Y);
                 // There are three leader points. The last is 0.01×leaderFarness past the elbow at
                 // the same height, giving a short horizontal landing for the text.
-                var lerItemHzbal5land2 = new Point(
-                    lerItemHzbal5land1.X + (0.15 * leaderFarness),
-                    lerItemHzbal5land1.Y + (0.3 * leaderFarness));
-                var lerItemHzbal5land3 =
-                    new Point(lerItemHzbal5land1.X + (0.16 * leaderFarness),
-                        lerItemHzbal5land1.Y + (0.3 * leaderFarness));
+                var elbowPoint = new Point(
+                    barPoint.X + (0.15 * leaderFarness),
+                    barPoint.Y + (0.3 * leaderFarness));
+                var landingPoint =
+                    new Point(barPoint.X + (0.16 * leaderFarness),
+                        barPoint.Y + (0.3 * leaderFarness));
 
-                var leader = new Leader(shearalStirrupLeaderBalan5, lerItemHzbal5land1,
-                    lerItemHzbal5land2,
-                    lerItemHzbal5land3);
+                var leader = new Leader(leaderText, barPoint,
+                    elbowPoint,
+                    landingPoint);
                 leader.XData["VALDANEX_SPND_SEC_HORIZONTAL_LDR"] = "1";
                 leader.Annotation.XData["VALDANEX_SPND_SEC_HORIZONTAL_TXT"] = "1";
                 midshearalleaders.Add(leader);
@@ -628,7 +628,7 @@ namespace NorreLia.Spandrel {
         private void midsetVerticalShearalTxt() {
             if (mesh == 1) {
                 string verticalStirrup;
-                double verticalStirrupghotr = VerticalStirrup1.Left[0].Diameter * 1000; // روز2020-تغییر یونیت
+                double verticalStirrupDiameter = VerticalStirrup1.Left[0].Diameter * 1000; // روز2020-تغییر یونیت
                 double verticalStirrupstep = 0;
                 if (userUnit == "mm")
                     verticalStirrupstep = VerticalStirrup1.Step * 1000;
@@ -636,7 +636,7 @@ namespace NorreLia.Spandrel {
                     verticalStirrupstep = VerticalStirrup1.Step * 100;
                 if (userUnit == "m")
                     verticalStirrupstep = VerticalStirrup1.Step;
-                verticalStirrup = "~" + verticalStirrupghotr.ToString() + "@" + verticalStirrupstep.ToString();
+                verticalStirrup = "~" + verticalStirrupDiameter.ToString() + "@" + verticalStirrupstep.ToString();
                 // The leader starts at the X of segment 1's start and at the mid-height of segment
                 // 0, the inner vertical edge of the rectangle.
                 var strP1 = new Point(MidVerticalStirrup.Left[0].Polyline.Segments[1].StartPoint.X,
@@ -653,7 +653,7 @@ namespace NorreLia.Spandrel {
             }
             else {
                 string verticalStirrup3;
-                double verticalStirrupghotr3 = VerticalStirrup1.Left[0].Diameter * 1000; // روز2020-تغییر یونیت
+                double verticalStirrupDiameter3 = VerticalStirrup1.Left[0].Diameter * 1000; // روز2020-تغییر یونیت
                 double verticalStirrupstep3 = 0;
                 if (userUnit == "mm")
                     verticalStirrupstep3 = VerticalStirrup1.Step * 1000;
@@ -661,7 +661,7 @@ namespace NorreLia.Spandrel {
                     verticalStirrupstep3 = VerticalStirrup1.Step * 100;
                 if (userUnit == "m")
                     verticalStirrupstep3 = VerticalStirrup1.Step;
-                verticalStirrup3 = "~" + verticalStirrupghotr3.ToString() + "@" + verticalStirrupstep3.ToString();
+                verticalStirrup3 = "~" + verticalStirrupDiameter3.ToString() + "@" + verticalStirrupstep3.ToString();
 
                 // In double mesh, the leader attaches at the midpoint height of segment 1 of the
                 // open outline.
