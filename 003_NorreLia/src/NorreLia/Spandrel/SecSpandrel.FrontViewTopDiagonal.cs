@@ -54,45 +54,45 @@ namespace NorreLia.Spandrel
                 // the bar direction (cos, sin of alpha).
                 if (isRightOK && isLeftOK)
                 {
-                    var Ltop = new Point(0 - 1.5 * bondL * Math.Cos(alpha), covers.Bottom + covers.Diagonal - 1.5 * bondL * Math.Sin(alpha));
-                    var Rtop = new Point(length + 1.5 * bondR * Math.Cos(alpha), height - covers.Top - covers.Diagonal + 1.5 * bondR * Math.Sin(alpha));
-                    points.Add(Ltop);
-                    points.Add(Rtop);
+                    var leftEnd = new Point(0 - 1.5 * bondL * Math.Cos(alpha), covers.Bottom + covers.Diagonal - 1.5 * bondL * Math.Sin(alpha));
+                    var rightEnd = new Point(length + 1.5 * bondR * Math.Cos(alpha), height - covers.Top - covers.Diagonal + 1.5 * bondR * Math.Sin(alpha));
+                    points.Add(leftEnd);
+                    points.Add(rightEnd);
                 }
                 else if (isRightOK == false && isLeftOK == true)
                 {
-                    var Ltop = new Point(0 - 1.5 * bondL * Math.Cos(alpha), covers.Bottom + covers.Diagonal - 1.5 * bondL * Math.Sin(alpha));
-                    var Rtop = new Point(length + 1.5 * bondR * Math.Cos(alpha), height - covers.Top - covers.Diagonal + 1.5 * bondR * Math.Sin(alpha));
+                    var leftEnd = new Point(0 - 1.5 * bondL * Math.Cos(alpha), covers.Bottom + covers.Diagonal - 1.5 * bondL * Math.Sin(alpha));
+                    var rightEnd = new Point(length + 1.5 * bondR * Math.Cos(alpha), height - covers.Top - covers.Diagonal + 1.5 * bondR * Math.Sin(alpha));
                     // The hook leg is 14.5 bar diameters long and perpendicular to the bar,
                     // because (-sin, cos) is the bar direction turned by 90 degrees. At the right
                     // end it turns up and back. With a 0.020 diameter the leg is 0.29.
-                    var botR = new Point(Rtop.X - 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Sin(alpha), Rtop.Y + 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Cos(alpha));
-                    points.Add(Ltop);
-                    points.Add(Rtop);
-                    points.Add(botR);
+                    var rightHook = new Point(rightEnd.X - 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Sin(alpha), rightEnd.Y + 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Cos(alpha));
+                    points.Add(leftEnd);
+                    points.Add(rightEnd);
+                    points.Add(rightHook);
                 }
                 else if (isRightOK == true && isLeftOK == false)
                 {
-                    var Ltop = new Point(0 - 1.5 * bondL * Math.Cos(alpha), covers.Bottom + covers.Diagonal - 1.5 * bondL * Math.Sin(alpha));
+                    var leftEnd = new Point(0 - 1.5 * bondL * Math.Cos(alpha), covers.Bottom + covers.Diagonal - 1.5 * bondL * Math.Sin(alpha));
                     // The left hook leg points the other way (+sin, -cos), so it hangs below the
-                    // left end. It is added before Ltop so the point list still runs left to right
+                    // left end. It is added before leftEnd so the point list still runs left to right
                     // along the bar.
-                    var topRHook = new Point(Ltop.X + 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Sin(alpha), Ltop.Y - 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Cos(alpha));
-                    var Rtop = new Point(length + 1.5 * bondR * Math.Cos(alpha), height - covers.Top - covers.Diagonal + 1.5 * bondR * Math.Sin(alpha));
-                    points.Add(topRHook);
-                    points.Add(Ltop);
-                    points.Add(Rtop);
+                    var leftHook = new Point(leftEnd.X + 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Sin(alpha), leftEnd.Y - 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Cos(alpha));
+                    var rightEnd = new Point(length + 1.5 * bondR * Math.Cos(alpha), height - covers.Top - covers.Diagonal + 1.5 * bondR * Math.Sin(alpha));
+                    points.Add(leftHook);
+                    points.Add(leftEnd);
+                    points.Add(rightEnd);
                 }
                 else if (isRightOK == false && isLeftOK == false)
                 {
-                    var Ltop = new Point(0 - 1.5 * bondL * Math.Cos(alpha), covers.Bottom + covers.Diagonal - 1.5 * bondL * Math.Sin(alpha));
-                    var topRHook = new Point(Ltop.X + 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Sin(alpha), Ltop.Y - 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Cos(alpha));
-                    var Rtop = new Point(length + 1.5 * bondR * Math.Cos(alpha), height - covers.Top - covers.Diagonal + 1.5 * bondR * Math.Sin(alpha));
-                    var botR = new Point(Rtop.X - 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Sin(alpha), Rtop.Y + 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Cos(alpha));
-                    points.Add(topRHook);
-                    points.Add(Ltop);
-                    points.Add(Rtop);
-                    points.Add(botR);
+                    var leftEnd = new Point(0 - 1.5 * bondL * Math.Cos(alpha), covers.Bottom + covers.Diagonal - 1.5 * bondL * Math.Sin(alpha));
+                    var leftHook = new Point(leftEnd.X + 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Sin(alpha), leftEnd.Y - 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Cos(alpha));
+                    var rightEnd = new Point(length + 1.5 * bondR * Math.Cos(alpha), height - covers.Top - covers.Diagonal + 1.5 * bondR * Math.Sin(alpha));
+                    var rightHook = new Point(rightEnd.X - 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Sin(alpha), rightEnd.Y + 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Cos(alpha));
+                    points.Add(leftHook);
+                    points.Add(leftEnd);
+                    points.Add(rightEnd);
+                    points.Add(rightHook);
                 }
                 // The polyline is open (false), so hooked ends are not joined back to the start.
                 LeftDiagonalStirrup = new Polyline(points.ToArray(), false);
@@ -148,39 +148,39 @@ namespace NorreLia.Spandrel
 
                 if (isRightOK && isLeftOK)
                 {
-                    var Ltop = new Point(0 - 1.5 * bondL * Math.Cos(alpha), covers.Bottom + covers.Diagonal - 1.5 * bondL * Math.Sin(alpha));
-                    var Rtop = new Point(length + 1.5 * bondR * Math.Cos(alpha), height - covers.Top - covers.Diagonal + 1.5 * bondR * Math.Sin(alpha));
-                    points.Add(Ltop);
-                    points.Add(Rtop);
+                    var leftEnd = new Point(0 - 1.5 * bondL * Math.Cos(alpha), covers.Bottom + covers.Diagonal - 1.5 * bondL * Math.Sin(alpha));
+                    var rightEnd = new Point(length + 1.5 * bondR * Math.Cos(alpha), height - covers.Top - covers.Diagonal + 1.5 * bondR * Math.Sin(alpha));
+                    points.Add(leftEnd);
+                    points.Add(rightEnd);
                 }
                 else if (isRightOK == false && isLeftOK == true)
                 {
-                    var Ltop = new Point(0 - 1.5 * bondL * Math.Cos(alpha), covers.Bottom + covers.Diagonal - 1.5 * bondL * Math.Sin(alpha));
-                    var Rtop = new Point(length + 1.5 * bondR * Math.Cos(alpha), height - covers.Top - covers.Diagonal + 1.5 * bondR * Math.Sin(alpha));
-                    var botR = new Point(Rtop.X - 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Sin(alpha), Rtop.Y + 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Cos(alpha));
-                    points.Add(Ltop);
-                    points.Add(Rtop);
-                    points.Add(botR);
+                    var leftEnd = new Point(0 - 1.5 * bondL * Math.Cos(alpha), covers.Bottom + covers.Diagonal - 1.5 * bondL * Math.Sin(alpha));
+                    var rightEnd = new Point(length + 1.5 * bondR * Math.Cos(alpha), height - covers.Top - covers.Diagonal + 1.5 * bondR * Math.Sin(alpha));
+                    var rightHook = new Point(rightEnd.X - 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Sin(alpha), rightEnd.Y + 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Cos(alpha));
+                    points.Add(leftEnd);
+                    points.Add(rightEnd);
+                    points.Add(rightHook);
                 }
                 else if (isRightOK == true && isLeftOK == false)
                 {
-                    var Ltop = new Point(0 - 1.5 * bondL * Math.Cos(alpha), covers.Bottom + covers.Diagonal - 1.5 * bondL * Math.Sin(alpha));
-                    var topRHook = new Point(Ltop.X + 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Sin(alpha), Ltop.Y - 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Cos(alpha));
-                    var Rtop = new Point(length + 1.5 * bondR * Math.Cos(alpha), height - covers.Top - covers.Diagonal + 1.5 * bondR * Math.Sin(alpha));
-                    points.Add(topRHook);
-                    points.Add(Ltop);
-                    points.Add(Rtop);
+                    var leftEnd = new Point(0 - 1.5 * bondL * Math.Cos(alpha), covers.Bottom + covers.Diagonal - 1.5 * bondL * Math.Sin(alpha));
+                    var leftHook = new Point(leftEnd.X + 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Sin(alpha), leftEnd.Y - 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Cos(alpha));
+                    var rightEnd = new Point(length + 1.5 * bondR * Math.Cos(alpha), height - covers.Top - covers.Diagonal + 1.5 * bondR * Math.Sin(alpha));
+                    points.Add(leftHook);
+                    points.Add(leftEnd);
+                    points.Add(rightEnd);
                 }
                 else if (isRightOK == false && isLeftOK == false)
                 {
-                    var Ltop = new Point(0 - 1.5 * bondL * Math.Cos(alpha), covers.Bottom + covers.Diagonal - 1.5 * bondL * Math.Sin(alpha));
-                    var topRHook = new Point(Ltop.X + 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Sin(alpha), Ltop.Y - 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Cos(alpha));
-                    var Rtop = new Point(length + 1.5 * bondR * Math.Cos(alpha), height - covers.Top - covers.Diagonal + 1.5 * bondR * Math.Sin(alpha));
-                    var botR = new Point(Rtop.X - 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Sin(alpha), Rtop.Y + 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Cos(alpha));
-                    points.Add(topRHook);
-                    points.Add(Ltop);
-                    points.Add(Rtop);
-                    points.Add(botR);
+                    var leftEnd = new Point(0 - 1.5 * bondL * Math.Cos(alpha), covers.Bottom + covers.Diagonal - 1.5 * bondL * Math.Sin(alpha));
+                    var leftHook = new Point(leftEnd.X + 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Sin(alpha), leftEnd.Y - 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Cos(alpha));
+                    var rightEnd = new Point(length + 1.5 * bondR * Math.Cos(alpha), height - covers.Top - covers.Diagonal + 1.5 * bondR * Math.Sin(alpha));
+                    var rightHook = new Point(rightEnd.X - 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Sin(alpha), rightEnd.Y + 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Cos(alpha));
+                    points.Add(leftHook);
+                    points.Add(leftEnd);
+                    points.Add(rightEnd);
+                    points.Add(rightHook);
                 }
                 LeftDiagonalStirrup = new Polyline(points.ToArray(), false);
                 #region set values
@@ -227,39 +227,39 @@ namespace NorreLia.Spandrel
 
                 if (isRightOK && isLeftOK)
                 {
-                    var Ltop = new Point(0 - 1.5 * bondL * Math.Cos(alpha), covers.Bottom + covers.Diagonal - 1.5 * bondL * Math.Sin(alpha));
-                    var Rtop = new Point(length + 1.5 * bondR * Math.Cos(alpha), height - covers.Top - covers.Diagonal + 1.5 * bondR * Math.Sin(alpha));
-                    points.Add(Ltop);
-                    points.Add(Rtop);
+                    var leftEnd = new Point(0 - 1.5 * bondL * Math.Cos(alpha), covers.Bottom + covers.Diagonal - 1.5 * bondL * Math.Sin(alpha));
+                    var rightEnd = new Point(length + 1.5 * bondR * Math.Cos(alpha), height - covers.Top - covers.Diagonal + 1.5 * bondR * Math.Sin(alpha));
+                    points.Add(leftEnd);
+                    points.Add(rightEnd);
                 }
                 else if (isRightOK == false && isLeftOK == true)
                 {
-                    var Ltop = new Point(0 - 1.5 * bondL * Math.Cos(alpha), covers.Bottom + covers.Diagonal - 1.5 * bondL * Math.Sin(alpha));
-                    var Rtop = new Point(length + 1.5 * bondR * Math.Cos(alpha), height - covers.Top - covers.Diagonal + 1.5 * bondR * Math.Sin(alpha));
-                    var botR = new Point(Rtop.X - 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Sin(alpha), Rtop.Y + 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Cos(alpha));
-                    points.Add(Ltop);
-                    points.Add(Rtop);
-                    points.Add(botR);
+                    var leftEnd = new Point(0 - 1.5 * bondL * Math.Cos(alpha), covers.Bottom + covers.Diagonal - 1.5 * bondL * Math.Sin(alpha));
+                    var rightEnd = new Point(length + 1.5 * bondR * Math.Cos(alpha), height - covers.Top - covers.Diagonal + 1.5 * bondR * Math.Sin(alpha));
+                    var rightHook = new Point(rightEnd.X - 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Sin(alpha), rightEnd.Y + 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Cos(alpha));
+                    points.Add(leftEnd);
+                    points.Add(rightEnd);
+                    points.Add(rightHook);
                 }
                 else if (isRightOK == true && isLeftOK == false)
                 {
-                    var Ltop = new Point(0 - 1.5 * bondL * Math.Cos(alpha), covers.Bottom + covers.Diagonal - 1.5 * bondL * Math.Sin(alpha));
-                    var topRHook = new Point(Ltop.X + 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Sin(alpha), Ltop.Y - 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Cos(alpha));
-                    var Rtop = new Point(length + 1.5 * bondR * Math.Cos(alpha), height - covers.Top - covers.Diagonal + 1.5 * bondR * Math.Sin(alpha));
-                    points.Add(topRHook);
-                    points.Add(Ltop);
-                    points.Add(Rtop);
+                    var leftEnd = new Point(0 - 1.5 * bondL * Math.Cos(alpha), covers.Bottom + covers.Diagonal - 1.5 * bondL * Math.Sin(alpha));
+                    var leftHook = new Point(leftEnd.X + 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Sin(alpha), leftEnd.Y - 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Cos(alpha));
+                    var rightEnd = new Point(length + 1.5 * bondR * Math.Cos(alpha), height - covers.Top - covers.Diagonal + 1.5 * bondR * Math.Sin(alpha));
+                    points.Add(leftHook);
+                    points.Add(leftEnd);
+                    points.Add(rightEnd);
                 }
                 else if (isRightOK == false && isLeftOK == false)
                 {
-                    var Ltop = new Point(0 - 1.5 * bondL * Math.Cos(alpha), covers.Bottom + covers.Diagonal - 1.5 * bondL * Math.Sin(alpha));
-                    var topRHook = new Point(Ltop.X + 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Sin(alpha), Ltop.Y - 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Cos(alpha));
-                    var Rtop = new Point(length + 1.5 * bondR * Math.Cos(alpha), height - covers.Top - covers.Diagonal + 1.5 * bondR * Math.Sin(alpha));
-                    var botR = new Point(Rtop.X - 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Sin(alpha), Rtop.Y + 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Cos(alpha));
-                    points.Add(topRHook);
-                    points.Add(Ltop);
-                    points.Add(Rtop);
-                    points.Add(botR);
+                    var leftEnd = new Point(0 - 1.5 * bondL * Math.Cos(alpha), covers.Bottom + covers.Diagonal - 1.5 * bondL * Math.Sin(alpha));
+                    var leftHook = new Point(leftEnd.X + 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Sin(alpha), leftEnd.Y - 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Cos(alpha));
+                    var rightEnd = new Point(length + 1.5 * bondR * Math.Cos(alpha), height - covers.Top - covers.Diagonal + 1.5 * bondR * Math.Sin(alpha));
+                    var rightHook = new Point(rightEnd.X - 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Sin(alpha), rightEnd.Y + 14.5 * this.DiagonalReinforcment.Top[0].Diameter * Math.Cos(alpha));
+                    points.Add(leftHook);
+                    points.Add(leftEnd);
+                    points.Add(rightEnd);
+                    points.Add(rightHook);
                 }
                 LeftDiagonalStirrup = new Polyline(points.ToArray(), false);
                 #region set values
