@@ -144,22 +144,22 @@ namespace NorreLia.Spandrel
         {
             get
             {
-                double rebarDevolepingAngle = 0;
+                double hookExtent = 0;
                 if (DiagonalReinforcment.Top.Count != 0)
                 {
-                    rebarDevolepingAngle = SecRebar.HookBond(DiagonalReinforcment.Top[0].Diameter, fc, fy) * 1.7 * Math.Sin(alpha);
+                    hookExtent = SecRebar.HookBond(DiagonalReinforcment.Top[0].Diameter, fc, fy) * 1.7 * Math.Sin(alpha);
                 }
 
-                double plus = 0;
-                if (rebarDevolepingAngle > height / 4)
+                double upExtend = 0;
+                if (hookExtent > height / 4)
                 {
-                    plus = rebarDevolepingAngle;
+                    upExtend = hookExtent;
                 }
                 else
                 {
-                    plus = height / 4;
+                    upExtend = height / 4;
                 }
-                return plus;
+                return upExtend;
             }
         }
         /// <summary>
