@@ -307,14 +307,14 @@ namespace NorreLia.Joist
 
             for (int i = 1; i < _TieBeam.Number + 1; i++)
             {
-                var lampPoint = new Point((i * gap) + minX, minY);
+                var startPoint = new Point((i * gap) + minX, minY);
                 // The end Y is the panel height, not maxY. The line is extended to the outline
                 // anyway by linesOnPanel.
-                var time = new Point((i * gap) + minX, offsetV);
+                var endPoint = new Point((i * gap) + minX, offsetV);
 
-                var conb = new Line(lampPoint, time);
+                var tieBeamLine = new Line(startPoint, endPoint);
 
-                var bounds = linesOnPanel(rotatedPolyline, conb);
+                var bounds = linesOnPanel(rotatedPolyline, tieBeamLine);
 
                 foreach (var line in bounds)
                 {
@@ -328,17 +328,17 @@ namespace NorreLia.Joist
                     linesAbove.AddRange(linesOnPanel(rotatedPolyline, line.Offset(-width / 2)));
                     foreach (var lineAbove in linesAbove)
                     {
-                        var nnpp = lineAbove.Copy();
-                        nnpp.Rotate(Math.PI / 2, lineAbove.MidPoint);
+                        var perpendicular = lineAbove.Copy();
+                        perpendicular.Rotate(Math.PI / 2, lineAbove.MidPoint);
 
-                        var otherNp = line.Intersect(nnpp, IntersectType.Extend2nd);
+                        var cross = line.Intersect(perpendicular, IntersectType.Extend2nd);
 
-                        if (otherNp.Length != 0)
+                        if (cross.Length != 0)
                         {
-                            var ne = lineAbove.Copy();
-                            ne.Rotate(Angle, Base);
+                            var bound = lineAbove.Copy();
+                            bound.Rotate(Angle, Base);
 
-                            _TieBeam.Bounds.Add(ne);
+                            _TieBeam.Bounds.Add(bound);
                         }
                     }
                 }
