@@ -45,15 +45,15 @@ namespace NorreLia.Joist
             List<Curve> liCurve = new List<Curve>();
             var poly1 = new Polyline();
             // Chamfer size is one twenty-fifth of the rib width, e.g. Bw = 100 gives 4.
-            double sec50 = Bw / 25;
+            double chamfer = Bw / 25;
 
-            double x1 = Bw / 2 + sec50;
+            double x1 = Bw / 2 + chamfer;
             double y1 = 0;
             Point startPoint1 = new Point(x1, y1);
 
             // Bottom edge spans Sr less one rib width and both chamfers, so with Sr = 500 and Bw =
             // 100 it runs from 54 to 446.
-            x1 = x1 + Sr - Bw - (2 * sec50);
+            x1 = x1 + Sr - Bw - (2 * chamfer);
             Point endPoint1 = new Point(x1, y1);
             Line tableLine = new Line(startPoint1, endPoint1);
             liCurve.Add(tableLine);
@@ -67,32 +67,32 @@ namespace NorreLia.Joist
 
 
             x1 = endPoint1.X;
-            y1 = BodyJoistHeight + sec50;
+            y1 = BodyJoistHeight + chamfer;
             startPoint1 = new Point(x1, y1);
             Line bodyLine1 = new Line(endPoint1, startPoint1);
             liCurve.Add(bodyLine1);
 
-            x1 = startPoint1.X + sec50 + Cover;
+            x1 = startPoint1.X + chamfer + Cover;
             y1 = startPoint1.Y;
             endPoint1 = new Point(x1, y1);
             Line line5 = new Line(startPoint1, endPoint1);
             liCurve.Add(line5);
 
             // Top corner bevel is one fifth of Hr, used both across and down.
-            double pl = Hr / 5;
+            double bevel = Hr / 5;
 
-            y1 = Hr - pl;
+            y1 = Hr - bevel;
             startPoint1 = new Point(x1, y1);
             Line bodyLine2 = new Line(endPoint1, startPoint1);
             liCurve.Add(bodyLine2);
 
             y1 = Hr;
-            x1 = x1 - pl;
+            x1 = x1 - bevel;
             endPoint1 = new Point(x1, y1);
             Line line6 = new Line(startPoint1, endPoint1);
             liCurve.Add(line6);
 
-            x1 = tableLine.StartPoint.X - sec50 - Cover + pl;
+            x1 = tableLine.StartPoint.X - chamfer - Cover + bevel;
             startPoint1 = new Point(x1, y1);
             Line line7 = new Line(endPoint1, startPoint1);
             liCurve.Add(line7);
