@@ -168,12 +168,12 @@ namespace NorreLia.Commands
             // Get the assemblies loaded in the current domain
             System.Reflection.Assembly[] arrAssembly = System.AppDomain.CurrentDomain.GetAssemblies();
 
-            List<object> ass = new List<object>();
+            List<object> assemblies = new List<object>();
 
-            foreach (System.Reflection.Assembly an in arrAssembly)
+            foreach (System.Reflection.Assembly assembly in arrAssembly)
             {
-                string dllName = an.ManifestModule.Name;
-                string version = an.FullName;
+                string dllName = assembly.ManifestModule.Name;
+                string version = assembly.FullName;
 
                 if (version.Contains("Version="))
                 {
@@ -185,10 +185,10 @@ namespace NorreLia.Commands
                     version = "";
                 }
 
-                ass.Add(new object[] { dllName, version });
+                assemblies.Add(new object[] { dllName, version });
             }
 
-            return LispExtention.ObjToRes(ass, null);
+            return LispExtention.ObjToRes(assemblies, null);
         }
 
         [LispFunction("Form_ShowOptions")]
@@ -645,7 +645,7 @@ namespace NorreLia.Commands
             var resultList = parametersQuery(args[1] as string, obj);
             // A key that is not found returns code 5019, which ends the function without returning
             // any data.
-            if (resultList.Count == 0) return new TypedValue(5019, 1);
+            if (resultList.Count == 0) return new TypedValue((int)LispDataType.Nil, 1);
             var data = ((object[])resultList[0]).Skip(1);
             // Only the first value after the key is returned, even when the entry holds more than
             // one.
@@ -833,14 +833,14 @@ namespace NorreLia.Commands
             
             int start = 0;
             if (args.Count >= 5)
-               start = ((object)args[4]).ToInt();
+               start = args[4].ToInt();
 
             // The length is the rows left after start, capped by the requested count. For 10 rows
             // with start 3 and count 20, length is 7. If start is at or past the row count, the
             // function returns nil.
             int length = data.Rows.Count - start;
             if (args.Count >= 6)
-                length = Math.Min(((object)args[5]).ToInt(), length);
+                length = Math.Min(args[5].ToInt(), length);
 
             if (length > 0)
             {
@@ -1084,8 +1084,7 @@ namespace NorreLia.Commands
             object[] Results = new object[5];
             Spandrel.Core.Design(args, ref Results);
 
-            object returnv = LispExtention.ObjToRes(Results);
-            return returnv;
+            return LispExtention.ObjToRes(Results);
         }
         [LispFunction("SpandrelDraw")]
         public ResultBuffer SpandrelDraw(ResultBuffer InputData)
@@ -1198,16 +1197,12 @@ namespace NorreLia.Commands
                             l.Add(sheet.Position.Y - item.Y);
                             pints.Add(l);
                         }
-                        object ret;
-                        ret = LispExtention.ObjToRes(pints);
-                        return ret;
+                        return LispExtention.ObjToRes(pints);
                     }
                     else
                     {
                         // When no box could be placed, Lisp receives nil and not an empty list.
-                        ResultBuffer resbuf = new ResultBuffer(new TypedValue[] { new TypedValue((Int32)LispDataType.Nil) });
-
-                        return resbuf;
+                        return new ResultBuffer(new TypedValue[] { new TypedValue((Int32)LispDataType.Nil) });
                     }
                 }
             }
@@ -1224,9 +1219,9 @@ namespace NorreLia.Commands
         /// Drops the null entries in the array returned by SheetManager.Load, so that only real
         /// positions are handed back.
         /// </summary>
-        private Point[] removeNulls(Point[] aa)
+        private Point[] removeNulls(Point[] points)
         {
-            return aa.Where(p => p != null).ToArray();
+            return points.Where(p => p != null).ToArray();
         }
 
         [LispFunction("form_showhelp")]
@@ -1365,7 +1360,7 @@ namespace NorreLia.Commands
                         {
                             // The codes 5016 and 5017 mark the start and end of a Lisp list. They
                             // are skipped so that only the value items are stored.
-                            if (rb.TypeCode == 5016 || rb.TypeCode == 5017)
+                            if (rb.TypeCode == (int)LispDataType.ListBegin || rb.TypeCode == (int)LispDataType.ListEnd)
                             {
 
                             }
@@ -1432,8 +1427,7 @@ namespace NorreLia.Commands
                     DBObject obj = tr.GetObject((ObjectId)args[0], OpenMode.ForRead);
                     // The result is nil when the object has no xdata registered under this
                     // application name.
-                    ResultBuffer res = obj.GetXDataForApplication(args[1].ToString());
-                    return res;
+                    return obj.GetXDataForApplication(args[1].ToString());
                 }
             }
 
@@ -1461,7 +1455,7 @@ namespace NorreLia.Commands
                     rb2.Add(new TypedValue((int)DxfCode.ExtendedDataRegAppName, args[1].ToString()));
                     foreach (var item in rb.AsArray().Skip(2))
                     {
-                        if (item.TypeCode == 5016 || item.TypeCode == 5017)//List begin and end
+                        if (item.TypeCode == (int)LispDataType.ListBegin || item.TypeCode == (int)LispDataType.ListEnd)//List begin and end
                         {
 
                         }

@@ -22,12 +22,12 @@ namespace NorreLia.Joist
             get
             {
                 // Step is the smallest of the required spacing, D/2 and 0.2.
-                var as81 = Math.PI * Math.Pow(Rebar.Diameter, 2) / 4 * Number / Math.Max(Joist.Avmin, Joist.Vs / (Joist.Fy * Joist.D));
-                var d82 = Joist.D / 2;
-                var dm83 = Math.Min(as81, d82); dm83 = Math.Min(dm83, 0.2);
+                var requiredSpacing = Math.PI * Math.Pow(Rebar.Diameter, 2) / 4 * Number / Math.Max(Joist.Avmin, Joist.Vs / (Joist.Fy * Joist.D));
+                var halfDepth = Joist.D / 2;
+                var step = Math.Min(requiredSpacing, halfDepth); step = Math.Min(step, 0.2);
                 
                 // Check() passes only when the required spacing does not limit Step.
-                return dm83;
+                return step;
             }
         }
 
@@ -36,8 +36,7 @@ namespace NorreLia.Joist
             get
             {
                 // Incline angle from twice Hr over the stirrup step.
-                var result = Math.Atan(Joist.Hr * 2 / Step);
-                return result;
+                return Math.Atan(Joist.Hr * 2 / Step);
             }
         }
 
@@ -46,8 +45,7 @@ namespace NorreLia.Joist
             get
             {
                 // Inclined length, longer than the joist by a factor of 1/cos(Angle).
-                var result = Joist.Length / Math.Cos(Angle);
-                return result;
+                return Joist.Length / Math.Cos(Angle);
             }
         }
 
@@ -55,8 +53,7 @@ namespace NorreLia.Joist
         {
             get
             {
-                var result = Length * Rebar.WeightUnit;
-                return result;
+                return Length * Rebar.WeightUnit;
             }
         }
 

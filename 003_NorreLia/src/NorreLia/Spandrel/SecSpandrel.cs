@@ -8,7 +8,7 @@ namespace NorreLia.Spandrel
 {
     public partial class SecSpandrel
     {
-        #region nullel
+        #region Fields
 
         private bool lastStory = false;
         private double dimScale;
@@ -64,7 +64,7 @@ namespace NorreLia.Spandrel
 
         #endregion
 
-        #region second nullel
+        #region Title and dimension fields
         private List<Text> titlesection2 = new List<Text>();
         private List<Text> titlesection1 = new List<Text>();
         private List<Text> titlefront = new List<Text>();
@@ -74,7 +74,7 @@ namespace NorreLia.Spandrel
         
         #endregion
 
-        #region third nullel
+        #region Reinforcement and leader fields
         public FlexuralTop flexuraltop = new FlexuralTop();
         public FlexuralBottom flexuralbottom = new FlexuralBottom();
         private List<Leader> Flexuralleaders = new List<Leader>();
@@ -144,22 +144,22 @@ namespace NorreLia.Spandrel
         {
             get
             {
-                double rebarDevolepingAngle = 0;
+                double hookExtent = 0;
                 if (DiagonalReinforcment.Top.Count != 0)
                 {
-                    rebarDevolepingAngle = SecRebar.HookBond(DiagonalReinforcment.Top[0].Diameter, fc, fy) * 1.7 * Math.Sin(alpha);
+                    hookExtent = SecRebar.HookBond(DiagonalReinforcment.Top[0].Diameter, fc, fy) * 1.7 * Math.Sin(alpha);
                 }
 
-                double plus = 0;
-                if (rebarDevolepingAngle > height / 4)
+                double upExtend = 0;
+                if (hookExtent > height / 4)
                 {
-                    plus = rebarDevolepingAngle;
+                    upExtend = hookExtent;
                 }
                 else
                 {
-                    plus = height / 4;
+                    upExtend = height / 4;
                 }
-                return plus;
+                return upExtend;
             }
         }
         /// <summary>
@@ -219,40 +219,35 @@ namespace NorreLia.Spandrel
         {
             get
             {
-                Handle FlexuralHandleFv = SecFlexuralleadersFv[0].Handle;
-                return FlexuralHandleFv;
+                return SecFlexuralleadersFv[0].Handle;
             }
         }
         public Handle FvDiagonalHandle
         {
             get
             {
-                Handle DiagonalHandle = diagonalleadersFv[0].Handle;
-                return DiagonalHandle;
+                return diagonalleadersFv[0].Handle;
             }
         }
         public Handle FvVerticalLeaderHandle
         {
             get
             {
-                Handle FlexuralHandleFv = verticalleadersFv[0].Handle;
-                return FlexuralHandleFv;
+                return verticalleadersFv[0].Handle;
             }
         }
         public Handle FvLeaderHandle
         {
             get
             {
-                Handle FlexuralHandleFv = FlexuralleadersFv[0].Handle;
-                return FlexuralHandleFv;
+                return FlexuralleadersFv[0].Handle;
             }
         }
         public Handle FvHorizontalLeaderHandle
         {
             get
             {
-                Handle FlexuralHandleFv = horizontalleadersFv[0].Handle;
-                return FlexuralHandleFv;
+                return horizontalleadersFv[0].Handle;
             }
         }
         public double LeaderFarness

@@ -37,12 +37,12 @@ namespace NorreLia.Spandrel {
                 // تعیین موقعیت میلگرد های افزوده فلکسور بالایی
                 // برای موقعیت بندی آن
                 // 25cm :فاصله میان دوشبکه میلگرد ها
-                double ahratedMinRadio = 0.25;
+                double meshDistance = 0.25;
                 // The 0.25 band is split into Added.Count+1 equal gaps, so the added bars sit
                 // between the top cover line and 0.25 below it and never reach either end. For
                 // example, 3 added bars give a step of 0.0625, placing them 0.0625, 0.125 and
                 // 0.1875 below height-covers.Top.
-                double flexuralTopAdditionStep = ahratedMinRadio / (MidSecflexuraltop.Added.Count + 1);
+                double flexuralTopAdditionStep = meshDistance / (MidSecflexuraltop.Added.Count + 1);
                 double d = flexuralTopAdditionStep;
                 foreach (var item in MidSecflexuraltop.Added) {
                     // Added bars are offset from the cover line by d alone, not by their radius.
@@ -119,11 +119,11 @@ namespace NorreLia.Spandrel {
                 // تعیین موقعیت میلگرد های افزوده فلکسور پایینی
                 // برای موقعیت بندی آنها
                 // 25cm :فاصله میان دوشبکه میلگرد ها
-                double ahratedMinRadio = 0.25;
+                double meshDistance = 0.25;
                 // Same rule as the top: the added bottom bars are spread over 0.25 above
                 // covers.Bottom in Added.Count+1 gaps. For example, 1 added bar sits 0.125 above
                 // the cover.
-                double flexuralBottomAdditionStep = ahratedMinRadio / (MidSecflexuralbottom.Added.Count + 1);
+                double flexuralBottomAdditionStep = meshDistance / (MidSecflexuralbottom.Added.Count + 1);
                 double d = flexuralBottomAdditionStep;
 
                 foreach (var item in MidSecflexuralbottom.Added) {
@@ -224,22 +224,22 @@ namespace NorreLia.Spandrel {
                 var topflexure = Midflexuraltop.Main[0];  // フレクサートップ
                 // This is the clear height between the bottom and top main bars, measured from the
                 // covers minus both radii.
-                double tinglistan = height - covers.Top - covers.Bottom - bottomflexure.Radius - topflexure.Radius;
+                double clearHeight = height - covers.Top - covers.Bottom - bottomflexure.Radius - topflexure.Radius;
                 // The height is split into Count+1 gaps using horizontalStirrup.Left.Count. For
                 // example, a clear height of 0.6 with 5 stirrups gives a step of 0.1, starting 0.1
                 // above the bottom bar's edge.
-                double jaedayeshcha_ooil = tinglistan / (horizontalStirrup.Left.Count + 1);
-                double d = jaedayeshcha_ooil;
-                foreach (var _shearal_ufoqi in MidhorizontalStirrup.Left) {
+                double step = clearHeight / (horizontalStirrup.Left.Count + 1);
+                double d = step;
+                foreach (var horizontalBar in MidhorizontalStirrup.Left) {
                     // In single mesh, the horizontal bars sit just left of the centre line,
                     // shifted by the difference between the top-bar radius and their own radius.
                     // When both radii are equal, the shift is zero.
-                    _shearal_ufoqi.center = new Point(
-                        width / 2 - Math.Abs(Midflexuraltop.Main[0].Radius - _shearal_ufoqi.Radius),
+                    horizontalBar.center = new Point(
+                        width / 2 - Math.Abs(Midflexuraltop.Main[0].Radius - horizontalBar.Radius),
                         covers.Bottom + bottomflexure.Radius + d);
-                    _shearal_ufoqi.Section.Center = _shearal_ufoqi.center;
-                    _shearal_ufoqi.Section.XData["VALDANEX_SPND_SEC_HORIZONTAL"] = "1";
-                    d = d + jaedayeshcha_ooil;
+                    horizontalBar.Section.Center = horizontalBar.center;
+                    horizontalBar.Section.XData["VALDANEX_SPND_SEC_HORIZONTAL"] = "1";
+                    d = d + step;
 
                 }
 
@@ -247,17 +247,17 @@ namespace NorreLia.Spandrel {
             else {
                 var bottomflexure = Midflexuralbottom.Main[0];   // フレクサー底
                 var topflexure = Midflexuraltop.Main[0];  // フレクサートップ
-                double tinglistan = height - covers.Top - covers.Bottom - bottomflexure.Radius - topflexure.Radius;
-                double jaedayeshcha_ooil = tinglistan / (horizontalStirrup.Left.Count + 1);
-                double d = jaedayeshcha_ooil;
-                foreach (var _shearal_ufoqi in MidhorizontalStirrup.Left) {
+                double clearHeight = height - covers.Top - covers.Bottom - bottomflexure.Radius - topflexure.Radius;
+                double step = clearHeight / (horizontalStirrup.Left.Count + 1);
+                double d = step;
+                foreach (var horizontalBar in MidhorizontalStirrup.Left) {
                     // In double mesh, the left horizontal bars are aligned one bottom-bar radius
                     // inside the left cover, on the same vertical line as the left flexural bars.
-                    _shearal_ufoqi.center = new Point(covers.Left + bottomflexure.Radius,
+                    horizontalBar.center = new Point(covers.Left + bottomflexure.Radius,
                         covers.Bottom + bottomflexure.Radius + d);
-                    _shearal_ufoqi.Section.Center = _shearal_ufoqi.center;
-                    _shearal_ufoqi.Section.XData["VALDANEX_SPND_SEC_HORIZONTAL"] = "1";
-                    d = d + jaedayeshcha_ooil;
+                    horizontalBar.Section.Center = horizontalBar.center;
+                    horizontalBar.Section.XData["VALDANEX_SPND_SEC_HORIZONTAL"] = "1";
+                    d = d + step;
 
                 }
 
@@ -277,19 +277,19 @@ namespace NorreLia.Spandrel {
 
             var bottomflexure = Midflexuralbottom.Main[0];   // フレクサー底
             var topflexure = Midflexuraltop.Main[0];  // フレクサートップ
-            double fasele = height - covers.Bottom - covers.Top - bottomflexure.Radius - topflexure.Radius;
+            double clearHeight = height - covers.Bottom - covers.Top - bottomflexure.Radius - topflexure.Radius;
             // The right side uses the same gap rule as the left, but with
             // horizontalStirrup.Right.Count.
-            double ddmontag = fasele / (horizontalStirrup.Right.Count + 1);
-            double d = ddmontag;
+            double step = clearHeight / (horizontalStirrup.Right.Count + 1);
+            double d = step;
 
-            foreach (var _shearal_ufoqi in MidhorizontalStirrup.Right) {
+            foreach (var horizontalBar in MidhorizontalStirrup.Right) {
                 // Right bars mirror the left ones: one bottom-bar radius inside the right cover.
-                _shearal_ufoqi.center = new Point(width - covers.Right - bottomflexure.Radius,
+                horizontalBar.center = new Point(width - covers.Right - bottomflexure.Radius,
                     covers.Bottom + bottomflexure.Radius + d);
-                _shearal_ufoqi.Section.Center = _shearal_ufoqi.center;
-                _shearal_ufoqi.Section.XData["VALDANEX_SPND_SEC_HORIZONTAL"] = "1";
-                d = d + ddmontag;
+                horizontalBar.Section.Center = horizontalBar.center;
+                horizontalBar.Section.XData["VALDANEX_SPND_SEC_HORIZONTAL"] = "1";
+                d = d + step;
             }
         }
 
@@ -364,79 +364,79 @@ namespace NorreLia.Spandrel {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void midsetShearalTxt() {
             if (mesh == 1) {
-                string shearalStirrupLeaderBalan1;
-                double shearalStirrupLeaderBalan1ghotr =
+                string leaderText;
+                double diameter =
                     horizontalStirrup.Left[0].Diameter * 1000; // روز2020-تغییر یونیت
                 // The mm value is set first, so an unrecognised userUnit falls back to millimetres
                 // in single mesh. Step is held in metres: a 0.15 step prints as 150, 15 or 0.15.
-                double shearalStirrupLeaderBalan1step = horizontalStirrup.Step * 1000;
+                double step = horizontalStirrup.Step * 1000;
 
                 // روز2020-تغییر یونیت
                 if (userUnit == "mm")
-                    shearalStirrupLeaderBalan1step = horizontalStirrup.Step * 1000;
+                    step = horizontalStirrup.Step * 1000;
                 if (userUnit == "cm")
-                    shearalStirrupLeaderBalan1step = horizontalStirrup.Step * 100;
+                    step = horizontalStirrup.Step * 100;
                 if (userUnit == "m")
-                    shearalStirrupLeaderBalan1step = horizontalStirrup.Step;
+                    step = horizontalStirrup.Step;
                 // A zero diameter prints "?" in place of the size, keeping the "~size@step" shape.
                 // For example, a 0.012 bar at 0.15 in mm prints "~12@150".
-                if (shearalStirrupLeaderBalan1ghotr == 0) {
-                    shearalStirrupLeaderBalan1 = "~?@" + shearalStirrupLeaderBalan1step.ToString();
+                if (diameter == 0) {
+                    leaderText = "~?@" + step.ToString();
                 }
                 else {
-                    shearalStirrupLeaderBalan1 = "~" + shearalStirrupLeaderBalan1ghotr.ToString() + "@" +
-                                                 shearalStirrupLeaderBalan1step.ToString();
+                    leaderText = "~" + diameter.ToString() + "@" +
+                                                 step.ToString();
                 }
 
-                var lerItemHzbal1land1 = new Point(MidhorizontalStirrup.Left[0].Section.Center.X,
+                var barPoint = new Point(MidhorizontalStirrup.Left[0].Section.Center.X,
                     MidhorizontalStirrup.Left[0].Section.Center.Y);
                 // The leader elbow is offset by half the width to the right and a third of the
                 // width upward, both scaled by leaderFarness. Wider beams therefore draw longer
                 // leaders.
-                var lerItemHzbal1land2 = new Point(lerItemHzbal1land1.X + ((width / 2) * leaderFarness),
-                    lerItemHzbal1land1.Y + ((width / 3) * leaderFarness));
-                var leader = new Leader(shearalStirrupLeaderBalan1, lerItemHzbal1land1, lerItemHzbal1land2);
+                var elbowPoint = new Point(barPoint.X + ((width / 2) * leaderFarness),
+                    barPoint.Y + ((width / 3) * leaderFarness));
+                var leader = new Leader(leaderText, barPoint, elbowPoint);
                 leader.XData["VALDANEX_SPND_SEC_HORIZONTAL_LDR"] = "1";
                 leader.Annotation.XData["VALDANEX_SPND_SEC_HORIZONTAL_TXT"] = "1";
                 midshearalleaders.Add(leader);
             }
             else {
-                string shearalStirrupLeaderBalan5;
-                double shearalStirrupLeaderBalan5ghotr =
+                string leaderText;
+                double diameter =
                     horizontalStirrup.Right[0].Diameter * 1000; // روز2020-تغییر یونیت
                 // Here the step starts at 0, so an unrecognised userUnit prints a step of 0.
-                double shearalStirrupLeaderBalan5step = 0;
+                double step = 0;
                 if (userUnit == "mm")
-                    shearalStirrupLeaderBalan5step = horizontalStirrup.Step * 1000;
+                    step = horizontalStirrup.Step * 1000;
                 if (userUnit == "cm")
-                    shearalStirrupLeaderBalan5step = horizontalStirrup.Step * 100;
+                    step = horizontalStirrup.Step * 100;
                 if (userUnit == "m")
-                    shearalStirrupLeaderBalan5step = horizontalStirrup.Step;
-                if (shearalStirrupLeaderBalan5ghotr == 0) {
-                    shearalStirrupLeaderBalan5 = "~?@" + shearalStirrupLeaderBalan5step.ToString();
+                    step = horizontalStirrup.Step;
+                if (diameter == 0) {
+                    leaderText = "~?@" + step.ToString();
                 }
                 else {
-                    shearalStirrupLeaderBalan5 = "~" + shearalStirrupLeaderBalan5ghotr.ToString() + "@" +
-                                                 shearalStirrupLeaderBalan5step.ToString();
+                    leaderText = "~" + diameter.ToString() + "@" +
+                                                 step.ToString();
                 }
 
                 // The leader points at the bar just below the middle of the right column. With 4
                 // bars the index is 1. With a single bar the index is 0.
                 int index = Math.Max(0, MidhorizontalStirrup.Right.Count / 2 - 1);
-                var lerItemHzbal5land1 = new Point(MidhorizontalStirrup.Right[index].Section.Center.X,
+                var barPoint = new Point(MidhorizontalStirrup.Right[index].Section.Center.X,
                     MidhorizontalStirrup.Right[index].Section.Center.Y);
                 // There are three leader points. The last is 0.01×leaderFarness past the elbow at
                 // the same height, giving a short horizontal landing for the text.
-                var lerItemHzbal5land2 = new Point(
-                    lerItemHzbal5land1.X + (0.15 * leaderFarness),
-                    lerItemHzbal5land1.Y + (0.3 * leaderFarness));
-                var lerItemHzbal5land3 =
-                    new Point(lerItemHzbal5land1.X + (0.16 * leaderFarness),
-                        lerItemHzbal5land1.Y + (0.3 * leaderFarness));
+                var elbowPoint = new Point(
+                    barPoint.X + (0.15 * leaderFarness),
+                    barPoint.Y + (0.3 * leaderFarness));
+                var landingPoint =
+                    new Point(barPoint.X + (0.16 * leaderFarness),
+                        barPoint.Y + (0.3 * leaderFarness));
 
-                var leader = new Leader(shearalStirrupLeaderBalan5, lerItemHzbal5land1,
-                    lerItemHzbal5land2,
-                    lerItemHzbal5land3);
+                var leader = new Leader(leaderText, barPoint,
+                    elbowPoint,
+                    landingPoint);
                 leader.XData["VALDANEX_SPND_SEC_HORIZONTAL_LDR"] = "1";
                 leader.Annotation.XData["VALDANEX_SPND_SEC_HORIZONTAL_TXT"] = "1";
                 midshearalleaders.Add(leader);
@@ -454,7 +454,7 @@ namespace NorreLia.Spandrel {
         private void setMidLeftVerticalStirrupPosition() {
             if (mesh == 1) {
                 var points = new List<Point>();
-                var Left_shearal_amodi_ufoqi = MidVerticalStirrup.Left[0];
+                var leftStirrup = MidVerticalStirrup.Left[0];
                 // The single-mesh vertical stirrup is drawn as a thin closed rectangle whose inner
                 // edge lies at width/2 minus the bottom-bar radius. Its top and bottom clear the
                 // flexural bars by one top-bar radius plus one stirrup radius.
@@ -467,8 +467,8 @@ namespace NorreLia.Spandrel {
 
                 // The rectangle's second edge is offset left by the stirrup diameter, so the drawn
                 // outline is exactly one bar thick.
-                var newUp = new Point(uptPoint.X - Left_shearal_amodi_ufoqi.Diameter, uptPoint.Y);
-                var newBottom = new Point(bottomPoint.X - Left_shearal_amodi_ufoqi.Diameter, bottomPoint.Y);
+                var newUp = new Point(uptPoint.X - leftStirrup.Diameter, uptPoint.Y);
+                var newBottom = new Point(bottomPoint.X - leftStirrup.Diameter, bottomPoint.Y);
                 // Points are added as bottom, top, top-left, bottom-left. Segment 0 is therefore
                 // the inner vertical edge, and segment 1 is the top edge. The leader code relies
                 // on these segment indices.
@@ -478,16 +478,16 @@ namespace NorreLia.Spandrel {
                 points.Add(newBottom);
 
                 var rectangle = new Polyline(points.ToArray(), closed: true);
-                Left_shearal_amodi_ufoqi.Polyline = rectangle;
+                leftStirrup.Polyline = rectangle;
                 MidVerticalStirrup.Left[0].Polyline = rectangle;
                 MidVerticalStirrup.Left[0].Polyline.XData["VALDANEX_SPND_SEC_VERTICAL"] = "1";
                 // The diameter is copied after the polyline is built, so the rectangle's thickness
                 // uses the diameter the stirrup had before this line.
-                Left_shearal_amodi_ufoqi.Diameter = VerticalStirrup.Left[0].Diameter;
+                leftStirrup.Diameter = VerticalStirrup.Left[0].Diameter;
             }
             else {
                 var points = new List<Point>();
-                var Left_shearal_amodi_ufoqi = MidVerticalStirrup.Left[0];
+                var leftStirrup = MidVerticalStirrup.Left[0];
                 // In double mesh, the left stirrup is an open four-point polyline that wraps
                 // around the main flexural bars, offset by one top-bar radius plus one stirrup
                 // radius.
@@ -510,12 +510,12 @@ namespace NorreLia.Spandrel {
                 points.Add(newBottom);
                 // The polyline is left open (closed: false), so the stirrup is drawn without a
                 // closing segment.
-                var pliny = new Polyline(points.ToArray(), closed: false);
+                var outline = new Polyline(points.ToArray(), closed: false);
 
-                Left_shearal_amodi_ufoqi.Polyline = pliny;
-                MidVerticalStirrup.Left[0].Polyline = pliny;
+                leftStirrup.Polyline = outline;
+                MidVerticalStirrup.Left[0].Polyline = outline;
                 MidVerticalStirrup.Left[0].Polyline.XData["VALDANEX_SPND_SEC_VERTICAL"] = "1";
-                Left_shearal_amodi_ufoqi.Diameter = VerticalStirrup.Left[0].Diameter;
+                leftStirrup.Diameter = VerticalStirrup.Left[0].Diameter;
             }
         }
 
@@ -547,12 +547,12 @@ namespace NorreLia.Spandrel {
             points.Add(newUp);
             points.Add(newBottom);
 
-            var pliny = new Polyline(points.ToArray(), closed: false);
-            var Right_shearal_amodi_ufoqi = MidVerticalStirrup.Right[0];
-            Right_shearal_amodi_ufoqi.Polyline = pliny;
-            MidVerticalStirrup.Right[0].Polyline = pliny;
+            var outline = new Polyline(points.ToArray(), closed: false);
+            var rightStirrup = MidVerticalStirrup.Right[0];
+            rightStirrup.Polyline = outline;
+            MidVerticalStirrup.Right[0].Polyline = outline;
             MidVerticalStirrup.Right[0].Polyline.XData["VALDANEX_SPND_SEC_VERTICAL"] = "1";
-            Right_shearal_amodi_ufoqi.Diameter = VerticalStirrup.Right[0].Diameter;
+            rightStirrup.Diameter = VerticalStirrup.Right[0].Diameter;
         }
 
         /// <summary>
@@ -628,7 +628,7 @@ namespace NorreLia.Spandrel {
         private void midsetVerticalShearalTxt() {
             if (mesh == 1) {
                 string verticalStirrup;
-                double verticalStirrupghotr = VerticalStirrup1.Left[0].Diameter * 1000; // روز2020-تغییر یونیت
+                double verticalStirrupDiameter = VerticalStirrup1.Left[0].Diameter * 1000; // روز2020-تغییر یونیت
                 double verticalStirrupstep = 0;
                 if (userUnit == "mm")
                     verticalStirrupstep = VerticalStirrup1.Step * 1000;
@@ -636,7 +636,7 @@ namespace NorreLia.Spandrel {
                     verticalStirrupstep = VerticalStirrup1.Step * 100;
                 if (userUnit == "m")
                     verticalStirrupstep = VerticalStirrup1.Step;
-                verticalStirrup = "~" + verticalStirrupghotr.ToString() + "@" + verticalStirrupstep.ToString();
+                verticalStirrup = "~" + verticalStirrupDiameter.ToString() + "@" + verticalStirrupstep.ToString();
                 // The leader starts at the X of segment 1's start and at the mid-height of segment
                 // 0, the inner vertical edge of the rectangle.
                 var strP1 = new Point(MidVerticalStirrup.Left[0].Polyline.Segments[1].StartPoint.X,
@@ -653,7 +653,7 @@ namespace NorreLia.Spandrel {
             }
             else {
                 string verticalStirrup3;
-                double verticalStirrupghotr3 = VerticalStirrup1.Left[0].Diameter * 1000; // روز2020-تغییر یونیت
+                double verticalStirrupDiameter3 = VerticalStirrup1.Left[0].Diameter * 1000; // روز2020-تغییر یونیت
                 double verticalStirrupstep3 = 0;
                 if (userUnit == "mm")
                     verticalStirrupstep3 = VerticalStirrup1.Step * 1000;
@@ -661,7 +661,7 @@ namespace NorreLia.Spandrel {
                     verticalStirrupstep3 = VerticalStirrup1.Step * 100;
                 if (userUnit == "m")
                     verticalStirrupstep3 = VerticalStirrup1.Step;
-                verticalStirrup3 = "~" + verticalStirrupghotr3.ToString() + "@" + verticalStirrupstep3.ToString();
+                verticalStirrup3 = "~" + verticalStirrupDiameter3.ToString() + "@" + verticalStirrupstep3.ToString();
 
                 // In double mesh, the leader attaches at the midpoint height of segment 1 of the
                 // open outline.

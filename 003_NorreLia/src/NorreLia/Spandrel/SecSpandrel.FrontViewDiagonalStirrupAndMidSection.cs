@@ -27,8 +27,8 @@ namespace NorreLia.Spandrel
                 Polyline stirrup = new Polyline(points.ToArray(), false);
                 // The two offsets on either side of the diagonal set the band the ties span. With
                 // width 0.30 each side is 0.03 from the diagonal, so the tie is 0.06 across.
-                Polyline offset_07 = (Polyline)(stirrup.Offset(width / 10));
-                Polyline offset07 = (Polyline)(stirrup.Offset(-width / 10));
+                Polyline offset_07 = stirrup.Offset(width / 10);
+                Polyline offset07 = stirrup.Offset(-width / 10);
 
                 // The start points of the two offset curves are joined to make the base line, so
                 // its length is set only by the offset distances chosen above.
@@ -45,7 +45,7 @@ namespace NorreLia.Spandrel
                     // The tie for i = 0 sits on the base line, and each later tie is shifted a
                     // further diagonal.step along the band. With step 0.1 the fourth tie sits 0.3
                     // from the first.
-                    Polyline spandrelStirrup = (Polyline)(basestirrup.Offset(diagonal.step * i));
+                    Polyline spandrelStirrup = basestirrup.Offset(diagonal.step * i);
                     spandrelStirrup.XData["VALDANEX_SPND_DIAGONALSTIRRUP"] = "1";
                     diagonal.Tops[i].Polyline = spandrelStirrup;
                 }
@@ -58,8 +58,8 @@ namespace NorreLia.Spandrel
                 Polyline stirrup = new Polyline(points.ToArray(), false);
                 // Six bars widen the band by 0.025 on each side. With width 0.30 each side is 0.03
                 // + 0.025 = 0.055.
-                Polyline offset_07 = (Polyline)(stirrup.Offset(width / 10 + 0.025));
-                Polyline offset07 = (Polyline)(stirrup.Offset(-width / 10 - 0.025));
+                Polyline offset_07 = stirrup.Offset(width / 10 + 0.025);
+                Polyline offset07 = stirrup.Offset(-width / 10 - 0.025);
 
                 Point p1 = new Application.Point(offset_07.Segments[0].StartPoint.X, offset_07.Segments[0].StartPoint.Y);
                 Point p2 = new Application.Point(offset07.Segments[0].StartPoint.X, offset07.Segments[0].StartPoint.Y);
@@ -71,7 +71,7 @@ namespace NorreLia.Spandrel
 
                 for (int i = 0; i < diagonal.Tops.Count; i++)
                 {
-                    Polyline spandrelStirrup = (Polyline)(basestirrup.Offset(diagonal.step * i));
+                    Polyline spandrelStirrup = basestirrup.Offset(diagonal.step * i);
                     spandrelStirrup.XData["VALDANEX_SPND_DIAGONALSTIRRUP"] = "1";
                     diagonal.Tops[i].Polyline = spandrelStirrup;
                 }
@@ -84,8 +84,8 @@ namespace NorreLia.Spandrel
                 Polyline stirrup = new Polyline(points.ToArray(), false);
                 // Eight bars use 1.5 times the six-bar offset. With width 0.30 each side is 0.045
                 // + 0.0375 = 0.0825.
-                Polyline offset_07 = (Polyline)(stirrup.Offset(1.5 * width / 10 + 0.025 * 1.5));
-                Polyline offset07 = (Polyline)(stirrup.Offset(-1.5 * width / 10 - 0.025 * 1.5));
+                Polyline offset_07 = stirrup.Offset(1.5 * width / 10 + 0.025 * 1.5);
+                Polyline offset07 = stirrup.Offset(-1.5 * width / 10 - 0.025 * 1.5);
 
                 Point p1 = new Application.Point(offset_07.Segments[0].StartPoint.X, offset_07.Segments[0].StartPoint.Y);
                 Point p2 = new Application.Point(offset07.Segments[0].StartPoint.X, offset07.Segments[0].StartPoint.Y);
@@ -97,7 +97,7 @@ namespace NorreLia.Spandrel
 
                 for (int i = 0; i < diagonal.Tops.Count; i++)
                 {
-                    Polyline spandrelStirrup = (Polyline)(basestirrup.Offset(diagonal.step * i));
+                    Polyline spandrelStirrup = basestirrup.Offset(diagonal.step * i);
                     spandrelStirrup.XData["VALDANEX_SPND_DIAGONALSTIRRUP"] = "1";
                     diagonal.Tops[i].Polyline = spandrelStirrup;
                 }
@@ -120,8 +120,7 @@ namespace NorreLia.Spandrel
             // 0.05, the ends are (0, 0.1) and (2, 0.7), which gives sqrt(4 + 0.36) ≈ 2.088.
             Point start = new Point(0, covers.Bottom + covers.Diagonal);
             Point end = new Point(length, height - covers.Top - covers.Diagonal);
-            var distance = Math.Sqrt(Math.Pow((start.X - end.X), 2) + Math.Pow((start.Y - end.Y), 2));
-            return distance;
+            return Math.Sqrt(Math.Pow((start.X - end.X), 2) + Math.Pow((start.Y - end.Y), 2));
         }
         public double BottomDiagonalDomain()
         {
@@ -129,14 +128,12 @@ namespace NorreLia.Spandrel
             // bottom covers are equal.
             Point start = new Point(0, height - covers.Top - covers.Diagonal);
             Point end = new Point(length, covers.Bottom + covers.Diagonal);
-            var distance = Math.Sqrt(Math.Pow((start.X - end.X), 2) + Math.Pow((start.Y - end.Y), 2));
-            return distance;
+            return Math.Sqrt(Math.Pow((start.X - end.X), 2) + Math.Pow((start.Y - end.Y), 2));
         }
 
         public int num()
         {
-            var num = horizontalStirrup.Left.Count;
-            return num;
+            return horizontalStirrup.Left.Count;
         }
 
         public bool odd(int a)
@@ -156,20 +153,20 @@ namespace NorreLia.Spandrel
         /// </summary>
         private Point inter1()
         {
-            int v = 0;
+            int index = 0;
             int d = num();
-            bool a = odd(num());
-            if (!a)
-                v = (num()) / 2;
-            else if (a)
+            bool isOdd = odd(num());
+            if (!isOdd)
+                index = (num()) / 2;
+            else if (isOdd)
             {
                 double g = Convert.ToDouble(num()) / 2 - 1;
-                v = Convert.ToInt32(Math.Ceiling(g));
+                index = Convert.ToInt32(Math.Ceiling(g));
             }
 
-            // Both Left[v] and Top[0] must already have polylines, so the top diagonal ties have
+            // Both Left[index] and Top[0] must already have polylines, so the top diagonal ties have
             // to be placed before this runs.
-            Curve firststirrup = horizontalStirrup.Left[v].Polyline.Segments[0];
+            Curve firststirrup = horizontalStirrup.Left[index].Polyline.Segments[0];
             Curve secondstirrup = DiagonalReinforcment.Top[0].Polyline.Segments[0];
             Point[] firstinter = firststirrup.Intersect(secondstirrup);
 
@@ -199,8 +196,7 @@ namespace NorreLia.Spandrel
                 points.Add(p2);
                 points.Add(p3);
                 points.Add(p4);
-                Polyline Polyline = new Polyline(points.ToArray(), true);
-                return Polyline;
+                return new Polyline(points.ToArray(), true);
             }
         }
 
@@ -262,30 +258,30 @@ namespace NorreLia.Spandrel
                 string alltext;
                 // Tops must hold at least one bar and Bottoms at least one polyline, or the
                 // indexing below throws.
-                var d22 = this.diagonal.Tops[0].Diameter * 1000;
-                double m81 = 0;
+                var diameter = this.diagonal.Tops[0].Diameter * 1000;
+                double spacing = 0;
                 if (userUnit == "mm")
                 {
-                    m81 = horizontalStirrup.Step * 1000;
+                    spacing = horizontalStirrup.Step * 1000;
                 }
                 else if (userUnit == "cm")
                 {
-                    m81 = horizontalStirrup.Step * 100;
+                    spacing = horizontalStirrup.Step * 100;
                 }
                 else if (userUnit == "m")
                 {
-                    m81 = horizontalStirrup.Step;
+                    spacing = horizontalStirrup.Step;
                 }
 
                 if (settingControl == 1)
                 {
                     // With settingControl 1 the count comes first, for example "4~12@10". Any
                     // other setting gives "~12@10 n=4".
-                    alltext = diagonal.Tops.Count.ToString() + "~" + d22.ToString() + "@" + m81.ToString();
+                    alltext = diagonal.Tops.Count.ToString() + "~" + diameter.ToString() + "@" + spacing.ToString();
                 }
                 else
                 {
-                    alltext = "~" + d22.ToString() + "@" + m81.ToString() + " n=" + diagonal.Tops.Count.ToString();
+                    alltext = "~" + diameter.ToString() + "@" + spacing.ToString() + " n=" + diagonal.Tops.Count.ToString();
                 }
                 // The leader is anchored at the midpoint of the first segment of the last bottom
                 // diagonal tie.
@@ -308,28 +304,28 @@ namespace NorreLia.Spandrel
             {
                 int bottoms = this.diagonal.Bottoms.Count;
                 string alltext;
-                var d22 = this.diagonal.Tops[0].Diameter * 1000;
-                double m81 = 0;
+                var diameter = this.diagonal.Tops[0].Diameter * 1000;
+                double spacing = 0;
                 if (userUnit == "mm")
                 {
-                    m81 = horizontalStirrup.Step * 1000;
+                    spacing = horizontalStirrup.Step * 1000;
                 }
                 else if (userUnit == "cm")
                 {
-                    m81 = horizontalStirrup.Step * 100;
+                    spacing = horizontalStirrup.Step * 100;
                 }
                 else if (userUnit == "m")
                 {
-                    m81 = horizontalStirrup.Step;
+                    spacing = horizontalStirrup.Step;
                 }
 
                 if (settingControl == 1)
                 {
-                    alltext = diagonal.Tops.Count.ToString() + "~" + d22.ToString() + "@" + m81.ToString();
+                    alltext = diagonal.Tops.Count.ToString() + "~" + diameter.ToString() + "@" + spacing.ToString();
                 }
                 else
                 {
-                    alltext = "~" + d22.ToString() + "@" + m81.ToString() + " n=" + diagonal.Tops.Count.ToString();
+                    alltext = "~" + diameter.ToString() + "@" + spacing.ToString() + " n=" + diagonal.Tops.Count.ToString();
                 }
                 Application.Point pt1 = new Application.Point((diagonal.Bottoms[bottoms - 1].Polyline.Segments[0].StartPoint.X + diagonal.Bottoms[bottoms - 1].Polyline.Segments[0].EndPoint.X) / 2, (diagonal.Bottoms[bottoms - 1].Polyline.Segments[0].StartPoint.Y + diagonal.Bottoms[bottoms - 1].Polyline.Segments[0].EndPoint.Y) / 2);
                 Point pt2 = new Application.Point(pt1.X + 0.15 * leaderFarness, pt1.Y + 0.3 * leaderFarness);
@@ -359,9 +355,9 @@ namespace NorreLia.Spandrel
             if (this.DiagonalReinforcement != 0)
             {
                 int bottoms = this.diagonal.Bottoms.Count;
-                var d22 = this.diagonal.Tops[0].Diameter * 1000;// user unit convert to mm for text output
-                double m81 = diagonal.step * 1000;
-                myvalue = "~" + d22.ToString() + "@" + m81.ToString();
+                var diameter = this.diagonal.Tops[0].Diameter * 1000;// user unit convert to mm for text output
+                double spacing = diagonal.step * 1000;
+                myvalue = "~" + diameter.ToString() + "@" + spacing.ToString();
             }
             else
             {
@@ -628,12 +624,12 @@ namespace NorreLia.Spandrel
         {
             if (mesh == 1)
             {
-                double d1 = this.flexuraltop.Main[0].Diameter * 1000;
-                int n11 = this.flexuraltop.Main.Count;
+                double mainDiameter = this.flexuraltop.Main[0].Diameter * 1000;
+                int mainCount = this.flexuraltop.Main.Count;
 
                 // A zero diameter is treated as not yet chosen and is shown as "~?" with no bar
                 // count.
-                if (d1 == 0)
+                if (mainDiameter == 0)
                 {
                     mainMidFlexuralTop = "~?";
 
@@ -648,7 +644,7 @@ namespace NorreLia.Spandrel
                 }
                 else
                 {
-                    mainMidFlexuralTop = n11.ToString() + "~" + d1.ToString();
+                    mainMidFlexuralTop = mainCount.ToString() + "~" + mainDiameter.ToString();
                     Point ptt1 = new Point(this.Midflexuraltop.Main[0].Section.Center.X, this.Midflexuraltop.Main[0].Section.Center.Y);
                     Point ptt2 = new Point(ptt1.X + width / 2 * leaderFarness, ptt1.Y + width / 3 * leaderFarness);
                     Leader left1 = new Leader(mainMidFlexuralTop, ptt1, ptt2);
@@ -659,10 +655,10 @@ namespace NorreLia.Spandrel
             }
             else
             {
-                double d1 = this.flexuraltop.Main[0].Diameter * 1000;
-                int n11 = this.flexuraltop.Main.Count;
+                double mainDiameter = this.flexuraltop.Main[0].Diameter * 1000;
+                int mainCount = this.flexuraltop.Main.Count;
 
-                if (d1 == 0)
+                if (mainDiameter == 0)
                 {
                     mainMidFlexuralTop = "~?";
 
@@ -680,7 +676,7 @@ namespace NorreLia.Spandrel
                 {
                     if (flexuraltop.Added.Count == 0)
                     {
-                        mainMidFlexuralTop = n11.ToString() + "~" + d1.ToString();
+                        mainMidFlexuralTop = mainCount.ToString() + "~" + mainDiameter.ToString();
 
                         Point ptt1 = new Point(this.Midflexuraltop.Main[1].Section.Center.X, this.Midflexuraltop.Main[1].Section.Center.Y);
                         Point ptt2 = new Point(ptt1.X + (0.15) * leaderFarness, ptt1.Y + (0.3) * leaderFarness);
@@ -693,7 +689,7 @@ namespace NorreLia.Spandrel
                     }
                     else
                     {
-                        mainMidFlexuralTop = n11.ToString() + "~" + d1.ToString();
+                        mainMidFlexuralTop = mainCount.ToString() + "~" + mainDiameter.ToString();
 
                         Point ptt1 = new Point(this.Midflexuraltop.Main[1].Section.Center.X, this.Midflexuraltop.Main[1].Section.Center.Y);
                         Point ptt2 = new Point(ptt1.X + (0.15) * leaderFarness, ptt1.Y + (0.3) * leaderFarness);
@@ -705,9 +701,9 @@ namespace NorreLia.Spandrel
 
                         //adeed
 
-                        double d2 = this.flexuraltop.Added[0].Diameter * 1000;
-                        int n12 = this.flexuraltop.Added.Count;
-                        adeedMidFlexuralTop = n12.ToString() + "~" + d2.ToString();
+                        double addedDiameter = this.flexuraltop.Added[0].Diameter * 1000;
+                        int addedCount = this.flexuraltop.Added.Count;
+                        adeedMidFlexuralTop = addedCount.ToString() + "~" + addedDiameter.ToString();
 
                         Point ptt4 = new Point(this.Midflexuraltop.Added[0].Section.Center.X, this.Midflexuraltop.Added[0].Section.Center.Y);
                         // The added-bar leader runs up and to the left, mirroring the main leader

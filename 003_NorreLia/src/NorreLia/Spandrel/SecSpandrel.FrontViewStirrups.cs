@@ -17,9 +17,7 @@ namespace NorreLia.Spandrel
             // length - Left cover - Right cover.
             Point p1 = new Point(covers.Left, covers.Bottom);
             Point p2 = new Point(length - covers.Right, covers.Bottom);
-            double distance = Math.Sqrt(Math.Pow(p1.X - p2.X, 2) + Math.Pow(p1.Y - p2.Y, 2));
-
-            return distance;
+            return Math.Sqrt(Math.Pow(p1.X - p2.X, 2) + Math.Pow(p1.Y - p2.Y, 2));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -314,9 +312,9 @@ namespace NorreLia.Spandrel
             if (mesh == 1)
             {             
                 int amount = horizontalStirrup.Left.Count;
-                // odd() returns "even" here; the branch below treats false as the case with one
+                // odd() is true for an odd count; the branch below treats false as the case with one
                 // leader on the right side.
-                bool even = odd(horizontalStirrup.Left.Count);
+                bool isOdd = odd(horizontalStirrup.Left.Count);
                 string txt;
                 double diameter = horizontalStirrup.Left[0].Diameter * 1000;
                 double hstep = 0;
@@ -342,7 +340,7 @@ namespace NorreLia.Spandrel
                     txt = "~" + diameter.ToString() + "@" + hstep.ToString();
                 }
 
-                if (even == false)
+                if (isOdd == false)
                 {
                     //1 leader : right side
                     List<Point> path = new List<Point>();
@@ -385,7 +383,7 @@ namespace NorreLia.Spandrel
             else
             {
                 int amount = horizontalStirrup.Left.Count;
-                bool even = odd(horizontalStirrup.Left.Count);
+                bool isOdd = odd(horizontalStirrup.Left.Count);
                 string txt;
                 double diameter = horizontalStirrup.Left[0].Diameter * 1000;
                 double hstep = 0;
@@ -410,7 +408,7 @@ namespace NorreLia.Spandrel
                     txt = "~" + diameter.ToString() + "@" + hstep.ToString();
                 }
 
-                if (even == false)
+                if (isOdd == false)
                 {
                     List<Point> path = new List<Point>();
                     // Starts 0.1 to the left of the bar's right end so the leader clears the edge
@@ -459,8 +457,8 @@ namespace NorreLia.Spandrel
                 if (mesh == 1)
                 {
                     int amount = horizontalStirrup.Left.Count;
-                    bool even = odd(horizontalStirrup.Left.Count);
-                    if (even == false)
+                    bool isOdd = odd(horizontalStirrup.Left.Count);
+                    if (isOdd == false)
                     {
                         line = amount / 2 - 1;
                     }
@@ -472,8 +470,8 @@ namespace NorreLia.Spandrel
                 else
                 {
                     int amount = horizontalStirrup.Left.Count;
-                    bool even = odd(horizontalStirrup.Left.Count);
-                    if (even == false)
+                    bool isOdd = odd(horizontalStirrup.Left.Count);
+                    if (isOdd == false)
                     {
                         line = amount / 2 - 1;
                     }
