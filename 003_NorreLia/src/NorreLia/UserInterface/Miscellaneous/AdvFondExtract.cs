@@ -81,7 +81,7 @@ namespace NorreLia.UserInterface.Miscellaneous
             this.tree_FondsSlabs.SetPagesTabIndex(10);
             this.tree_FondsSlabs.ImageIndex = 0;
             this.tree_FondsSlabs.SelectedImageIndex = 1;
-            this.TreeView = (TreeView)this.tree_FondsSlabs;
+            this.TreeView = this.tree_FondsSlabs;
             this.tree_FondsSlabs.ShowRootLines = false;
             this.ShowInTaskbar = true;
         }
@@ -112,7 +112,7 @@ namespace NorreLia.UserInterface.Miscellaneous
             base.OnRun();
             // Nodes[0] throws when Groups was empty, since no nodes exist then.
             if (this.tree_FondsSlabs.SelectedNode == null)
-                this.tree_FondsSlabs.SelectedNode = (System.Windows.Forms.TreeNode)this.tree_FondsSlabs.Nodes[0];
+                this.tree_FondsSlabs.SelectedNode = this.tree_FondsSlabs.Nodes[0];
         }
 
         public override void OnSubmit()
@@ -120,7 +120,7 @@ namespace NorreLia.UserInterface.Miscellaneous
             base.OnSubmit();
             // Assumes a selected node; OnRun sets one when at least one group exists. The name
             // saved is the group key.
-            this.Parameters["currectFondSlab"] = (object)this.tree_FondsSlabs.SelectedNode.Name;
+            this.Parameters["currectFondSlab"] = this.tree_FondsSlabs.SelectedNode.Name;
             this.Parameters.Save();
             // Parameters are saved before the tables are written, so each project sees the
             // submitted values.
@@ -252,7 +252,7 @@ namespace NorreLia.UserInterface.Miscellaneous
 
         private void InitializeComponent()
         {
-            this.components = (IContainer)new System.ComponentModel.Container();
+            this.components = new System.ComponentModel.Container();
             ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(AdvFondExtract));
             this.label1 = new Label();
             this.help = new Button();
@@ -346,10 +346,10 @@ namespace NorreLia.UserInterface.Miscellaneous
             this.btn_settings.Text = "Settings";
             this.btn_settings.UseVisualStyleBackColor = true;
             this.btn_settings.Click += new EventHandler(this.btn_settings_Click);
-            this.grp_lift.Controls.Add((Control)this.dbl_SazeFondLiftBarDist);
-            this.grp_lift.Controls.Add((Control)this.cmb_SazeFondLiftBarSize);
-            this.grp_lift.Controls.Add((Control)this.label2);
-            this.grp_lift.Controls.Add((Control)this.label8);
+            this.grp_lift.Controls.Add(this.dbl_SazeFondLiftBarDist);
+            this.grp_lift.Controls.Add(this.cmb_SazeFondLiftBarSize);
+            this.grp_lift.Controls.Add(this.label2);
+            this.grp_lift.Controls.Add(this.label8);
             this.grp_lift.Enabled = false;
             this.grp_lift.ForeColor = Color.Navy;
             this.grp_lift.Location = new Point(159, 420);
@@ -384,10 +384,10 @@ namespace NorreLia.UserInterface.Miscellaneous
             this.label8.Name = "label8";
             this.label8.Size = new Size(72, 13);
             this.label8.Text = "Distance (cm)";
-            this.grp_wall.Controls.Add((Control)this.dbl_SazeFondWallBarDist);
-            this.grp_wall.Controls.Add((Control)this.cmb_SazeFondWallBarSize);
-            this.grp_wall.Controls.Add((Control)this.label12);
-            this.grp_wall.Controls.Add((Control)this.label13);
+            this.grp_wall.Controls.Add(this.dbl_SazeFondWallBarDist);
+            this.grp_wall.Controls.Add(this.cmb_SazeFondWallBarSize);
+            this.grp_wall.Controls.Add(this.label12);
+            this.grp_wall.Controls.Add(this.label13);
             this.grp_wall.ForeColor = Color.Navy;
             this.grp_wall.Location = new Point(601, 108);
             this.grp_wall.Name = "grp_wall";
@@ -455,14 +455,14 @@ namespace NorreLia.UserInterface.Miscellaneous
             this.btn_expand.Name = "btn_expand";
             this.btn_expand.TabIndex = 7;
             this.btn_expand.UseVisualStyleBackColor = true;
-            this.groupBox2.Controls.Add((Control)this.int_SazeFond_StrapBeam_MainBarNum);
-            this.groupBox2.Controls.Add((Control)this.dbl_SazeFond_StrapBeam_JoiningGap);
-            this.groupBox2.Controls.Add((Control)this.label6);
-            this.groupBox2.Controls.Add((Control)this.cmb_SazeFond_StrapBeam_AddBarSize);
-            this.groupBox2.Controls.Add((Control)this.label5);
-            this.groupBox2.Controls.Add((Control)this.cmb_SazeFond_StrapBeam_MainBarSize);
-            this.groupBox2.Controls.Add((Control)this.label3);
-            this.groupBox2.Controls.Add((Control)this.label4);
+            this.groupBox2.Controls.Add(this.int_SazeFond_StrapBeam_MainBarNum);
+            this.groupBox2.Controls.Add(this.dbl_SazeFond_StrapBeam_JoiningGap);
+            this.groupBox2.Controls.Add(this.label6);
+            this.groupBox2.Controls.Add(this.cmb_SazeFond_StrapBeam_AddBarSize);
+            this.groupBox2.Controls.Add(this.label5);
+            this.groupBox2.Controls.Add(this.cmb_SazeFond_StrapBeam_MainBarSize);
+            this.groupBox2.Controls.Add(this.label3);
+            this.groupBox2.Controls.Add(this.label4);
             this.groupBox2.ForeColor = Color.Navy;
             this.groupBox2.Location = new Point(601, 207);
             this.groupBox2.Name = "groupBox2";
@@ -525,10 +525,10 @@ namespace NorreLia.UserInterface.Miscellaneous
             this.label4.Name = "label4";
             this.label4.Size = new Size(113, 13);
             this.label4.Text = "Number of main rebars";
-            this.groupBox1.Controls.Add((Control)this.db_SazeFondDropBarDist);
-            this.groupBox1.Controls.Add((Control)this.cmb_SazeFondDropBarSize);
-            this.groupBox1.Controls.Add((Control)this.label7);
-            this.groupBox1.Controls.Add((Control)this.label9);
+            this.groupBox1.Controls.Add(this.db_SazeFondDropBarDist);
+            this.groupBox1.Controls.Add(this.cmb_SazeFondDropBarSize);
+            this.groupBox1.Controls.Add(this.label7);
+            this.groupBox1.Controls.Add(this.label9);
             this.groupBox1.ForeColor = Color.Navy;
             this.groupBox1.Location = new Point(601, 9);
             this.groupBox1.Name = "groupBox1";
@@ -562,36 +562,36 @@ namespace NorreLia.UserInterface.Miscellaneous
             this.label9.Text = "Distance (cm)";
             this.chk_SazeFondImposeMinimumReinf.AllowNull = true;
             this.chk_SazeFondImposeMinimumReinf.AutoSize = true;
-            this.chk_SazeFondImposeMinimumReinf.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+            this.chk_SazeFondImposeMinimumReinf.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.chk_SazeFondImposeMinimumReinf.ForeColor = Color.Black;
             this.chk_SazeFondImposeMinimumReinf.Location = new Point(140, 359);
             this.chk_SazeFondImposeMinimumReinf.Name = "chk_SazeFondImposeMinimumReinf";
             this.chk_SazeFondImposeMinimumReinf.Size = new Size(182, 18);
             this.chk_SazeFondImposeMinimumReinf.TabIndex = 49;
-            this.chk_SazeFondImposeMinimumReinf.Tag = (object)"Impose minimum reinforcement";
+            this.chk_SazeFondImposeMinimumReinf.Tag = "Impose minimum reinforcement";
             this.chk_SazeFondImposeMinimumReinf.Text = "Impose minimum reinforcement";
             this.chk_SazeFondImposeMinimumReinf.UseCompatibleTextRendering = true;
             this.chk_SazeFondImposeMinimumReinf.UseVisualStyleBackColor = true;
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.CancelButton = (IButtonControl)this.cancel;
+            this.CancelButton = this.cancel;
             this.ClientSize = new Size(814, 439);
-            this.Controls.Add((Control)this.chk_SazeFondImposeMinimumReinf);
-            this.Controls.Add((Control)this.groupBox1);
-            this.Controls.Add((Control)this.btn_Extract);
-            this.Controls.Add((Control)this.groupBox2);
-            this.Controls.Add((Control)this.btn_expand);
-            this.Controls.Add((Control)this.btn_settings);
-            this.Controls.Add((Control)this.pictureBox1);
-            this.Controls.Add((Control)this.tree_FondsSlabs);
-            this.Controls.Add((Control)this.btn_Apply);
-            this.Controls.Add((Control)this.grp_wall);
-            this.Controls.Add((Control)this.grp_lift);
-            this.Controls.Add((Control)this.lineSeparator1);
-            this.Controls.Add((Control)this.help);
-            this.Controls.Add((Control)this.close);
-            this.Controls.Add((Control)this.cancel);
-            this.Controls.Add((Control)this.label1);
+            this.Controls.Add(this.chk_SazeFondImposeMinimumReinf);
+            this.Controls.Add(this.groupBox1);
+            this.Controls.Add(this.btn_Extract);
+            this.Controls.Add(this.groupBox2);
+            this.Controls.Add(this.btn_expand);
+            this.Controls.Add(this.btn_settings);
+            this.Controls.Add(this.pictureBox1);
+            this.Controls.Add(this.tree_FondsSlabs);
+            this.Controls.Add(this.btn_Apply);
+            this.Controls.Add(this.grp_wall);
+            this.Controls.Add(this.grp_lift);
+            this.Controls.Add(this.lineSeparator1);
+            this.Controls.Add(this.help);
+            this.Controls.Add(this.close);
+            this.Controls.Add(this.cancel);
+            this.Controls.Add(this.label1);
             this.Icon = (Icon)componentResourceManager.GetObject("$this.Icon");
             this.Name = "AdvFondExtract";
             this.Text = "Reinforcement";
