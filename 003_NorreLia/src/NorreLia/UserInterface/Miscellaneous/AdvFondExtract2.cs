@@ -86,8 +86,8 @@ namespace NorreLia.UserInterface.Miscellaneous
 
             // The global choices become the defaults before keymode, so ParametersToForm has a
             // fallback for groups with nothing stored.
-            rdo_QuarelixFondCustomReinf.Default = (this.Parameters["QuarelixFondCustomReinf"] as object).ToBoolean();
-            rdo_QuarelixFondTypicalReinf.Default = (this.Parameters["QuarelixFondTypicalReinf"] as object).ToBoolean();
+            rdo_QuarelixFondCustomReinf.Default = this.Parameters["QuarelixFondCustomReinf"].ToBoolean();
+            rdo_QuarelixFondTypicalReinf.Default = this.Parameters["QuarelixFondTypicalReinf"].ToBoolean();
 
             keymode();
         }
@@ -202,8 +202,8 @@ namespace NorreLia.UserInterface.Miscellaneous
                 var key = cmb_FondSlabList.Value.ToString();
                 // A group with no stored choice falls back to the Default taken from the global
                 // parameters in OnRun, so new groups start with the global custom/typical setting.
-                rdo_QuarelixFondCustomReinf.Value = this.Parameters[key + "_QuarelixFondCustomReinf"] == null ? (rdo_QuarelixFondCustomReinf.Default.ToBoolean()) : (this.Parameters[key + "_QuarelixFondCustomReinf"] as object).ToBoolean();
-                rdo_QuarelixFondTypicalReinf.Value = this.Parameters[key + "_QuarelixFondTypicalReinf"] == null ? (rdo_QuarelixFondTypicalReinf.Default.ToBoolean()) : (this.Parameters[key + "_QuarelixFondTypicalReinf"] as object).ToBoolean();
+                rdo_QuarelixFondCustomReinf.Value = this.Parameters[key + "_QuarelixFondCustomReinf"] == null ? (rdo_QuarelixFondCustomReinf.Default.ToBoolean()) : this.Parameters[key + "_QuarelixFondCustomReinf"].ToBoolean();
+                rdo_QuarelixFondTypicalReinf.Value = this.Parameters[key + "_QuarelixFondTypicalReinf"] == null ? (rdo_QuarelixFondTypicalReinf.Default.ToBoolean()) : this.Parameters[key + "_QuarelixFondTypicalReinf"].ToBoolean();
             }
         }
 
