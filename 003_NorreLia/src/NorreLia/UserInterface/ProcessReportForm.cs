@@ -569,7 +569,7 @@ namespace NorreLia.UserInterface
                  // checked against its limit. Vs is the larger peak of the two shear columns.
                  if ( (zone1.StartsWith("ACI19") || zone1.StartsWith("_9th99")) && Condition =="Middle" && Ductilityis =="INTERMEDIATE" )
                  {
-                     SmaxTable.Cells[0][2].Add(new ReportParagraph( new ReportImage((Image)Resource.ColVsOutput)));
+                     SmaxTable.Cells[0][2].Add(new ReportParagraph( new ReportImage(Resource.ColVsOutput)));
                      lisp.Assoc("output", properties, out AvsOutput);
                      if (AvsOutput == null)
                          throw new Exception("Error! shearOutput not found");
@@ -1109,20 +1109,20 @@ namespace NorreLia.UserInterface
                     if (Ductilityis =="HIGH")
                     {
                         if (zone1 == "_9th_")
-                            FinalTable.Cells[0][0].Add(new ReportParagraph(new ReportImage((Image)Resource._9th_ColSpiralFormulHigh)) { Margins = new Margins() { Top = 5 }, Align = TextAlign.Left });
+                            FinalTable.Cells[0][0].Add(new ReportParagraph(new ReportImage(Resource._9th_ColSpiralFormulHigh)) { Margins = new Margins() { Top = 5 }, Align = TextAlign.Left });
                         else if (zone1 == "_9th99_" || zone1 =="ACI19_")
                         {
-                            FinalTable.Cells[0][0].Add(new ReportParagraph(new ReportImage((Image)Resource.ColSpiralFormulHigh2)) { Margins = new Margins() { Top = 5 }, Align = TextAlign.Left });
+                            FinalTable.Cells[0][0].Add(new ReportParagraph(new ReportImage(Resource.ColSpiralFormulHigh2)) { Margins = new Margins() { Top = 5 }, Align = TextAlign.Left });
                         }
                         else
-                             FinalTable.Cells[0][0].Add(new ReportParagraph(new ReportImage((Image)Resource.ColSpiralFormulHigh)) { Margins = new Margins() { Top = 5 }, Align = TextAlign.Left });
+                             FinalTable.Cells[0][0].Add(new ReportParagraph(new ReportImage(Resource.ColSpiralFormulHigh)) { Margins = new Margins() { Top = 5 }, Align = TextAlign.Left });
                     }
                     else
                     {
                         if (zone1 == "_9th_")
-                            FinalTable.Cells[0][0].Add(new ReportParagraph(new ReportImage((Image)Resource._9th_ColSpiralFormulInter)) { Margins = new Margins() { Top = 5 }, Align = TextAlign.Left });
+                            FinalTable.Cells[0][0].Add(new ReportParagraph(new ReportImage(Resource._9th_ColSpiralFormulInter)) { Margins = new Margins() { Top = 5 }, Align = TextAlign.Left });
                         else
-                            FinalTable.Cells[0][0].Add(new ReportParagraph(new ReportImage((Image)Resource.ColSpiralFormulInter)) { Margins = new Margins() { Top = 5 }, Align = TextAlign.Left });
+                            FinalTable.Cells[0][0].Add(new ReportParagraph(new ReportImage(Resource.ColSpiralFormulInter)) { Margins = new Margins() { Top = 5 }, Align = TextAlign.Left });
                     }
                     FinalTable.Cells[0][0].Add(new ReportParagraph("Where: <br>", HeaderCellTextStyle) { Align = TextAlign.Left });
                     FinalTable.Cells[0][0].Add(new ReportParagraph("D<sub>c</sub>: dimension of column core measured out-to-out of confining reinforcement", HeaderCellTextStyle) { Align = TextAlign.Left });
@@ -1132,28 +1132,28 @@ namespace NorreLia.UserInterface
                 {
                     if (Ductilityis == "HIGH" && Condition == "L0")
                     {
-                        FinalTable.Cells[0][0].Add(new ReportParagraph(new ReportImage((Image)Resource.ColHighFormul1)) { Margins = new Margins() { Top = 5 }, Align = TextAlign.Left });
-                        FinalTable.Cells[0][0].Add(new ReportParagraph(new ReportImage((Image)Resource.ColHighFormul2)) { Margins = new Margins() { Top = 5 }, Align = TextAlign.Left });
+                        FinalTable.Cells[0][0].Add(new ReportParagraph(new ReportImage(Resource.ColHighFormul1)) { Margins = new Margins() { Top = 5 }, Align = TextAlign.Left });
+                        FinalTable.Cells[0][0].Add(new ReportParagraph(new ReportImage(Resource.ColHighFormul2)) { Margins = new Margins() { Top = 5 }, Align = TextAlign.Left });
                         if (zone1.StartsWith("ACI19") || zone1.StartsWith("_9th99"))
                         {
                             ReportParagraph pr = new ReportParagraph() { Margins = new Margins() { Top = 5 }, Align = TextAlign.Left };
-                            pr.Add(new ReportImage((Image)Resource.ColHighFormul3));
+                            pr.Add(new ReportImage(Resource.ColHighFormul3));
                             pr.Add("&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;");
-                            pr.Add(new ReportImage((Image)Resource.colCheckPu));
+                            pr.Add(new ReportImage(Resource.colCheckPu));
                             FinalTable.Cells[0][0].Add(pr);
                         }
                         if (zone1 == "ACI08_" || zone1.StartsWith("ACI19") || zone1.StartsWith("_9th99"))
                         {
                             {
                                 ReportParagraph pr = new ReportParagraph("<sup> E* : </sup><sub>", HeaderCellTextStyle) { Margins = new Margins() { Top = 5 } };
-                                pr.Add(new ReportImage((Image)Resource.AvCode_ACI08));
+                                pr.Add(new ReportImage(Resource.AvCode_ACI08));
                                 pr.Add("</sub>");
                                 FinalTable.Cells[0][0].Add(pr);
 
                             }
                             {
                                 ReportParagraph pr = new ReportParagraph("<sup> F* : </sup><sub>", HeaderCellTextStyle) { Margins = new Margins() { Top = 5 } };
-                                pr.Add(new ReportImage((Image)Resource.AvCode));
+                                pr.Add(new ReportImage(Resource.AvCode));
                                 pr.Add("</sub>");
                                 FinalTable.Cells[0][0].Add(pr);
                             }
@@ -1168,14 +1168,14 @@ namespace NorreLia.UserInterface
                         {
                             {
                                 ReportParagraph pr = new ReportParagraph("<sup> A* : </sup><sub>", HeaderCellTextStyle) { Margins = new Margins() { Top = 5 } };
-                                pr.Add(new ReportImage((Image)Resource.AvCode_ACI08));
+                                pr.Add(new ReportImage(Resource.AvCode_ACI08));
                                 pr.Add("</sub>");
                                 FinalTable.Cells[0][0].Add(pr);
 
                             }
                             {
                                 ReportParagraph pr = new ReportParagraph("<sup> B* : </sup><sub>", HeaderCellTextStyle) { Margins = new Margins() { Top = 5 } };
-                                pr.Add(new ReportImage((Image)Resource.AvCode));
+                                pr.Add(new ReportImage(Resource.AvCode));
                                 pr.Add("</sub>");
                                 FinalTable.Cells[0][0].Add(pr);
                             }
@@ -1184,26 +1184,26 @@ namespace NorreLia.UserInterface
                     if (((string)lisp.Assoc("Ductility", userSettings)).ToUpper() == "INTERMEDIATE")
                     {
                         if (zone1 == "_9th_")
-                            FinalTable.Cells[0][0].Add(new ReportParagraph(new ReportImage((Image)Resource.AvAtCode_9th)) { Margins = new Margins() { Top = 5 } });
+                            FinalTable.Cells[0][0].Add(new ReportParagraph(new ReportImage(Resource.AvAtCode_9th)) { Margins = new Margins() { Top = 5 } });
                         else if (zone1 == "ACI08_" || zone1.StartsWith("ACI19") || zone1.StartsWith("_9th99"))
                         {
                             //Add Max code
                             {
                                 ReportParagraph pr = new ReportParagraph("<sup> A* : </sup><sub>", HeaderCellTextStyle) { Margins = new Margins() { Top = 5 } };
-                                pr.Add(new ReportImage((Image)Resource.AvCode_ACI08));
+                                pr.Add(new ReportImage(Resource.AvCode_ACI08));
                                 pr.Add("</sub>");
                                 FinalTable.Cells[0][0].Add(pr);
 
                             }
                             {
                                 ReportParagraph pr = new ReportParagraph("<sup> B* : </sup><sub>", HeaderCellTextStyle) { Margins = new Margins() { Top = 5 } };
-                                pr.Add(new ReportImage((Image)Resource.AvCode));
+                                pr.Add(new ReportImage(Resource.AvCode));
                                 pr.Add("</sub>");
                                 FinalTable.Cells[0][0].Add(pr);
                             }
                         }
                         else
-                            FinalTable.Cells[0][0].Add(new ReportParagraph(new ReportImage((Image)Resource.AvAtCode)) { Margins = new Margins() { Top = 5 } });
+                            FinalTable.Cells[0][0].Add(new ReportParagraph(new ReportImage(Resource.AvAtCode)) { Margins = new Margins() { Top = 5 } });
                     }
                 }
 
@@ -1219,9 +1219,9 @@ namespace NorreLia.UserInterface
             // This position check is case-sensitive, while line 1107 uses ToUpper. Any value other
             // than "L0" gets the intermediate condition image.
             if (((string)lisp.Assoc("Ductility", userSettings)).ToUpper() == "HIGH" && (string)lisp.Assoc("Stirrups_positon", properties) == "L0")
-                FinalTable.Cells[0][0].Add(new ReportParagraph(new ReportImage((Image)Resource.ColHighCond)) { Align= TextAlign.Left});
+                FinalTable.Cells[0][0].Add(new ReportParagraph(new ReportImage(Resource.ColHighCond)) { Align= TextAlign.Left});
             else
-                FinalTable.Cells[0][0].Add(new ReportParagraph(new ReportImage((Image)Resource.ColInterCond)) { Align = TextAlign.Left } );
+                FinalTable.Cells[0][0].Add(new ReportParagraph(new ReportImage(Resource.ColInterCond)) { Align = TextAlign.Left } );
             FinalTable.Cells[0][0].Add(new ReportParagraph("<br>"));
              }
              FinalTable.Cells[0][0].Add(new ReportParagraph("<u>Results:</u>", textChapter) { Align = TextAlign.Left });
@@ -1578,34 +1578,34 @@ namespace NorreLia.UserInterface
              FinalTable.Cells[0][0].Add(new ReportParagraph("Code and Ductility Provisions", textChapter));
              //image
              if (zone1 == "_9th_")
-                 FinalTable.Cells[0][0].Add(new ReportParagraph(new ReportImage((Image)Resource.AvAtCode_9th)) { Margins = new Margins() { Top = 5 } });
+                 FinalTable.Cells[0][0].Add(new ReportParagraph(new ReportImage(Resource.AvAtCode_9th)) { Margins = new Margins() { Top = 5 } });
              else if (zone1 == "ACI 318-08")
              {
                  //Add Max code
                  {
                      ReportParagraph pr = new ReportParagraph("<sup> A* : </sup><sub>", HeaderCellTextStyle) { Margins = new Margins() { Top = 5 } };
-                     pr.Add(new ReportImage((Image)Resource.AvAtCode_ACI08));
+                     pr.Add(new ReportImage(Resource.AvAtCode_ACI08));
                      pr.Add("</sub>");
                      FinalTable.Cells[0][0].Add(pr);
                  }
                  {
                      ReportParagraph pr = new ReportParagraph("<sup> B* : </sup><sub>", HeaderCellTextStyle) { Margins = new Margins() { Top = 5 } };
-                     pr.Add(new ReportImage((Image)Resource.AvAtCode));
+                     pr.Add(new ReportImage(Resource.AvAtCode));
                      pr.Add("</sub>");
                      FinalTable.Cells[0][0].Add(pr);
                  }
              }
              else
-                 FinalTable.Cells[0][0].Add(new ReportParagraph(new ReportImage((Image)Resource.AvAtCode)) { Margins = new Margins() { Top = 5 } });
+                 FinalTable.Cells[0][0].Add(new ReportParagraph(new ReportImage(Resource.AvAtCode)) { Margins = new Margins() { Top = 5 } });
 
              // Position is compared without regard to case. Any value other than middle or overlap
              // gets the s2h image.
              if (((string)lisp.Assoc("positon", proccessData)).ToLower() == "middle")
-                 FinalTable.Cells[0][0].Add(new ReportParagraph(new ReportImage((Image)Resource.sMid)));
+                 FinalTable.Cells[0][0].Add(new ReportParagraph(new ReportImage(Resource.sMid)));
              else if (((string)lisp.Assoc("positon", proccessData)).ToLower() == "overlap")
-                 FinalTable.Cells[0][0].Add(new ReportParagraph(new ReportImage((Image)Resource.sOverlap)));
+                 FinalTable.Cells[0][0].Add(new ReportParagraph(new ReportImage(Resource.sOverlap)));
              else
-                 FinalTable.Cells[0][0].Add(new ReportParagraph(new ReportImage((Image)Resource.s2h)));
+                 FinalTable.Cells[0][0].Add(new ReportParagraph(new ReportImage(Resource.s2h)));
 
              FinalTable.Cells[0][0].Add(new ReportParagraph("<br>"));
 
@@ -1614,7 +1614,7 @@ namespace NorreLia.UserInterface
                  FinalTable.Cells[0][0].Add(new ReportParagraph("Torsion Stirrups Calculation", textChapter));
                  FinalTable.Cells[0][0].Add(AvsTTable);
                  FinalTable.Cells[0][0].Add(new ReportParagraph("Where:", HeaderCellTextStyle) { Align= TextAlign.Left });
-                 FinalTable.Cells[0][0].Add(new ReportParagraph(new ReportImage((Image)Resource.Torsion_condition)) { Align=TextAlign.Left});
+                 FinalTable.Cells[0][0].Add(new ReportParagraph(new ReportImage(Resource.Torsion_condition)) { Align=TextAlign.Left});
                  FinalTable.Cells[0][0].Add(new ReportParagraph("<br>"));
              }
              FinalTable.Cells[0][0].Add(new ReportParagraph("Shear Stirrups Calculation", textChapter));
@@ -1624,9 +1624,9 @@ namespace NorreLia.UserInterface
              // Conditons images
 
              if (((string)lisp.Assoc("TorsionCalculation", userSettings)).ToUpper() == "YES")
-                 FinalTable.Cells[0][0].Add(new ReportParagraph(new ReportImage((Image)Resource.ShearTorsionCondition)));
+                 FinalTable.Cells[0][0].Add(new ReportParagraph(new ReportImage(Resource.ShearTorsionCondition)));
              else
-                 FinalTable.Cells[0][0].Add(new ReportParagraph(new ReportImage((Image)Resource.Shear_Condition)));
+                 FinalTable.Cells[0][0].Add(new ReportParagraph(new ReportImage(Resource.Shear_Condition)));
              FinalTable.Cells[0][0].Add(new ReportParagraph("<br>"));
             FinalTable.Cells[0][0].Add(new ReportParagraph("<u>Results:</u>", textChapter));
             // A missing final_zone is reported as "Not Design", and the spacing and count lines
