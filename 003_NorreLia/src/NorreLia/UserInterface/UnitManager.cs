@@ -59,7 +59,7 @@ namespace NorreLia.UserInterface
             {
                 // Setting before the items exist is ignored, so assign only after construction has
                 // filled the list.
-                if (((System.Windows.Forms.ComboBox)this).Items.Count > 0)
+                if (this.Items.Count > 0)
                 {
                     var f = this.GetString(value);
                     base.BindingProperty = f;
@@ -79,7 +79,7 @@ namespace NorreLia.UserInterface
             {
                 // Ignored while the list is empty, as at design time, where no items are
                 // generated.
-                if (((System.Windows.Forms.ComboBox)this).Items.Count > 0)
+                if (this.Items.Count > 0)
                     base.Default = value.ToString();
             }
         }
