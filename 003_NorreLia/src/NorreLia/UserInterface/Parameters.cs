@@ -121,9 +121,7 @@ namespace NorreLia.UserInterface
         {
             var value = this[name];
 
-            var parsed = value.Get<T>();
-
-            return parsed;
+            return value.Get<T>();
         }
         public void SetIfNull(string name, object value)
         {
@@ -135,8 +133,7 @@ namespace NorreLia.UserInterface
         }
         private DataRow find(string handle)
         {
-            var row = Data.Rows.Find(handle);
-            return row;
+            return Data.Rows.Find(handle);
         }
         static IControl[] getIControlsForBind(IContainerControl parent)
         {
@@ -258,9 +255,7 @@ namespace NorreLia.UserInterface
             get
             {
                 var path = System.AppDomain.CurrentDomain.BaseDirectory;
-                string fileName = System.IO.Path.Combine(path, FileName);
-
-                return fileName;
+                return System.IO.Path.Combine(path, FileName);
             }
         }
         private string DefaultLoad()
@@ -311,8 +306,7 @@ namespace NorreLia.UserInterface
         }
         public string Serialize()
         {
-            var result = Disctionary.Serialize();
-            return result;
+            return Disctionary.Serialize();
         }
         public static Parameters Generate(string autocadDictionaryKey)
         {
@@ -463,8 +457,7 @@ namespace NorreLia.UserInterface
         public T[] ToArray<T>()
         {
             List<T> list = this.ToList<T>();
-            var array = list.ToArray();
-            return array;
+            return list.ToArray();
         }
     }
 }
