@@ -171,8 +171,7 @@ namespace NorreLia.UserInterface {
       get {
         // Returns a new Values snapshot on every read; changing it does not change the checks.
         Object[] items = CheckedItems.OfType<Object>().ToArray();
-        var values = new Values(items);
-        return values;
+        return new Values(items);
       }
       set {
         this.reset();

@@ -49,8 +49,7 @@ namespace NorreLia.UserInterface
         {
             get
             {
-                int n = base.Value.ToInt();
-                return n;
+                return base.Value.ToInt();
             }
             set
             {

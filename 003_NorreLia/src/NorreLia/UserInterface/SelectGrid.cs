@@ -63,8 +63,7 @@ namespace NorreLia.UserInterface
     var selections = rows.Where(r => r.Cells["Select"].Value != null).ToArray();
     var targets = selections.Where(t => t.Cells["Select"].Value.ToBoolean()).ToArray();
     // Rows without a bound item, such as the new-row placeholder, are dropped.
-    var results = targets.Where(t => t.DataBoundItem != null).Select(r => r.DataBoundItem).ToArray();
-    return results;
+    return targets.Where(t => t.DataBoundItem != null).Select(r => r.DataBoundItem).ToArray();
    }
   }
 

@@ -72,8 +72,7 @@ namespace NorreLia.UserInterface
         {
             get
             {
-                Physics.Unit s = FromString(base.Default.ToString());
-                return s;
+                return FromString(base.Default.ToString());
             }
             set
             {

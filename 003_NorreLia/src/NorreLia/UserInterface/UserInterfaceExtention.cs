@@ -205,8 +205,7 @@ namespace NorreLia.UserInterface
         {
             // An empty label falls back to generic text. A null label is returned as null, because
             // only string.Empty is replaced.
-            var label = iControl.Label == string.Empty ? "This parameter" : iControl.Label;
-            return label;
+            return iControl.Label == string.Empty ? "This parameter" : iControl.Label;
         }
 
 

@@ -75,8 +75,7 @@ namespace NorreLia.UserInterface.Miscellaneous
             // Dropping the cached table forces a fresh read of the drawing. Any edits not yet
             // saved with PutStripsTables are discarded.
             StripsTable = null;
-            DataTable Result = GetStripsTable();
-            return Result;
+            return GetStripsTable();
         }
 
         public DataTable GetStripsTable()
