@@ -68,9 +68,7 @@ namespace NorreLia.UserInterface.Joist
 					orderby row.Get<double>("Z")
 					group row by row.Get<double>("Z");
 				
-				var elevations = getLevels.Select( r => new Elevation { Level = r.Key }).ToArray();
-				
-				return elevations;
+				return getLevels.Select( r => new Elevation { Level = r.Key }).ToArray();
 			}
 		}
 		
@@ -374,8 +372,7 @@ namespace NorreLia.UserInterface.Joist
 			{
 				// Stored sizes are mm and the design works in metres, for example 16 becomes
 				// 0.016.
-				var mainbars = Parameters.Get<Values>("Mainbars").Select(item => item.ToDouble() / 1000).ToArray();
-				return mainbars;
+				return Parameters.Get<Values>("Mainbars").Select(item => item.ToDouble() / 1000).ToArray();
 			}
 		}
 		
@@ -398,8 +395,7 @@ namespace NorreLia.UserInterface.Joist
 		{
 			get
 			{
-				var topbars = Parameters.Get<Values>("Topbars").Select(item => item.ToDouble() / 1000).ToArray();
-				return topbars;
+				return Parameters.Get<Values>("Topbars").Select(item => item.ToDouble() / 1000).ToArray();
 			}
 		}
 		
@@ -407,8 +403,7 @@ namespace NorreLia.UserInterface.Joist
 		{
 			get
 			{
-				var negativebars = Parameters.Get<Values>("Negativebars").Select(item => item.ToDouble() / 1000).ToArray();
-				return negativebars;
+				return Parameters.Get<Values>("Negativebars").Select(item => item.ToDouble() / 1000).ToArray();
 			}
 		}
 		
@@ -416,8 +411,7 @@ namespace NorreLia.UserInterface.Joist
 		{
 			get
 			{
-				var stirrupbars = Parameters.Get<Values>("Stirrupbars").Select(item => item.ToDouble() / 1000).ToArray();
-				return stirrupbars;
+				return Parameters.Get<Values>("Stirrupbars").Select(item => item.ToDouble() / 1000).ToArray();
 			}
 		}
 		
