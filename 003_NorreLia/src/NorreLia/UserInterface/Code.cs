@@ -368,8 +368,7 @@ namespace NorreLia.UserInterface {
         /// </summary>
         protected override void OnClick(EventArgs e) {
             base.OnClick(e);
-            var c = UserInterfaceExtention.Check(Wizard.Page);
-            if (c) {
+            if (UserInterfaceExtention.Check(Wizard.Page)) {
                 if (Action == ButtonNextAction.Next) {
                     Wizard.GoNext();
                 }

@@ -252,9 +252,7 @@ namespace NorreLia.UserInterface
             {
                 // Stops at the first failing panel and returns it, so later panels are not
                 // checked.
-                var ok = item.OnChecked();
-
-                if (!ok)
+                if (!item.OnChecked())
                 {
                     userControl = item;
                     return false;

@@ -23,9 +23,8 @@ namespace NorreLia.UserInterface.Miscellaneous
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				bool flag = _parameters == null;
 				Parameters result;
-				if (flag)
+				if (_parameters == null)
 				{
 					// Until the setter runs, each read builds a new store keyed by product name
 					// plus "_Setting" and does not keep it.
