@@ -19,7 +19,7 @@ namespace NorreLia.UserInterface.Miscellaneous
     public class DrawRebarUC : ToolPaletteUserControl
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private DrawRebarToolPalette ddv;
+        private DrawRebarToolPalette drawRebarToolPalette;
         private System.ComponentModel.IContainer components;
         private ComboBox cmb_quarelixRebarType;
         private Label label1;
@@ -88,12 +88,12 @@ namespace NorreLia.UserInterface.Miscellaneous
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this.ddv;
+                return this.drawRebarToolPalette;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this.ddv = value;
+                this.drawRebarToolPalette = value;
             }
         }
         //Void Send Value
