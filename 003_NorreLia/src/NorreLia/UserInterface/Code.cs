@@ -45,10 +45,10 @@ namespace NorreLia.UserInterface {
             Binder.Bind(cmb_FloorSlab, "Enabled", chk_HaveFloorSlab, "Checked");
             Binder.Bind(cmb_Foundation, "Enabled", chk_HaveFoundation, "Checked");
 
-            // All four checkboxes report to dbr, so toggling any of them recomputes every combo's
-            // AllowNull rule together.
-            IControl[] dic = { chk_HaveFrame, chk_HaveShearWall, chk_HaveFloorSlab, chk_HaveFoundation };
-            var b = Binder.Bind(new ValueChangedEventHandler(dbr), dic);
+            // All four checkboxes report to UpdateSoftwareAllowNull, so toggling any of them recomputes
+            // every combo's AllowNull rule together.
+            IControl[] structureTypeChecks = { chk_HaveFrame, chk_HaveShearWall, chk_HaveFloorSlab, chk_HaveFoundation };
+            var b = Binder.Bind(new ValueChangedEventHandler(UpdateSoftwareAllowNull), structureTypeChecks);
         }
         public override bool OnChecked() {
             // Rejects the page when no structure type is ticked; returning false stops the base
@@ -206,7 +206,7 @@ namespace NorreLia.UserInterface {
         /// Keeps each software combo's AllowNull in step with its checkbox: a ticked type makes its
         /// software choice required, an unticked one lets it stay empty.
         /// </summary>
-        private void dbr(object sender, ValueChangedArgs e) {
+        private void UpdateSoftwareAllowNull(object sender, ValueChangedArgs e) {
             cmb_Frame.AllowNull = !chk_HaveFrame.Checked;
             cmb_ShearWall.AllowNull = !chk_HaveShearWall.Checked;
             cmb_FloorSlab.AllowNull = !chk_HaveFloorSlab.Checked;
