@@ -279,7 +279,7 @@ namespace NorreLia.UserInterface.Joist
 				rdo_RebarMain, rdo_RebarAdded, rdo_RebarNegative, rdo_RebarTie, rdo_RebarTop, rdo_RebarStirrup,
 			};
 			
-			var rrb = Binder.Bind(
+			var radioRebarsBinder = Binder.Bind(
 				(sender, e) =>
 				{
 					// SingleOrDefault expects at most one of these radio parameters to be true. No
@@ -299,7 +299,7 @@ namespace NorreLia.UserInterface.Joist
 				radioRebars
 			);
 			
-			rrb.ActOnFocused = true;
+			radioRebarsBinder.ActOnFocused = true;
 			
 			Binder.Bind(
 				rdoModelTableUseValueChanged,
