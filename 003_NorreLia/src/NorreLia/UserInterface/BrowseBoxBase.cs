@@ -135,31 +135,31 @@ namespace NorreLia.UserInterface
             {
                 // Lock-free add: retries the combine until no other thread has replaced the
                 // delegate in between.
-                ValueChangedEventHandler valueChangedEventHandler = _ValueChanged;
-                ValueChangedEventHandler valueChangedEventHandler2;
+                ValueChangedEventHandler current = _ValueChanged;
+                ValueChangedEventHandler comparand;
                 do
                 {
-                    valueChangedEventHandler2 = valueChangedEventHandler;
-                    ValueChangedEventHandler value2 =
-                        (ValueChangedEventHandler)Delegate.Combine(valueChangedEventHandler2, value);
-                    valueChangedEventHandler = System.Threading.Interlocked.CompareExchange(ref _ValueChanged, value2,
-                                                   valueChangedEventHandler2);
-                } while (valueChangedEventHandler != valueChangedEventHandler2);
+                    comparand = current;
+                    ValueChangedEventHandler updated =
+                        (ValueChangedEventHandler)Delegate.Combine(comparand, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref _ValueChanged, updated,
+                                                   comparand);
+                } while (current != comparand);
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             remove
             {
                 // Same compare-and-retry loop as add, using Delegate.Remove.
-                ValueChangedEventHandler valueChangedEventHandler = _ValueChanged;
-                ValueChangedEventHandler valueChangedEventHandler2;
+                ValueChangedEventHandler current = _ValueChanged;
+                ValueChangedEventHandler comparand;
                 do
                 {
-                    valueChangedEventHandler2 = valueChangedEventHandler;
-                    ValueChangedEventHandler value2 =
-                        (ValueChangedEventHandler)Delegate.Remove(valueChangedEventHandler2, value);
-                    valueChangedEventHandler = System.Threading.Interlocked.CompareExchange(ref _ValueChanged, value2,
-                                                   valueChangedEventHandler2);
-                } while (valueChangedEventHandler != valueChangedEventHandler2);
+                    comparand = current;
+                    ValueChangedEventHandler updated =
+                        (ValueChangedEventHandler)Delegate.Remove(comparand, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref _ValueChanged, updated,
+                                                   comparand);
+                } while (current != comparand);
             }
         }
 
