@@ -93,9 +93,9 @@ namespace NorreLia.UserInterface.Miscellaneous
             this.cmb_SazeFondWallBarSize.Values.Clear();
             // Throws if "barscat" is missing or is not a Values instance. Both combos get the same
             // list; the other rebar combos are not refilled here.
-            object[] array = (this.Parameters["barscat"] as Values).ToArray();
-            this.cmb_SazeFondLiftBarSize.Values.AddRange(array);
-            this.cmb_SazeFondWallBarSize.Values.AddRange(array);
+            object[] barSizes = (this.Parameters["barscat"] as Values).ToArray();
+            this.cmb_SazeFondLiftBarSize.Values.AddRange(barSizes);
+            this.cmb_SazeFondWallBarSize.Values.AddRange(barSizes);
         }
 
         public override void OnStart()
@@ -135,7 +135,7 @@ namespace NorreLia.UserInterface.Miscellaneous
             if (selection.Status == PromptStatus.OK)
             {
                 DBObject[] dbObjects = selection.GetDBObjects();
-                string empty = string.Empty;
+                string slabGroup = string.Empty;
                 if (dbObjects.Length != 0)
                 {
                     DBObject dbObject = dbObjects[0];
@@ -143,10 +143,10 @@ namespace NorreLia.UserInterface.Miscellaneous
                     // case; only the first selected object is read.
                     foreach (string key in XDataExtention.ToDictionary(dbObject.XData).Keys)
                     {
-                        int num = key.IndexOf("_SLAB_GROUP_", StringComparison.CurrentCultureIgnoreCase);
-                        if (num >= 0)
+                        int index = key.IndexOf("_SLAB_GROUP_", StringComparison.CurrentCultureIgnoreCase);
+                        if (index >= 0)
                         {
-                            empty = dbObject.XData[key].ToString();
+                            slabGroup = dbObject.XData[key].ToString();
                             break;
                         }
                     }
@@ -181,8 +181,8 @@ namespace NorreLia.UserInterface.Miscellaneous
             }
             else
             {
-                foreach (FondProject allProject in this.AllProjects)
-                    allProject.PutStripsTables();
+                foreach (FondProject project in this.AllProjects)
+                    project.PutStripsTables();
             }
         }
 
@@ -193,8 +193,8 @@ namespace NorreLia.UserInterface.Miscellaneous
 
         private void ApplyToProjects()
         {
-            foreach (FondProject allProject in this.AllProjects)
-                allProject.PutStripsTables();
+            foreach (FondProject project in this.AllProjects)
+                project.PutStripsTables();
         }
 
         private void AddNodes()
