@@ -139,7 +139,7 @@ namespace NorreLia.UserInterface
             if (form != null)
             {
                 // Expanded is -1 and collapsed +1; each branch applies its own sign to this.
-                int num = status ? -1 : 1;
+                int sign = status ? -1 : 1;
                 if (_Type == ButtonExpandType.Horizontal)
                 {
                     if (_MakeParentCentered)
@@ -149,10 +149,10 @@ namespace NorreLia.UserInterface
                         form.Visible = false;
                         // Horizontal with Expand 100: expanding moves Left by -50 and widens by
                         // 100, keeping the centre fixed.
-                        form.Left += num * Expand / 2;
+                        form.Left += sign * Expand / 2;
                     }
 
-                    form.Width += -num * Expand;
+                    form.Width += -sign * Expand;
                     // Sets Visible true even when it was not hidden above, which shows a form that
                     // was hidden.
                     form.Visible = true;
@@ -164,10 +164,10 @@ namespace NorreLia.UserInterface
                         form.Visible = false;
                         // Vertical with Expand 100: expanding moves Top by -50 and heightens by
                         // 100, keeping the centre fixed.
-                        form.Top += num * Expand / 2;
+                        form.Top += sign * Expand / 2;
                     }
 
-                    form.Height += -num * Expand;
+                    form.Height += -sign * Expand;
                     form.Visible = true;
                 }
             }
