@@ -128,13 +128,13 @@ namespace NorreLia.UserInterface
                     // end; lengthAccum shifts each segment past the ones before it.
                     for (int j = 0; j < handles.Count; j++)
                     {
-                        var temp = (List<object>)handles[j];
+                        var segments = (List<object>)handles[j];
                         var diag = new DiagramData();
                         double lengthAccum = 0;
-                        for (int k = 0; k < temp.Count; k++)
+                        for (int k = 0; k < segments.Count; k++)
                         {
-                            var temp2 = (List<object>)temp[k];
-                            data = lisp.GetEntityLData((string)temp2[0], "SAZE_DIAGRAM_REPORT");
+                            var segment = (List<object>)segments[k];
+                            data = lisp.GetEntityLData((string)segment[0], "SAZE_DIAGRAM_REPORT");
                             List<object> mainEntityData = null;
                             // In the entity data, item 1 holds the top values and item 0 the
                             // bottom ones.
@@ -177,7 +177,7 @@ namespace NorreLia.UserInterface
                             // A segment marked "invalid" is mirrored: with len 5, stations 0, 1.2,
                             // 5 become 5, 3.8, 0 and are reversed to 0, 3.8, 5, and the values are
                             // reversed to match, so X stays ascending.
-                            if (((string)temp2[1]).ToLower() == "invalid")
+                            if (((string)segment[1]).ToLower() == "invalid")
                             {
                                 var newstation = new List<double>();
                                 foreach (var s in station)
@@ -193,7 +193,7 @@ namespace NorreLia.UserInterface
                         }
                         // The elevation of a line is taken from the start Z of its first segment,
                         // rounded to 2 places, and is used as the key for the elevation choice.
-                        var line = Document.Database.Get((string)((List<object>)temp[0])[0]) as Line;
+                        var line = Document.Database.Get((string)((List<object>)segments[0])[0]) as Line;
                         // When there are fewer bar entries than lines, the extra lines fall back
                         // to the first bar and area.
                         if (j < rebar.Count())
