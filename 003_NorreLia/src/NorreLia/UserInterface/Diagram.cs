@@ -80,9 +80,9 @@ namespace NorreLia.UserInterface
         }
         public void AddSeriesData(Point point, double Z, SpecialX specialX, string label)
         {
-            var station = GetSeries(label);
-            int index = Series.IndexOf(station);
-            if (station == null)
+            var series = GetSeries(label);
+            int index = Series.IndexOf(series);
+            if (series == null)
             {
                 MessageBox.Show("Series " + label + " Not Found");
                 return;
@@ -91,35 +91,35 @@ namespace NorreLia.UserInterface
             // the path becomes the X of the diagram, so the first point plots at X = 0.
             if (Axe[index].Points.Count == 0)
             {
-                station.Polyline.AddPoint(new Point(0, Z));
+                series.Polyline.AddPoint(new Point(0, Z));
             }
             else
             {
                 Point lastPoint = Axe[index].LastAddedPoint;
-                if (station.DiagramType == DiagramType.BarDiagram)
+                if (series.DiagramType == DiagramType.BarDiagram)
                 {
                     // A bar diagram steps at the halfway point between stations: the previous
                     // value is held to the midpoint, then jumps to Z. With an axis length of 10
                     // and a step of 4, points go in at (12, previous Y), (12, Z) and (14, Z).
-                    var xpoint = new Point(Axe[index].GetLength() + point.DistanceTo(lastPoint) / 2, station.Polyline.LastAddedPoint.Y);
+                    var xpoint = new Point(Axe[index].GetLength() + point.DistanceTo(lastPoint) / 2, series.Polyline.LastAddedPoint.Y);
                     // Points are compared after rounding to four decimals, so a repeated station
                     // does not add a duplicate vertex.
-                    if (!Exist(station.Polyline.Points.ToList(), xpoint)) station.Polyline.AddPoint(xpoint);
+                    if (!Exist(series.Polyline.Points.ToList(), xpoint)) series.Polyline.AddPoint(xpoint);
                     Point midPoint = new Point(Axe[index].GetLength() + point.DistanceTo(lastPoint) / 2, Z);
-                    if (!Exist(station.Polyline.Points.ToList(), midPoint)) station.Polyline.AddPoint(midPoint);
+                    if (!Exist(series.Polyline.Points.ToList(), midPoint)) series.Polyline.AddPoint(midPoint);
                 }
                 bool Added = false;
                 var newPoint = new Point(Axe[index].GetLength() + point.DistanceTo(lastPoint), Z);
-                if (!Exist(station.Polyline.Points.ToList(), newPoint))
+                if (!Exist(series.Polyline.Points.ToList(), newPoint))
                 {
-                    station.Polyline.AddPoint(newPoint);
+                    series.Polyline.AddPoint(newPoint);
                     Added = true;
                 }
                 // A marker is only recorded when a new point was really added, so its X always
                 // matches the last vertex of this series.
                 if (specialX != null & Added)
                 {
-                    specialX.X = station.Polyline.LastAddedPoint.X;
+                    specialX.X = series.Polyline.LastAddedPoint.X;
                     SpecialX.Add(specialX);
                 }
             }
@@ -134,34 +134,34 @@ namespace NorreLia.UserInterface
         /// </summary>
         public void AddSeriesData(Common.Basic.PairOfValuesLR<Point> point, Common.Basic.PairOfValuesBA<double> Z, SpecialX specialX, string label)
         {
-            var station = GetSeries(label);
+            var series = GetSeries(label);
             // The axis runs through the midpoint of each left/right pair, and the pairs themselves
             // build the plan outline.
             Point midPoint = new Line(point.Left, point.Right).GetMidPoint();
-            int index = Series.IndexOf(station);
+            int index = Series.IndexOf(series);
             // The midpoint is already computed from the pair at this point, but nothing is added
             // before the null check, so an unknown label changes no list.
-            if (station == null)
+            if (series == null)
             {
                 MessageBox.Show("Series " + label + " Not Found");
                 return;
             }
             if (Axe[index].Points.Count == 0)
             {
-                station.Polyline.AddPoint(new Point(0, Z.After));
+                series.Polyline.AddPoint(new Point(0, Z.After));
             }
             else
             {
                 Point lastPoint = Axe[index].LastAddedPoint;
                 double X = Axe[index].GetLength() + midPoint.DistanceTo(lastPoint);
-                station.Polyline.AddPoint(new Point(Axe[index].GetLength() + midPoint.DistanceTo(lastPoint) / 2, station.Polyline.LastAddedPoint.Y));
-                station.Polyline.AddPoint(new Point(Axe[index].GetLength() + midPoint.DistanceTo(lastPoint) / 2, Z.Before));//Extra point that makes the interpolation straight flat
-                station.Polyline.AddPoint(new Point(X, Z.Before));
-                station.Polyline.AddPoint(new Point(X, Z.After));
+                series.Polyline.AddPoint(new Point(Axe[index].GetLength() + midPoint.DistanceTo(lastPoint) / 2, series.Polyline.LastAddedPoint.Y));
+                series.Polyline.AddPoint(new Point(Axe[index].GetLength() + midPoint.DistanceTo(lastPoint) / 2, Z.Before));//Extra point that makes the interpolation straight flat
+                series.Polyline.AddPoint(new Point(X, Z.Before));
+                series.Polyline.AddPoint(new Point(X, Z.After));
             }
             if (specialX != null)
             {
-                specialX.X = station.Polyline.LastAddedPoint.X;
+                specialX.X = series.Polyline.LastAddedPoint.X;
                 SpecialX.Add(specialX);
             }
             LeftSide.AddPoint(point.Left);
