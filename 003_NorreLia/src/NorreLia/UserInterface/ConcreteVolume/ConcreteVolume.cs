@@ -15,13 +15,13 @@ namespace NorreLia.UserInterface.ConcreteVolume
     public class ConcreteVolume : Form
     {
         #region Variables
-        private NorreLia.Civil.Elevation[] _E;
+        private NorreLia.Civil.Elevation[] _elevations;
 
         /// <summary>
         /// Held in a static field, so results from the last run stay available to Draw even in a
         /// new instance of the form, until the next run replaces them.
         /// </summary>
-        private static VolumeResult[] _R;
+        private static VolumeResult[] _results;
 
         private System.ComponentModel.IContainer components;
         private ButtonCancel buttonCancel;
@@ -63,8 +63,8 @@ namespace NorreLia.UserInterface.ConcreteVolume
         #endregion
 
         #region Properties
-        public Civil.Elevation[] Elevations { get => _E; private set => _E = value; }
-        public static VolumeResult[] Results { get => _R; private set => _R = value; }
+        public Civil.Elevation[] Elevations { get => _elevations; private set => _elevations = value; }
+        public static VolumeResult[] Results { get => _results; private set => _results = value; }
 
         #endregion
 
@@ -216,7 +216,7 @@ namespace NorreLia.UserInterface.ConcreteVolume
         {
             // Levels left indeterminate in the list are rounded to 2 places so they can be
             // compared with each result's rounded Step below.
-            IEnumerable<double> dbs = this.chkl_Elevations.Indeterminate.OfType<Civil.Elevation>().Select((i) => i.Level.Round(2)).ToList();
+            IEnumerable<double> indeterminateLevels = this.chkl_Elevations.Indeterminate.OfType<Civil.Elevation>().Select((i) => i.Level.Round(2)).ToList();
 
             bool usetable = this.rdo_UseWeightTable.Value;
 
@@ -232,12 +232,12 @@ namespace NorreLia.UserInterface.ConcreteVolume
             // For a volume table the factor is 1, so the sums below are the raw volumes.
             double CUnitWeight = usetable ? this.dbl_ConcreteUnitWeight.UserValue : 1;
 
-            DataTable result1 = new DataTable();
-            result1.Columns.Add("Elevation", typeof(string));
-            result1.Columns.Add("Floor", typeof(string));
-            result1.Columns.Add("Column", typeof(string));
-            result1.Columns.Add("Wall", typeof(string));
-            result1.Columns.Add("Sum", typeof(string));
+            DataTable groupedRows = new DataTable();
+            groupedRows.Columns.Add("Elevation", typeof(string));
+            groupedRows.Columns.Add("Floor", typeof(string));
+            groupedRows.Columns.Add("Column", typeof(string));
+            groupedRows.Columns.Add("Wall", typeof(string));
+            groupedRows.Columns.Add("Sum", typeof(string));
 
             double RSum = 0, CSum = 0, TSum = 0, WSum = 0;
 
@@ -262,14 +262,14 @@ namespace NorreLia.UserInterface.ConcreteVolume
                 // An indeterminate level does not close a row; its quantities carry into the next
                 // level that is not indeterminate. The last result always closes a row, so nothing
                 // is dropped even if it is indeterminate.
-                if (!dbs.Contains(res.Step.Round(2)) || res == Results.Last())
+                if (!indeterminateLevels.Contains(res.Step.Round(2)) || res == Results.Last())
                 {
                     string RSumS = RSum.ToString("N" + ContentPrecision);
                     string CSumS = CSum.ToString("N" + ContentPrecision);
                     string WSumS = WSum.ToString("N" + ContentPrecision);
                     string TSumS = TSum.ToString("N" + SumPrecision);
 
-                    result1.Rows.Add(s, RSumS, CSumS, WSumS, TSumS);
+                    groupedRows.Rows.Add(s, RSumS, CSumS, WSumS, TSumS);
 
                     // All four running totals are reset together so the next row starts from zero.
                     RSum = 0; CSum = 0; TSum = 0; WSum = 0;
@@ -283,27 +283,27 @@ namespace NorreLia.UserInterface.ConcreteVolume
             string SWall = (Results.Sum((r) => r.Wall) * CUnitWeight).ToString("N" + SumPrecision);
             string OSum = ((Results.Sum((r) => r.Roof) + Results.Sum((r) => r.Column) + Results.Sum((r) => r.Wall)) * CUnitWeight).ToString("N" + TotalPrecision);
 
-            DataTable dataTable = result1.Clone();
+            DataTable dataTable = groupedRows.Clone();
 
             // Rows are copied in reverse, so the last result in Results comes first in the drawn
             // table, with the "Sum" row added after them.
-            for (int i = result1.Rows.Count - 1; 0 <= i; i--)
+            for (int i = groupedRows.Rows.Count - 1; 0 <= i; i--)
             {
-                dataTable.Rows.Add(result1.Rows[i].ItemArray);
+                dataTable.Rows.Add(groupedRows.Rows[i].ItemArray);
             }
 
             dataTable.Rows.Add("Sum", SRoof, SCol, SWall, OSum);
 
-            Table result2 = dataTable.ToTable("Concrete " + content + " Summary (" + unit + ")", false);
+            Table summaryTable = dataTable.ToTable("Concrete " + content + " Summary (" + unit + ")", false);
             // Every column gets width 2, then the elevation and sum columns are set apart to 1.5
             // and 2.5.
-            result2.Columns.Width(2);
-            result2.Columns[0].Width = 1.5;
-            result2.Columns[4].Width = 2.5;
+            summaryTable.Columns.Width(2);
+            summaryTable.Columns[0].Width = 1.5;
+            summaryTable.Columns[4].Width = 2.5;
 
-            result2.Load();
+            summaryTable.Load();
 
-            return result2;
+            return summaryTable;
         }
 
         private void reportHandler(ProgressParameter progress)
