@@ -191,10 +191,10 @@ namespace NorreLia.UserInterface.Miscellaneous
 		/// </summary>
 		private void FillGridview(bool generate)
 		{
-			DevelopementAndSplicesTable dft = new DevelopementAndSplicesTable();
+			DevelopementAndSplicesTable devAndSpliceTable = new DevelopementAndSplicesTable();
 			if (generate)
 			{
-				gv_Table.DataSource = dft.GenerateTable();
+				gv_Table.DataSource = devAndSpliceTable.GenerateTable();
 				InitializeGrid();
 			}
 			else
@@ -204,7 +204,7 @@ namespace NorreLia.UserInterface.Miscellaneous
 				if (Parameters["DevAndSplicesTable"] != null)
 				{
 					var list = Parameters["DevAndSplicesTable"].To<List<object>>();
-					gv_Table.DataSource = dft.GenerateTable(list);
+					gv_Table.DataSource = devAndSpliceTable.GenerateTable(list);
 					InitializeGrid();
 				}
 			}
@@ -250,14 +250,14 @@ namespace NorreLia.UserInterface.Miscellaneous
 
 		private void lbl_MoreInfo_Click(object sender, EventArgs e)
 		{
-			bool makkah = false;
+			bool message2019 = false;
 			// Both of these codes open the info form with the flag set to true; every other code,
 			// Eurocode included, gets false.
 			if(Options.SelectedCode == Codes.Subject9_99 || Options.SelectedCode == Codes.ACI19)
 			{
-				makkah = true;
+				message2019 = true;
 			}
-            Form_MoreInfo frm = new Form_MoreInfo(makkah);
+            Form_MoreInfo frm = new Form_MoreInfo(message2019);
 			frm.ShowDialog(this);
         }
 
