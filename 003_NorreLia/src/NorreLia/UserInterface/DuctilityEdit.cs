@@ -52,8 +52,8 @@ namespace NorreLia.UserInterface
         /// </summary>
         private void rdo_DuctilityEditYes_Click(object sender, EventArgs e)
         {
-            var e1 = MessageBox.Question("Temporary MessageBox Setting", MessageBoxButtons.OKCancel);
-            if (e1 == DialogResult.OK)
+            var result = MessageBox.Question("Temporary MessageBox Setting", MessageBoxButtons.OKCancel);
+            if (result == DialogResult.OK)
             {
                 this.Wizard.GoNext();
             }
