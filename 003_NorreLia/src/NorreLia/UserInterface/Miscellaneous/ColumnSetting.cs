@@ -355,8 +355,8 @@ public class ColumnSetting : Form
         private void btn_more_sett_Click(object sender, System.EventArgs e)
         {
         // Opens a separate stirrup settings form; its values are not read back here.
-        ColumnStirrups j = new ColumnStirrups();
-        j.Open();
+        ColumnStirrups stirrupsForm = new ColumnStirrups();
+        stirrupsForm.Open();
         }
 
         private void cmb_tog_code_SelectedIndexChanged(object sender, System.EventArgs e)
