@@ -278,36 +278,36 @@ namespace NorreLia.UserInterface.Miscellaneous
                 ForeColor = titleNodeColor
             });
             // The variable holds the foundation group, despite its name.
-            TreeNode wallNode = treeSettings.Nodes["advfond"];
-            wallNode.Nodes.Add(new TreeNode
+            TreeNode fondNode = treeSettings.Nodes["advfond"];
+            fondNode.Nodes.Add(new TreeNode
             {
                 Name = "fonddrafting",
                 Text = "Detailing Parameters",
                 Page = new UCFondDrafting(),
                 ForeColor = subNodeColor
             });
-            wallNode.Nodes.Add(new TreeNode
+            fondNode.Nodes.Add(new TreeNode
             {
                 Name = "fondlongi",
                 Text = "Longitudinal Reinforcement",
                 Page = new UCFondLongitudinal(),
                 ForeColor = subNodeColor
             });
-            wallNode.Nodes.Add(new TreeNode
+            fondNode.Nodes.Add(new TreeNode
             {
                 Name = "fondpunch",
                 Text = "Punch Reinforcement",
                 Page = new UCFondPunch(),
                 ForeColor = subNodeColor
             });
-            wallNode.Nodes.Add(new TreeNode
+            fondNode.Nodes.Add(new TreeNode
             {
                 Name = "fondshear",
                 Text = "Shear Reinforcement",
                 Page = new UCFondShear(),
                 ForeColor = subNodeColor
             });
-            wallNode.Nodes.Add(new TreeNode
+            fondNode.Nodes.Add(new TreeNode
             {
                 Name = "fondsec",
                 Text = "Section Parameters",
