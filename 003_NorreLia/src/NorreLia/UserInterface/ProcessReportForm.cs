@@ -661,39 +661,39 @@ namespace NorreLia.UserInterface
              if (AvsOutput == null)
                  throw new Exception("Error! shearOutput not found");
                    
-                 bool nijak = false;
-                 int n1 = 3;
+                 bool showPu = false;
+                 int columnCount = 3;
                  // The Pu column is shown only for high ductility under these two codes. Rows with
                  // fewer than 4 entries leave that cell blank.
                  if (Ductilityis == "HIGH" && (zone1.StartsWith("ACI19") || zone1.StartsWith("_9th99")))
                  {
-                     n1 = 4;
-                     nijak = true;
+                     columnCount = 4;
+                     showPu = true;
                  }
                      
 
                  // One header row, then one row for each output entry. Each entry is a list: frame
                  // id, shear 2-2, shear 3-3 and, optionally, Pu.
-                 ColOutputTable = new ReportTable(AvsOutput.Count + 1, n1);
+                 ColOutputTable = new ReportTable(AvsOutput.Count + 1, columnCount);
                  ColOutputTable.Size = new SizeF(1, .8f);
                  ColOutputTable.Align.HorizontalAlignment = HorizontalAlign.Center;
                  ColOutputTable.BorderStyle = Tableborderstyle;
-                 ColOutputTable.ApplyProperty(0, 0, AvsOutput.Count + 1, n1, HeaderCell);
+                 ColOutputTable.ApplyProperty(0, 0, AvsOutput.Count + 1, columnCount, HeaderCell);
                  for (int i = 0; i < ColOutputTable.Cells.Length; i += 2)
                      ColOutputTable.ApplyProperty(i, 1, Color.Lavender);
 
                  ColOutputTable.Cells[0][0].Add(new ReportParagraph("<b>Frame ID</b>", HeaderCellTextStyle) { Align = TextAlign.Center });
                  ColOutputTable.Cells[0][1].Add(new ReportParagraph("<b>Shear 2-2</b>", HeaderCellTextStyle));
                  ColOutputTable.Cells[0][2].Add(new ReportParagraph("<b>Shear 3-3</b>", HeaderCellTextStyle));
-                 if (nijak)
+                 if (showPu)
                      ColOutputTable.Cells[0][3].Add(new ReportParagraph("<b>Pu</b>(kg)", HeaderCellTextStyle));
-                if (nijak)
+                if (showPu)
                     for (int i = 0; i < AvsOutput.Count; i++)
                     {
                         ColOutputTable.Cells[1 + i][0].Add(new ReportParagraph(((List<object>)AvsOutput[i])[0].ToString(), HeaderCellTextStyle));
                         ColOutputTable.Cells[1 + i][1].Add(new ReportParagraph(Math.Round(((List<object>)AvsOutput[i])[1].ToDouble(), 3).ToString(), HeaderCellTextStyle));
                         ColOutputTable.Cells[1 + i][2].Add(new ReportParagraph(Math.Round(((List<object>)AvsOutput[i])[2].ToDouble(), 3).ToString(), HeaderCellTextStyle));
-                        if (nijak && ((List<object>)AvsOutput[i]).Count() >= 4)
+                        if (showPu && ((List<object>)AvsOutput[i]).Count() >= 4)
                             ColOutputTable.Cells[1 + i][3].Add(new ReportParagraph(Math.Round(Math.Round(((List<object>)AvsOutput[i])[3].ToDouble(), 0), 3).ToString(), HeaderCellTextStyle));
                     }
                 else
