@@ -289,17 +289,17 @@ namespace NorreLia.UserInterface
 	        // applyductility lookups further down.
 	        DesignParameters = (List<object>)this.diagramData[2];
             string label = Database.Get(this.objectId).XData.Get<string>("QUARELIX_FR_ID");
-            string ph = Database.Get(this.objectId).XData.Get<string>("QUARELIX_SIZE_BH");
+            string dimensions = Database.Get(this.objectId).XData.Get<string>("QUARELIX_SIZE_BH");
             // The size is stored as "BxH" with an uppercase X and each part is multiplied by 100.
             // For example, "0.3X0.5" is shown as "30 x 50".
-            string[] bh = ph.Split("X".ToCharArray());
-	        ph = Convert.ToDouble(bh[0]) * 100 + " x " + Convert.ToDouble(bh[1]) * 100;
+            string[] bh = dimensions.Split("X".ToCharArray());
+	        dimensions = Convert.ToDouble(bh[0]) * 100 + " x " + Convert.ToDouble(bh[1]) * 100;
 
-            double bw = double.NaN;
+            double bottomCover = double.NaN;
             double cover = Database.Get(this.objectId).XData.Get<double>("QUARELIX_COVER_BOTTOM");
             // The stored value is multiplied by 100 and shown with "cm". A value of 0.05 shows as
             // 5cm.
-            bw = Database.Get(this.objectId).XData.Get<double>("QUARELIX_COVER_BOTTOM") * 100;
+            bottomCover = Database.Get(this.objectId).XData.Get<double>("QUARELIX_COVER_BOTTOM") * 100;
 
             // Fy and F'c are rounded to whole numbers before they are shown.
             double fy = Math.Round(Database.Get(this.objectId).XData.Get<double>("QUARELIX_Fy"));
@@ -356,7 +356,7 @@ namespace NorreLia.UserInterface
                 }
             });
 
-            sectionProperties.Cells[0][1].Add(new ReportParagraph(ph, tStyl)
+            sectionProperties.Cells[0][1].Add(new ReportParagraph(dimensions, tStyl)
             {
                 Align = TextAlign.Left,
                 Margins = new Margins()
@@ -365,8 +365,8 @@ namespace NorreLia.UserInterface
                 }
             });
 
-	        if (!Double.IsNaN(bw))
-                sectionProperties.Cells[1][1].Add(new ReportParagraph(bw.ToString() + "cm", tStyl)
+	        if (!Double.IsNaN(bottomCover))
+                sectionProperties.Cells[1][1].Add(new ReportParagraph(bottomCover.ToString() + "cm", tStyl)
                 {
 	                Align = TextAlign.Left,
 	                Margins = new Margins()
@@ -376,7 +376,7 @@ namespace NorreLia.UserInterface
                 });
             // d is the section height times 100 minus the value above. For example, 50 - 5 gives
             // 45cm.
-            sectionProperties.Cells[2][1].Add(new ReportParagraph((Convert.ToDouble(bh[1]) * 100 - bw) + "cm", tStyl)
+            sectionProperties.Cells[2][1].Add(new ReportParagraph((Convert.ToDouble(bh[1]) * 100 - bottomCover) + "cm", tStyl)
             {
                 Align = TextAlign.Left,
                 Margins = new Margins()
