@@ -42,9 +42,9 @@ namespace NorreLia.UserInterface
                     _Data = new DataTable(Name);
                     // The handle column is the primary key, so a handle appears at most once and
                     // Rows.Find and Rows.Contains can look it up directly.
-                    var barcode = _Data.Columns.Add(Handle, typeof(string));
-                    barcode.Unique = true;
-                    _Data.PrimaryKey = new[] { barcode };
+                    var handleColumn = _Data.Columns.Add(Handle, typeof(string));
+                    handleColumn.Unique = true;
+                    _Data.PrimaryKey = new[] { handleColumn };
                     // The value column is typed as object so one table can hold strings, numbers
                     // and Values lists side by side.
                     _Data.Columns.Add(Amount, typeof(object));
