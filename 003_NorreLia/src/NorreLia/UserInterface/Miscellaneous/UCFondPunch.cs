@@ -35,11 +35,11 @@ namespace NorreLia.UserInterface.Miscellaneous
 
         public override void OnSave()
         {
-            Values b = new Values();
+            Values priorityItems = new Values();
             // The saved priority is the displayed order, top first, so the list order itself is
             // the setting.
-            foreach (var str in chb_SazeFondPunchReinfPriority.Items) b.Add((string)str);
-            Parameters["SazeFondPunchReinfPriorityItems"] = b;
+            foreach (var str in chb_SazeFondPunchReinfPriority.Items) priorityItems.Add((string)str);
+            Parameters["SazeFondPunchReinfPriorityItems"] = priorityItems;
             base.OnSave();
         }
 
@@ -67,10 +67,10 @@ namespace NorreLia.UserInterface.Miscellaneous
                     initial.Add(str.ToString());
                 }
 
-                var itm = source.SelectedItem;
+                var selectedItem = source.SelectedItem;
                 // Checked state is captured before the list is cleared and restored afterwards, so
                 // reordering keeps which items are ticked.
-                var val = source.Value.ToArray();
+                var checkedValues = source.Value.ToArray();
 
                 // The moved list is rebuilt from item text, so items compare by string; with
                 // duplicate texts IndexOf finds the first, which may not be the selected one.
@@ -81,17 +81,17 @@ namespace NorreLia.UserInterface.Miscellaneous
 
                 // Reselecting the moved item lets repeated Up/Down clicks keep moving the same
                 // entry.
-                source.SelectedItem = itm;
+                source.SelectedItem = selectedItem;
 
                 Values values = new Values();
-                values.AddRange(val);
+                values.AddRange(checkedValues);
                 source.Value = values;
             }
         }
 
-        private List<string> setItemToList(List<string> initial, string index, bool direction)
+        private List<string> setItemToList(List<string> initial, string item, bool direction)
         {
-            int currentIndex = initial.IndexOf(index);
+            int currentIndex = initial.IndexOf(item);
 
             if (direction)
             {
@@ -100,7 +100,7 @@ namespace NorreLia.UserInterface.Miscellaneous
                     // At the top (Up) or bottom (Down) the list is returned unchanged. Example:
                     // [A,B,C] with B moved up gives [B,A,C].
                     initial.Remove(initial[currentIndex]);
-                    initial.Insert(currentIndex - 1, index);
+                    initial.Insert(currentIndex - 1, item);
                 }
             }
             if (!direction)
@@ -108,7 +108,7 @@ namespace NorreLia.UserInterface.Miscellaneous
                 if (currentIndex != (initial.Count() - 1))
                 {
                     initial.Remove(initial[currentIndex]);
-                    initial.Insert(currentIndex + 1, index);
+                    initial.Insert(currentIndex + 1, item);
                 }
             }
 
