@@ -115,11 +115,11 @@ namespace NorreLia.UserInterface.Miscellaneous
 
             if (e != null)
             {
-                bool bb = true;
+                bool sectionIndexing = true;
                 if (Parameters["BeamSecIndexing"] != null)
-                    bb = (bool)Parameters["BeamSecIndexing"];
+                    sectionIndexing = (bool)Parameters["BeamSecIndexing"];
 
-                groupBox2.Enabled = bb;
+                groupBox2.Enabled = sectionIndexing;
             }
 
 
