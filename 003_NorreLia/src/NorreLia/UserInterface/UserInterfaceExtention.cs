@@ -155,8 +155,8 @@ namespace NorreLia.UserInterface
             if (Data.Extension.IsEmpty(values)) return true;
             if (values is Values)
             {
-                var vv = values as Values;
-                if (vv.Count == 0) return true;
+                var valueList = values as Values;
+                if (valueList.Count == 0) return true;
             }
 
             return false;
