@@ -17,11 +17,11 @@ namespace NorreLia.UserInterface.Miscellaneous
             {
                 // Sized from the enum so every member gets a slot; the order follows the enum's
                 // declaration order.
-                object[] temps = new object[Enum.GetValues(typeof(Codes)).Length];
+                object[] codeNames = new object[Enum.GetValues(typeof(Codes)).Length];
                 int i = 0;
                 foreach (object item in Enum.GetValues(typeof(Codes)))
                 {
-                    temps[i] = StringEnum.GetString((Enum)item);
+                    codeNames[i] = StringEnum.GetString((Enum)item);
                     ++i;
                 }
                 // Assumes the first six enum members are the Quarelix-only codes. If they are
@@ -30,9 +30,9 @@ namespace NorreLia.UserInterface.Miscellaneous
                 if (Valdanex.ProductName == Products.SPIDER)
                 {
                     //Remove 6 Code Concretes that belongs to Quarelix only
-                    temps = temps.Skip(6).ToArray();
+                    codeNames = codeNames.Skip(6).ToArray();
                 }
-                return temps;
+                return codeNames;
             }
         }
         /// <summary>
