@@ -495,17 +495,17 @@ namespace NorreLia.UserInterface
                 // The mesh levels build up: each bar's area in cm2 is added to the previous total.
                 // Bars before the last are drawn faintly at alpha 40. The final bar of each mesh
                 // is drawn darker and thicker and gets the count, symbol and name label.
-                double dummyArea = 0;
+                double cumulativeArea = 0;
                 foreach (MyRebarMesh meshcounter in Mesh)
                 {
                     for (int i = 1; i < meshcounter.N; i++)
                     {
-                        dummyArea += meshcounter.RebarProperties.Area / 100 * 1; // cm2
-                        g.DrawLine(new Pen(Color.FromArgb(40, meshcounter.MeshColor), meshcounter.LineWeight), WorldToDisplay(new Point(0, dummyArea)), WorldToDisplay(new Point(XMax, dummyArea)));
+                        cumulativeArea += meshcounter.RebarProperties.Area / 100 * 1; // cm2
+                        g.DrawLine(new Pen(Color.FromArgb(40, meshcounter.MeshColor), meshcounter.LineWeight), WorldToDisplay(new Point(0, cumulativeArea)), WorldToDisplay(new Point(XMax, cumulativeArea)));
                     }
-                    dummyArea += meshcounter.RebarProperties.Area / 100 * 1; // cm2
-                    g.DrawLine(new Pen(Color.FromArgb(90, meshcounter.MeshColor), meshcounter.LineWeight * 1.3f), WorldToDisplay(new Point(0, dummyArea)), WorldToDisplay(new Point(XMax, dummyArea)));
-                    g.DrawString(meshcounter.N.ToString() + meshcounter.RebarProperties.Symbol + meshcounter.RebarProperties.Name, new Font("calibri", 10), new SolidBrush(Color.FromArgb(90, meshcounter.MeshColor)), WorldToDisplay(new Point(0, dummyArea)));
+                    cumulativeArea += meshcounter.RebarProperties.Area / 100 * 1; // cm2
+                    g.DrawLine(new Pen(Color.FromArgb(90, meshcounter.MeshColor), meshcounter.LineWeight * 1.3f), WorldToDisplay(new Point(0, cumulativeArea)), WorldToDisplay(new Point(XMax, cumulativeArea)));
+                    g.DrawString(meshcounter.N.ToString() + meshcounter.RebarProperties.Symbol + meshcounter.RebarProperties.Name, new Font("calibri", 10), new SolidBrush(Color.FromArgb(90, meshcounter.MeshColor)), WorldToDisplay(new Point(0, cumulativeArea)));
                 }
 
                 // Draws rebars
