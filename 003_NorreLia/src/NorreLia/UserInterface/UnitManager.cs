@@ -59,7 +59,7 @@ namespace NorreLia.UserInterface
             {
                 // Setting before the items exist is ignored, so assign only after construction has
                 // filled the list.
-                if (((System.Windows.Forms.ComboBox)this).Items.Count > 0)
+                if (this.Items.Count > 0)
                 {
                     var f = this.GetString(value);
                     base.BindingProperty = f;
@@ -72,14 +72,13 @@ namespace NorreLia.UserInterface
         {
             get
             {
-                Physics.Unit s = FromString(base.Default.ToString());
-                return s;
+                return FromString(base.Default.ToString());
             }
             set
             {
                 // Ignored while the list is empty, as at design time, where no items are
                 // generated.
-                if (((System.Windows.Forms.ComboBox)this).Items.Count > 0)
+                if (this.Items.Count > 0)
                     base.Default = value.ToString();
             }
         }

@@ -155,8 +155,8 @@ namespace NorreLia.UserInterface
             if (Data.Extension.IsEmpty(values)) return true;
             if (values is Values)
             {
-                var vv = values as Values;
-                if (vv.Count == 0) return true;
+                var valueList = values as Values;
+                if (valueList.Count == 0) return true;
             }
 
             return false;
@@ -205,8 +205,7 @@ namespace NorreLia.UserInterface
         {
             // An empty label falls back to generic text. A null label is returned as null, because
             // only string.Empty is replaced.
-            var label = iControl.Label == string.Empty ? "This parameter" : iControl.Label;
-            return label;
+            return iControl.Label == string.Empty ? "This parameter" : iControl.Label;
         }
 
 
