@@ -12,10 +12,9 @@ namespace NodeStates
         private string name;
 
         /// <summary>
-        /// In spite of its name, this flag holds whether the node was expanded, not whether it was
-        /// checked.
+        /// Whether the node was expanded.
         /// </summary>
-        private bool isChecked;
+        private bool isExpanded;
 
         /// <summary>
         /// Consturctor de la clase
@@ -27,12 +26,12 @@ namespace NodeStates
         /// <summary>
         /// Consturctor de la clase
         /// </summary>
-        /// <param name="n">nombre del TreeNode</param>
-        /// <param name="e">indica si está expandido</param>
-        public NodeState(string n, bool e)
+        /// <param name="name">nombre del TreeNode</param>
+        /// <param name="expanded">indica si está expandido</param>
+        public NodeState(string name, bool expanded)
         {
-            SetName(n);
-            SetChecked(e);
+            SetName(name);
+            SetExpanded(expanded);
         }
 
         /// <summary>
@@ -48,11 +47,11 @@ namespace NodeStates
         /// <summary>
         /// Indica si está expandido
         /// </summary>
-        public bool GetChecked() => isChecked;
+        public bool GetExpanded() => isExpanded;
 
         /// <summary>
         /// Establece si está expandido
         /// </summary>
-        public void SetChecked(bool value) => isChecked = value;
+        public void SetExpanded(bool value) => isExpanded = value;
     }
 }

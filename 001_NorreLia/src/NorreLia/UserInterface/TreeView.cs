@@ -123,7 +123,7 @@ namespace NorreLia.UserInterface
                 {
                     // Nodes saved as collapsed are not collapsed here; they keep whatever state
                     // they already have.
-                    if (state.GetChecked())
+                    if (state.GetExpanded())
                     {
                         node.Expand();
                     }
