@@ -17,11 +17,11 @@ namespace AdvanceButtonUi {
     protected override void OnClick(EventArgs e) {
       base.OnClick(e);
       // As with the other buttons, base.OnClick runs before the wizard call.
-      AdvanceWizard(Wizard);
+      MoveWizardBack(Wizard);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void AdvanceWizard(object wizard) {
+    internal static void MoveWizardBack(object wizard) {
       ((NorreLia.UserInterface.Wizard)wizard).GoPrevious();
     }
   }
