@@ -113,7 +113,7 @@ namespace NorreLia.UserInterface
         /// Does nothing but call Bootstrapper.Warmup.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ClearSharedState()
+        internal static void Warmup()
         {
             Bootstrapper.Warmup();
         }
