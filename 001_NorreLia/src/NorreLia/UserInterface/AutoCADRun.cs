@@ -261,7 +261,7 @@ namespace NorreLia.UserInterface
             // 
             // label2010
             // 
-            this.label2010.Image = global::NorreLia.UserInterface.Properties.Resources.GetFirstBitmap();
+            this.label2010.Image = global::NorreLia.UserInterface.Properties.Resources.GetBackBitmap();
             this.label2010.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.label2010.Location = new System.Drawing.Point(338, 18);
             this.label2010.Name = "label2010";
@@ -274,7 +274,7 @@ namespace NorreLia.UserInterface
             // 
             // label2011
             // 
-            this.label2011.Image = global::NorreLia.UserInterface.Properties.Resources.GetSecondBitmap();
+            this.label2011.Image = global::NorreLia.UserInterface.Properties.Resources.GetCancelBitmap();
             this.label2011.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.label2011.Location = new System.Drawing.Point(448, 15);
             this.label2011.Name = "label2011";
@@ -287,7 +287,7 @@ namespace NorreLia.UserInterface
             // 
             // label2017
             // 
-            this.label2017.Image = global::NorreLia.UserInterface.Properties.Resources.GetSixthBitmap();
+            this.label2017.Image = global::NorreLia.UserInterface.Properties.Resources.GetOpenBitmap();
             this.label2017.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.label2017.Location = new System.Drawing.Point(347, 205);
             this.label2017.Name = "label2017";
@@ -300,7 +300,7 @@ namespace NorreLia.UserInterface
             // 
             // label2016
             // 
-            this.label2016.Image = global::NorreLia.UserInterface.Properties.Resources.GetFifthBitmap();
+            this.label2016.Image = global::NorreLia.UserInterface.Properties.Resources.GetNextBitmap();
             this.label2016.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.label2016.Location = new System.Drawing.Point(379, 127);
             this.label2016.Name = "label2016";
@@ -313,7 +313,7 @@ namespace NorreLia.UserInterface
             // 
             // label2015
             // 
-            this.label2015.Image = global::NorreLia.UserInterface.Properties.Resources.GetFifthBitmap();
+            this.label2015.Image = global::NorreLia.UserInterface.Properties.Resources.GetNextBitmap();
             this.label2015.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.label2015.Location = new System.Drawing.Point(347, 127);
             this.label2015.Name = "label2015";
@@ -326,7 +326,7 @@ namespace NorreLia.UserInterface
             // 
             // label2013
             // 
-            this.label2013.Image = global::NorreLia.UserInterface.Properties.Resources.GetFourthBitmap();
+            this.label2013.Image = global::NorreLia.UserInterface.Properties.Resources.GetFinishBitmap();
             this.label2013.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.label2013.Location = new System.Drawing.Point(447, 15);
             this.label2013.Name = "label2013";
@@ -352,7 +352,7 @@ namespace NorreLia.UserInterface
             // 
             // label2014
             // 
-            this.label2014.Image = global::NorreLia.UserInterface.Properties.Resources.GetFifthBitmap();
+            this.label2014.Image = global::NorreLia.UserInterface.Properties.Resources.GetNextBitmap();
             this.label2014.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.label2014.Location = new System.Drawing.Point(347, 15);
             this.label2014.Name = "label2014";
@@ -365,7 +365,7 @@ namespace NorreLia.UserInterface
             // 
             // label2018
             // 
-            this.label2018.Image = global::NorreLia.UserInterface.Properties.Resources.GetSixthBitmap();
+            this.label2018.Image = global::NorreLia.UserInterface.Properties.Resources.GetOpenBitmap();
             this.label2018.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.label2018.Location = new System.Drawing.Point(500, 71);
             this.label2018.Name = "label2018";
@@ -378,7 +378,7 @@ namespace NorreLia.UserInterface
             // 
             // label2019
             // 
-            this.label2019.Image = global::NorreLia.UserInterface.Properties.Resources.GetSixthBitmap();
+            this.label2019.Image = global::NorreLia.UserInterface.Properties.Resources.GetOpenBitmap();
             this.label2019.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.label2019.Location = new System.Drawing.Point(400, 71);
             this.label2019.Name = "label2019";
@@ -391,7 +391,7 @@ namespace NorreLia.UserInterface
             // 
             // label2020
             // 
-            this.label2020.Image = global::NorreLia.UserInterface.Properties.Resources.GetSixthBitmap();
+            this.label2020.Image = global::NorreLia.UserInterface.Properties.Resources.GetOpenBitmap();
             this.label2020.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.label2020.Location = new System.Drawing.Point(400, 71);
             this.label2020.Name = "label2020";

@@ -44,42 +44,42 @@ namespace NorreLia.UserInterface.Properties
         }
 
         [SpecialName, MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Bitmap GetFirstBitmap()
+        internal static Bitmap GetBackBitmap()
         {
             object obj2 = GetResourceObject(GetResourceManager(), "Back", resourceCulture);
             return (Bitmap) obj2;
         }
 
         [SpecialName, MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Bitmap GetSecondBitmap()
+        internal static Bitmap GetCancelBitmap()
         {
             object obj2 = GetResourceObject(GetResourceManager(), "Cancel", resourceCulture);
             return (Bitmap) obj2;
         }
 
         [SpecialName, MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Bitmap GetThirdBitmap()
+        internal static Bitmap GetDoneBitmap()
         {
             object obj2 = GetResourceObject(GetResourceManager(), "Done", resourceCulture);
             return (Bitmap) obj2;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining), SpecialName]
-        internal static Bitmap GetFourthBitmap()
+        internal static Bitmap GetFinishBitmap()
         {
             object obj2 = GetResourceObject(GetResourceManager(), "Finish", resourceCulture);
             return (Bitmap) obj2;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining), SpecialName]
-        internal static Bitmap GetFifthBitmap()
+        internal static Bitmap GetNextBitmap()
         {
             object obj2 = GetResourceObject(GetResourceManager(), "Next", resourceCulture);
             return (Bitmap) obj2;
         }
 
         [SpecialName, MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Bitmap GetSixthBitmap()
+        internal static Bitmap GetOpenBitmap()
         {
             object obj2 = GetResourceObject(GetResourceManager(), "Open", resourceCulture);
             return (Bitmap) obj2;
