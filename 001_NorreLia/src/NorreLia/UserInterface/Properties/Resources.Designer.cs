@@ -46,50 +46,43 @@ namespace NorreLia.UserInterface.Properties
         [SpecialName, MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap GetBackBitmap()
         {
-            object obj2 = GetResourceObject(GetResourceManager(), "Back", resourceCulture);
-            return (Bitmap) obj2;
+            return (Bitmap) GetResourceObject(GetResourceManager(), "Back", resourceCulture);
         }
 
         [SpecialName, MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap GetCancelBitmap()
         {
-            object obj2 = GetResourceObject(GetResourceManager(), "Cancel", resourceCulture);
-            return (Bitmap) obj2;
+            return (Bitmap) GetResourceObject(GetResourceManager(), "Cancel", resourceCulture);
         }
 
         [SpecialName, MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap GetDoneBitmap()
         {
-            object obj2 = GetResourceObject(GetResourceManager(), "Done", resourceCulture);
-            return (Bitmap) obj2;
+            return (Bitmap) GetResourceObject(GetResourceManager(), "Done", resourceCulture);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining), SpecialName]
         internal static Bitmap GetFinishBitmap()
         {
-            object obj2 = GetResourceObject(GetResourceManager(), "Finish", resourceCulture);
-            return (Bitmap) obj2;
+            return (Bitmap) GetResourceObject(GetResourceManager(), "Finish", resourceCulture);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining), SpecialName]
         internal static Bitmap GetNextBitmap()
         {
-            object obj2 = GetResourceObject(GetResourceManager(), "Next", resourceCulture);
-            return (Bitmap) obj2;
+            return (Bitmap) GetResourceObject(GetResourceManager(), "Next", resourceCulture);
         }
 
         [SpecialName, MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap GetOpenBitmap()
         {
-            object obj2 = GetResourceObject(GetResourceManager(), "Open", resourceCulture);
-            return (Bitmap) obj2;
+            return (Bitmap) GetResourceObject(GetResourceManager(), "Open", resourceCulture);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static ResourceManager GetResourceManager()
         {
-            ResourceManager manager = ResourceManager;
-            return manager;
+            return ResourceManager;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
