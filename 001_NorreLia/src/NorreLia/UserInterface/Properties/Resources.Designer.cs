@@ -38,9 +38,9 @@ namespace NorreLia.UserInterface.Properties
             resourceCulture;
 
         [MethodImpl(MethodImplOptions.NoInlining), SpecialName]
-        internal static void SetCulture(object a)
+        internal static void SetCulture(object culture)
         {
-            resourceCulture = (CultureInfo) a;
+            resourceCulture = (CultureInfo) culture;
         }
 
         [SpecialName, MethodImpl(MethodImplOptions.NoInlining)]
@@ -86,7 +86,7 @@ namespace NorreLia.UserInterface.Properties
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetResourceObject(object a, object b, object c) => 
-            ((ResourceManager) a).GetObject((string) b, (CultureInfo) c);
+        internal static object GetResourceObject(object manager, object name, object culture) => 
+            ((ResourceManager) manager).GetObject((string) name, (CultureInfo) culture);
     }
 }
