@@ -181,7 +181,7 @@ namespace NorreLia.UserInterface.LanraRixEXE
             // radioButton1
             // 
             this.radioButton1.AllowNull = true;
-            this.radioButton1.Image = Properties.Resources.Image10;
+            this.radioButton1.Image = Properties.Resources.pen4;
             this.radioButton1.Location = new System.Drawing.Point(18, 144);
             this.radioButton1.Name = "NbIhFhW1F";
             this.radioButton1.Size = new System.Drawing.Size(203, 47);
@@ -191,7 +191,7 @@ namespace NorreLia.UserInterface.LanraRixEXE
             // radioButton3
             // 
             this.radioButton3.AllowNull = true;
-            this.radioButton3.Image = Properties.Resources.Image11;
+            this.radioButton3.Image = Properties.Resources.seebeamspring;
             this.radioButton3.Location = new System.Drawing.Point(18, 256);
             this.radioButton3.Name = "IQcpc7RU2";
             this.radioButton3.Size = new System.Drawing.Size(203, 40);
@@ -201,7 +201,7 @@ namespace NorreLia.UserInterface.LanraRixEXE
             // radioButton2
             // 
             this.radioButton2.AllowNull = true;
-            this.radioButton2.Image = Properties.Resources.Image12;
+            this.radioButton2.Image = Properties.Resources.small_SEEBEAM_SPRING_2_png;
             this.radioButton2.Location = new System.Drawing.Point(18, 198);
             this.radioButton2.Name = "g65Ol7WuX";
             this.radioButton2.Size = new System.Drawing.Size(203, 49);
@@ -211,7 +211,7 @@ namespace NorreLia.UserInterface.LanraRixEXE
             // radioButton4
             // 
             this.radioButton4.AllowNull = true;
-            this.radioButton4.Image = Properties.Resources.Image13;
+            this.radioButton4.Image = Properties.Resources.zoom_in_tool_1;
             this.radioButton4.Location = new System.Drawing.Point(18, 302);
             this.radioButton4.Name = "dgHkUdUrA";
             this.radioButton4.Size = new System.Drawing.Size(203, 42);

@@ -43,7 +43,7 @@ namespace NorreLia.UserInterface.LanraRixEXE.Properties
       }
     }
 
-    internal static Bitmap Image1
+    internal static Bitmap add_Transfer_Data
     {
       [MethodImpl(MethodImplOptions.NoInlining)] get
       {
@@ -51,7 +51,7 @@ namespace NorreLia.UserInterface.LanraRixEXE.Properties
       }
     }
 
-    internal static Bitmap Image2
+    internal static Bitmap check_mark1
     {
       [MethodImpl(MethodImplOptions.NoInlining)] get
       {
@@ -59,7 +59,7 @@ namespace NorreLia.UserInterface.LanraRixEXE.Properties
       }
     }
 
-    internal static Bitmap Image3
+    internal static Bitmap download_mothership__1___1_
     {
       [MethodImpl(MethodImplOptions.NoInlining)] get
       {
@@ -67,7 +67,7 @@ namespace NorreLia.UserInterface.LanraRixEXE.Properties
       }
     }
 
-    internal static Bitmap Image4
+    internal static Bitmap eh_button_3
     {
       [MethodImpl(MethodImplOptions.NoInlining)] get
       {
@@ -75,7 +75,7 @@ namespace NorreLia.UserInterface.LanraRixEXE.Properties
       }
     }
 
-    internal static Bitmap Image5
+    internal static Bitmap eh_button_4
     {
       [MethodImpl(MethodImplOptions.NoInlining)] get
       {
@@ -83,7 +83,7 @@ namespace NorreLia.UserInterface.LanraRixEXE.Properties
       }
     }
 
-    internal static Bitmap Image6
+    internal static Bitmap Mothership_Rotate_anticlockwise
     {
       [MethodImpl(MethodImplOptions.NoInlining)] get
       {
@@ -91,7 +91,7 @@ namespace NorreLia.UserInterface.LanraRixEXE.Properties
       }
     }
 
-    internal static Bitmap Image7
+    internal static Bitmap Mothership_Rotate_Clockwise
     {
       [MethodImpl(MethodImplOptions.NoInlining)] get
       {
@@ -99,7 +99,7 @@ namespace NorreLia.UserInterface.LanraRixEXE.Properties
       }
     }
 
-    internal static Bitmap Image8
+    internal static Bitmap pause_laser_menu
     {
       [MethodImpl(MethodImplOptions.NoInlining)] get
       {
@@ -107,7 +107,7 @@ namespace NorreLia.UserInterface.LanraRixEXE.Properties
       }
     }
 
-    internal static Bitmap Image9
+    internal static Bitmap pencil1
     {
       [MethodImpl(MethodImplOptions.NoInlining)] get
       {
@@ -115,7 +115,7 @@ namespace NorreLia.UserInterface.LanraRixEXE.Properties
       }
     }
 
-    internal static Bitmap Image10
+    internal static Bitmap pen4
     {
       [MethodImpl(MethodImplOptions.NoInlining)] get
       {
@@ -123,7 +123,7 @@ namespace NorreLia.UserInterface.LanraRixEXE.Properties
       }
     }
 
-    internal static Bitmap Image11
+    internal static Bitmap seebeamspring
     {
       [MethodImpl(MethodImplOptions.NoInlining)] get
       {
@@ -131,7 +131,7 @@ namespace NorreLia.UserInterface.LanraRixEXE.Properties
       }
     }
 
-    internal static Bitmap Image12
+    internal static Bitmap small_SEEBEAM_SPRING_2_png
     {
       [MethodImpl(MethodImplOptions.NoInlining)] get
       {
@@ -139,7 +139,7 @@ namespace NorreLia.UserInterface.LanraRixEXE.Properties
       }
     }
 
-    internal static Bitmap Image13
+    internal static Bitmap zoom_in_tool_1
     {
       [MethodImpl(MethodImplOptions.NoInlining)] get
       {
@@ -147,7 +147,7 @@ namespace NorreLia.UserInterface.LanraRixEXE.Properties
       }
     }
 
-    internal static Bitmap Image14
+    internal static Bitmap zoom_out_tool_1
     {
       [MethodImpl(MethodImplOptions.NoInlining)] get
       {
