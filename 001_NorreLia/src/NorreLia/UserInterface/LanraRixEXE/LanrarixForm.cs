@@ -114,7 +114,7 @@ namespace NorreLia.UserInterface.LanraRixEXE
         /// </summary>
         private void PathTextBox_ValueChanged(object sender, ValueChangedArgs e)
         {
-            autoCADRun1.FileName = (string)PathTextBox.Value;
+            autoCADRun1.FileName = PathTextBox.Value;
         }
         protected override void Dispose(bool disposing)
         {
