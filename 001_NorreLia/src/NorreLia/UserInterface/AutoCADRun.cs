@@ -150,69 +150,68 @@ namespace NorreLia.UserInterface
 
         private void pictureBoxAutoCAD2010_Click(object sender, EventArgs e)
         {
-            // The registry value is cast to string and used as the folder that holds the
-            // executable.
-            string ver = (string)AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2010);
+            // The registry value is used as the folder that holds the executable.
+            string ver = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2010);
             LaunchProgram(ver);
         }
 
         private void pictureBoxAutoCAD2012_Click(object sender, EventArgs e)
         {
-            string ver = (string)AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2012);
+            string ver = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2012);
             LaunchProgram(ver);
         }
 
         private void pictureBoxAutoCAD2011_Click(object sender, EventArgs e)
         {
-            string ver = (string)AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2011);
+            string ver = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2011);
             LaunchProgram(ver);
         }
 
         private void pictureBoxAutoCAD2013_Click(object sender, EventArgs e)
         {
-            string ver = (string)AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2013);
+            string ver = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2013);
             LaunchProgram(ver);
         }
 
         private void pictureBoxAutoCAD2014_Click(object sender, EventArgs e)
         {
-            string ver = (string)AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2014);
+            string ver = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2014);
             LaunchProgram(ver);
         }
 
         private void pictureBoxAutoCAD2015_Click(object sender, EventArgs e)
         {
-            string ver = (string)AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2015);
+            string ver = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2015);
             LaunchProgram(ver);
         }
 
         private void pictureBoxAutoCAD2016_Click(object sender, EventArgs e)
         {
-            string ver = (string)AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2016);
+            string ver = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2016);
             LaunchProgram(ver);
         }
 
         private void pictureBoxAutoCAD2017_Click(object sender, EventArgs e)
         {
-            string ver = (string)AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2017);
+            string ver = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2017);
             LaunchProgram(ver);
         }
 
         private void pictureBoxAutoCAD2018_Click(object sender, EventArgs e)
         {
-            string ver = (string)AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2018);
+            string ver = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2018);
             LaunchProgram(ver);
         }
 
         private void pictureBoxAutoCAD2019_Click(object sender, EventArgs e)
         {
-            string ver = (string)AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2019);
+            string ver = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2019);
             LaunchProgram(ver);
         }
 
         private void pictureBoxAutoCAD2020_Click(object sender, EventArgs e)
         {
-            string ver = (string)AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2020);
+            string ver = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2020);
             LaunchProgram(ver);
         }
 
