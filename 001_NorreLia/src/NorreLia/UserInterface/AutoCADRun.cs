@@ -82,8 +82,7 @@ namespace NorreLia.UserInterface
 
         private void ShowVersion(AutoCADS version, System.Windows.Forms.Label versionLabel)
         {
-            System.Boolean blab = AutoCadRegistryLocator.IsAutoCadInstalled(version);
-            if (blab)
+            if (AutoCadRegistryLocator.IsAutoCadInstalled(version))
             {
                 tableLayoutPanel1.Controls.Add(versionLabel);
                 // An installed version always gets a tile, but the tile is clickable only when its
@@ -108,8 +107,7 @@ namespace NorreLia.UserInterface
         private void LaunchProgram(string version)
         {
             // A missing project file stops the launch before any script is written.
-            bool blab = File.Exists(FileName);
-            if (!blab)
+            if (!File.Exists(FileName))
             {
                 MessageBox.Show("The Project File item is wrong");
                 return;
@@ -123,14 +121,13 @@ namespace NorreLia.UserInterface
 
             StreamWriter sw3 = new StreamWriter(lispFileName);
             string fn = "";
-            string dn = dictionaryName;
             // With a non-empty SourceProg, the project path goes into the script and fn stays
             // empty. Otherwise the path is passed on the command line instead.
             if (SourceProg != "")
             {
-                sw3.WriteLine("(vlax-ldata-put (vlax-ldata-get \"" + dn + "" + SourceProg + "");
+                sw3.WriteLine("(vlax-ldata-put (vlax-ldata-get \"" + dictionaryName + "" + SourceProg + "");
                 // Backslashes become forward slashes so the path can sit inside a Lisp string.
-                sw3.WriteLine(("(vlax-ldata-put (vlax-ldata-get \"" + dn + "" + FileName + "").Replace('\\', '/'));
+                sw3.WriteLine(("(vlax-ldata-put (vlax-ldata-get \"" + dictionaryName + "" + FileName + "").Replace('\\', '/'));
             }
             else
             {
