@@ -94,14 +94,14 @@ namespace NorreLia.UserInterface
         private void AutoCADControl_MouseMove(object sender, MouseEventArgs e)
         {
             // All tiles share these handlers, so the sender gives the tile being hovered.
-            Control ele = sender as Control;
-            ele.BackColor = Color.LightGray;
+            Control tile = sender as Control;
+            tile.BackColor = Color.LightGray;
         }
 
         private void AutoCADControl_MouseLeave(object sender, EventArgs e)
         {
-            Control ele = sender as Control;
-            ele.BackColor = Color.Transparent;
+            Control tile = sender as Control;
+            tile.BackColor = Color.Transparent;
         }
 
         private void LaunchProgram(string version)
@@ -119,28 +119,28 @@ namespace NorreLia.UserInterface
             // before.
             string lispFileName = tempDir + "Launcher.lsp";
 
-            StreamWriter sw3 = new StreamWriter(lispFileName);
-            string fn = "";
-            // With a non-empty SourceProg, the project path goes into the script and fn stays
-            // empty. Otherwise the path is passed on the command line instead.
+            StreamWriter scriptWriter = new StreamWriter(lispFileName);
+            string fileArgument = "";
+            // With a non-empty SourceProg, the project path goes into the script and fileArgument
+            // stays empty. Otherwise the path is passed on the command line instead.
             if (SourceProg != "")
             {
-                sw3.WriteLine("(vlax-ldata-put (vlax-ldata-get \"" + dictionaryName + "" + SourceProg + "");
+                scriptWriter.WriteLine("(vlax-ldata-put (vlax-ldata-get \"" + dictionaryName + "" + SourceProg + "");
                 // Backslashes become forward slashes so the path can sit inside a Lisp string.
-                sw3.WriteLine(("(vlax-ldata-put (vlax-ldata-get \"" + dictionaryName + "" + FileName + "").Replace('\\', '/'));
+                scriptWriter.WriteLine(("(vlax-ldata-put (vlax-ldata-get \"" + dictionaryName + "" + FileName + "").Replace('\\', '/'));
             }
             else
             {
-                fn = FileName;
+                fileArgument = FileName;
             }
-            sw3.WriteLine("");
-            sw3.WriteLine(LoadingCommand);
+            scriptWriter.WriteLine("");
+            scriptWriter.WriteLine(LoadingCommand);
             // The writer must be closed before the process starts, so the script is fully flushed
             // to disk before the CAD program can read it.
-            sw3.Close();
+            scriptWriter.Close();
             // The version argument is the install folder read from the registry, and the
             // executable name is appended to it.
-            Process.Start(version + "\\" + "LanraRix.exe", "\"" + fn.Replace('\\', '/') + "" + tempDir + "\\" + "\"");
+            Process.Start(version + "\\" + "LanraRix.exe", "\"" + fileArgument.Replace('\\', '/') + "" + tempDir + "\\" + "\"");
             // Disposing the parent closes the host form once the launch has been requested.
             Parent.Dispose();
         }
