@@ -104,7 +104,7 @@ namespace NorreLia.UserInterface
             tile.BackColor = Color.Transparent;
         }
 
-        private void LaunchProgram(string version)
+        private void LaunchProgram(string installFolder)
         {
             // A missing project file stops the launch before any script is written.
             if (!File.Exists(FileName))
@@ -138,9 +138,9 @@ namespace NorreLia.UserInterface
             // The writer must be closed before the process starts, so the script is fully flushed
             // to disk before the CAD program can read it.
             scriptWriter.Close();
-            // The version argument is the install folder read from the registry, and the
-            // executable name is appended to it.
-            Process.Start(version + "\\" + "LanraRix.exe", "\"" + fileArgument.Replace('\\', '/') + "" + tempDir + "\\" + "\"");
+            // installFolder is the install folder read from the registry, and the executable name
+            // is appended to it.
+            Process.Start(installFolder + "\\" + "LanraRix.exe", "\"" + fileArgument.Replace('\\', '/') + "" + tempDir + "\\" + "\"");
             // Disposing the parent closes the host form once the launch has been requested.
             Parent.Dispose();
         }
@@ -148,68 +148,68 @@ namespace NorreLia.UserInterface
         private void pictureBoxAutoCAD2010_Click(object sender, EventArgs e)
         {
             // The registry value is used as the folder that holds the executable.
-            string ver = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2010);
-            LaunchProgram(ver);
+            string installFolder = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2010);
+            LaunchProgram(installFolder);
         }
 
         private void pictureBoxAutoCAD2012_Click(object sender, EventArgs e)
         {
-            string ver = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2012);
-            LaunchProgram(ver);
+            string installFolder = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2012);
+            LaunchProgram(installFolder);
         }
 
         private void pictureBoxAutoCAD2011_Click(object sender, EventArgs e)
         {
-            string ver = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2011);
-            LaunchProgram(ver);
+            string installFolder = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2011);
+            LaunchProgram(installFolder);
         }
 
         private void pictureBoxAutoCAD2013_Click(object sender, EventArgs e)
         {
-            string ver = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2013);
-            LaunchProgram(ver);
+            string installFolder = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2013);
+            LaunchProgram(installFolder);
         }
 
         private void pictureBoxAutoCAD2014_Click(object sender, EventArgs e)
         {
-            string ver = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2014);
-            LaunchProgram(ver);
+            string installFolder = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2014);
+            LaunchProgram(installFolder);
         }
 
         private void pictureBoxAutoCAD2015_Click(object sender, EventArgs e)
         {
-            string ver = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2015);
-            LaunchProgram(ver);
+            string installFolder = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2015);
+            LaunchProgram(installFolder);
         }
 
         private void pictureBoxAutoCAD2016_Click(object sender, EventArgs e)
         {
-            string ver = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2016);
-            LaunchProgram(ver);
+            string installFolder = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2016);
+            LaunchProgram(installFolder);
         }
 
         private void pictureBoxAutoCAD2017_Click(object sender, EventArgs e)
         {
-            string ver = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2017);
-            LaunchProgram(ver);
+            string installFolder = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2017);
+            LaunchProgram(installFolder);
         }
 
         private void pictureBoxAutoCAD2018_Click(object sender, EventArgs e)
         {
-            string ver = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2018);
-            LaunchProgram(ver);
+            string installFolder = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2018);
+            LaunchProgram(installFolder);
         }
 
         private void pictureBoxAutoCAD2019_Click(object sender, EventArgs e)
         {
-            string ver = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2019);
-            LaunchProgram(ver);
+            string installFolder = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2019);
+            LaunchProgram(installFolder);
         }
 
         private void pictureBoxAutoCAD2020_Click(object sender, EventArgs e)
         {
-            string ver = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2020);
-            LaunchProgram(ver);
+            string installFolder = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2020);
+            LaunchProgram(installFolder);
         }
 
         protected override void Dispose(bool disposing)
