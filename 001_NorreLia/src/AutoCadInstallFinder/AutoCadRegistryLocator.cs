@@ -15,8 +15,7 @@ namespace AutoCadInstallFinder
         {
             // Installed means a matching versioned subkey exists; the path itself is discarded
             // here, so each caller that needs it looks the key up again.
-            string cpu = FindInstallPath(autoCad);
-            return cpu != null;
+            return FindInstallPath(autoCad) != null;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string FindInstallPath(AutoCADS autoCad)
@@ -30,15 +29,14 @@ namespace AutoCadInstallFinder
                     if (registryKey != null)
                     {
                         string[] subKeyNames = registryKey.GetSubKeyNames();
-                        string[] array = subKeyNames;
                         int i = 0;
                         string text;
                         Regex regex;
                         // Subkeys are tried in the order the registry returns them, and the first
                         // one whose name matches the pattern wins.
-                        while (i < array.Length)
+                        while (i < subKeyNames.Length)
                         {
-                            text = array[i];
+                            text = subKeyNames[i];
                             regex = new Regex(Resources2.Strings.o5WcDVaajB(8804));
                             if (regex.IsMatch(text))
                             {
@@ -65,8 +63,7 @@ namespace AutoCadInstallFinder
                 object obj = NorreLia.Microsoft.Windows.Registry.Get(FindInstallPath(autoCad), Resources2.Strings.o5WcDVaajB(8834));
                 if (obj != null)
                 {
-                    string result = obj.ToString();
-                    return result;
+                    return obj.ToString();
                 }
             }
             // Callers cannot tell a missing product from a missing value, since both give an empty
