@@ -30,19 +30,19 @@ namespace AutoCadInstallFinder
                     {
                         string[] subKeyNames = registryKey.GetSubKeyNames();
                         int i = 0;
-                        string text;
+                        string subKeyName;
                         Regex regex;
                         // Subkeys are tried in the order the registry returns them, and the first
                         // one whose name matches the pattern wins.
                         while (i < subKeyNames.Length)
                         {
-                            text = subKeyNames[i];
+                            subKeyName = subKeyNames[i];
                             regex = new Regex(Resources2.Strings.o5WcDVaajB(8804));
-                            if (regex.IsMatch(text))
+                            if (regex.IsMatch(subKeyName))
                             {
                                 // The returned path is rebuilt from the software root rather than
                                 // taken from the opened key, so it must name the same location.
-                                return NorreLia.Microsoft.Windows.Registry.Software + autoCad.GetStringValue() + Resources2.Strings.o5WcDVaajB(8828) + text;
+                                return NorreLia.Microsoft.Windows.Registry.Software + autoCad.GetStringValue() + Resources2.Strings.o5WcDVaajB(8828) + subKeyName;
                             }
                             i++;
                         }
