@@ -19,8 +19,7 @@ namespace ConfirmCloseButtonUi {
       // The form is closed only on an explicit Yes. Any other result, such as No or the box being
       // dismissed, leaves the wizard open.
       DialogResult result = AskConfirmation("Are you sure you want to exit the wizard?");
-      bool confirmed = result == NorreLia.UserInterface.DialogResult.Yes;
-      if (!confirmed) {
+      if (result != NorreLia.UserInterface.DialogResult.Yes) {
         return;
       }
       // The base click handling has already run before this point, even when the user declines to

@@ -55,8 +55,7 @@ namespace NorreLia.UserInterface
             // open.
             DialogResult resultado = MessageBox.Question(Sentences.CancelOperation, MessageBoxButtons.OKCancel);
 
-            bool bCancel = (resultado == DialogResult.OK);
-            if (bCancel)
+            if (resultado == DialogResult.OK)
             {
                 Wizard.GoNext();
             }
