@@ -45,7 +45,7 @@ namespace NorreLia.UserInterface
 		{
 			get
 			{
-				var node = ( System.Windows.Forms.TreeNode ) InnerCollection[ key ];
+				var node = InnerCollection[ key ];
 
 				// Nodes of another type come back as null rather than failing the cast.
 				return node as TreeNode;
@@ -56,7 +56,7 @@ namespace NorreLia.UserInterface
 		{
 			get
 			{
-				var node = ( System.Windows.Forms.TreeNode ) InnerCollection[ index ];
+				var node = InnerCollection[ index ];
 
 				return node as TreeNode;
 			}
