@@ -85,9 +85,7 @@ namespace NorreLia.UserInterface
 		public TreeNode Get<T>() where T : TreeNode
 		{
 			// Matches the exact type only, not subclasses; more than one match throws.
-			var node = InnerCollection.OfType<TreeNode>().SingleOrDefault( p => p.GetType() == typeof( T ) );
-
-			return node;
+			return InnerCollection.OfType<TreeNode>().SingleOrDefault( p => p.GetType() == typeof( T ) );
 		}
 
 		public TreeNode[] ToArray()
