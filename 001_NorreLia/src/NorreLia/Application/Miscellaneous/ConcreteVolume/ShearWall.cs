@@ -31,13 +31,9 @@ namespace NorreLia.Application.Miscellaneous.ConcreteVolume
         /// </returns>
         public static Pair<double> GetLevel(Point[] points)
         {
-            Pair<double> result = null;
-
             // Only Z is considered, so the pair is (lowest, highest) elevation; an empty array
             // makes Min throw.
-            result = new Pair<double>(points.Min(p => p.Z), points.Max(p => p.Z));
-
-            return result;
+            return new Pair<double>(points.Min(p => p.Z), points.Max(p => p.Z));
         }
 
         /// <summary>
