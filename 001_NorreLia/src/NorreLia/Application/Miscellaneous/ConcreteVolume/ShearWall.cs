@@ -14,12 +14,12 @@ namespace NorreLia.Application.Miscellaneous.ConcreteVolume
     {
         private readonly Point[] points;
 
-        private readonly double length;
+        private readonly double thickness;
 
-        public ShearWall(Point[] points, double length)
+        public ShearWall(Point[] points, double thickness)
         {
             this.points = points;
-            this.length = length;
+            this.thickness = thickness;
         }
 
         /// <summary>
@@ -51,8 +51,8 @@ namespace NorreLia.Application.Miscellaneous.ConcreteVolume
 
                 // Start and end sit half the thickness either side of the first point, so a
                 // thickness of 0.3 gives a 0.3 long sweep path.
-                Point start = Ruler.PointAt(this.points[0], this.length / 2, side);
-                Point end = Ruler.PointAt(this.points[0], this.length / 2, -side);
+                Point start = Ruler.PointAt(this.points[0], this.thickness / 2, side);
+                Point end = Ruler.PointAt(this.points[0], this.thickness / 2, -side);
 
                 Vector extrude = start.GetVector() - this.points[0].GetVector();
                 using (Line l = new Line(start, end))
