@@ -18,7 +18,7 @@ namespace NorreLia.Application.Miscellaneous.ConcreteVolume
 			text.Color = Default.Colors.Title;
 			text.XData["COLOR"] = string.Empty;
 			text.Move(1.0, 0.0, 0.0);
-			((Cell)this.Cells[0, 0]).Value = text;
+			this.Cells[0, 0].Value = text;
 			this.Load();
 		}
 	}

@@ -100,7 +100,7 @@ namespace NorreLia.Application.Miscellaneous.ConcreteVolume
             // quarter turn is taken off because the profile is drawn along the X axis.
             region.Rotate(vector.AngleOnPlane(plane) - System.Math.PI / 2f);
 
-            var profilePlane = (Plane) polyline.GetPlane();
+            var profilePlane = polyline.GetPlane();
             var normal = profilePlane.Normal;
 
             // The cross product of the path and the profile normal gives the axis that tips the
@@ -169,7 +169,7 @@ namespace NorreLia.Application.Miscellaneous.ConcreteVolume
 
             var polyline = new Polyline(new[] { start, end, end1, end2 }, true);
             var region = polyline.ToRegion();
-            var plane = (Plane) polyline.GetPlane();
+            var plane = polyline.GetPlane();
             var normal = plane.Normal;
 
             var vector = _normal * normal;
