@@ -29,16 +29,13 @@ namespace NorreLia.Application.Miscellaneous.ConcreteVolume
         {
             double V_i = 0d;
             Polyline join;
-            bool IntBool;
             List<Line> join_list;
 
 
             join = this.GetOffsetPanel();
 
             // A null offset outline yields a volume of zero and draws nothing.
-            IntBool = join != null;
-
-            if (IntBool)
+            if (join != null)
             {
                 join_list = this.CreateJoists(join).ToList();
 
