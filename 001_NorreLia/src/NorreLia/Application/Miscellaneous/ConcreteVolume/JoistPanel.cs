@@ -55,10 +55,8 @@ namespace NorreLia.Application.Miscellaneous.ConcreteVolume
             return V_i;
         }
 
-        private Line[] CreateJoists(Polyline zip)
+        private Line[] CreateJoists(Polyline outline)
         {
-            Polyline Stairs = zip;
-
             double minX;
             double maxX;
             double minY;
@@ -74,20 +72,20 @@ namespace NorreLia.Application.Miscellaneous.ConcreteVolume
 
             // Rotating by -Angle makes joists run parallel to the Y axis, so ticks can be laid as
             // vertical lines across the X extent.
-            Stairs.Rotate(-Angle);
+            outline.Rotate(-Angle);
 
-            // Get Stairs Vector
-            basPnt = Stairs.StartPoint;
+            // Get outline Vector
+            basPnt = outline.StartPoint;
             vec2 = basPnt.GetVector();
 
             // Move vector to 0, 0
-            Stairs.Move(-vec2);
+            outline.Move(-vec2);
 
-            minX = Stairs.Vertices.Min(v => v.X);
-            maxX = Stairs.Vertices.Max(v => v.X);
+            minX = outline.Vertices.Min(v => v.X);
+            maxX = outline.Vertices.Max(v => v.X);
 
-            minY = Stairs.Vertices.Min(v => v.Y);
-            maxY = Stairs.Vertices.Max(v => v.Y);
+            minY = outline.Vertices.Min(v => v.Y);
+            maxY = outline.Vertices.Max(v => v.Y);
 
 
             delta_p = maxX - minX;
@@ -118,7 +116,7 @@ namespace NorreLia.Application.Miscellaneous.ConcreteVolume
             // ticks are only recoloured.
             try
             {
-                lineas = lnTickArry.Trim(Stairs, Side.In).OfType<Line>().ToList();
+                lineas = lnTickArry.Trim(outline, Side.In).OfType<Line>().ToList();
             }
             catch (Exception)
             {
@@ -131,9 +129,9 @@ namespace NorreLia.Application.Miscellaneous.ConcreteVolume
 
             lineas.Rotate(Angle);
 
-            Stairs.Move(vec2);
+            outline.Move(vec2);
 
-            Stairs.Rotate(Angle);
+            outline.Rotate(Angle);
 
             return lineas.ToArray();
         }
