@@ -27,32 +27,32 @@ namespace NorreLia.Application.Miscellaneous.ConcreteVolume
 
         public double GetJoistsVolume()
         {
-            double V_i = 0d;
-            Polyline join;
-            List<Line> join_list;
+            double volume = 0d;
+            Polyline offsetPanel;
+            List<Line> joists;
 
 
-            join = this.GetOffsetPanel();
+            offsetPanel = this.GetOffsetPanel();
 
             // A null offset outline yields a volume of zero and draws nothing.
-            if (join != null)
+            if (offsetPanel != null)
             {
-                join_list = this.CreateJoists(join).ToList();
+                joists = this.CreateJoists(offsetPanel).ToList();
 
-                V_i = V_i + join_list.Sum(s => this.CalculateVolume(s));
+                volume = volume + joists.Sum(s => this.CalculateVolume(s));
 
-                join_list.ForEach(l => l.XData[Core.ConcereteVolume3DXdata] = true);
+                joists.ForEach(l => l.XData[Core.ConcereteVolume3DXdata] = true);
 
-                join_list.Draw();
+                joists.Draw();
 
-                join.XData[Core.ConcereteVolume3DXdata] = true;
+                offsetPanel.XData[Core.ConcereteVolume3DXdata] = true;
 
-                join.Color = Color.Cyan;
+                offsetPanel.Color = Color.Cyan;
 
-                join.Draw();
+                offsetPanel.Draw();
             }
 
-            return V_i;
+            return volume;
         }
 
         private Line[] CreateJoists(Polyline outline)
@@ -67,7 +67,7 @@ namespace NorreLia.Application.Miscellaneous.ConcreteVolume
 
             List<Line> lineas;
 
-            Vector vec2;
+            Vector startVector;
             Point basPnt;
 
             // Rotating by -Angle makes joists run parallel to the Y axis, so ticks can be laid as
@@ -76,10 +76,10 @@ namespace NorreLia.Application.Miscellaneous.ConcreteVolume
 
             // Get outline Vector
             basPnt = outline.StartPoint;
-            vec2 = basPnt.GetVector();
+            startVector = basPnt.GetVector();
 
             // Move vector to 0, 0
-            outline.Move(-vec2);
+            outline.Move(-startVector);
 
             minX = outline.Vertices.Min(v => v.X);
             maxX = outline.Vertices.Max(v => v.X);
@@ -125,11 +125,11 @@ namespace NorreLia.Application.Miscellaneous.ConcreteVolume
 
             // Undo the move and rotation in reverse order so joists and outline return to drawing
             // coordinates.
-            lineas.Move(vec2);
+            lineas.Move(startVector);
 
             lineas.Rotate(Angle);
 
-            outline.Move(vec2);
+            outline.Move(startVector);
 
             outline.Rotate(Angle);
 
@@ -141,9 +141,9 @@ namespace NorreLia.Application.Miscellaneous.ConcreteVolume
             Polyline Panel;
             Curve curv1, curv2;
             List<Curve> Curves;
-            Curve[] cvs;
+            Curve[] segments;
 
-            List<Point> pnt_l;
+            List<Point> corners;
 
             Panel = this.Panel;
 
@@ -151,28 +151,28 @@ namespace NorreLia.Application.Miscellaneous.ConcreteVolume
             Point[] puntos;
             int j;
 
-            var AngleInt = default(int);
+            var offsetSign = default(int);
 
             // The offset sign follows the polyline's direction so each Offset value moves segments
             // to the same side whatever the winding.
             if (Panel.Polar == Polar.Negative)
             {
 
-                AngleInt = -1;
+                offsetSign = -1;
             }
             else
             {
-                AngleInt = 1;
+                offsetSign = 1;
             }
 
             Curves = new List<Curve>();
 
-            cvs = this.Panel.Segments.ToArray();
+            segments = this.Panel.Segments.ToArray();
 
-            for (int i = 0; i < cvs.Length; i++)
+            for (int i = 0; i < segments.Length; i++)
             {
 
-                curve = cvs[i];
+                curve = segments[i];
 
                 if (curve != null)
                 {
@@ -180,15 +180,15 @@ namespace NorreLia.Application.Miscellaneous.ConcreteVolume
 
                     // Offset is indexed by segment, so it needs at least as many entries as the
                     // panel has segments.
-                    offsetCurve = offsetCurve.Offset(AngleInt * Offset[i]);
+                    offsetCurve = offsetCurve.Offset(offsetSign * Offset[i]);
 
                     Curves.Add(offsetCurve);
                 }
             }
 
-            cvs.Where(s => s != null).ToList().ForEach(v => v.Dispose());
+            segments.Where(s => s != null).ToList().ForEach(v => v.Dispose());
 
-            pnt_l = new List<Point>();
+            corners = new List<Point>();
 
             for (j = 0; j < Curves.Count; j++)
             {
@@ -209,13 +209,13 @@ namespace NorreLia.Application.Miscellaneous.ConcreteVolume
 
                 if (puntos != null && puntos.Length != 0)
                 {
-                    pnt_l.Add(puntos[0]);
+                    corners.Add(puntos[0]);
                 }
             }
 
             Polyline returnValue;
 
-            returnValue = new Polyline(pnt_l.ToArray(), true);
+            returnValue = new Polyline(corners.ToArray(), true);
 
             // Intersection points carry no elevation, so the rebuilt outline is lifted to the
             // panel's level.
@@ -224,9 +224,9 @@ namespace NorreLia.Application.Miscellaneous.ConcreteVolume
             return returnValue;
         }
 
-        private double CalculateVolume(Line a)
+        private double CalculateVolume(Line joist)
         {
-            return a.Length * Width * Depth;
+            return joist.Length * Width * Depth;
         }
     }
 }
