@@ -84,8 +84,7 @@ namespace NorreLia.UserInterface {
             }
         }
         protected virtual void OnValueChanged(ValueChangedArgs e) {
-            var ve = _ValueChanged != null;
-            if (ve) {
+            if (_ValueChanged != null) {
                 _ValueChanged(this, e);
             }
         }
@@ -147,10 +146,8 @@ namespace NorreLia.UserInterface {
         public bool Check() {
             bool c;
             if (OnlyFromList && Enabled) {
-                var a = Value == null;
-                if (a) {
-                    var v = this.GetLable() + "نمی تواند خالی باشد";
-                    MessageBox.Warning(v);
+                if (Value == null) {
+                    MessageBox.Warning(this.GetLable() + "نمی تواند خالی باشد");
                     c = false;
                 }
                 else {
@@ -174,8 +171,7 @@ namespace NorreLia.UserInterface {
                 // OnlyFromList is clear, the value is the raw Text.
                 if (OnlyFromList) {
                     object m = null;
-                    var ae = Items.Count > 0;
-                    if (ae) {
+                    if (Items.Count > 0) {
                         var c = Items[0];
                         // Only the first item's type is checked, so the list is treated as if all
                         // items share that type.
@@ -236,13 +232,11 @@ namespace NorreLia.UserInterface {
         private object GetValueByCriteria(string a) {
             object c = null;
             foreach (var b in Items) {
-                bool d;
                 if (b != null) {
                     var e = b.GetType().GetProperty(DisplayMember);
                     if (e != null) {
                         var str = e.GetValue(b, null).ToString();
-                        d = str == (a);
-                        if (d) {
+                        if (str == (a)) {
                             c = b;
                             break;
                         }
