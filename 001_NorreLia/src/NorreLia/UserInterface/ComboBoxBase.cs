@@ -144,50 +144,50 @@ namespace NorreLia.UserInterface {
         /// controls always pass.
         /// </summary>
         public bool Check() {
-            bool c;
+            bool valid;
             if (OnlyFromList && Enabled) {
                 if (Value == null) {
                     MessageBox.Warning(this.GetLable() + "نمی تواند خالی باشد");
-                    c = false;
+                    valid = false;
                 }
                 else {
-                    c = true;
+                    valid = true;
                 }
             }
             else {
-                c = true;
+                valid = true;
             }
-            return c;
+            return valid;
         }
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         [DefaultValue(null)]
         public object BindingProperty {
             get {
-                object ee;
+                object result;
                 // When OnlyFromList is set, the value comes from the list. With no items it is
                 // null. When the first item is a string, it is the selected string. Otherwise it
                 // is the first item whose DisplayMember text equals the current Text. When
                 // OnlyFromList is clear, the value is the raw Text.
                 if (OnlyFromList) {
-                    object m = null;
+                    object item = null;
                     if (Items.Count > 0) {
-                        var c = Items[0];
+                        var firstItem = Items[0];
                         // Only the first item's type is checked, so the list is treated as if all
                         // items share that type.
-                        if (c.GetType() == typeof(string)) {
-                            m = SelectedItem;
+                        if (firstItem.GetType() == typeof(string)) {
+                            item = SelectedItem;
                         }
                         else {
-                            m = GetValueByCriteria(Text);
+                            item = GetValueByCriteria(Text);
                         }
                     }
-                    ee = m;
+                    result = item;
                 }
                 else {
-                    ee = Text;
+                    result = Text;
                 }
-                return ee;
+                return result;
             }
             set {
                 if (OnlyFromList) {
@@ -195,26 +195,26 @@ namespace NorreLia.UserInterface {
                     // is.
                     if (Items.Count > 0) {
                         object criteria;
-                        var a = Items[0];
-                        var t = a.GetType();
-                        if (t == typeof(string)) {
+                        var firstItem = Items[0];
+                        var itemType = firstItem.GetType();
+                        if (itemType == typeof(string)) {
                             criteria = value;
                         }
                         else {
-                            var txt = String.Empty;
+                            var displayText = String.Empty;
                             // For items that are not strings, the incoming value is deserialized
                             // into the type of the first item, and its DisplayMember text is used
                             // to find a matching list item. The selection is therefore matched by
                             // display text, not by reference or equality.
-                            var p = JSONSerializer.Deserialize(value, t);
-                            var pr = p.GetType().GetProperty(DisplayMember);
+                            var deserialized = JSONSerializer.Deserialize(value, itemType);
+                            var displayProperty = deserialized.GetType().GetProperty(DisplayMember);
                             // If DisplayMember names no property on the deserialized type, the
                             // search text stays empty. Only an item whose display text is empty
                             // can then match.
-                            if (pr != null) {
-                                txt = pr.GetValue(p, null).ToString();
+                            if (displayProperty != null) {
+                                displayText = displayProperty.GetValue(deserialized, null).ToString();
                             }
-                            criteria = GetValueByCriteria(txt);
+                            criteria = GetValueByCriteria(displayText);
                         }
                         SelectedItem = criteria;
                     }
@@ -229,21 +229,21 @@ namespace NorreLia.UserInterface {
         /// if none matches. Null items, and items lacking that property, are skipped. The
         /// comparison is ordinal and case-sensitive.
         /// </summary>
-        private object GetValueByCriteria(string a) {
-            object c = null;
-            foreach (var b in Items) {
-                if (b != null) {
-                    var e = b.GetType().GetProperty(DisplayMember);
-                    if (e != null) {
-                        var str = e.GetValue(b, null).ToString();
-                        if (str == (a)) {
-                            c = b;
+        private object GetValueByCriteria(string text) {
+            object match = null;
+            foreach (var item in Items) {
+                if (item != null) {
+                    var displayProperty = item.GetType().GetProperty(DisplayMember);
+                    if (displayProperty != null) {
+                        var itemText = displayProperty.GetValue(item, null).ToString();
+                        if (itemText == (text)) {
+                            match = item;
                             break;
                         }
                     }
                 }
             }
-            return c;
+            return match;
         }
 
         /// <summary>
