@@ -61,26 +61,26 @@ namespace NorreLia.UserInterface {
         /// </summary>
         public event ValueChangedEventHandler ValueChanged {
             add {
-                ValueChangedEventHandler x;
-                ValueChangedEventHandler y;
-                ValueChangedEventHandler z;
-                x = _ValueChanged;
+                ValueChangedEventHandler current;
+                ValueChangedEventHandler snapshot;
+                ValueChangedEventHandler updated;
+                current = _ValueChanged;
                 do {
-                    y = x;
-                    z = (ValueChangedEventHandler)Delegate.Combine(y, value);
-                    x = System.Threading.Interlocked.CompareExchange<ValueChangedEventHandler>(ref _ValueChanged, z, y);
-                } while (x != y);
+                    snapshot = current;
+                    updated = (ValueChangedEventHandler)Delegate.Combine(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange<ValueChangedEventHandler>(ref _ValueChanged, updated, snapshot);
+                } while (current != snapshot);
             }
             remove {
-                ValueChangedEventHandler x;
-                ValueChangedEventHandler y;
-                ValueChangedEventHandler z;
-                x = _ValueChanged;
+                ValueChangedEventHandler current;
+                ValueChangedEventHandler snapshot;
+                ValueChangedEventHandler updated;
+                current = _ValueChanged;
                 do {
-                    y = x;
-                    z = (ValueChangedEventHandler)Delegate.Remove(y, value);
-                    x = System.Threading.Interlocked.CompareExchange<ValueChangedEventHandler>(ref _ValueChanged, z, y);
-                } while (x != y);
+                    snapshot = current;
+                    updated = (ValueChangedEventHandler)Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange<ValueChangedEventHandler>(ref _ValueChanged, updated, snapshot);
+                } while (current != snapshot);
             }
         }
         protected virtual void OnValueChanged(ValueChangedArgs e) {
@@ -251,26 +251,26 @@ namespace NorreLia.UserInterface {
         /// </summary>
         public event PropertyChangedEventHandler PropertyChanged {
             add {
-                PropertyChangedEventHandler x;
-                PropertyChangedEventHandler y;
-                PropertyChangedEventHandler z;
-                x = _PropertyChanged;
+                PropertyChangedEventHandler current;
+                PropertyChangedEventHandler snapshot;
+                PropertyChangedEventHandler updated;
+                current = _PropertyChanged;
                 do {
-                    y = x;
-                    z = (PropertyChangedEventHandler)Delegate.Combine(y, value);
-                    x = System.Threading.Interlocked.CompareExchange<PropertyChangedEventHandler>(ref _PropertyChanged, z, y);
-                } while (x != y);
+                    snapshot = current;
+                    updated = (PropertyChangedEventHandler)Delegate.Combine(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange<PropertyChangedEventHandler>(ref _PropertyChanged, updated, snapshot);
+                } while (current != snapshot);
             }
             remove {
-                PropertyChangedEventHandler x;
-                PropertyChangedEventHandler y;
-                PropertyChangedEventHandler z;
-                x = _PropertyChanged;
+                PropertyChangedEventHandler current;
+                PropertyChangedEventHandler snapshot;
+                PropertyChangedEventHandler updated;
+                current = _PropertyChanged;
                 do {
-                    y = x;
-                    z = (PropertyChangedEventHandler)Delegate.Remove(y, value);
-                    x = System.Threading.Interlocked.CompareExchange<PropertyChangedEventHandler>(ref _PropertyChanged, z, y);
-                } while (x != y);
+                    snapshot = current;
+                    updated = (PropertyChangedEventHandler)Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange<PropertyChangedEventHandler>(ref _PropertyChanged, updated, snapshot);
+                } while (current != snapshot);
             }
         }
         protected virtual void OnPropertyChanged(string propertyName) {
