@@ -24,7 +24,7 @@ namespace NorreLia.UserInterface
             base.OnAction();
 
             // This runs after base.OnAction, so the base handling finishes before the wizard
-            // moves. The step value 2 goes straight to the wizard's navigation call, and each a
+            // moves. The step value 2 goes straight to the wizard's navigation call, and the wizard
             // argument must be a Wizard or the cast throws InvalidCastException.
             NavigateWizard(Wizard, 2);
         }
@@ -38,45 +38,45 @@ namespace NorreLia.UserInterface
         /// These helpers take object and cast to the concrete control type, so a wrong type fails
         /// only at run time with InvalidCastException.
         /// </summary>
-        internal static void NavigateWizard(object a, int b) => ((NorreLia.UserInterface.Wizard)a).Return(b);
+        internal static void NavigateWizard(object wizard, int steps) => ((NorreLia.UserInterface.Wizard)wizard).Return(steps);
 
-        internal static void SuspendLayoutOf(object a) => ((System.Windows.Forms.Control)a).SuspendLayout();
+        internal static void SuspendLayoutOf(object control) => ((System.Windows.Forms.Control)control).SuspendLayout();
 
-        internal static void SuspendPageLayout(object a) => ((System.Windows.Forms.Control)a).SuspendLayout();
+        internal static void SuspendPageLayout(object control) => ((System.Windows.Forms.Control)control).SuspendLayout();
 
-        internal static object GetControls(object a) => ((System.Windows.Forms.Control)a).Controls;
+        internal static object GetControls(object control) => ((System.Windows.Forms.Control)control).Controls;
 
-        internal static void AddControl(object a, object b) => ((System.Windows.Forms.Control.ControlCollection)a).Add((System.Windows.Forms.Control)b);
+        internal static void AddControl(object controls, object control) => ((System.Windows.Forms.Control.ControlCollection)controls).Add((System.Windows.Forms.Control)control);
 
-        internal static void SetText(object a, object b) => ((System.Windows.Forms.Control)a).Text = (string)b;
+        internal static void SetText(object control, object text) => ((System.Windows.Forms.Control)control).Text = (string)text;
 
-        internal static void SetAllowNull(object a, bool value) => ((NorreLia.UserInterface.RadioButtonBase)a).AllowNull = value;
+        internal static void SetAllowNull(object control, bool value) => ((NorreLia.UserInterface.RadioButtonBase)control).AllowNull = value;
 
-        internal static void SetAutoSize(object a, bool b) => ((System.Windows.Forms.Control)a).AutoSize = b;
+        internal static void SetAutoSize(object control, bool autoSize) => ((System.Windows.Forms.Control)control).AutoSize = autoSize;
 
-        internal static void SetLocation(object a, System.Drawing.Point b) => ((System.Windows.Forms.Control)a).Location = b;
+        internal static void SetLocation(object control, System.Drawing.Point location) => ((System.Windows.Forms.Control)control).Location = location;
 
-        internal static void SetName(object a, object b) => ((System.Windows.Forms.Control)a).Name = (string)b;
+        internal static void SetName(object control, object name) => ((System.Windows.Forms.Control)control).Name = (string)name;
 
-        internal static void SetSize(object a, System.Drawing.Size b) => ((System.Windows.Forms.Control)a).Size = b;
+        internal static void SetSize(object control, System.Drawing.Size size) => ((System.Windows.Forms.Control)control).Size = size;
 
-        internal static void SetTabIndex(object a, int b) => ((System.Windows.Forms.Control)a).TabIndex = b;
+        internal static void SetTabIndex(object control, int tabIndex) => ((System.Windows.Forms.Control)control).TabIndex = tabIndex;
 
-        internal static void SetTabStop(object a, bool b) => ((System.Windows.Forms.RadioButton)a).TabStop = b;
+        internal static void SetTabStop(object control, bool tabStop) => ((System.Windows.Forms.RadioButton)control).TabStop = tabStop;
 
-        internal static void SetUseVisualStyleBackColor(object a, bool b) => ((System.Windows.Forms.ButtonBase)a).UseVisualStyleBackColor = b;
+        internal static void SetUseVisualStyleBackColor(object control, bool useVisualStyleBackColor) => ((System.Windows.Forms.ButtonBase)control).UseVisualStyleBackColor = useVisualStyleBackColor;
 
-        internal static object GetPageControls(object a) => ((System.Windows.Forms.Control)a).Controls;
+        internal static object GetPageControls(object control) => ((System.Windows.Forms.Control)control).Controls;
 
         /// <summary>
         /// Each SuspendLayout must be paired with a ResumeLayout, or layout stays deferred and
         /// added controls are not arranged.
         /// </summary>
-        internal static void ResumeControlLayout(object a, bool b) => ((System.Windows.Forms.Control)a).ResumeLayout(b);
+        internal static void ResumeControlLayout(object control, bool performLayout) => ((System.Windows.Forms.Control)control).ResumeLayout(performLayout);
 
-        internal static void PerformControlLayout(object a) => ((System.Windows.Forms.Control)a).PerformLayout();
+        internal static void PerformControlLayout(object control) => ((System.Windows.Forms.Control)control).PerformLayout();
 
-        internal static void ResumePageLayout(object a, bool b) => ((System.Windows.Forms.Control)a).ResumeLayout(b);
+        internal static void ResumePageLayout(object control, bool performLayout) => ((System.Windows.Forms.Control)control).ResumeLayout(performLayout);
         private System.Windows.Forms.RadioButton radioButton1;
         private System.Windows.Forms.RadioButton radioButton2;
         private System.Windows.Forms.RadioButton radioButton3;
