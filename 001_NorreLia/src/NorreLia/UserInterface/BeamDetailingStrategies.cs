@@ -139,27 +139,27 @@ namespace NorreLia.UserInterface
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SuspendPageLayout(object a)
+        internal static void SuspendPageLayout(object control)
         {
-            ((System.Windows.Forms.Control)a).SuspendLayout();
+            ((System.Windows.Forms.Control)control).SuspendLayout();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetPageControls(object a)
+        internal static object GetPageControls(object control)
         {
-            return ((System.Windows.Forms.Control)a).Controls;
+            return ((System.Windows.Forms.Control)control).Controls;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SuspendControlLayout(object a)
+        internal static void SuspendControlLayout(object control)
         {
-            ((System.Windows.Forms.Control)a).SuspendLayout();
+            ((System.Windows.Forms.Control)control).SuspendLayout();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetControls(object a)
+        internal static object GetControls(object control)
         {
-            return ((System.Windows.Forms.Control)a).Controls;
+            return ((System.Windows.Forms.Control)control).Controls;
         }
 
         /// <summary>
@@ -167,84 +167,84 @@ namespace NorreLia.UserInterface
         /// InvalidCastException at run time.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AddControlTo(object a, object b)
+        internal static void AddControlTo(object controls, object control)
         {
-            ((System.Windows.Forms.Control.ControlCollection)a).Add((System.Windows.Forms.Control)b);
+            ((System.Windows.Forms.Control.ControlCollection)controls).Add((System.Windows.Forms.Control)control);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void PerformControlLayout(object a)
+        internal static void PerformControlLayout(object control)
         {
-            ((System.Windows.Forms.Control)a).PerformLayout();
+            ((System.Windows.Forms.Control)control).PerformLayout();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetText(object a, object b)
+        internal static void SetText(object control, object text)
         {
-            ((System.Windows.Forms.Control)a).Text = (string)b;
+            ((System.Windows.Forms.Control)control).Text = (string)text;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetAllowNull(object a, bool value)
+        internal static void SetAllowNull(object control, bool value)
         {
-            ((RadioButtonBase)a).AllowNull = value;
+            ((RadioButtonBase)control).AllowNull = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetAutoSize(object a, bool b)
+        internal static void SetAutoSize(object control, bool autoSize)
         {
-            ((System.Windows.Forms.Control)a).AutoSize = b;
+            ((System.Windows.Forms.Control)control).AutoSize = autoSize;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetLocation(object a, System.Drawing.Point b)
+        internal static void SetLocation(object control, System.Drawing.Point location)
         {
-            ((System.Windows.Forms.Control)a).Location = b;
+            ((System.Windows.Forms.Control)control).Location = location;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetName(object a, object b)
+        internal static void SetName(object control, object name)
         {
-            ((System.Windows.Forms.Control)a).Name = (string)b;
+            ((System.Windows.Forms.Control)control).Name = (string)name;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetSize(object a, System.Drawing.Size b)
+        internal static void SetSize(object control, System.Drawing.Size size)
         {
-            ((System.Windows.Forms.Control)a).Size = b;
+            ((System.Windows.Forms.Control)control).Size = size;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetTabIndex(object a, int b)
+        internal static void SetTabIndex(object control, int tabIndex)
         {
-            ((System.Windows.Forms.Control)a).TabIndex = b;
+            ((System.Windows.Forms.Control)control).TabIndex = tabIndex;
         }
 
         /// <summary>
         /// Casts to RadioButton, so this accepts only radio buttons, not any Control.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetTabStop(object a, bool b)
+        internal static void SetTabStop(object control, bool tabStop)
         {
-            ((System.Windows.Forms.RadioButton)a).TabStop = b;
+            ((System.Windows.Forms.RadioButton)control).TabStop = tabStop;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetUseVisualStyleBackColor(object a, bool b)
+        internal static void SetUseVisualStyleBackColor(object control, bool useVisualStyleBackColor)
         {
-            ((System.Windows.Forms.ButtonBase)a).UseVisualStyleBackColor = b;
+            ((System.Windows.Forms.ButtonBase)control).UseVisualStyleBackColor = useVisualStyleBackColor;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ResumeControlLayout(object a, bool b)
+        internal static void ResumeControlLayout(object control, bool performLayout)
         {
-            ((System.Windows.Forms.Control)a).ResumeLayout(b);
+            ((System.Windows.Forms.Control)control).ResumeLayout(performLayout);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ResumePageLayout(object a, bool b)
+        internal static void ResumePageLayout(object control, bool performLayout)
         {
-            ((System.Windows.Forms.Control)a).ResumeLayout(b);
+            ((System.Windows.Forms.Control)control).ResumeLayout(performLayout);
         }
     }
 }
