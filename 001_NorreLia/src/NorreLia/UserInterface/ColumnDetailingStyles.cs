@@ -121,88 +121,88 @@ namespace NorreLia.UserInterface
         /// as its own method rather than inlined at the call site.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AddClickHandler(object a, object b) =>
-            ((System.Windows.Forms.Control)a).Click += (EventHandler)b;
+        internal static void AddClickHandler(object control, object handler) =>
+            ((System.Windows.Forms.Control)control).Click += (EventHandler)handler;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool IsChecked(object a) => ((RadioButton)a).Value;
+        internal static bool IsChecked(object radioButton) => ((RadioButton)radioButton).Value;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static DialogResult ShowWarning(object a) =>
-            NorreLia.UserInterface.MessageBox.Warning((string)a);
+        internal static DialogResult ShowWarning(object message) =>
+            NorreLia.UserInterface.MessageBox.Warning((string)message);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static DialogResult ShowQuestion(object a, MessageBoxButtons buttons) =>
-            NorreLia.UserInterface.MessageBox.Question((string)a, buttons);
+        internal static DialogResult ShowQuestion(object message, MessageBoxButtons buttons) =>
+            NorreLia.UserInterface.MessageBox.Question((string)message, buttons);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void GoToNextPage(object a) => ((Wizard)a).GoNext();
+        internal static void GoToNextPage(object wizard) => ((Wizard)wizard).GoNext();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetChecked(object a, bool value) => ((RadioButton)a).Value = value;
+        internal static void SetChecked(object radioButton, bool value) => ((RadioButton)radioButton).Value = value;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SuspendControlLayout(object a) => ((System.Windows.Forms.Control)a).SuspendLayout();
+        internal static void SuspendControlLayout(object control) => ((System.Windows.Forms.Control)control).SuspendLayout();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SuspendPanelLayout(object a) => ((System.Windows.Forms.Control)a).SuspendLayout();
+        internal static void SuspendPanelLayout(object control) => ((System.Windows.Forms.Control)control).SuspendLayout();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetControls(object a) => ((System.Windows.Forms.Control)a).Controls;
+        internal static object GetControls(object control) => ((System.Windows.Forms.Control)control).Controls;
 
         /// <summary>
         /// The first argument must be a ControlCollection, such as the result of GetControls, and
         /// the second a Control.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AddControl(object a, object b) => ((System.Windows.Forms.Control.ControlCollection)a).Add((System.Windows.Forms.Control)b);
+        internal static void AddControl(object controls, object control) => ((System.Windows.Forms.Control.ControlCollection)controls).Add((System.Windows.Forms.Control)control);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetText(object a, object b) => ((System.Windows.Forms.Control)a).Text = (string)b;
+        internal static void SetText(object control, object text) => ((System.Windows.Forms.Control)control).Text = (string)text;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetAllowNull(object a, bool value) => ((RadioButtonBase)a).AllowNull = value;
+        internal static void SetAllowNull(object control, bool value) => ((RadioButtonBase)control).AllowNull = value;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetAutoSize(object a, bool value) => ((System.Windows.Forms.Control)a).AutoSize = value;
+        internal static void SetAutoSize(object control, bool value) => ((System.Windows.Forms.Control)control).AutoSize = value;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetLocation(object a, System.Drawing.Point p) => ((System.Windows.Forms.Control)a).Location = p;
+        internal static void SetLocation(object control, System.Drawing.Point p) => ((System.Windows.Forms.Control)control).Location = p;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetName(object a, object b) => ((System.Windows.Forms.Control)a).Name = (string)b;
+        internal static void SetName(object control, object name) => ((System.Windows.Forms.Control)control).Name = (string)name;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetSize(object a, System.Drawing.Size size) => ((System.Windows.Forms.Control)a).Size = size;
+        internal static void SetSize(object control, System.Drawing.Size size) => ((System.Windows.Forms.Control)control).Size = size;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetTabIndex(object a, int i) => ((System.Windows.Forms.Control)a).TabIndex = i;
+        internal static void SetTabIndex(object control, int i) => ((System.Windows.Forms.Control)control).TabIndex = i;
 
         /// <summary>
         /// The cast is to the Windows Forms RadioButton, not to the RadioButton type used by the
         /// fields.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetTabStop(object a, bool value) => ((System.Windows.Forms.RadioButton)a).TabStop = value;
+        internal static void SetTabStop(object control, bool value) => ((System.Windows.Forms.RadioButton)control).TabStop = value;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetUseVisualStyleBackColor(object a, bool value) =>
-            ((System.Windows.Forms.ButtonBase)a).UseVisualStyleBackColor = value;
+        internal static void SetUseVisualStyleBackColor(object control, bool value) =>
+            ((System.Windows.Forms.ButtonBase)control).UseVisualStyleBackColor = value;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetChildControls(object a) => ((System.Windows.Forms.Control)a).Controls;
+        internal static object GetChildControls(object control) => ((System.Windows.Forms.Control)control).Controls;
 
         /// <summary>
         /// Pass false to resume without an immediate layout pass and follow with ApplyLayout where
         /// one is needed.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ResumeControlLayout(object a, bool performLayout) => ((System.Windows.Forms.Control)a).ResumeLayout(performLayout);
+        internal static void ResumeControlLayout(object control, bool performLayout) => ((System.Windows.Forms.Control)control).ResumeLayout(performLayout);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ApplyLayout(object a) => ((System.Windows.Forms.Control)a).PerformLayout();
+        internal static void ApplyLayout(object control) => ((System.Windows.Forms.Control)control).PerformLayout();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ResumePageLayout(object a, bool performLayout) => ((System.Windows.Forms.Control)a).ResumeLayout(performLayout);
+        internal static void ResumePageLayout(object control, bool performLayout) => ((System.Windows.Forms.Control)control).ResumeLayout(performLayout);
     }
 }
