@@ -20,12 +20,12 @@ namespace Wizards
         }
 
         /// <summary>
-        /// Sets the real Dock on any Control; the cast throws if a is not one.
+        /// Sets the real Dock on any Control; the cast throws if control is not one.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetControlDock(object a, DockStyle b)
+        internal static void SetControlDock(object control, DockStyle dock)
         {
-            ((Control) a).Dock = b;
+            ((Control) control).Dock = dock;
         }
     }
 }
