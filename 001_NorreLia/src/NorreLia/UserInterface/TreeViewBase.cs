@@ -99,10 +99,10 @@ namespace NorreLia.UserInterface
         {
             // Pages are numbered in GetAllNodes order, skipping nodes without a page. For example,
             // with startFrom 5 and three pages, the tab indexes are 5, 6 and 7.
-            TreeNode[] nps = this.GetAllNodes().Select(n=>n).Where(n=>n.Page!=null).ToArray();
-            for (int i = 0; i < nps.Length; i++)
+            TreeNode[] pagedNodes = this.GetAllNodes().Select(n=>n).Where(n=>n.Page!=null).ToArray();
+            for (int i = 0; i < pagedNodes.Length; i++)
             {
-                nps[i].Page.TabIndex = i + startFrom;
+                pagedNodes[i].Page.TabIndex = i + startFrom;
             }
         }
         #endregion Public Subs
