@@ -82,8 +82,7 @@ namespace NorreLia.UserInterface
 
         private void ShowVersion(AutoCADS version, System.Windows.Forms.Label versionLabel)
         {
-            System.Boolean blab = AutoCadRegistryLocator.IsAutoCadInstalled(version);
-            if (blab)
+            if (AutoCadRegistryLocator.IsAutoCadInstalled(version))
             {
                 tableLayoutPanel1.Controls.Add(versionLabel);
                 // An installed version always gets a tile, but the tile is clickable only when its
@@ -95,21 +94,20 @@ namespace NorreLia.UserInterface
         private void AutoCADControl_MouseMove(object sender, MouseEventArgs e)
         {
             // All tiles share these handlers, so the sender gives the tile being hovered.
-            Control ele = sender as Control;
-            ele.BackColor = Color.LightGray;
+            Control tile = sender as Control;
+            tile.BackColor = Color.LightGray;
         }
 
         private void AutoCADControl_MouseLeave(object sender, EventArgs e)
         {
-            Control ele = sender as Control;
-            ele.BackColor = Color.Transparent;
+            Control tile = sender as Control;
+            tile.BackColor = Color.Transparent;
         }
 
-        private void LaunchProgram(string version)
+        private void LaunchProgram(string installFolder)
         {
             // A missing project file stops the launch before any script is written.
-            bool blab = File.Exists(FileName);
-            if (!blab)
+            if (!File.Exists(FileName))
             {
                 MessageBox.Show("The Project File item is wrong");
                 return;
@@ -121,99 +119,97 @@ namespace NorreLia.UserInterface
             // before.
             string lispFileName = tempDir + "Launcher.lsp";
 
-            StreamWriter sw3 = new StreamWriter(lispFileName);
-            string fn = "";
-            string dn = dictionaryName;
-            // With a non-empty SourceProg, the project path goes into the script and fn stays
-            // empty. Otherwise the path is passed on the command line instead.
+            StreamWriter scriptWriter = new StreamWriter(lispFileName);
+            string fileArgument = "";
+            // With a non-empty SourceProg, the project path goes into the script and fileArgument
+            // stays empty. Otherwise the path is passed on the command line instead.
             if (SourceProg != "")
             {
-                sw3.WriteLine("(vlax-ldata-put (vlax-ldata-get \"" + dn + "" + SourceProg + "");
+                scriptWriter.WriteLine("(vlax-ldata-put (vlax-ldata-get \"" + dictionaryName + "" + SourceProg + "");
                 // Backslashes become forward slashes so the path can sit inside a Lisp string.
-                sw3.WriteLine(("(vlax-ldata-put (vlax-ldata-get \"" + dn + "" + FileName + "").Replace('\\', '/'));
+                scriptWriter.WriteLine(("(vlax-ldata-put (vlax-ldata-get \"" + dictionaryName + "" + FileName + "").Replace('\\', '/'));
             }
             else
             {
-                fn = FileName;
+                fileArgument = FileName;
             }
-            sw3.WriteLine("");
-            sw3.WriteLine(LoadingCommand);
+            scriptWriter.WriteLine("");
+            scriptWriter.WriteLine(LoadingCommand);
             // The writer must be closed before the process starts, so the script is fully flushed
             // to disk before the CAD program can read it.
-            sw3.Close();
-            // The version argument is the install folder read from the registry, and the
-            // executable name is appended to it.
-            Process.Start(version + "\\" + "LanraRix.exe", "\"" + fn.Replace('\\', '/') + "" + tempDir + "\\" + "\"");
+            scriptWriter.Close();
+            // installFolder is the install folder read from the registry, and the executable name
+            // is appended to it.
+            Process.Start(installFolder + "\\" + "LanraRix.exe", "\"" + fileArgument.Replace('\\', '/') + "" + tempDir + "\\" + "\"");
             // Disposing the parent closes the host form once the launch has been requested.
             Parent.Dispose();
         }
 
         private void pictureBoxAutoCAD2010_Click(object sender, EventArgs e)
         {
-            // The registry value is cast to string and used as the folder that holds the
-            // executable.
-            string ver = (string)AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2010);
-            LaunchProgram(ver);
+            // The registry value is used as the folder that holds the executable.
+            string installFolder = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2010);
+            LaunchProgram(installFolder);
         }
 
         private void pictureBoxAutoCAD2012_Click(object sender, EventArgs e)
         {
-            string ver = (string)AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2012);
-            LaunchProgram(ver);
+            string installFolder = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2012);
+            LaunchProgram(installFolder);
         }
 
         private void pictureBoxAutoCAD2011_Click(object sender, EventArgs e)
         {
-            string ver = (string)AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2011);
-            LaunchProgram(ver);
+            string installFolder = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2011);
+            LaunchProgram(installFolder);
         }
 
         private void pictureBoxAutoCAD2013_Click(object sender, EventArgs e)
         {
-            string ver = (string)AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2013);
-            LaunchProgram(ver);
+            string installFolder = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2013);
+            LaunchProgram(installFolder);
         }
 
         private void pictureBoxAutoCAD2014_Click(object sender, EventArgs e)
         {
-            string ver = (string)AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2014);
-            LaunchProgram(ver);
+            string installFolder = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2014);
+            LaunchProgram(installFolder);
         }
 
         private void pictureBoxAutoCAD2015_Click(object sender, EventArgs e)
         {
-            string ver = (string)AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2015);
-            LaunchProgram(ver);
+            string installFolder = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2015);
+            LaunchProgram(installFolder);
         }
 
         private void pictureBoxAutoCAD2016_Click(object sender, EventArgs e)
         {
-            string ver = (string)AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2016);
-            LaunchProgram(ver);
+            string installFolder = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2016);
+            LaunchProgram(installFolder);
         }
 
         private void pictureBoxAutoCAD2017_Click(object sender, EventArgs e)
         {
-            string ver = (string)AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2017);
-            LaunchProgram(ver);
+            string installFolder = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2017);
+            LaunchProgram(installFolder);
         }
 
         private void pictureBoxAutoCAD2018_Click(object sender, EventArgs e)
         {
-            string ver = (string)AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2018);
-            LaunchProgram(ver);
+            string installFolder = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2018);
+            LaunchProgram(installFolder);
         }
 
         private void pictureBoxAutoCAD2019_Click(object sender, EventArgs e)
         {
-            string ver = (string)AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2019);
-            LaunchProgram(ver);
+            string installFolder = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2019);
+            LaunchProgram(installFolder);
         }
 
         private void pictureBoxAutoCAD2020_Click(object sender, EventArgs e)
         {
-            string ver = (string)AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2020);
-            LaunchProgram(ver);
+            string installFolder = AutoCadRegistryLocator.ReadInstallValue(AutoCADS.AutoCAD2020);
+            LaunchProgram(installFolder);
         }
 
         protected override void Dispose(bool disposing)
@@ -261,7 +257,7 @@ namespace NorreLia.UserInterface
             // 
             // label2010
             // 
-            this.label2010.Image = global::NorreLia.UserInterface.Properties.Resources.GetFirstBitmap();
+            this.label2010.Image = global::NorreLia.UserInterface.Properties.Resources.GetBackBitmap();
             this.label2010.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.label2010.Location = new System.Drawing.Point(338, 18);
             this.label2010.Name = "label2010";
@@ -274,7 +270,7 @@ namespace NorreLia.UserInterface
             // 
             // label2011
             // 
-            this.label2011.Image = global::NorreLia.UserInterface.Properties.Resources.GetSecondBitmap();
+            this.label2011.Image = global::NorreLia.UserInterface.Properties.Resources.GetCancelBitmap();
             this.label2011.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.label2011.Location = new System.Drawing.Point(448, 15);
             this.label2011.Name = "label2011";
@@ -287,7 +283,7 @@ namespace NorreLia.UserInterface
             // 
             // label2017
             // 
-            this.label2017.Image = global::NorreLia.UserInterface.Properties.Resources.GetSixthBitmap();
+            this.label2017.Image = global::NorreLia.UserInterface.Properties.Resources.GetOpenBitmap();
             this.label2017.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.label2017.Location = new System.Drawing.Point(347, 205);
             this.label2017.Name = "label2017";
@@ -300,7 +296,7 @@ namespace NorreLia.UserInterface
             // 
             // label2016
             // 
-            this.label2016.Image = global::NorreLia.UserInterface.Properties.Resources.GetFifthBitmap();
+            this.label2016.Image = global::NorreLia.UserInterface.Properties.Resources.GetNextBitmap();
             this.label2016.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.label2016.Location = new System.Drawing.Point(379, 127);
             this.label2016.Name = "label2016";
@@ -313,7 +309,7 @@ namespace NorreLia.UserInterface
             // 
             // label2015
             // 
-            this.label2015.Image = global::NorreLia.UserInterface.Properties.Resources.GetFifthBitmap();
+            this.label2015.Image = global::NorreLia.UserInterface.Properties.Resources.GetNextBitmap();
             this.label2015.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.label2015.Location = new System.Drawing.Point(347, 127);
             this.label2015.Name = "label2015";
@@ -326,7 +322,7 @@ namespace NorreLia.UserInterface
             // 
             // label2013
             // 
-            this.label2013.Image = global::NorreLia.UserInterface.Properties.Resources.GetFourthBitmap();
+            this.label2013.Image = global::NorreLia.UserInterface.Properties.Resources.GetFinishBitmap();
             this.label2013.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.label2013.Location = new System.Drawing.Point(447, 15);
             this.label2013.Name = "label2013";
@@ -352,7 +348,7 @@ namespace NorreLia.UserInterface
             // 
             // label2014
             // 
-            this.label2014.Image = global::NorreLia.UserInterface.Properties.Resources.GetFifthBitmap();
+            this.label2014.Image = global::NorreLia.UserInterface.Properties.Resources.GetNextBitmap();
             this.label2014.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.label2014.Location = new System.Drawing.Point(347, 15);
             this.label2014.Name = "label2014";
@@ -365,7 +361,7 @@ namespace NorreLia.UserInterface
             // 
             // label2018
             // 
-            this.label2018.Image = global::NorreLia.UserInterface.Properties.Resources.GetSixthBitmap();
+            this.label2018.Image = global::NorreLia.UserInterface.Properties.Resources.GetOpenBitmap();
             this.label2018.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.label2018.Location = new System.Drawing.Point(500, 71);
             this.label2018.Name = "label2018";
@@ -378,7 +374,7 @@ namespace NorreLia.UserInterface
             // 
             // label2019
             // 
-            this.label2019.Image = global::NorreLia.UserInterface.Properties.Resources.GetSixthBitmap();
+            this.label2019.Image = global::NorreLia.UserInterface.Properties.Resources.GetOpenBitmap();
             this.label2019.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.label2019.Location = new System.Drawing.Point(400, 71);
             this.label2019.Name = "label2019";
@@ -391,7 +387,7 @@ namespace NorreLia.UserInterface
             // 
             // label2020
             // 
-            this.label2020.Image = global::NorreLia.UserInterface.Properties.Resources.GetSixthBitmap();
+            this.label2020.Image = global::NorreLia.UserInterface.Properties.Resources.GetOpenBitmap();
             this.label2020.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.label2020.Location = new System.Drawing.Point(400, 71);
             this.label2020.Name = "label2020";

@@ -61,31 +61,30 @@ namespace NorreLia.UserInterface {
         /// </summary>
         public event ValueChangedEventHandler ValueChanged {
             add {
-                ValueChangedEventHandler x;
-                ValueChangedEventHandler y;
-                ValueChangedEventHandler z;
-                x = _ValueChanged;
+                ValueChangedEventHandler current;
+                ValueChangedEventHandler snapshot;
+                ValueChangedEventHandler updated;
+                current = _ValueChanged;
                 do {
-                    y = x;
-                    z = (ValueChangedEventHandler)Delegate.Combine(y, value);
-                    x = System.Threading.Interlocked.CompareExchange<ValueChangedEventHandler>(ref _ValueChanged, z, y);
-                } while (x != y);
+                    snapshot = current;
+                    updated = (ValueChangedEventHandler)Delegate.Combine(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange<ValueChangedEventHandler>(ref _ValueChanged, updated, snapshot);
+                } while (current != snapshot);
             }
             remove {
-                ValueChangedEventHandler x;
-                ValueChangedEventHandler y;
-                ValueChangedEventHandler z;
-                x = _ValueChanged;
+                ValueChangedEventHandler current;
+                ValueChangedEventHandler snapshot;
+                ValueChangedEventHandler updated;
+                current = _ValueChanged;
                 do {
-                    y = x;
-                    z = (ValueChangedEventHandler)Delegate.Remove(y, value);
-                    x = System.Threading.Interlocked.CompareExchange<ValueChangedEventHandler>(ref _ValueChanged, z, y);
-                } while (x != y);
+                    snapshot = current;
+                    updated = (ValueChangedEventHandler)Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange<ValueChangedEventHandler>(ref _ValueChanged, updated, snapshot);
+                } while (current != snapshot);
             }
         }
         protected virtual void OnValueChanged(ValueChangedArgs e) {
-            var ve = _ValueChanged != null;
-            if (ve) {
+            if (_ValueChanged != null) {
                 _ValueChanged(this, e);
             }
         }
@@ -145,53 +144,50 @@ namespace NorreLia.UserInterface {
         /// controls always pass.
         /// </summary>
         public bool Check() {
-            bool c;
+            bool valid;
             if (OnlyFromList && Enabled) {
-                var a = Value == null;
-                if (a) {
-                    var v = this.GetLable() + "نمی تواند خالی باشد";
-                    MessageBox.Warning(v);
-                    c = false;
+                if (Value == null) {
+                    MessageBox.Warning(this.GetLable() + "نمی تواند خالی باشد");
+                    valid = false;
                 }
                 else {
-                    c = true;
+                    valid = true;
                 }
             }
             else {
-                c = true;
+                valid = true;
             }
-            return c;
+            return valid;
         }
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         [DefaultValue(null)]
         public object BindingProperty {
             get {
-                object ee;
+                object result;
                 // When OnlyFromList is set, the value comes from the list. With no items it is
                 // null. When the first item is a string, it is the selected string. Otherwise it
                 // is the first item whose DisplayMember text equals the current Text. When
                 // OnlyFromList is clear, the value is the raw Text.
                 if (OnlyFromList) {
-                    object m = null;
-                    var ae = Items.Count > 0;
-                    if (ae) {
-                        var c = Items[0];
+                    object item = null;
+                    if (Items.Count > 0) {
+                        var firstItem = Items[0];
                         // Only the first item's type is checked, so the list is treated as if all
                         // items share that type.
-                        if (c.GetType() == typeof(string)) {
-                            m = SelectedItem;
+                        if (firstItem.GetType() == typeof(string)) {
+                            item = SelectedItem;
                         }
                         else {
-                            m = GetValueByCriteria(Text);
+                            item = GetValueByCriteria(Text);
                         }
                     }
-                    ee = m;
+                    result = item;
                 }
                 else {
-                    ee = Text;
+                    result = Text;
                 }
-                return ee;
+                return result;
             }
             set {
                 if (OnlyFromList) {
@@ -199,26 +195,26 @@ namespace NorreLia.UserInterface {
                     // is.
                     if (Items.Count > 0) {
                         object criteria;
-                        var a = Items[0];
-                        var t = a.GetType();
-                        if (t == typeof(string)) {
+                        var firstItem = Items[0];
+                        var itemType = firstItem.GetType();
+                        if (itemType == typeof(string)) {
                             criteria = value;
                         }
                         else {
-                            var txt = String.Empty;
+                            var displayText = String.Empty;
                             // For items that are not strings, the incoming value is deserialized
                             // into the type of the first item, and its DisplayMember text is used
                             // to find a matching list item. The selection is therefore matched by
                             // display text, not by reference or equality.
-                            var p = JSONSerializer.Deserialize(value, t);
-                            var pr = p.GetType().GetProperty(DisplayMember);
+                            var deserialized = JSONSerializer.Deserialize(value, itemType);
+                            var displayProperty = deserialized.GetType().GetProperty(DisplayMember);
                             // If DisplayMember names no property on the deserialized type, the
                             // search text stays empty. Only an item whose display text is empty
                             // can then match.
-                            if (pr != null) {
-                                txt = pr.GetValue(p, null).ToString();
+                            if (displayProperty != null) {
+                                displayText = displayProperty.GetValue(deserialized, null).ToString();
                             }
-                            criteria = GetValueByCriteria(txt);
+                            criteria = GetValueByCriteria(displayText);
                         }
                         SelectedItem = criteria;
                     }
@@ -233,23 +229,21 @@ namespace NorreLia.UserInterface {
         /// if none matches. Null items, and items lacking that property, are skipped. The
         /// comparison is ordinal and case-sensitive.
         /// </summary>
-        private object GetValueByCriteria(string a) {
-            object c = null;
-            foreach (var b in Items) {
-                bool d;
-                if (b != null) {
-                    var e = b.GetType().GetProperty(DisplayMember);
-                    if (e != null) {
-                        var str = e.GetValue(b, null).ToString();
-                        d = str == (a);
-                        if (d) {
-                            c = b;
+        private object GetValueByCriteria(string text) {
+            object match = null;
+            foreach (var item in Items) {
+                if (item != null) {
+                    var displayProperty = item.GetType().GetProperty(DisplayMember);
+                    if (displayProperty != null) {
+                        var itemText = displayProperty.GetValue(item, null).ToString();
+                        if (itemText == (text)) {
+                            match = item;
                             break;
                         }
                     }
                 }
             }
-            return c;
+            return match;
         }
 
         /// <summary>
@@ -257,26 +251,26 @@ namespace NorreLia.UserInterface {
         /// </summary>
         public event PropertyChangedEventHandler PropertyChanged {
             add {
-                PropertyChangedEventHandler x;
-                PropertyChangedEventHandler y;
-                PropertyChangedEventHandler z;
-                x = _PropertyChanged;
+                PropertyChangedEventHandler current;
+                PropertyChangedEventHandler snapshot;
+                PropertyChangedEventHandler updated;
+                current = _PropertyChanged;
                 do {
-                    y = x;
-                    z = (PropertyChangedEventHandler)Delegate.Combine(y, value);
-                    x = System.Threading.Interlocked.CompareExchange<PropertyChangedEventHandler>(ref _PropertyChanged, z, y);
-                } while (x != y);
+                    snapshot = current;
+                    updated = (PropertyChangedEventHandler)Delegate.Combine(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange<PropertyChangedEventHandler>(ref _PropertyChanged, updated, snapshot);
+                } while (current != snapshot);
             }
             remove {
-                PropertyChangedEventHandler x;
-                PropertyChangedEventHandler y;
-                PropertyChangedEventHandler z;
-                x = _PropertyChanged;
+                PropertyChangedEventHandler current;
+                PropertyChangedEventHandler snapshot;
+                PropertyChangedEventHandler updated;
+                current = _PropertyChanged;
                 do {
-                    y = x;
-                    z = (PropertyChangedEventHandler)Delegate.Remove(y, value);
-                    x = System.Threading.Interlocked.CompareExchange<PropertyChangedEventHandler>(ref _PropertyChanged, z, y);
-                } while (x != y);
+                    snapshot = current;
+                    updated = (PropertyChangedEventHandler)Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange<PropertyChangedEventHandler>(ref _PropertyChanged, updated, snapshot);
+                } while (current != snapshot);
             }
         }
         protected virtual void OnPropertyChanged(string propertyName) {
