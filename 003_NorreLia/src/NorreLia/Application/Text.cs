@@ -10,7 +10,7 @@ namespace NorreLia.Application
     public class Text : Entity
     {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private TextAlign drg;
+        private TextAlign align;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Text(string value = "", Point position = default)
@@ -102,9 +102,9 @@ namespace NorreLia.Application
         public TextAlign Align
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get => drg;
+            get => align;
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            private set => drg = value;
+            private set => align = value;
         }
 
         /// <summary>

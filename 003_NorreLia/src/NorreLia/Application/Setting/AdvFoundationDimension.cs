@@ -7,7 +7,7 @@ namespace NorreLia.Application.Setting
     public sealed class AdvFoundationDimension : SettingAlignedDimension, IUnitEntity
     {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string drr;
+        private string lengthUnit;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public AdvFoundationDimension() { }
@@ -26,9 +26,9 @@ namespace NorreLia.Application.Setting
         public string LengthUnit
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get => drr;
+            get => lengthUnit;
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            set => drr = value;
+            set => lengthUnit = value;
         }
     }
 }

@@ -35,14 +35,14 @@ namespace NorreLia.Application.Setting
         [Category("Unit")]
         [TypeConverter(typeof(LengthUnitConverter))]
         [Editable(true)]
-        public string LengthUnit { get => drs; set => drs = value; }
+        public string LengthUnit { get => lengthUnit; set => lengthUnit = value; }
 
          /// <summary>
          /// The backing field is hidden from the debugger views. It stays null until a unit is
          /// assigned, so readers of LengthUnit must handle null.
          /// </summary>
          [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string drs;
+        private string lengthUnit;
     }
     /// <summary>
     /// Slab shear bar extension dimentions setting
@@ -85,12 +85,12 @@ namespace NorreLia.Application.Setting
         [Category("Unit")]
         [TypeConverter(typeof(LengthUnitConverter))]
         [Editable(true)]
-        public string LengthUnit { get => drt; set => drt = value; }
+        public string LengthUnit { get => lengthUnit; set => lengthUnit = value; }
         /// <summary>
         /// The field is null until a unit is chosen.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string drt;
+        private string lengthUnit;
     }
     /// <summary>
     /// Slab section main rebar dimensions
@@ -110,12 +110,12 @@ namespace NorreLia.Application.Setting
         [Category("Unit")]
         [TypeConverter(typeof(LengthUnitConverter))]
         [Editable(true)]
-        public string LengthUnit { get => dru; set => dru = value; }
+        public string LengthUnit { get => lengthUnit; set => lengthUnit = value; }
         /// <summary>
         /// The field is null until a unit is chosen.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string dru;
+        private string lengthUnit;
     }
     /// <summary>
     /// Foundation/Slab Forming Plan in Plan Dimension Setting
@@ -135,12 +135,12 @@ namespace NorreLia.Application.Setting
         [Category("Unit")]
         [TypeConverter(typeof(LengthUnitConverter))]
         [Editable(true)]
-        public string LengthUnit { get => drv; set => drv = value; }
+        public string LengthUnit { get => lengthUnit; set => lengthUnit = value; }
         /// <summary>
         /// The field is null until a unit is chosen.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string drv;
+        private string lengthUnit;
     }
     /// <summary>
     /// Class over lean concrete lean layer area hatch

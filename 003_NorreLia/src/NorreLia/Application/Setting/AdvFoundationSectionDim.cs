@@ -7,7 +7,7 @@ namespace NorreLia.Application.Setting
     public sealed class AdvFoundationSectionDim : SettingAlignedDimension, IUnitEntity
     {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string drq;
+        private string lengthUnit;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public AdvFoundationSectionDim() { }
@@ -26,9 +26,9 @@ namespace NorreLia.Application.Setting
         public string LengthUnit
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get => drq;
+            get => lengthUnit;
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            set => drq = value;
+            set => lengthUnit = value;
         }
     }
 }

@@ -13,7 +13,7 @@ namespace NorreLia.Application.Setting;
 public sealed class ColumnTableTextB : SettingText, IUnitEntity
 {
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private string dun;
+	private string lengthUnit;
 
 	public override string Display
 	{
@@ -36,9 +36,9 @@ public sealed class ColumnTableTextB : SettingText, IUnitEntity
 	public string LengthUnit
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		get => dun;
+		get => lengthUnit;
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		set => dun = value;
+		set => lengthUnit = value;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]

@@ -13,7 +13,7 @@ namespace NorreLia.Application.Setting;
 public sealed class ColumnTableTextH : SettingText, IUnitEntity
 {
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private string duo;
+	private string lengthUnit;
 
 	public override string Display
 	{
@@ -36,9 +36,9 @@ public sealed class ColumnTableTextH : SettingText, IUnitEntity
 	public string LengthUnit
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		get => duo;
+		get => lengthUnit;
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		set => duo = value;
+		set => lengthUnit = value;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]

@@ -15,7 +15,7 @@ namespace NorreLia.Application.Setting;
 public sealed class ColumnTableTextLevel : SettingText, IUnitEntity
 {
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private string dul;
+	private string lengthUnit;
 
 	public override string Display
 	{
@@ -38,9 +38,9 @@ public sealed class ColumnTableTextLevel : SettingText, IUnitEntity
 	public string LengthUnit
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		get => dul;
+		get => lengthUnit;
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		set => dul = value;
+		set => lengthUnit = value;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]

@@ -13,7 +13,7 @@ namespace NorreLia.Application.Setting;
 public sealed class ColumnTableTextSize : SettingText, IUnitEntity
 {
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private string dum;
+	private string lengthUnit;
 
 	public override string Display
 	{
@@ -36,9 +36,9 @@ public sealed class ColumnTableTextSize : SettingText, IUnitEntity
 	public string LengthUnit
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		get => dum;
+		get => lengthUnit;
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		set => dum = value;
+		set => lengthUnit = value;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]

@@ -16,19 +16,19 @@ namespace NorreLia.Application.Setting;
 public abstract class SettingAlignedDimension : AlignedDimension, ISettingEntity, IUnitEntity
 {
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private double dur;
+	private double textGap;
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private double dus;
+	private double textHeight;
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private double dut;
+	private double arrowHeadSize;
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private List<object> duu;
+	private List<object> sourceList;
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private string duv;
+	private string lengthUnit;
 
 	public abstract string Display { get; }
 
@@ -42,9 +42,9 @@ public abstract class SettingAlignedDimension : AlignedDimension, ISettingEntity
 	public double TextGap
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		get => dur;
+		get => textGap;
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		set => dur = value;
+		set => textGap = value;
 	}
 
 	/// <summary>
@@ -57,9 +57,9 @@ public abstract class SettingAlignedDimension : AlignedDimension, ISettingEntity
 	public double TextHeight
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		get => dus;
+		get => textHeight;
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		set => dus = value;
+		set => textHeight = value;
 	}
 
 	/// <summary>
@@ -73,9 +73,9 @@ public abstract class SettingAlignedDimension : AlignedDimension, ISettingEntity
 	public double ArrowHeadSize
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		get => dut;
+		get => arrowHeadSize;
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		set => dut = value;
+		set => arrowHeadSize = value;
 	}
 
 	/// <summary>
@@ -223,9 +223,9 @@ public abstract class SettingAlignedDimension : AlignedDimension, ISettingEntity
 	public List<object> SourceList
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		get => duu;
+		get => sourceList;
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		set => duu = value;
+		set => sourceList = value;
 	}
 
 	/// <summary>
@@ -239,9 +239,9 @@ public abstract class SettingAlignedDimension : AlignedDimension, ISettingEntity
 	public string LengthUnit
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		get => duv;
+		get => lengthUnit;
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		set => duv = value;
+		set => lengthUnit = value;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]

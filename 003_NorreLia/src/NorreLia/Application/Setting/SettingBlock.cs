@@ -15,7 +15,7 @@ namespace NorreLia.Application.Setting;
 public abstract class SettingBlock : Block, ISettingEntity
 {
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private List<object> dup;
+	private List<object> sourceList;
 
 	public abstract string Display { get; }
 
@@ -26,9 +26,9 @@ public abstract class SettingBlock : Block, ISettingEntity
 	public List<object> SourceList
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		get => dup;
+		get => sourceList;
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		set => dup = value;
+		set => sourceList = value;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]

@@ -15,16 +15,16 @@ namespace NorreLia.Application.Setting;
 public abstract class SettingCircle : Circle, ISettingEntity
 {
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private List<object> duq;
+	private List<object> sourceList;
 
 	public abstract string Display { get; }
 
 	public List<object> SourceList
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		get => duq;
+		get => sourceList;
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		set => duq = value;
+		set => sourceList = value;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]

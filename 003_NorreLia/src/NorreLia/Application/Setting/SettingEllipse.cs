@@ -14,16 +14,16 @@ namespace NorreLia.Application.Setting;
 public abstract class SettingEllipse : Ellipse, ISettingEntity
 {
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private List<object> duw;
+	private List<object> sourceList;
 
 	public abstract string Display { get; }
 
 	public List<object> SourceList
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		get => duw;
+		get => sourceList;
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		set => duw = value;
+		set => sourceList = value;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]

@@ -15,16 +15,16 @@ namespace NorreLia.Application.Setting;
 public abstract class SettingHatch : Hatch, ISettingEntity
 {
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private List<object> dux;
+	private List<object> sourceList;
 
 	public abstract string Display { get; }
 
 	public List<object> SourceList
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		get => dux;
+		get => sourceList;
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		set => dux = value;
+		set => sourceList = value;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]

@@ -16,13 +16,13 @@ namespace NorreLia.Application.Setting;
 public abstract class SettingLeader : Leader, ISettingEntity
 {
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private double duy;
+	private double textGap;
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private double duz;
+	private double arrowHeadSize;
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private List<object> dva;
+	private List<object> sourceList;
 
 	public abstract string Display { get; }
 
@@ -36,9 +36,9 @@ public abstract class SettingLeader : Leader, ISettingEntity
 	public double TextGap
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		get => duy;
+		get => textGap;
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		set => duy = value;
+		set => textGap = value;
 	}
 
 	[CategoryAttribute("Dimension")]
@@ -48,9 +48,9 @@ public abstract class SettingLeader : Leader, ISettingEntity
 	public double ArrowHeadSize
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		get => duz;
+		get => arrowHeadSize;
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		set => duz = value;
+		set => arrowHeadSize = value;
 	}
 
 	/// <summary>
@@ -147,9 +147,9 @@ public abstract class SettingLeader : Leader, ISettingEntity
 	public List<object> SourceList
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		get => dva;
+		get => sourceList;
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		set => dva = value;
+		set => sourceList = value;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
