@@ -44,8 +44,8 @@ namespace NorreLia.Application
         /// </summary>
         internal Arc(Point center, Pair<Point> startAndEnd)
         {
-            var padandiPoint = Compass.PointAt(center, startAndEnd.One, Epsilon.MinimumValue);
-            var refrece = new CircularArc3d(startAndEnd.One.Refrence, padandiPoint.Refrence, startAndEnd.Two.Refrence);
+            var betweenPoint = Compass.PointAt(center, startAndEnd.One, Epsilon.MinimumValue);
+            var refrece = new CircularArc3d(startAndEnd.One.Refrence, betweenPoint.Refrence, startAndEnd.Two.Refrence);
             setRefrence(refrece);
         }
 

@@ -92,10 +92,10 @@ namespace NorreLia.Application
          double center_dist = arcRadius / Math.Sin(bisected_angle);
          Point arcCenterPoint = PolarPoint(commonPoint, angleCommonPntToMidPnt, center_dist);
          //The equation for distance from commonPoint to arcStartPoint and arcEndPoint
-         double pataganus = Math.Sqrt(Math.Pow(center_dist, 2.0) - Math.Pow(arcRadius, 2.0));
+         double tangentLength = Math.Sqrt(Math.Pow(center_dist, 2.0) - Math.Pow(arcRadius, 2.0));
          Point arcTmpPoint = PolarPoint(commonPoint, angleCommonPntToMidPnt, center_dist - arcRadius);
-         Point arcStartPoint2 = PolarPoint(commonPoint, startAngle, pataganus);
-         Point arcEndPoint2 = PolarPoint(commonPoint, endAngle, pataganus);
+         Point arcStartPoint2 = PolarPoint(commonPoint, startAngle, tangentLength);
+         Point arcEndPoint2 = PolarPoint(commonPoint, endAngle, tangentLength);
          // Picks the arc's start and end so it runs the short way for either turn direction.
          if (isLeft(arcEndPoint, commonPoint, arcStartPoint))
          {
