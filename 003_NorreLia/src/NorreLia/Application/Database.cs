@@ -75,7 +75,7 @@ namespace NorreLia.Application
         {
             List<DBObject> result = new List<DBObject>();
 
-            List<Autodesk.AutoCAD.DatabaseServices.DBObject> aDBObjects = new List<Autodesk.AutoCAD.DatabaseServices.DBObject>();
+            List<Autodesk.AutoCAD.DatabaseServices.DBObject> autoCADDBObjects = new List<Autodesk.AutoCAD.DatabaseServices.DBObject>();
 
             Do(() =>
             {
@@ -87,14 +87,14 @@ namespace NorreLia.Application
                     {
                         var dbObject = objectId.GetObject(Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead);
 
-                        aDBObjects.Add(dbObject);
+                        autoCADDBObjects.Add(dbObject);
                     }
                 });
             });
 
-            var resultzz = aDBObjects.ToDBObjects();
+            var wrappedObjects = autoCADDBObjects.ToDBObjects();
 
-            result.AddRange(resultzz);
+            result.AddRange(wrappedObjects);
 
             return result.ToArray();
         }
