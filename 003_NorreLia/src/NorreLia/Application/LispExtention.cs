@@ -103,12 +103,12 @@ namespace NorreLia.Application
                         // 2).
                         foreach (var obj in (source as System.Collections.IEnumerable).Cast<object>().Where(e => e != null).ToArray())
                         {
-                            var qq = ObjToRes(obj, ref myResbuf);
+                            var converted = ObjToRes(obj, ref myResbuf);
                             // A nested list has already written itself into the shared buffer.
                             // Adding its return value again would duplicate it, so only scalar
                             // TypedValues are appended here.
-                            if (qq.GetType().Name != "ResultBuffer")
-                                myResbuf.Add(qq);
+                            if (converted.GetType().Name != "ResultBuffer")
+                                myResbuf.Add(converted);
                         }
                         myResbuf.Add(new TypedValue(5017, 1));
                         Application.AutoCAD.Document.Editor.ProgressBarIncrease();
@@ -119,9 +119,9 @@ namespace NorreLia.Application
                         // object array.
                         foreach (var obj in source.Get<object[]>().Where(e => e != null).ToArray())
                         {
-                            var qq = ObjToRes(obj, ref myResbuf);
-                            if (qq.GetType().Name != "ResultBuffer")
-                                myResbuf.Add(qq);
+                            var converted = ObjToRes(obj, ref myResbuf);
+                            if (converted.GetType().Name != "ResultBuffer")
+                                myResbuf.Add(converted);
                         }
                         myResbuf.Add(new TypedValue(5017, 1));
                         Application.AutoCAD.Document.Editor.ProgressBarIncrease();
@@ -144,9 +144,9 @@ namespace NorreLia.Application
                         // value-type arrays such as double[] are handled too.
                         foreach (var obj in (source as System.Collections.IEnumerable).Cast<object>().Where(e => e != null).ToArray())
                         {
-                            var qq = ObjToRes(obj, ref myResbuf);
-                            if (qq.GetType().Name != "ResultBuffer")
-                                myResbuf.Add(qq);
+                            var converted = ObjToRes(obj, ref myResbuf);
+                            if (converted.GetType().Name != "ResultBuffer")
+                                myResbuf.Add(converted);
                         }
                         myResbuf.Add(new TypedValue(5017, 1));
                         Application.AutoCAD.Document.Editor.ProgressBarIncrease();
@@ -155,9 +155,9 @@ namespace NorreLia.Application
                         myResbuf.Add(new TypedValue(5016, 1));
                         foreach (var obj in (source as Values).Where(e => e != null).ToArray())
                         {
-                            var qq = ObjToRes(obj, ref myResbuf);
-                            if (qq.GetType().Name != "ResultBuffer")
-                                myResbuf.Add(qq);
+                            var converted = ObjToRes(obj, ref myResbuf);
+                            if (converted.GetType().Name != "ResultBuffer")
+                                myResbuf.Add(converted);
                         }
                         myResbuf.Add(new TypedValue(5017, 1));
                         Application.AutoCAD.Document.Editor.ProgressBarIncrease();
@@ -238,9 +238,9 @@ namespace NorreLia.Application
                         Application.AutoCAD.Document.Editor.ProgressBarIncrease();
                         break;
                     case "Object[]":
-                        var objs1 = obj as object[];
+                        var objectArray = obj as object[];
                         myResbuf.Add(new TypedValue(5016, 1));
-                        objs1.ObjectsToResultBuffer(myResbuf);
+                        objectArray.ObjectsToResultBuffer(myResbuf);
                         myResbuf.Add(new TypedValue(5017, 1));
                         Application.AutoCAD.Document.Editor.ProgressBarIncrease();
                         break;
