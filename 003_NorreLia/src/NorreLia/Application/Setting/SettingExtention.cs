@@ -728,16 +728,16 @@ namespace NorreLia.Application.Setting
                     // InvalidCastException, so the whole call returns null.
                     foreach (List<object> current in source)
                     {
-                        List<object> list2 = new List<object>();
+                        List<object> pair = new List<object>();
                         // Keys are upper-cased so that "name", "Name" and "NAME" all match the
                         // "NAME" and "HANDLE" lookups and the setter variable names. ElementAt(0)
                         // throws on an empty inner list, which also makes the call return null.
-                        list2.Add(((object)current.ElementAt(0)).ToString().ToUpper());
+                        pair.Add(((object)current.ElementAt(0)).ToString().ToUpper());
                         // ElementAtOrDefault pads one-element entries with a null value. Every
                         // rebuilt pair therefore has exactly two elements, and any elements past
                         // the second are dropped.
-                        list2.Add(current.ElementAtOrDefault(1));
-                        list.Add(list2);
+                        pair.Add(current.ElementAtOrDefault(1));
+                        list.Add(pair);
                     }
                     // From here on the normalised copy is used. SourceList ends up pointing at
                     // this copy, so later edits through ToObjectList never reach the caller's
@@ -763,9 +763,9 @@ namespace NorreLia.Application.Setting
                             if (result != null)
                             {
                                 result.SourceList = source;
-                                foreach (List<object> current2 in source)
+                                foreach (List<object> entry in source)
                                 {
-                                    object obj = current2.ElementAtOrDefault(0);
+                                    object obj = entry.ElementAtOrDefault(0);
                                     if (obj != null)
                                     {
                                         string text = obj.ToString();
@@ -773,7 +773,7 @@ namespace NorreLia.Application.Setting
                                         // setter.
                                         if (!(text == "NAME"))
                                         {
-                                            object obj2 = current2.ElementAtOrDefault(1);
+                                            object value = entry.ElementAtOrDefault(1);
                                             // The entity's own tagged setters win; CommonSetting
                                             // is only the fallback for keys the entity type does
                                             // not declare. A key that neither side declares is
@@ -790,7 +790,7 @@ namespace NorreLia.Application.Setting
                                                 settingMethod.Invoke(null, new object[]
                                                 {
                                                     result,
-                                                    obj2
+                                                    value
                                                 });
                                         }
                                     }
@@ -823,7 +823,7 @@ namespace NorreLia.Application.Setting
                     // name.
                     if (!(text == "NAME"))
                     {
-                        object obj2 = null;
+                        object value = null;
                         MethodInfo gettingMethod = source.GetGettingMethod(text);
                         // The lookup order matches ToSettingEntity: entity-specific getters first,
                         // then CommonSetting.
@@ -833,21 +833,21 @@ namespace NorreLia.Application.Setting
                         // the entity as its only argument. An exception inside the getter comes
                         // out as TargetInvocationException and is not caught.
                         if (gettingMethod != null)
-                            obj2 = gettingMethod.Invoke(null, new object[]
+                            value = gettingMethod.Invoke(null, new object[]
                             {
                                 source
                             });
                         // A null from the getter, or a key with no getter, keeps the value already
                         // stored. A value can never be cleared to null through this path.
-                        if (obj2 != null)
+                        if (value != null)
                         {
                             // A one-element entry gets the value inserted, which turns it into a
                             // key/value pair. Otherwise only the second element is replaced, and
                             // any extra elements are kept.
                             if (current.Count < 2)
-                                current.Insert(1, obj2);
+                                current.Insert(1, value);
                             else
-                                current[1] = obj2;
+                                current[1] = value;
                         }
                     }
                 }
@@ -914,12 +914,12 @@ namespace NorreLia.Application.Setting
                 // keeps no reference rather than failing.
                 if (handle != null)
                 {
-                    var tmpBlock = document.Database.Get<Block>(handle);
-                    if (tmpBlock != null)
+                    var foundBlock = document.Database.Get<Block>(handle);
+                    if (foundBlock != null)
                     {
                         // The entity is given the result of Copy rather than the block that was
                         // looked up in the database.
-                        var copy = tmpBlock.Copy<Block>();
+                        var copy = foundBlock.Copy<Block>();
                         block.SetRefrence(copy);
                     }
                 }
