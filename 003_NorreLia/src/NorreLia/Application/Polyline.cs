@@ -284,8 +284,8 @@ namespace NorreLia.Application
         /// </summary>
         public void Fillet(int index, double radius)
         {
-            var P = this.Vertices;
-            var S = this.Segments;
+            var vertices = this.Vertices;
+            var segments = this.Segments;
 
             // The corner at vertex index joins the segment ending there and the segment starting
             // there, for example index 2 joins segments 1 and 2.
@@ -296,12 +296,12 @@ namespace NorreLia.Application
             // index 0 has no previous segment.
             if (index == 0 && Closed)
             {
-                Last = S.Length - 1;
+                Last = segments.Length - 1;
                 Next = 0;
             }
 
-            Line Secant1 = S[Last] as Line;
-            Line Secant2 = S[Next] as Line;
+            Line Secant1 = segments[Last] as Line;
+            Line Secant2 = segments[Next] as Line;
 
             // Only a corner between two straight segments is rounded; corners touching an arc are
             // left unchanged.
@@ -312,9 +312,9 @@ namespace NorreLia.Application
                 {
                     // The corner vertex is replaced by two tangent points, so every later vertex
                     // index grows by one.
-                    P.Remove(index);
-                    P.Add(index, Secant1.Intersect(arc)[0]);
-                    P.Add(index + 1, Secant2.Intersect(arc)[0]);
+                    vertices.Remove(index);
+                    vertices.Add(index, Secant1.Intersect(arc)[0]);
+                    vertices.Add(index + 1, Secant2.Intersect(arc)[0]);
                     // The new segment between the two tangent points gets its bulge from the arc
                     // midpoint so it follows the fillet arc.
                     this.Bulges.Flex(index, arc.MidPoint);
@@ -330,10 +330,10 @@ namespace NorreLia.Application
         /// </summary>
         public void Fillet(double radius)
         {
-            var P = this.Vertices;
+            var vertices = this.Vertices;
             // The vertex count is read on each pass, so the loop also sees the points added by
             // earlier fillets.
-            for (int i = Closed ? 0 : 1; i < (Closed ? P.Length : P.Length - 1); i++)
+            for (int i = Closed ? 0 : 1; i < (Closed ? vertices.Length : vertices.Length - 1); i++)
                 Fillet(i, radius);
         }
 
@@ -342,19 +342,19 @@ namespace NorreLia.Application
         /// </summary>
         public Polyline GetRemovedNullSegments()
         {
-            var Milestone = this.Segments;
-            var Mutability = this;
+            var segments = this.Segments;
+            var result = this;
 
             // Segments of unknown type come back as null; the polyline is rebuilt only when at
             // least one exists, otherwise this same instance is returned.
-            if (Milestone.Any(s => s == null))
+            if (segments.Any(s => s == null))
             {
-                var NewLines = Milestone.Where(s => s != null).ToArray();
+                var nonNullSegments = segments.Where(s => s != null).ToArray();
                 // The rebuilt polyline is always open, even if this one was closed.
-                Mutability = Polyline.From(NewLines);
+                result = Polyline.From(nonNullSegments);
             }
 
-            return Mutability;
+            return result;
         }
 
         #endregion
@@ -649,8 +649,8 @@ namespace NorreLia.Application
         {
             get
             {
-                var Vertices = Polyline.Refrence.GetPoint3dAt(index);
-                return Vertices.ToPoint();
+                var point3d = Polyline.Refrence.GetPoint3dAt(index);
+                return point3d.ToPoint();
             }
             set
             {
@@ -761,8 +761,8 @@ namespace NorreLia.Application
                 var Type = Autodesk.AutoCAD.DatabaseServices.Poly3dType.SimplePoly;
                 // A simple 3D polyline keeps straight segments between vertices with no curve
                 // fitting.
-                var HearthOfPolyline = new Autodesk.AutoCAD.DatabaseServices.Polyline3d(Type, V, closed);
-                setRefrence(HearthOfPolyline);
+                var autoCADPolyline3d = new Autodesk.AutoCAD.DatabaseServices.Polyline3d(Type, V, closed);
+                setRefrence(autoCADPolyline3d);
             }
         }
 
