@@ -99,10 +99,10 @@ namespace NorreLia.Application
             
             var direction = curve.Derivative(point);
 
-            var resaltDevine = direction * vector;
+            var crossProduct = direction * vector;
 
             // A zero cross product means the offset runs along the tangent, reported as Ray.
-            if (resaltDevine.Length == 0)
+            if (crossProduct.Length == 0)
             {
                 resalt = Side.Ray;
             }
@@ -113,7 +113,7 @@ namespace NorreLia.Application
 
                 // A cross product along the plane normal maps to -1 and the opposite direction to
                 // 1, so Side must hold those numeric values.
-                resalt = (Side)(resaltDevine.IsCodirectionalTo(planeVector) ? -1 : 1);
+                resalt = (Side)(crossProduct.IsCodirectionalTo(planeVector) ? -1 : 1);
 
                 // The plane from the curve is disposed once the normal has been read.
                 plane.Dispose();
