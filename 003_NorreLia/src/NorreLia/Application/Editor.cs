@@ -101,14 +101,14 @@ namespace NorreLia.Application
         {
             var _min = min.ToPoint2d();
             var _max = max.ToPoint2d();
-            var ZOOM = new Autodesk.AutoCAD.DatabaseServices.ViewTableRecord();
+            var view = new Autodesk.AutoCAD.DatabaseServices.ViewTableRecord();
             // The view is centred halfway between the two corners, with height and width equal to
             // their spans; min (0,0) and max (10,4) gives centre (5,2), width 10, height 4.
-            ZOOM.CenterPoint = _min + (_max - _min) / 2;
+            view.CenterPoint = _min + (_max - _min) / 2;
             // If max is below or left of min, the size comes out negative.
-            ZOOM.Height = _max.Y - _min.Y;
-            ZOOM.Width = _max.X - _min.X;
-            Refrence.SetCurrentView(ZOOM);
+            view.Height = _max.Y - _min.Y;
+            view.Width = _max.X - _min.X;
+            Refrence.SetCurrentView(view);
         }
         /// <summary>
         /// Get a point from the indicated point
