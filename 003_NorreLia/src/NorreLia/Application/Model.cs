@@ -97,33 +97,33 @@ namespace NorreLia.Application
         {
             DataSet dataset = new DataSet();
             // Create DataTable Boundary
-            DataTable dt = new DataTable("Boundary");  // A Table to store boundary data
-            dt.Columns.Add("ID", typeof(int)).AutoIncrement = true;
+            DataTable boundaryTable = new DataTable("Boundary");  // A Table to store boundary data
+            boundaryTable.Columns.Add("ID", typeof(int)).AutoIncrement = true;
             // IDs start at 1 and rise by one per added row, so the first boundary is 1.
-            dt.Columns["ID"].AutoIncrementSeed = 1L;
-            dt.Columns.Add("Z", typeof(double));
-            dt.Columns.Add("IPolyline", typeof(Polyline));
-            dt.Columns.Add("DeckType", typeof(string));
-            dt.Columns.Add("Angle", typeof(double));
-            dt.Columns.Add("Tc", typeof(double));
-            dt.Columns.Add("Hr", typeof(double));
-            dt.Columns.Add("Width", typeof(double));
-            dt.Columns.Add("RibSpacing", typeof(double));
-            dt.Columns.Add("Weight", typeof(double));
-            dt.Columns.Add("DeadLoad", typeof(double));
-            dt.Columns.Add("SuperDeadLoad", typeof(double));
-            dt.Columns.Add("LiveLoad", typeof(double));
-            dt.Columns.Add("ReduceLiveLoad", typeof(double));
-            dt.Columns.Add("SnowLoad", typeof(double));
-            dt.Columns.Add("OtherLoad", typeof(double));
-            dt.Columns.Add("FloorType", typeof(string));
-            dt.Columns.Add("SectionName", typeof(string));
-            dt.Columns.Add("FloorW", typeof(double));
+            boundaryTable.Columns["ID"].AutoIncrementSeed = 1L;
+            boundaryTable.Columns.Add("Z", typeof(double));
+            boundaryTable.Columns.Add("IPolyline", typeof(Polyline));
+            boundaryTable.Columns.Add("DeckType", typeof(string));
+            boundaryTable.Columns.Add("Angle", typeof(double));
+            boundaryTable.Columns.Add("Tc", typeof(double));
+            boundaryTable.Columns.Add("Hr", typeof(double));
+            boundaryTable.Columns.Add("Width", typeof(double));
+            boundaryTable.Columns.Add("RibSpacing", typeof(double));
+            boundaryTable.Columns.Add("Weight", typeof(double));
+            boundaryTable.Columns.Add("DeadLoad", typeof(double));
+            boundaryTable.Columns.Add("SuperDeadLoad", typeof(double));
+            boundaryTable.Columns.Add("LiveLoad", typeof(double));
+            boundaryTable.Columns.Add("ReduceLiveLoad", typeof(double));
+            boundaryTable.Columns.Add("SnowLoad", typeof(double));
+            boundaryTable.Columns.Add("OtherLoad", typeof(double));
+            boundaryTable.Columns.Add("FloorType", typeof(string));
+            boundaryTable.Columns.Add("SectionName", typeof(string));
+            boundaryTable.Columns.Add("FloorW", typeof(double));
             // Create DataTable for Beam Size
-            DataTable dt2 = new DataTable("SizeBH");
-            dt2.Columns.Add("BoundaryID", typeof(int));
-            dt2.Columns.Add("ILine", typeof(Line));
-            dt2.Columns.Add("BeamWidth", typeof(double));
+            DataTable beamSizeTable = new DataTable("SizeBH");
+            beamSizeTable.Columns.Add("BoundaryID", typeof(int));
+            beamSizeTable.Columns.Add("ILine", typeof(Line));
+            beamSizeTable.Columns.Add("BeamWidth", typeof(double));
             // Select All Joist Boundary
             DBObject[] selection = Array.Empty<DBObject>();
             SelectionFilter filter = SelectionFilter.ByXData("SAZE_JST_BOUNDARY");
@@ -157,7 +157,7 @@ namespace NorreLia.Application
                         Elevation = Math.Round(polyline.Vertices[0].Z, 2);
                     }
 
-                    DataRow row = dt.NewRow();
+                    DataRow row = boundaryTable.NewRow();
                     // The value order must match the column order added above; a null ID lets the
                     // auto-increment fill it. Missing keys fall back to 0 or an empty string.
                     row.ItemArray = new object[]
@@ -184,7 +184,7 @@ namespace NorreLia.Application
                     };
                     // The row is added before the beam rows so that row["ID"] already holds its
                     // assigned value.
-                    dt.Rows.Add(row);
+                    boundaryTable.Rows.Add(row);
                     // Create Beam Size Data
                     Dictionary<string, object[]> xdata = ((Handle)obj.XData.ToDictionary()["SAZE_JST_handle"][0]).DBObject.XData.ToDictionary();
                     foreach (var item in (object[])xdata["SAZE_FR_EL"])
@@ -200,20 +200,20 @@ namespace NorreLia.Application
 
                         // Non-line elements are still recorded, with a null line.
                         DBObject line = element as Line != null ? element : null;
-                        DataRow row2 = dt2.NewRow();
-                        row2.ItemArray = new object[]
+                        DataRow beamSizeRow = beamSizeTable.NewRow();
+                        beamSizeRow.ItemArray = new object[]
                         {
                         row["ID"],
                         line,
                         beamWidth
                         };
-                        dt2.Rows.Add(row2);
+                        beamSizeTable.Rows.Add(beamSizeRow);
                     }
                 }
                 catch (Exception) { }
             }
-            dataset.Tables.Add(dt);
-            dataset.Tables.Add(dt2);
+            dataset.Tables.Add(boundaryTable);
+            dataset.Tables.Add(beamSizeTable);
             return dataset;
         }
         public Polyline[] Panels
