@@ -351,8 +351,8 @@ namespace NorreLia.Application.Miscellaneous.ConcreteVolume
                 }
 
                 var levelWalls = new List<RectangleElement>();
-                var wallss = arrayWall.Where(w => w.Tag.ToDouble() == step);
-                foreach (var wall in wallss)
+                var wallsAtStep = arrayWall.Where(w => w.Tag.ToDouble() == step);
+                foreach (var wall in wallsAtStep)
                 {
                     var extendedData = wall.XData["SAZE_WALL_THICKNESS"];
                     if (extendedData != null)
