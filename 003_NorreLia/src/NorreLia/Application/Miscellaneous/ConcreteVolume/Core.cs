@@ -163,23 +163,23 @@ namespace NorreLia.Application.Miscellaneous.ConcreteVolume
             Polyline[] arraySlab = concreteVolumeData["Panel"].OfType<Polyline>().ToArray();
             // Slab levels are the distinct Z values of the panel polylines, in ascending order.
             // Every later level lookup compares against these exact values.
-            var slab = arraySlab.GroupBy(p => p.StartPoint.Z).Select(e => e.Key).OrderBy(e => e).ToArray();
+            var levels = arraySlab.GroupBy(p => p.StartPoint.Z).Select(e => e.Key).OrderBy(e => e).ToArray();
             // The lowest column start is used as the base level below the first slab. Min throws
             // if the drawing has no column lines.
             var first = linesColumn.Min(c => c.StartPoint.Z);
-            // slab now holds the base level at index 0 followed by the slab levels. For example, a
+            // levels now holds the base level at index 0 followed by the slab levels. For example, a
             // base at 0 with slabs at 300 and 600 gives [0, 300, 600].
-            var levelUnique = slab.ToList(); levelUnique.Insert(0, first); slab = levelUnique.ToArray();
+            var levelUnique = levels.ToList(); levelUnique.Insert(0, first); levels = levelUnique.ToArray();
 
             PolygonMesh[] arrayWall = concreteVolumeData["Wall"].OfType<PolygonMesh>().ToArray();
             // Each wall is tagged with the slab level it belongs to. Walls above the top level are
             // never tagged.
             foreach (var wall in arrayWall)
             {
-                for (int i = 1; i < slab.Length; i++)
+                for (int i = 1; i < levels.Length; i++)
                 {
-                    var level = slab[i];
-                    var preLevel = slab[i - 1];
+                    var level = levels[i];
+                    var preLevel = levels[i - 1];
                     var coords = wall.XData.GetArray<Point>("SAZE_WALL_CENTCOORD");
                     var wlevel = ShearWall.GetLevel(coords);
                     // A wall that lies fully between two adjacent levels takes the upper one.
@@ -190,8 +190,8 @@ namespace NorreLia.Application.Miscellaneous.ConcreteVolume
                     if (wall.Tag == null && wlevel.Two <= level) wall.Tag = level;
                 }
             }
-            // Steps leave out the base level, so Steps[k] is the slab level at slab[k + 1].
-            var copy = slab.ToList(); copy.RemoveAt(0);
+            // Steps leave out the base level, so Steps[k] is the slab level at levels[k + 1].
+            var copy = levels.ToList(); copy.RemoveAt(0);
 
             // create model;
             var model3D = new Core();
@@ -215,13 +215,13 @@ namespace NorreLia.Application.Miscellaneous.ConcreteVolume
             //// Read data for each level
             var voluminousElements = new List<RectangleElement>();
             var joistPanels = new List<JoistPanel>();
-            var steps = slab.ToList();
+            var steps = levels.ToList();
             foreach (var step in workedOnSteps)
             {
                 // The index comes from the full level list, which includes the base, so it is at
-                // least 1 and slab[i - 1] is the level directly below.
+                // least 1 and levels[i - 1] is the level directly below.
                 var i = steps.LastIndexOf(step);
-                var lastStep = slab[i - 1];
+                var lastStep = levels[i - 1];
                 AutoCAD.DoEvents();
                 var levelElements = new List<RectangleElement>();
                 // Columns belong to the level their top end reaches: above the previous level and
