@@ -29,19 +29,19 @@ public class Arc : Line
                 return _centerPoint;
             // The centre is where the perpendicular bisectors of start–middle and middle–end
             // cross; each bisector is built from a chord midpoint and its unit normal.
-            var L01 = new Line(StartPoint, _midPoint);
-            var L02 = L01;
-            var mP = L02.GetMidPoint();
-            L02 = new Line(mP, (L02.GetNormal() + mP.ToVector()).ToPoint());
+            var firstChord = new Line(StartPoint, _midPoint);
+            var firstBisector = firstChord;
+            var mP = firstBisector.GetMidPoint();
+            firstBisector = new Line(mP, (firstBisector.GetNormal() + mP.ToVector()).ToPoint());
 
-            var L03 = new Line(_midPoint, EndPoint);
-            var L04 = L03;
-            mP = L04.GetMidPoint();
-            L04 = new Line(mP, (L04.GetNormal() + mP.ToVector()).ToPoint());
+            var secondChord = new Line(_midPoint, EndPoint);
+            var secondBisector = secondChord;
+            mP = secondBisector.GetMidPoint();
+            secondBisector = new Line(mP, (secondBisector.GetNormal() + mP.ToVector()).ToPoint());
 
             // The bisectors are infinite, so both are extended; collinear points give parallel
             // bisectors and a null centre.
-            _centerPoint = L02.GetIntersection(L04, IntersectLineExtension.ExtendBoth);
+            _centerPoint = firstBisector.GetIntersection(secondBisector, IntersectLineExtension.ExtendBoth);
 
             return _centerPoint;
         }
