@@ -145,7 +145,7 @@ namespace NorreLia.Core.ModelingTools
         public RebarProperties RebarProperties { get => _rebarProperties; set => _rebarProperties = value; }
         public RebarPosition RebarPosition { get => _rebarPosition; set => _rebarPosition = value; }
 
-        public double[][] ______Points3D
+        public double[][] Points3D
         {
             get
             {
