@@ -70,16 +70,16 @@ namespace NorreLia.Core.Slab.ModelingTools
                         }
                         else
                         {
-                            var cum = ILineExtensions.GetAngleBetween(currentLine, priorLine, currentLine.EndPoint);
+                            var turnAngle = ILineExtensions.GetAngleBetween(currentLine, priorLine, currentLine.EndPoint);
                             // Turning past PI ends the current bar. The next iteration restarts
                             // from this segment.
-                            if (cum > System.Math.PI) // 180
+                            if (turnAngle > System.Math.PI) // 180
                             {
                                 //end this currentRebarPath
                                 currentLine = null;
                             }
                             else
-                            if (cum <= System.Math.PI)
+                            if (turnAngle <= System.Math.PI)
                             {
                                 //this part connects rebarsegments to current path, which its start is equal to current seg start. modifying segment, while adding straigt lines too!
                                 currentRebarPath.AddPoint(priorLine.EndPoint);
