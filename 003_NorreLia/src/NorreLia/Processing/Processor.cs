@@ -45,8 +45,8 @@ namespace NorreLia.Processing
         {
             // Start handlers run synchronously on the calling thread before the worker is queued,
             // so they can still change Argument.
-            if (cts != null)
-                cts(this);
+            if (startHandlers != null)
+                startHandlers(this);
 
             // Throws if the worker is already busy; check Busy first when Run may be called again
             // before End.
@@ -61,7 +61,7 @@ namespace NorreLia.Processing
         public void Dispose() =>
             worker.Dispose();
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private OnStart cts;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private OnStart startHandlers;
         /// <summary>
         /// Handlers are swapped in with a compare-and-exchange loop, so adding or removing from
         /// several threads at once never loses a subscriber.
@@ -71,121 +71,121 @@ namespace NorreLia.Processing
             [MethodImpl(MethodImplOptions.NoInlining)]
             add
             {
-                OnStart xts = cts;
+                OnStart current = startHandlers;
                 OnStart previous;
                 do
                 {
-                    previous = xts;
-                    OnStart value2 = (OnStart)global::System.Delegate.Combine(previous, value);
-                    xts = global::System.Threading.Interlocked.CompareExchange(ref cts, value2, previous);
+                    previous = current;
+                    OnStart combined = (OnStart)global::System.Delegate.Combine(previous, value);
+                    current = global::System.Threading.Interlocked.CompareExchange(ref startHandlers, combined, previous);
                 }
-                while ((object)xts != (object)previous);
+                while ((object)current != (object)previous);
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             remove
             {
-                OnStart xts = cts;
+                OnStart current = startHandlers;
                 OnStart previous;
                 do
                 {
-                    previous = xts;
-                    OnStart value2 = (OnStart)global::System.Delegate.Remove(previous, value);
-                    xts = global::System.Threading.Interlocked.CompareExchange(ref cts, value2, previous);
+                    previous = current;
+                    OnStart removed = (OnStart)global::System.Delegate.Remove(previous, value);
+                    current = global::System.Threading.Interlocked.CompareExchange(ref startHandlers, removed, previous);
                 }
-                while ((object)xts != (object)previous);
+                while ((object)current != (object)previous);
             }
         }
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private OnWork ctt;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private OnWork workHandlers;
         public event OnWork Work
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             add
             {
-                OnWork xtt = ctt;
+                OnWork current = workHandlers;
                 OnWork previous;
                 do
                 {
-                    previous = xtt;
-                    OnWork value2 = (OnWork)global::System.Delegate.Combine(previous, value);
-                    xtt = global::System.Threading.Interlocked.CompareExchange(ref ctt, value2, previous);
+                    previous = current;
+                    OnWork combined = (OnWork)global::System.Delegate.Combine(previous, value);
+                    current = global::System.Threading.Interlocked.CompareExchange(ref workHandlers, combined, previous);
                 }
-                while ((object)xtt != (object)previous);
+                while ((object)current != (object)previous);
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             remove
             {
-                OnWork xtt = ctt;
+                OnWork current = workHandlers;
                 OnWork previous;
                 do
                 {
-                    previous = xtt;
-                    OnWork value2 = (OnWork)global::System.Delegate.Remove(previous, value);
-                    xtt = global::System.Threading.Interlocked.CompareExchange(ref ctt, value2, previous);
+                    previous = current;
+                    OnWork removed = (OnWork)global::System.Delegate.Remove(previous, value);
+                    current = global::System.Threading.Interlocked.CompareExchange(ref workHandlers, removed, previous);
                 }
-                while ((object)xtt != (object)previous);
+                while ((object)current != (object)previous);
             }
         }
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private OnEnd ctu;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private OnEnd endHandlers;
         public event OnEnd End
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             add {
-                OnEnd xtu = ctu;
+                OnEnd current = endHandlers;
                 OnEnd previous;
                 do
                 {
-                    previous = xtu;
-                    OnEnd value2 = (OnEnd)global::System.Delegate.Combine(previous, value);
-                    xtu = global::System.Threading.Interlocked.CompareExchange(ref ctu, value2, previous);
+                    previous = current;
+                    OnEnd combined = (OnEnd)global::System.Delegate.Combine(previous, value);
+                    current = global::System.Threading.Interlocked.CompareExchange(ref endHandlers, combined, previous);
                 }
-                while ((object)xtu != (object)previous);
+                while ((object)current != (object)previous);
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             remove
             {
-                OnEnd xtu = ctu;
+                OnEnd current = endHandlers;
                 OnEnd previous;
                 do
                 {
-                    previous = xtu;
-                    OnEnd value2 = (OnEnd)global::System.Delegate.Remove(previous, value);
-                    xtu = global::System.Threading.Interlocked.CompareExchange(ref ctu, value2, previous);
+                    previous = current;
+                    OnEnd removed = (OnEnd)global::System.Delegate.Remove(previous, value);
+                    current = global::System.Threading.Interlocked.CompareExchange(ref endHandlers, removed, previous);
                 }
-                while ((object)xtu != (object)previous);
+                while ((object)current != (object)previous);
             }
         }
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private OnProcess ctv;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private OnProcess progressHandlers;
         public event OnProcess Progress
         {
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             add
             {
-                OnProcess xtv = ctv;
+                OnProcess current = progressHandlers;
                 OnProcess previous;
                 do
                 {
-                    previous = xtv;
-                    OnProcess value2 = (OnProcess)global::System.Delegate.Combine(previous, value);
-                    xtv = global::System.Threading.Interlocked.CompareExchange(ref ctv, value2, previous);
+                    previous = current;
+                    OnProcess combined = (OnProcess)global::System.Delegate.Combine(previous, value);
+                    current = global::System.Threading.Interlocked.CompareExchange(ref progressHandlers, combined, previous);
                 }
-                while ((object)xtv != (object)previous);
+                while ((object)current != (object)previous);
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             remove
             {
-                OnProcess xtv = ctv;
+                OnProcess current = progressHandlers;
                 OnProcess previous;
                 do
                 {
-                    previous = xtv;
-                    OnProcess value2 = (OnProcess)global::System.Delegate.Remove(previous, value);
-                    xtv = global::System.Threading.Interlocked.CompareExchange(ref ctv, value2, previous);
+                    previous = current;
+                    OnProcess removed = (OnProcess)global::System.Delegate.Remove(previous, value);
+                    current = global::System.Threading.Interlocked.CompareExchange(ref progressHandlers, removed, previous);
                 }
-                while ((object)xtv != (object)previous);
+                while ((object)current != (object)previous);
             }
         }
 
@@ -243,9 +243,9 @@ namespace NorreLia.Processing
         {
             // Reports that arrive after completion or after cancellation is requested are dropped,
             // so a stale percentage never reaches subscribers.
-            if(ctv != null && Busy && !Cancellation)
+            if(progressHandlers != null && Busy && !Cancellation)
             {
-                ctv(this, e.ProgressPercentage);
+                progressHandlers(this, e.ProgressPercentage);
             }
         }
 
@@ -254,15 +254,15 @@ namespace NorreLia.Processing
         {
             // Runs on a pool thread; Work handlers must poll Cancellation themselves, since
             // nothing here stops them.
-            if (ctt != null)
-                ctt(this);
+            if (workHandlers != null)
+                workHandlers(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (ctu != null)
-                ctu(this);
+            if (endHandlers != null)
+                endHandlers(this);
 
             // Reset directly, not through the property, so no progress report follows completion
             // and the next run starts from zero.
