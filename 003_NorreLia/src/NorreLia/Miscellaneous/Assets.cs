@@ -16,7 +16,7 @@ namespace NorreLia.Miscellaneous
         /// Shared by all instances and never reset, so rows carry over between sheets and
         /// successive Load calls.
         /// </summary>
-        static int rowTemp;
+        static int currentRow;
 
         public SheetManager()
         {
@@ -52,11 +52,11 @@ namespace NorreLia.Miscellaneous
                 var current = this.CurrentElement;
                 var added = this.AddedElemens.ToArray();
 
-                var wk = getWorkingPoint(sheetArea,added,this.FixedElement ,current,true);
+                var workingPoint = getWorkingPoint(sheetArea,added,this.FixedElement ,current,true);
 
-                if (wk != null)
+                if (workingPoint != null)
                 {
-                    current.Position = wk;
+                    current.Position = workingPoint;
                     AddedElemens.Add(current);
                     // Keeping the highest ID first makes added.First() the most recently placed
                     // box, which the candidate search relies on.
@@ -108,7 +108,7 @@ namespace NorreLia.Miscellaneous
             var lastStep = -1.0;
             // Reads the static row counter, so the result depends on how many out-of-sheet points
             // earlier searches have met.
-            var lastGroup = added.Where((a) => a.Row == (rowTemp-1));
+            var lastGroup = added.Where((a) => a.Row == (currentRow-1));
             if (lastGroup.Count() > 0)
             {
                 lastStep = lastGroup.Max((a) => a.Points[3].Y);
@@ -150,13 +150,13 @@ namespace NorreLia.Miscellaneous
 
                     if (over is null)
                     {
-                        current.Row = SheetManager.rowTemp;
+                        current.Row = SheetManager.currentRow;
                         if (align)
                         {
                             
                             var g = added.ToList();
                             g.Add(current);
-                            var q = g.Where((x) => x.Row == rowTemp && x.AlignGroup == current.AlignGroup).ToArray();
+                            var q = g.Where((x) => x.Row == currentRow && x.AlignGroup == current.AlignGroup).ToArray();
                             if (q.Count() > 1)
                             {
                                 var maxHeightElement = q.OrderByDescending((x)=> x.Height).First();
@@ -188,7 +188,7 @@ namespace NorreLia.Miscellaneous
                     // row counter, at most once per search, even when a later point in the same pass fits.
                     if (!rowAdvanced)
                     {
-                        rowTemp++;
+                        currentRow++;
                         rowAdvanced = true;
                     }
                 }
@@ -329,9 +329,9 @@ namespace NorreLia.Miscellaneous
 
             // Orders candidates top-down by Y, then left to right within equal Y, so the first
             // point that fits is the highest, leftmost one.
-            var gg = points.OrderByDescending((p) => p.Y).GroupBy((p) => p.Y);
+            var pointsByY = points.OrderByDescending((p) => p.Y).GroupBy((p) => p.Y);
 
-            foreach (var group in gg)
+            foreach (var group in pointsByY)
             {
                 var newOrder = group.OrderBy((p) => p.X);
 
@@ -376,8 +376,8 @@ namespace NorreLia.Miscellaneous
             {
                 // Each placed box's lower Y is paired with both side X values of every placed box,
                 // giving points where a box could sit beside a gap.
-                var hg = item.Position.Y - item.Height ;
-                heights.Add(hg);
+                var bottomY = item.Position.Y - item.Height ;
+                heights.Add(bottomY);
             }
 
             foreach (var item in added)
@@ -396,7 +396,7 @@ namespace NorreLia.Miscellaneous
             var lastStep = GetLastStep(added);
             if (lastStep > 0)
             {
-                var lastGroup = added.Where((a) => a.Row == rowTemp);
+                var lastGroup = added.Where((a) => a.Row == currentRow);
                 if (lastGroup.Count() > 0)
                 {
                     var max = lastGroup.Max((a) => a.Points[2].X);
