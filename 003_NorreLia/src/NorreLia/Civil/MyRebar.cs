@@ -49,8 +49,8 @@ namespace NorreLia.Civil
             {
                 // The option must hold a Values object. If it is missing or of another type, the
                 // result is an empty list, and BarSize and Area then throw for any label.
-                Values x = Options.Parameters["rebarDefinition"] as Values;
-                if (x != null) return x.ToList<ArrayList>();
+                Values definitions = Options.Parameters["rebarDefinition"] as Values;
+                if (definitions != null) return definitions.ToList<ArrayList>();
                 return new List<ArrayList>();
             }
         }
@@ -194,8 +194,8 @@ namespace NorreLia.Civil
                 // definitions apply at once. Entry 0 is matched as text against Lable and entry 1
                 // is the size. A label with no entry throws rather than returning 0, so every
                 // code-based length fails for an undefined bar.
-                ArrayList a = RebarDefinitions.Find(p => p[0].ToString() == this.Lable);
-                if (a != null) return Convert.ToDouble(a[1]);
+                ArrayList definition = RebarDefinitions.Find(p => p[0].ToString() == this.Lable);
+                if (definition != null) return Convert.ToDouble(definition[1]);
                 else throw new Exception("Rebar " + this.Lable + " not defined.");
             }
         }
@@ -248,8 +248,8 @@ namespace NorreLia.Civil
             {
                 // Same lookup as BarSize, but entry 2 holds the area. An undefined label throws
                 // here too.
-                ArrayList a = RebarDefinitions.Find(p => p[0].ToString() == this.Lable);
-                if (a != null) return Convert.ToDouble(a[2]);
+                ArrayList definition = RebarDefinitions.Find(p => p[0].ToString() == this.Lable);
+                if (definition != null) return Convert.ToDouble(definition[2]);
                 else throw new Exception("Rebar " + this.Lable + " not defined.");
             }
         }
@@ -361,46 +361,46 @@ namespace NorreLia.Civil
             }
             else
             {
-                ICodesProvisions objicp = null;
+                ICodesProvisions provisions = null;
                 // A code with no case here leaves value at 0. ACI95 falls through to ACI02 and is
                 // computed with the 2002 provisions.
                 switch (Options.SelectedCode)
                 {
                     case Codes.ABA:
-                        objicp = new ABA();
-                        value = objicp.OverlapLength(this.BarSize, this.Fy, this.Fc, this.ReinforcementLocation, this.LightWeightConcrete, this.EpoxyCoated, this.Cover, this.Ktr, this.SimplifiedCoef, this.Simplified);
+                        provisions = new ABA();
+                        value = provisions.OverlapLength(this.BarSize, this.Fy, this.Fc, this.ReinforcementLocation, this.LightWeightConcrete, this.EpoxyCoated, this.Cover, this.Ktr, this.SimplifiedCoef, this.Simplified);
                         break;
                     case Codes.Subject9:
-                        objicp = new Subject9();
-                        value = objicp.OverlapLength(this.BarSize, this.Fy, this.Fc, this.ReinforcementLocation, this.LightWeightConcrete, this.EpoxyCoated, this.Cover, this.Ktr, this.SimplifiedCoef, this.Simplified);
+                        provisions = new Subject9();
+                        value = provisions.OverlapLength(this.BarSize, this.Fy, this.Fc, this.ReinforcementLocation, this.LightWeightConcrete, this.EpoxyCoated, this.Cover, this.Ktr, this.SimplifiedCoef, this.Simplified);
                         break;
                     case Codes.Subject9_99:
-                        objicp = new Subject9_99();
-                        value = objicp.OverlapLength(this.BarSize, this.Fy, this.Fc, this.ReinforcementLocation, this.LightWeightConcrete, this.EpoxyCoated, this.Cover, this.Ktr, this.SimplifiedCoef, this.Simplified);
+                        provisions = new Subject9_99();
+                        value = provisions.OverlapLength(this.BarSize, this.Fy, this.Fc, this.ReinforcementLocation, this.LightWeightConcrete, this.EpoxyCoated, this.Cover, this.Ktr, this.SimplifiedCoef, this.Simplified);
                         break;
                     case Codes.ACI95:
                     case Codes.ACI02:
-                        objicp = new ACI2002();
-                        value = objicp.OverlapLength(this.BarSize, this.Fy, this.Fc, this.ReinforcementLocation, this.LightWeightConcrete, this.EpoxyCoated, this.Cover, this.Ktr, this.SimplifiedCoef, this.Simplified);
+                        provisions = new ACI2002();
+                        value = provisions.OverlapLength(this.BarSize, this.Fy, this.Fc, this.ReinforcementLocation, this.LightWeightConcrete, this.EpoxyCoated, this.Cover, this.Ktr, this.SimplifiedCoef, this.Simplified);
                         break;
                     case Codes.ACI05:
-                        objicp = new ACI2005();
-                        value = objicp.OverlapLength(this.BarSize, this.Fy, this.Fc, this.ReinforcementLocation, this.LightWeightConcrete, this.EpoxyCoated, this.Cover, this.Ktr, this.SimplifiedCoef, this.Simplified);
+                        provisions = new ACI2005();
+                        value = provisions.OverlapLength(this.BarSize, this.Fy, this.Fc, this.ReinforcementLocation, this.LightWeightConcrete, this.EpoxyCoated, this.Cover, this.Ktr, this.SimplifiedCoef, this.Simplified);
                         break;
                     case Codes.ACI08:
-                        objicp = new ACI2008();
-                        value = objicp.OverlapLength(this.BarSize, this.Fy, this.Fc, this.ReinforcementLocation, this.LightWeightConcrete, this.EpoxyCoated, this.Cover, this.Ktr, this.SimplifiedCoef, this.Simplified);
+                        provisions = new ACI2008();
+                        value = provisions.OverlapLength(this.BarSize, this.Fy, this.Fc, this.ReinforcementLocation, this.LightWeightConcrete, this.EpoxyCoated, this.Cover, this.Ktr, this.SimplifiedCoef, this.Simplified);
                         break;
                     case Codes.ACI19:
-                        objicp = new ACI2019();
-                        value = objicp.OverlapLength(this.BarSize, this.Fy, this.Fc, this.ReinforcementLocation, this.LightWeightConcrete, this.EpoxyCoated, this.Cover, this.Ktr, this.SimplifiedCoef, this.Simplified);
+                        provisions = new ACI2019();
+                        value = provisions.OverlapLength(this.BarSize, this.Fy, this.Fc, this.ReinforcementLocation, this.LightWeightConcrete, this.EpoxyCoated, this.Cover, this.Ktr, this.SimplifiedCoef, this.Simplified);
                         break;
                     case Codes.Eurocode:
-                        objicp = new Eurocode();
+                        provisions = new Eurocode();
                         // Eurocode takes its own inputs (bond condition, alphaCT, minimum cover,
                         // partial factors) and ignores location, lightweight, epoxy, Cover, Ktr
                         // and the simplified settings.
-                        value = (objicp as Eurocode).OverlapLength(this.BarSize, this.Fy, this.Fc, this.BondCondition, this.AlphaCT,
+                        value = (provisions as Eurocode).OverlapLength(this.BarSize, this.Fy, this.Fc, this.BondCondition, this.AlphaCT,
                                     this.MinCoverCD, this.GammaC, this.GammaS);
                         break;
                 }
@@ -439,44 +439,44 @@ namespace NorreLia.Civil
             }
             else
             {
-                ICodesProvisions objicp = null;
+                ICodesProvisions provisions = null;
                 // An unlisted code returns 0. ACI95 shares the ACI2002 provisions.
                 switch (Options.SelectedCode)
                 {
                     case Codes.ABA:
-                        objicp = new ABA();
-                        value = objicp.AnchorageLength(this.BarSize, this.Fy, this.Fc, this.ReinforcementLocation, this.LightWeightConcrete, this.EpoxyCoated, this.Cover, this.Ktr, this.SimplifiedCoef, this.Simplified);
+                        provisions = new ABA();
+                        value = provisions.AnchorageLength(this.BarSize, this.Fy, this.Fc, this.ReinforcementLocation, this.LightWeightConcrete, this.EpoxyCoated, this.Cover, this.Ktr, this.SimplifiedCoef, this.Simplified);
                         break;
                     case Codes.Subject9:
-                        objicp = new Subject9();
-                        value = objicp.AnchorageLength(this.BarSize, this.Fy, this.Fc, this.ReinforcementLocation, this.LightWeightConcrete, this.EpoxyCoated, this.Cover, this.Ktr, this.SimplifiedCoef, this.Simplified);
+                        provisions = new Subject9();
+                        value = provisions.AnchorageLength(this.BarSize, this.Fy, this.Fc, this.ReinforcementLocation, this.LightWeightConcrete, this.EpoxyCoated, this.Cover, this.Ktr, this.SimplifiedCoef, this.Simplified);
                         break;
                     case Codes.Subject9_99:
-                        objicp = new Subject9_99();
-                        value = objicp.AnchorageLength(this.BarSize, this.Fy, this.Fc, this.ReinforcementLocation, this.LightWeightConcrete, this.EpoxyCoated, this.Cover, this.Ktr, this.SimplifiedCoef, this.Simplified);
+                        provisions = new Subject9_99();
+                        value = provisions.AnchorageLength(this.BarSize, this.Fy, this.Fc, this.ReinforcementLocation, this.LightWeightConcrete, this.EpoxyCoated, this.Cover, this.Ktr, this.SimplifiedCoef, this.Simplified);
                         break;
                     case Codes.ACI95:
                     case Codes.ACI02:
-                        objicp = new ACI2002();
-                        value = objicp.AnchorageLength(this.BarSize, this.Fy, this.Fc, this.ReinforcementLocation, this.LightWeightConcrete, this.EpoxyCoated, this.Cover, this.Ktr, this.SimplifiedCoef, this.Simplified);
+                        provisions = new ACI2002();
+                        value = provisions.AnchorageLength(this.BarSize, this.Fy, this.Fc, this.ReinforcementLocation, this.LightWeightConcrete, this.EpoxyCoated, this.Cover, this.Ktr, this.SimplifiedCoef, this.Simplified);
                         break;
                     case Codes.ACI05:
-                        objicp = new ACI2005();
-                        value = objicp.AnchorageLength(this.BarSize, this.Fy, this.Fc, this.ReinforcementLocation, this.LightWeightConcrete, this.EpoxyCoated, this.Cover, this.Ktr, this.SimplifiedCoef, this.Simplified);
+                        provisions = new ACI2005();
+                        value = provisions.AnchorageLength(this.BarSize, this.Fy, this.Fc, this.ReinforcementLocation, this.LightWeightConcrete, this.EpoxyCoated, this.Cover, this.Ktr, this.SimplifiedCoef, this.Simplified);
                         break;
                     case Codes.ACI08:
-                        objicp = new ACI2008();
-                        value = objicp.AnchorageLength(this.BarSize, this.Fy, this.Fc, this.ReinforcementLocation, this.LightWeightConcrete, this.EpoxyCoated, this.Cover, this.Ktr, this.SimplifiedCoef, this.Simplified);
+                        provisions = new ACI2008();
+                        value = provisions.AnchorageLength(this.BarSize, this.Fy, this.Fc, this.ReinforcementLocation, this.LightWeightConcrete, this.EpoxyCoated, this.Cover, this.Ktr, this.SimplifiedCoef, this.Simplified);
                         break;
                     case Codes.ACI19:
-                        objicp = new ACI2019();
-                        value = objicp.AnchorageLength(this.BarSize, this.Fy, this.Fc, this.ReinforcementLocation, this.LightWeightConcrete, this.EpoxyCoated, this.Cover, this.Ktr, this.SimplifiedCoef, this.Simplified);
+                        provisions = new ACI2019();
+                        value = provisions.AnchorageLength(this.BarSize, this.Fy, this.Fc, this.ReinforcementLocation, this.LightWeightConcrete, this.EpoxyCoated, this.Cover, this.Ktr, this.SimplifiedCoef, this.Simplified);
                         break;
                     case Codes.Eurocode:
-                        objicp = new Eurocode();
+                        provisions = new Eurocode();
                         // Eurocode anchorage uses the same Eurocode-specific inputs as its overlap
                         // and ignores the ACI-style modifiers.
-                        value = (objicp as Eurocode).AnchorageLength(this.BarSize, this.Fy, this.Fc, this.BondCondition, this.AlphaCT,
+                        value = (provisions as Eurocode).AnchorageLength(this.BarSize, this.Fy, this.Fc, this.BondCondition, this.AlphaCT,
                                     this.MinCoverCD, this.GammaC, this.GammaS);
                         break;
                 }
@@ -502,52 +502,52 @@ namespace NorreLia.Civil
             }
             else
             {
-                ICodesProvisions objicp = null;
+                ICodesProvisions provisions = null;
                 switch (Options.SelectedCode)
                 {
                     case Codes.ABA:
-                        objicp = new ABA();
-                        result = objicp.HookAnchorageLength(this.BarSize, this.Fy, this.Fc, this.LightWeightConcrete, this.EpoxyCoated, this.DecFactor);
+                        provisions = new ABA();
+                        result = provisions.HookAnchorageLength(this.BarSize, this.Fy, this.Fc, this.LightWeightConcrete, this.EpoxyCoated, this.DecFactor);
                         break;
                     case Codes.Subject9:
-                        objicp = new Subject9();
-                        result = objicp.HookAnchorageLength(this.BarSize, this.Fy, this.Fc, this.LightWeightConcrete, this.EpoxyCoated, this.DecFactor);
+                        provisions = new Subject9();
+                        result = provisions.HookAnchorageLength(this.BarSize, this.Fy, this.Fc, this.LightWeightConcrete, this.EpoxyCoated, this.DecFactor);
                         break;
                     case Codes.Subject9_99:
-                        objicp = new Subject9_99();
+                        provisions = new Subject9_99();
                         // Without custom modification factors, this code computes the factor from
                         // Distance and TotalAsArea instead of DecFactor. Both must be set for the
                         // result to mean anything, since their defaults are 0.
                         if (this.CustomLdhModificationfactorsMode)
-                            result = objicp.HookAnchorageLength(this.BarSize, this.Fy, this.Fc, this.LightWeightConcrete, this.EpoxyCoated, this.DecFactor);
-                        else result = (objicp as Subject9_99).HookAnchorageLength(this.BarSize, this.Fy, this.Fc, this.LightWeightConcrete, this.EpoxyCoated, this.Distance, this.TotalAsArea);
+                            result = provisions.HookAnchorageLength(this.BarSize, this.Fy, this.Fc, this.LightWeightConcrete, this.EpoxyCoated, this.DecFactor);
+                        else result = (provisions as Subject9_99).HookAnchorageLength(this.BarSize, this.Fy, this.Fc, this.LightWeightConcrete, this.EpoxyCoated, this.Distance, this.TotalAsArea);
 
                         break;
                     case Codes.ACI95:
                     case Codes.ACI02:
-                        objicp = new ACI2002();
-                        result = objicp.HookAnchorageLength(this.BarSize, this.Fy, this.Fc, this.LightWeightConcrete, this.EpoxyCoated, this.DecFactor);
+                        provisions = new ACI2002();
+                        result = provisions.HookAnchorageLength(this.BarSize, this.Fy, this.Fc, this.LightWeightConcrete, this.EpoxyCoated, this.DecFactor);
                         break;
                     case Codes.ACI05:
-                        objicp = new ACI2005();
-                        result = objicp.HookAnchorageLength(this.BarSize, this.Fy, this.Fc, this.LightWeightConcrete, this.EpoxyCoated, this.DecFactor);
+                        provisions = new ACI2005();
+                        result = provisions.HookAnchorageLength(this.BarSize, this.Fy, this.Fc, this.LightWeightConcrete, this.EpoxyCoated, this.DecFactor);
                         break;
                     case Codes.ACI08:
-                        objicp = new ACI2008();
-                        result = objicp.HookAnchorageLength(this.BarSize, this.Fy, this.Fc, this.LightWeightConcrete, this.EpoxyCoated, this.DecFactor);
+                        provisions = new ACI2008();
+                        result = provisions.HookAnchorageLength(this.BarSize, this.Fy, this.Fc, this.LightWeightConcrete, this.EpoxyCoated, this.DecFactor);
                         break;
                     case Codes.ACI19:
-                        objicp = new ACI2019();
+                        provisions = new ACI2019();
                         // Same split as Subject9_99: DecFactor applies only in custom-factor mode,
                         // and otherwise Distance and TotalAsArea drive the result.
                         if (this.CustomLdhModificationfactorsMode)
-                            result = objicp.HookAnchorageLength(this.BarSize, this.Fy, this.Fc, this.LightWeightConcrete, this.EpoxyCoated, this.DecFactor);
-                        else result = (objicp as ACI2019).HookAnchorageLength(this.BarSize, this.Fy, this.Fc, this.LightWeightConcrete, this.EpoxyCoated, this.Distance, this.TotalAsArea);
+                            result = provisions.HookAnchorageLength(this.BarSize, this.Fy, this.Fc, this.LightWeightConcrete, this.EpoxyCoated, this.DecFactor);
+                        else result = (provisions as ACI2019).HookAnchorageLength(this.BarSize, this.Fy, this.Fc, this.LightWeightConcrete, this.EpoxyCoated, this.Distance, this.TotalAsArea);
                         break;
                     case Codes.Eurocode:
-                        objicp = new Eurocode();
+                        provisions = new Eurocode();
                         // Eurocode additionally needs HookedBarShapeFactor, which defaults to 0.7.
-                        result = (objicp as Eurocode).HookAnchorageLength(this.BarSize, this.Fy, this.Fc, this.HookedBarShapeFactor,
+                        result = (provisions as Eurocode).HookAnchorageLength(this.BarSize, this.Fy, this.Fc, this.HookedBarShapeFactor,
                             this.BondCondition, this.AlphaCT, this.MinCoverCD, this.GammaC, this.GammaS);
                         break;
 
@@ -575,42 +575,42 @@ namespace NorreLia.Civil
             }
             else
             {
-                ICodesProvisions objicp = null;
+                ICodesProvisions provisions = null;
                 // The hook depends only on bar size under every code. An unlisted code returns 0.
                 switch (Options.SelectedCode)
                 {
                     case Codes.ABA:
-                        objicp = new ABA();
-                        result = objicp.Hook(this.BarSize);
+                        provisions = new ABA();
+                        result = provisions.Hook(this.BarSize);
                         break;
                     case Codes.Subject9:
-                        objicp = new Subject9();
-                        result = objicp.Hook(this.BarSize);
+                        provisions = new Subject9();
+                        result = provisions.Hook(this.BarSize);
                         break;
                     case Codes.Subject9_99:
-                        objicp = new Subject9_99();
-                        result = objicp.Hook(this.BarSize);
+                        provisions = new Subject9_99();
+                        result = provisions.Hook(this.BarSize);
                         break;
                     case Codes.ACI95:
                     case Codes.ACI02:
-                        objicp = new ACI2002();
-                        result = objicp.Hook(this.BarSize);
+                        provisions = new ACI2002();
+                        result = provisions.Hook(this.BarSize);
                         break;
                     case Codes.ACI05:
-                        objicp = new ACI2005();
-                        result = objicp.Hook(this.BarSize);
+                        provisions = new ACI2005();
+                        result = provisions.Hook(this.BarSize);
                         break;
                     case Codes.ACI08:
-                        objicp = new ACI2008();
-                        result = objicp.Hook(this.BarSize);
+                        provisions = new ACI2008();
+                        result = provisions.Hook(this.BarSize);
                         break;
                     case Codes.ACI19:
-                        objicp = new ACI2019();
-                        result = objicp.Hook(this.BarSize);
+                        provisions = new ACI2019();
+                        result = provisions.Hook(this.BarSize);
                         break;
                     case Codes.Eurocode:
-                        objicp = new Eurocode();
-                        result = objicp.Hook(this.BarSize);
+                        provisions = new Eurocode();
+                        result = provisions.Hook(this.BarSize);
                         break;
                 }
             }
