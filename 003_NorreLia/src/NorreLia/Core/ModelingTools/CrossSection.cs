@@ -21,8 +21,8 @@ namespace NorreLia.Core.ModelingTools
                 // The section band runs from the line to its copy moved by the normal, so its
                 // depth is the normal's length.
                 var normal = sectionLine.GetNormal();
-                Point[] SectionLimpingPolygon = new Point[] { sectionLine.StartPoint, sectionLine.EndPoint, sectionLine.EndPoint.Copy(normal), sectionLine.StartPoint.Copy(normal) };
-                var selectByCrossingPolygon = new SelectByCrossingPolygon(new Polyline(SectionLimpingPolygon));
+                Point[] sectionBandPolygon = new Point[] { sectionLine.StartPoint, sectionLine.EndPoint, sectionLine.EndPoint.Copy(normal), sectionLine.StartPoint.Copy(normal) };
+                var selectByCrossingPolygon = new SelectByCrossingPolygon(new Polyline(sectionBandPolygon));
                 // Only rebar segments that cross or lie inside the band count as visible.
                 var segments = rebar.Segments.ToList().FindAll(selectByCrossingPolygon.IsSelected).ToArray();
                 return segments;
