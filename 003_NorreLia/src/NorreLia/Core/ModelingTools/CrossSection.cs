@@ -33,8 +33,8 @@ namespace NorreLia.Core.ModelingTools
         {
             get
             {
-                var selectByCrossingPolygon = new SelectByCrossingLine(sectionLine);
-                var segments = rebar.Segments.ToList().FindAll(selectByCrossingPolygon.IsSelected);
+                var selectByCrossingLine = new SelectByCrossingLine(sectionLine);
+                var segments = rebar.Segments.ToList().FindAll(selectByCrossingLine.IsSelected);
                 return 0;
             }
         }
