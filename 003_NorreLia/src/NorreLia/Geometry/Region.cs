@@ -316,8 +316,8 @@ namespace NorreLia.Geometry
             Region result = new Region(null, 0);
             foreach (var polyline in region.polylines)
             {
-                var tmp = new Region(null, 0, polyline.Offset(distance).Points.ToArray());
-                Boolean(result, tmp, result, region.normal, region.crossZ, RegionBooleanOperator.Union);
+                var offsetRegion = new Region(null, 0, polyline.Offset(distance).Points.ToArray());
+                Boolean(result, offsetRegion, result, region.normal, region.crossZ, RegionBooleanOperator.Union);
             }
             return result;
         }
@@ -512,9 +512,9 @@ namespace NorreLia.Geometry
                 var line1 = new Line(new Point(0, region1.crossZ), onWorkAxisPointElevation1);
                 var line2 = new Line(new Point(0, region2.crossZ), onWorkAxisPointElevation2);
 
-                var temp = line1.GetIntersection(line2, IntersectLineExtension.ExtendBoth);
+                var intersection = line1.GetIntersection(line2, IntersectLineExtension.ExtendBoth);
 
-                var realIntersectionPoint = (temp.X * workAxis).ToPoint();
+                var realIntersectionPoint = (intersection.X * workAxis).ToPoint();
                 return new Line(realIntersectionPoint, (realIntersectionPoint.ToVector() + axis).ToPoint());
             }
         }
