@@ -314,7 +314,7 @@ namespace NorreLia.Application
             // Offsets the curve by a tiny distance to one side. The point is on the left, or
             // outside when closed, when the segment from it to the nearest point crosses that
             // offset.
-            var depth = this.Offset(NorreLia.Mathematics.Epsilon.MinimumValue);
+            var offsetCurve = this.Offset(NorreLia.Mathematics.Epsilon.MinimumValue);
             var nearestPoint = Nearest(point);
             // Exact equality is used, so a point within rounding of the curve is still tested for
             // a side.
@@ -322,7 +322,7 @@ namespace NorreLia.Application
                 return Side.On;
 
             var lineBetween = new Line(point, nearestPoint);
-            var pointOnOffset = lineBetween.Intersect(depth);
+            var pointOnOffset = lineBetween.Intersect(offsetCurve);
             // Open curves give Left or Right; closed curves give Out or In.
             return pointOnOffset.Length != 0 ? Closed ? Side.Out : Side.Left : Closed ? Side.In : Side.Right;
 
