@@ -34,7 +34,7 @@ namespace NorreLia.Application
             Refrence = new Autodesk.AutoCAD.DatabaseServices.LinetypeTableRecord();
         }
 
-        private Autodesk.AutoCAD.DatabaseServices.LinetypeTableRecord AutoCADLayer
+        private Autodesk.AutoCAD.DatabaseServices.LinetypeTableRecord AutoCADLineType
         {
             get { return Refrence as Autodesk.AutoCAD.DatabaseServices.LinetypeTableRecord; }
         }
