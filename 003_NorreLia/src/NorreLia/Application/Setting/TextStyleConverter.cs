@@ -18,8 +18,8 @@ namespace NorreLia.Application.Setting
         public override System.ComponentModel.TypeConverter.StandardValuesCollection GetStandardValues(System.ComponentModel.ITypeDescriptorContext context)
         {
             // Read on every drop-down, so styles created during the session appear.
-            string[] layers = AutoCAD.Database.TextStyles.GetNames();
-            return new System.ComponentModel.TypeConverter.StandardValuesCollection(layers);
+            string[] textStyles = AutoCAD.Database.TextStyles.GetNames();
+            return new System.ComponentModel.TypeConverter.StandardValuesCollection(textStyles);
         }
     }
 }
