@@ -83,12 +83,12 @@ namespace NorreLia.Civil
             // c rises linearly below fc 42 and is 1 from 42 up. Example: fc 21 gives 0.8.
             double c = fc < 42 ? fc / 105 + 0.6 : 1,
                 lf = concreteFactor == LightWeightConcrete.Coarse ? 0.75 : 1;
-            double alpha2 = 0;
-            alpha2 = Math.Max(150, 8 * size);
-            alpha2 = Math.Max(alpha2, 0.043 * epoxyFactor.ToValue() * modificationFactor * c
+            double anchorageLength = 0;
+            anchorageLength = Math.Max(150, 8 * size);
+            anchorageLength = Math.Max(anchorageLength, 0.043 * epoxyFactor.ToValue() * modificationFactor * c
                 * fy / (lf * Math.Sqrt(fc)) * Math.Pow(size, (1.5)));
-            alpha2 = alpha2.RoundOn(50);
-            return alpha2 / 1000;
+            anchorageLength = anchorageLength.RoundOn(50);
+            return anchorageLength / 1000;
         }
         public double HookAnchorageLength(double size, double fy, double fc, LightWeightConcrete concreteFactor, EpoxyCoated epoxyFactor,
             double s, double Ahs)
@@ -107,12 +107,12 @@ namespace NorreLia.Civil
                 if (s >= 6 * size || Ahs < 22)
                     k = 1;
             }
-            double alpha2 = 0;
-            alpha2 = Math.Max(150, 8 * size);
-            alpha2 = Math.Max(alpha2, 0.043 * epoxyFactor.ToValue() * k * c * bFactor
+            double anchorageLength = 0;
+            anchorageLength = Math.Max(150, 8 * size);
+            anchorageLength = Math.Max(anchorageLength, 0.043 * epoxyFactor.ToValue() * k * c * bFactor
                 * fy / (lf * Math.Sqrt(fc)) * Math.Pow(size, (1.5)));
-            alpha2 = alpha2.RoundOn(50);
-            return alpha2 / 1000;
+            anchorageLength = anchorageLength.RoundOn(50);
+            return anchorageLength / 1000;
         }
         public double Hook(double size)
         {
