@@ -157,23 +157,23 @@ namespace NorreLia.Core.Slab.ModelingTools
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void TakeAreaSection(SameAreaSection sameAreaSection)
         {
-            var selectedAreaForces = new PairOfValuesBA<List<Area>>
+            var selectedAreas = new PairOfValuesBA<List<Area>>
             {
                 Before = sameAreaSection.Areas.ToList().FindAll(item => sideSelectors.Before.IsSelected(item)),
                 After = sameAreaSection.Areas.ToList().FindAll(item => sideSelectors.After.IsSelected(item))
             };
             // Several areas are accepted only when they share one section.
-            if ((selectedAreaForces.Before.Count > 1 ||
-                selectedAreaForces.After.Count > 1) &&
-                (selectedAreaForces.Before.Any(item => item.AreaSection != selectedAreaForces.Before[0].AreaSection) ||
-                selectedAreaForces.After.Any(item => item.AreaSection != selectedAreaForces.After[0].AreaSection)))
+            if ((selectedAreas.Before.Count > 1 ||
+                selectedAreas.After.Count > 1) &&
+                (selectedAreas.Before.Any(item => item.AreaSection != selectedAreas.Before[0].AreaSection) ||
+                selectedAreas.After.Any(item => item.AreaSection != selectedAreas.After[0].AreaSection)))
             {
                 throw new Exception("دو مقطع در یک محل پیدا شد! این خطا هیچوقت نباید اتفاق بیافتد.");
             }
             _areaSection = new PairOfValuesBA<AreaSection>()
             {
-                Before = selectedAreaForces.Before.Count % 2 == 1 ? selectedAreaForces.Before[0].AreaSection : null,
-                After = selectedAreaForces.After.Count % 2 == 1 ? selectedAreaForces.After[0].AreaSection : null
+                Before = selectedAreas.Before.Count % 2 == 1 ? selectedAreas.Before[0].AreaSection : null,
+                After = selectedAreas.After.Count % 2 == 1 ? selectedAreas.After[0].AreaSection : null
             };
         }
 
