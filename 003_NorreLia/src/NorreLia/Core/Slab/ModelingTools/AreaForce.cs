@@ -41,9 +41,9 @@ namespace NorreLia.Core.Slab.ModelingTools
                 // weight infinite.
                 if (pointComp.Equals(point, item))
                 {
-                    foreach (var forceName in areaForce.forceDefinitions)
+                    foreach (var forceDefinition in areaForce.forceDefinitions)
                     {
-                        returnForcesDictionary.Add(forceName, item[forceName]);
+                        returnForcesDictionary.Add(forceDefinition, item[forceDefinition]);
 
                     }
 
@@ -51,9 +51,9 @@ namespace NorreLia.Core.Slab.ModelingTools
                 }
             }
 
-            foreach (var forceName in areaForce.forceDefinitions)
+            foreach (var forceDefinition in areaForce.forceDefinitions)
             {
-                returnForcesDictionary.Add(forceName, new AreaJointForce());
+                returnForcesDictionary.Add(forceDefinition, new AreaJointForce());
             }
 
             double distanceFactorSum = 0;
@@ -61,15 +61,15 @@ namespace NorreLia.Core.Slab.ModelingTools
             {
                 var distanceFactor = 1 / point.DistanceTo(item);
                 distanceFactorSum += distanceFactor;
-                foreach (var forceName in areaForce.forceDefinitions)
+                foreach (var forceDefinition in areaForce.forceDefinitions)
                 {
-                    returnForcesDictionary[forceName] =  returnForcesDictionary[forceName] + item[forceName] * distanceFactor;
+                    returnForcesDictionary[forceDefinition] =  returnForcesDictionary[forceDefinition] + item[forceDefinition] * distanceFactor;
                 }
             }
 
-            foreach (var forceName in areaForce.forceDefinitions)
+            foreach (var forceDefinition in areaForce.forceDefinitions)
             {
-                returnForcesDictionary[forceName] = returnForcesDictionary[forceName] / distanceFactorSum;
+                returnForcesDictionary[forceDefinition] = returnForcesDictionary[forceDefinition] / distanceFactorSum;
             }
 
             return returnForcesDictionary;
