@@ -13,11 +13,11 @@ namespace NorreLia.Microsoft.Windows
         {
 
             // Matches ServiceName exactly and case-sensitively, not the display name.
-            var series = ServiceController.GetServices();
+            var services = ServiceController.GetServices();
 
-            foreach(var curSeries in series)
+            foreach(var service in services)
             {
-                if(curSeries.ServiceName == name)
+                if(service.ServiceName == name)
                 {
                     return true;
                 }
