@@ -57,8 +57,8 @@ namespace NorreLia.Application
             tValue = new TypedValue((int)DxfCode.Real, (double)item);
          else if (item.GetType() == typeof(Handle))
          {
-            var handler = (item as Handle).Refrence;
-            tValue = new TypedValue((int)DxfCode.Handle, handler);
+            var handle = (item as Handle).Refrence;
+            tValue = new TypedValue((int)DxfCode.Handle, handle);
          }
          else
             tValue = new TypedValue((int)DxfCode.Text, item.ToString());
