@@ -451,7 +451,7 @@ namespace NorreLia.Geometry
                 throw new Exception("تعداد سگمنتهای پلی\u200Cلاین مفروض کمتر از شماره سگمنت مفروض است.");
             }
 
-            var pointExtensionsList = source.Points.ToList().ConvertAll(item => item.ToPoint());
+            var points = source.Points.ToList().ConvertAll(item => item.ToPoint());
             var position = breakPoint.Position(source.Segments[segmentIndex]);
             int breakIndex;
 
@@ -463,7 +463,7 @@ namespace NorreLia.Geometry
             else if (position == PointPositionVersusLine.OnLineBody)
             {
                 breakIndex = segmentIndex + 1;
-                pointExtensionsList.Insert(breakIndex, breakPoint);
+                points.Insert(breakIndex, breakPoint);
             }
             else if (position == PointPositionVersusLine.OnLineEndPoint)
                 breakIndex = segmentIndex + 1;
@@ -477,25 +477,25 @@ namespace NorreLia.Geometry
             {
                 // The ring is rotated so that the break point comes first. The first point is then
                 // appended again, so the open result still follows the whole loop.
-                pointExtensionsList.AddRange(pointExtensionsList.Take(breakIndex).ToArray());
-                pointExtensionsList.RemoveRange(0, breakIndex);
-                pointExtensionsList.Add(pointExtensionsList.First());
+                points.AddRange(points.Take(breakIndex).ToArray());
+                points.RemoveRange(0, breakIndex);
+                points.Add(points.First());
 
-                polylines.Before = new Polyline(pointExtensionsList.ToArray(), false, true);
+                polylines.Before = new Polyline(points.ToArray(), false, true);
 
-                pointExtensionsList.Reverse();
+                points.Reverse();
                 // For a closed source, After is the same path as Before but in reverse order.
-                polylines.After = new Polyline(pointExtensionsList.ToArray(), false, true);
+                polylines.After = new Polyline(points.ToArray(), false, true);
             }
             else
             {
 
-                var halfPts = pointExtensionsList.Take(breakIndex + 1).ToList();
+                var halfPts = points.Take(breakIndex + 1).ToList();
                 // For an open source, Before is reversed so that both halves start at the break
                 // point.
                 halfPts.Reverse();
                 polylines.Before = new Polyline(halfPts.ToArray(), false, true);
-                polylines.After = new Polyline(pointExtensionsList.Skip(breakIndex).ToArray(), false, true);
+                polylines.After = new Polyline(points.Skip(breakIndex).ToArray(), false, true);
             }
 
             return polylines;
