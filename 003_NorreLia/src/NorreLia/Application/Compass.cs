@@ -133,7 +133,7 @@ namespace NorreLia.Application
       {
          // Angles are measured in the XY plane, so any Z part of the direction is ignored.
          var pln = new Plane(new Point(0, 0, 0), new Vector(0, 0, 1));
-         Vector v = (Vector)(pt2 - pt1);
+         Vector v = pt2 - pt1;
          var ang = v.AngleOnPlane(pln);
          return ang;
       }

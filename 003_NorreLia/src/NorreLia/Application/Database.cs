@@ -262,7 +262,7 @@ namespace NorreLia.Application
 
             Entity[] entities = this.Get<Entity>();
 
-            Autodesk.AutoCAD.DatabaseServices.ObjectId[] selectedEntitiesObjectIds = entities.Select(p => (p as Entity).Refrence.ObjectId).ToArray();
+            Autodesk.AutoCAD.DatabaseServices.ObjectId[] selectedEntitiesObjectIds = entities.Select(p => p.Refrence.ObjectId).ToArray();
 
             ObjectIdCollection objectIdCollection = new ObjectIdCollection(selectedEntitiesObjectIds);
 

@@ -172,7 +172,7 @@ namespace NorreLia.Application
             {
                 // Wraps the host color in a new wrapper on every read, so changing the returned
                 // object does not change the entity until it is assigned back.
-                var color = Refrence.Color as Autodesk.AutoCAD.Colors.Color;
+                var color = Refrence.Color;
                 return new Color(color);
             }
             set

@@ -197,7 +197,7 @@ namespace NorreLia.Application
             // Stays default (null) when AutoCAD returns no offset curves or the first result is
             // not a curve, so callers must check for null.
             T value = default;
-            var values = ((Curve)source).Refrence.GetOffsetCurves(distance).Cast<Autodesk.AutoCAD.DatabaseServices.DBObject>().ToArray();
+            var values = source.Refrence.GetOffsetCurves(distance).Cast<Autodesk.AutoCAD.DatabaseServices.DBObject>().ToArray();
             // Only the first offset curve is taken even if several are returned.
             if (values.Length != 0 && values[0] as Autodesk.AutoCAD.DatabaseServices.Curve != null)
             {

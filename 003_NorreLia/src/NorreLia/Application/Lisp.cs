@@ -269,7 +269,7 @@ namespace NorreLia.Application
                 Autodesk.AutoCAD.DatabaseServices.Handle handle = new Autodesk.AutoCAD.DatabaseServices.Handle(v);
                 // The last two arguments are 0 and false, so no new id is created for an unknown
                 // handle.
-                Autodesk.AutoCAD.DatabaseServices.ObjectId objectId = AutoCAD.Database.Refrence.GetObjectId((bool)false, (Autodesk.AutoCAD.DatabaseServices.Handle)handle, (int)0);
+                Autodesk.AutoCAD.DatabaseServices.ObjectId objectId = AutoCAD.Database.Refrence.GetObjectId(false, handle, 0);
 
                 values = EvaluateLispExpression("LispLdataGet", new object[] { objectId, key });
                 return values;

@@ -732,7 +732,7 @@ namespace NorreLia.Application.Setting
                         // Keys are upper-cased so that "name", "Name" and "NAME" all match the
                         // "NAME" and "HANDLE" lookups and the setter variable names. ElementAt(0)
                         // throws on an empty inner list, which also makes the call return null.
-                        pair.Add(((object)current.ElementAt(0)).ToString().ToUpper());
+                        pair.Add(current.ElementAt(0).ToString().ToUpper());
                         // ElementAtOrDefault pads one-element entries with a null value. Every
                         // rebuilt pair therefore has exactly two elements, and any elements past
                         // the second are dropped.
