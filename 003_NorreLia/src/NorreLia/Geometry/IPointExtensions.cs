@@ -43,7 +43,7 @@ namespace NorreLia.Geometry
             {
                 // Equal when the distance between the points compares to zero under the length
                 // tolerance of CompareLength, so two points a tolerance apart count as the same.
-                return IPointExtensions.DistanceTo((IPoint)point1, (IPoint)point2).CompareLength(0) == 0;
+                return IPointExtensions.DistanceTo(point1, point2).CompareLength(0) == 0;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -246,8 +246,8 @@ namespace NorreLia.Geometry
             [MethodImpl(MethodImplOptions.NoInlining)]
             private static int ComparePositionsWithBasePoint(ComparePointsByPosition<TPoint> comparer, TPoint point1, TPoint point2)
             {
-                var distance1 = IPointExtensions.DistanceTo(comparer.compareBasePoint, (IPoint)point1);
-                var distance2 = IPointExtensions.DistanceTo(comparer.compareBasePoint, (IPoint)point2);
+                var distance1 = IPointExtensions.DistanceTo(comparer.compareBasePoint, point1);
+                var distance2 = IPointExtensions.DistanceTo(comparer.compareBasePoint, point2);
 
                 // A point closer to the base point is smaller. Distances within the length
                 // tolerance compare as equal.

@@ -62,7 +62,7 @@ namespace NorreLia.Geometry
 			{
 				regions.Clear();
 				regions.Capacity = value.Length;
-				for (Int32 i = 0; i < (Int32) value.Length; i++)
+				for (Int32 i = 0; i < value.Length; i++)
 				{
 					var ID = value[i];
 					var region = new Region();

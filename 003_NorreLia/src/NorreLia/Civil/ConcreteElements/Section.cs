@@ -29,7 +29,7 @@ namespace NorreLia.Civil.ConcreteElements
         public override bool Equals(object obj)
         {
             var p = obj as Section;
-            if (p == (Section)null)
+            if (p == null)
                 return false;
             return this == p;
         }

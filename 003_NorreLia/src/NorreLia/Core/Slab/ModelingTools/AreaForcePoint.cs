@@ -37,7 +37,7 @@ namespace NorreLia.Core.Slab.ModelingTools
                 {
                     ulong handle = value[i];
                     AreaJointForce areaJointForce = new AreaJointForce();
-                    Document.Database.Load(handle, (IDBAreaJointForce)areaJointForce);
+                    Document.Database.Load(handle, areaJointForce);
                     areaJointForces.Add(areaJointForce.ForceDefinition, areaJointForce);
                 }
             }
