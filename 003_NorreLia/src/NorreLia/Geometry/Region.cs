@@ -503,7 +503,7 @@ namespace NorreLia.Geometry
             else
             {
                 var axis = (region1.normal * region2.normal).ToVector().GetUnit();
-                var workAxis = axis.Rotate(1);
+                var workAxis = axis.Rotate(Direction.Counterclockwise);
                 var onWorkAxisPoint = workAxis.ToPoint();
 
                 var onWorkAxisPointElevation1 = new Point(1, region1.ElevationAt(onWorkAxisPoint));
@@ -579,7 +579,7 @@ namespace NorreLia.Geometry
                     }
                     else
                     {
-                        var availibeLines = lines.FindAll(line => line.IsWhichPoint(currentPoint) != 0);
+                        var availibeLines = lines.FindAll(line => line.IsWhichPoint(currentPoint) != LineWhichPoint.None);
                         switch (availibeLines.Count)
                         {
                             case 0:

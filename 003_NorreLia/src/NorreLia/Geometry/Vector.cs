@@ -153,7 +153,7 @@ namespace NorreLia.Geometry
 		public static bool IsPerpendicularTo(this Vector source, Vector vector) 
 		{
 			// Rotating by a quarter turn turns the perpendicular test into a parallel test.
-			return source.Rotate(1).IsParallelTo(vector);
+			return source.Rotate(Direction.Counterclockwise).IsParallelTo(vector);
 		}
 
         /// <summary>

@@ -87,7 +87,7 @@ namespace NorreLia.Core.Slab.ModelingTools
 
             // The strip axis is perpendicular to the given direction, rotated a quarter turn
             // counter-clockwise.
-            var vector = direction.GetUnit().Rotate(1);
+            var vector = direction.GetUnit().Rotate(Direction.Counterclockwise);
 
             double xComp = vector.X;
             double yComp = vector.Y;

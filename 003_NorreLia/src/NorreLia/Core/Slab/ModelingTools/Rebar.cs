@@ -58,9 +58,9 @@ namespace NorreLia.Core.Slab.ModelingTools
             var extention = new PairOfValuesSE<List<Point>>
             {
                 Start = GetExtensionPoints(RebarProperties.φ, this.RebarContainer.RebarLimits, Points[1], Points[0],
-                Segments[0].GetLength() + extensionLength, Segments.First().ToVector().Rotate(1)),
+                Segments[0].GetLength() + extensionLength, Segments.First().ToVector().Rotate(Direction.Counterclockwise)),
                 End = GetExtensionPoints(RebarProperties.φ, this.RebarContainer.RebarLimits, Points[Points.Count - 2], Points[Points.Count - 1],
-                Segments[Segments.Count - 1].GetLength() + extensionLength, Segments.Last().ToVector().Rotate(1))
+                Segments[Segments.Count - 1].GetLength() + extensionLength, Segments.Last().ToVector().Rotate(Direction.Counterclockwise))
             };
 
             // The old end points are dropped because the extension points replace them, starting
