@@ -132,7 +132,7 @@ namespace NorreLia.Application
       static double AngleFromX(Point pt1, Point pt2)
       {
          // Angles are measured in the XY plane, so any Z part of the direction is ignored.
-         var pln = new Plane(new Point(0, 0, 0), new Vector(0, 0, 1));
+         var pln = new Plane(Point.Origin, Vector.ZAxis);
          Vector v = pt2 - pt1;
          var ang = v.AngleOnPlane(pln);
          return ang;

@@ -32,11 +32,11 @@ namespace NorreLia.Application
             Closed = true;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public Donut() : this(new Point(0, 0), 1)
+        public Donut() : this(Point.Origin, 1)
         {
 
         }
-        public Donut(double diameter) : this(new Point(0, 0), diameter) { }
+        public Donut(double diameter) : this(Point.Origin, diameter) { }
         public double Diameter
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -24,7 +24,7 @@ namespace NorreLia.Application
             Value = value;
             Position = position;
         }
-        public MText(string value) : this(value, new Point(0, 0)) { }
+        public MText(string value) : this(value, Point.Origin) { }
         public MText() : this(string.Empty) { }
 
         #endregion

@@ -89,7 +89,7 @@ namespace NorreLia.Geometry
 			{
 				// The default zone is not stored itself; a copy placed on the horizontal plane at
 				// CrossZ 0 is added, so later edits leave the caller's region untouched.
-				regions.Add(defaultSurfaceZone.Copy(new Vector3D(0, 0, 1), 0));
+				regions.Add(defaultSurfaceZone.Copy(Vector3D.ZAxis, 0));
 			}	
 		}
 		

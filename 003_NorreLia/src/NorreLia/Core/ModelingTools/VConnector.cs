@@ -255,7 +255,7 @@ namespace NorreLia.Core.ModelingTools
             }
 
             if (createHorizontalRegion)
-                horizontalRegion = new Region(new Vector3D(0, 0, 1), vConnector.BottomRegion.CrossZ, points);
+                horizontalRegion = new Region(Vector3D.ZAxis, vConnector.BottomRegion.CrossZ, points);
             else
                 horizontalRegion = null;
 
