@@ -54,10 +54,7 @@ namespace NorreLia.Application
             var _vector = vector.Refrence;
             var result = AcadMatrix3d.Displacement(_vector);
 
-            {
-                var _result = From(result);
-                return _result;
-            }
+            return From(result);
         }
 
         public static Matrix Mirroring(Line line)
@@ -79,10 +76,7 @@ namespace NorreLia.Application
             var _point = point.Refrence;
 
             var result = AcadMatrix3d.Mirroring(_point);
-            {
-                var _result = From(result);
-                return _result;
-            }
+            return From(result);
         }
 
         public static Matrix Scaling(double factor, Point center)
@@ -90,10 +84,7 @@ namespace NorreLia.Application
             var _point = center.Refrence;
 
             var result = AcadMatrix3d.Scaling(factor, _point);
-            {
-                var _result = From(result);
-                return _result;
-            }
+            return From(result);
         }
 
         /// <summary>
@@ -106,10 +97,7 @@ namespace NorreLia.Application
             var _axis = axis.Refrence;
 
             var result = AcadMatrix3d.Rotation(angle, _axis, _center);
-            {
-                var _result = From(result);
-                return _result;
-            }
+            return From(result);
         }
 
         /// <summary>
@@ -121,10 +109,7 @@ namespace NorreLia.Application
             var _direction = direction.Refrence;
 
             var result = AcadMatrix3d.Projection(_plane, _direction);
-            {
-                var _result = From(result);
-                return _result;
-            }
+            return From(result);
         }
     }
 }
