@@ -65,13 +65,7 @@ namespace NorreLia.Application
         {
             var _obj = (Point)obj;
 
-            var result = false;
-
-            {
-                result = this == _obj;
-            }
-
-            return result;
+            return this == _obj;
         }
 
         public override int GetHashCode()
