@@ -54,8 +54,7 @@ namespace NorreLia.Application
         internal static Handle From(string handleString, Database database)
         {
             var dBObject = database.Get(handleString);
-            var val = new Handle(dBObject.Id);
-            return val;
+            return new Handle(dBObject.Id);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

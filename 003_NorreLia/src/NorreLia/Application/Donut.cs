@@ -72,8 +72,7 @@ namespace NorreLia.Application
             {
                 // Reads the center as the radius less half the width left of the first vertex.
                 var p = Vertices[0];
-                var modif = new Point(p.X - Radius + Width / 2, p.Y);
-                return modif;
+                return new Point(p.X - Radius + Width / 2, p.Y);
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set

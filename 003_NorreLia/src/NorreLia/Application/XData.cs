@@ -48,8 +48,7 @@ namespace NorreLia.Application
             // elements that are already of type T.
             if (this[name] is object[] values)
             {
-                var temp = values.OfType<T>();
-                r = temp.ToList();
+                r = values.OfType<T>().ToList();
             }
             return r.ToArray();
         }

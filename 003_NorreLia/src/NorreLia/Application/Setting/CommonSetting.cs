@@ -129,8 +129,7 @@ namespace NorreLia.Application.Setting
         [GettingMethod("UNIT")]
         public static object GetLengthUnit(ISettingEntity source)
         {
-            var abc = source.GetType().GetProperty("LengthUnit").GetValue(source, null);
-            return abc;
+            return source.GetType().GetProperty("LengthUnit").GetValue(source, null);
         }
 
         [SettingMethod("STYLENAME")]

@@ -145,9 +145,7 @@ namespace NorreLia.Application.Miscellaneous.ConcreteVolume
         [MethodImpl(MethodImplOptions.NoInlining)]
         public JoistPanel[] GetPanelsInStep(double step)
         {
-            var jsts = JoistPanels.Where(j => j.Step == step);
-            var arr = jsts.ToArray();
-            return arr;
+            return JoistPanels.Where(j => j.Step == step).ToArray();
         }
 
 
