@@ -212,7 +212,7 @@ namespace LanraRix.Commands
           var entities = new Entities();
           foreach (var bound in bounds)
           {
-            // Single throws unless exactly one overlap is found for a bound.
+            // Single throws unless the bound's view gives exactly one structure entity.
             var boundEntity = controllers.GetStructureEntities(bound).Single();
             item.Bounds.Add(boundEntity);
           }

@@ -41,8 +41,8 @@ namespace LanraRix.Drawing
 		}
 
 		/// <summary>
-		/// The native int value is mapped onto the program's enum, so both enums
-		/// must share the same numeric values.
+		/// The native int value is mapped onto the program's enum, so the enum's values must be
+		/// the native numbers.
 		/// </summary>
 		public Application.DimensionTextVerticalMode VerticalMode
 		{
