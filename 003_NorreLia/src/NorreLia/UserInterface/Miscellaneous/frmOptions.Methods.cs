@@ -277,7 +277,6 @@ namespace NorreLia.UserInterface.Miscellaneous
                 SelectedImageKey = "fond",
                 ForeColor = titleNodeColor
             });
-            // The variable holds the foundation group, despite its name.
             TreeNode fondNode = treeSettings.Nodes["advfond"];
             fondNode.Nodes.Add(new TreeNode
             {
