@@ -567,16 +567,16 @@ namespace NorreLia.Spandrel
                 hookExtent = SecRebar.HookBond(this.DiagonalReinforcment.Top[0].Diameter, fc, fy) * 1.7 * Math.Sin(alpha);
 
 
-            double upExtend = 0;
+            double extension = 0;
             // Taking the larger value keeps the line at least long enough to cover the vertical
             // reach of an anchored diagonal bar.
             if (hookExtent > this.height / 4)
-                upExtend = hookExtent;
+                extension = hookExtent;
             else
-                upExtend = this.height / 4;
+                extension = this.height / 4;
 
-            var pt1 = new Point(0 - this.boundryElementLeft, 0 - upExtend);
-            var pt2 = new Point(0 - this.boundryElementLeft, 0 + upExtend + this.height);
+            var pt1 = new Point(0 - this.boundryElementLeft, 0 - extension);
+            var pt2 = new Point(0 - this.boundryElementLeft, 0 + extension + this.height);
             this.FrontView.Top = new Line(pt1, pt2);
             this.FrontView.Top.XData["VALDANEX_SPND_BODY"] = "1";
         }
@@ -593,13 +593,13 @@ namespace NorreLia.Spandrel
                 hookExtent = SecRebar.HookBond(this.DiagonalReinforcment.Top[0].Diameter, fc, fy) * 1.7 * Math.Sin(alpha);
 
 
-            double upExtend = 0;
+            double extension = 0;
             if (hookExtent > this.height / 4)
-                upExtend = hookExtent;
+                extension = hookExtent;
             else
-                upExtend = this.height / 4;
+                extension = this.height / 4;
 
-            var pt1 = new Point(0 - this.boundryElementLeft, 0 - upExtend);
+            var pt1 = new Point(0 - this.boundryElementLeft, 0 - extension);
             var pt2 = new Point(0 - this.boundryElementLeft, 0 + this.height);
             this.FrontView.Top = new Line(pt1, pt2);
             this.FrontView.Top.XData["VALDANEX_SPND_BODY"] = "1";

@@ -20,19 +20,19 @@ namespace NorreLia.Spandrel
             // wins.
             if (DiagonalReinforcment.Top.Count != 0)
                 hookExtent = SecRebar.HookBond(DiagonalReinforcment.Top[0].Diameter, fc, fy) * 1.7 * Math.Sin(alpha);
-            double upExtend = 0;
+            double extension = 0;
             // The right end line reaches past the beam by whichever is larger: a quarter of the
             // height, or the hook length of the first top diagonal bar times 1.7 times sin(alpha).
             // For height 0.8, the quarter is 0.2, so a hook extent of 0.15 is ignored and 0.25 is
             // used.
             if (hookExtent > height / 4)
-                upExtend = hookExtent;
+                extension = hookExtent;
             else
             {
-                upExtend = height / 4;
+                extension = height / 4;
             }
-            var start = new Point(length + boundryElementRight, -upExtend);
-            var end = new Point(length + boundryElementRight, height + upExtend);
+            var start = new Point(length + boundryElementRight, -extension);
+            var end = new Point(length + boundryElementRight, height + extension);
             FrontView.Bottom = new Line(start, end);
             FrontView.Bottom.XData["VALDANEX_SPND_BODY"] = "1";
         }
@@ -45,14 +45,14 @@ namespace NorreLia.Spandrel
             double hookExtent = 0;
             if (DiagonalReinforcment.Top.Count != 0)
                 hookExtent = SecRebar.HookBond(DiagonalReinforcment.Top[0].Diameter, fc, fy) * 1.7 * Math.Sin(alpha);
-            double upExtend = 0;
+            double extension = 0;
             if (hookExtent > height / 4)
-                upExtend = hookExtent;
+                extension = hookExtent;
             else
             {
-                upExtend = height / 4;
+                extension = height / 4;
             }
-            var start = new Point(length + boundryElementRight, -upExtend);
+            var start = new Point(length + boundryElementRight, -extension);
             var end = new Point(length + boundryElementRight, height);
             FrontView.Bottom = new Line(start, end);
             FrontView.Bottom.XData["VALDANEX_SPND_BODY"] = "1";

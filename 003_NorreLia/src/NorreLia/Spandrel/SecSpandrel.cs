@@ -150,16 +150,16 @@ namespace NorreLia.Spandrel
                     hookExtent = SecRebar.HookBond(DiagonalReinforcment.Top[0].Diameter, fc, fy) * 1.7 * Math.Sin(alpha);
                 }
 
-                double upExtend = 0;
+                double extension = 0;
                 if (hookExtent > height / 4)
                 {
-                    upExtend = hookExtent;
+                    extension = hookExtent;
                 }
                 else
                 {
-                    upExtend = height / 4;
+                    extension = height / 4;
                 }
-                return upExtend;
+                return extension;
             }
         }
         /// <summary>
