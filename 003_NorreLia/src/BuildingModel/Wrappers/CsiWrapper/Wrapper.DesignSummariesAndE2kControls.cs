@@ -197,7 +197,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
 				// the existing check object of the same type.
 				if (designType == ePierOverwriteType.General)
 				{
-					PierGeneralCheck pierGeneralCheck = (station == eTopBottom.Top ? pierElement.PierOutputTop : station == eTopBottom.Bottom ? pierElement.PierOutputBottom : null) as PierGeneralCheck ?? new PierGeneralCheck();
+					PierGeneralCheck pierGeneralCheck = PierOutputAt(pierElement, station) as PierGeneralCheck ?? new PierGeneralCheck();
 
 					pierGeneralCheck.DcRatio = dcRatio;
 					// A zero left boundary zone is replaced by the single BZoneLength column. This
@@ -226,7 +226,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
 				}
 				else if (designType == ePierOverwriteType.Uniform)
 				{
-					PierUniformCheck pierUniformCheck = (station == eTopBottom.Top ? pierElement.PierOutputTop : station == eTopBottom.Bottom ? pierElement.PierOutputBottom : null) as PierUniformCheck ?? new PierUniformCheck();
+					PierUniformCheck pierUniformCheck = PierOutputAt(pierElement, station) as PierUniformCheck ?? new PierUniformCheck();
 					pierUniformCheck.ReinforcementPercentage = reinfPercent;
 					pierUniformCheck.CurrentPercentage = currPercent;
 
@@ -250,6 +250,14 @@ namespace BuildingModel.Wrappers.CsiWrapper
 					}
 				}
 			}
+		}
+
+		/// <summary>
+		/// The pier's output at the top or the bottom station; null for any other station.
+		/// </summary>
+		private static IPierOutput PierOutputAt(PierElement pierElement, eTopBottom station)
+		{
+			return station == eTopBottom.Top ? pierElement.PierOutputTop : station == eTopBottom.Bottom ? pierElement.PierOutputBottom : null;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
