@@ -62,7 +62,7 @@ namespace BuildingModel.UnitConvertion
 
             // The temperature rate is always computed, even when the power is 0. When the power is
             // 0, Math.Pow makes the rate's factor 1.
-            var tempRate = UnitsNet.UnitConverter.Convert(1, FromTemp, ToTemp) - UnitsNet.UnitConverter.Convert(0, FromTemp, ToTemp);
+            var tempRate = DegreeRate(FromTemp, ToTemp);
             var tempConverionRate = Math.Pow(tempRate, tempPower);
 
             var convertValue = lengthConverionRate * forceConverionRate * tempConverionRate * val;
@@ -97,7 +97,7 @@ namespace BuildingModel.UnitConvertion
             // size of one degree.
             if (power == 1)
                 return UnitsNet.UnitConverter.Convert(val, fromUnit, toUnit);
-            var rate = UnitsNet.UnitConverter.Convert(1, fromUnit, toUnit) - UnitsNet.UnitConverter.Convert(0, fromUnit, toUnit);
+            var rate = DegreeRate(fromUnit, toUnit);
             var convertionRate = Math.Pow(rate, power) * val;
 
             return convertionRate;
@@ -124,11 +124,20 @@ namespace BuildingModel.UnitConvertion
             var lengthConverionRate = Math.Pow(lengthRate, powerLength);
             var forceRate = UnitsNet.UnitConverter.Convert(1, fromForceUnit, toForceUnit);
             var forceConverionRate = Math.Pow(forceRate, powerForce);
-            var tempRate = UnitsNet.UnitConverter.Convert(1, fromTempUnit, toTempUnit) - UnitsNet.UnitConverter.Convert(0, fromTempUnit, toTempUnit);
+            var tempRate = DegreeRate(fromTempUnit, toTempUnit);
             var tempConverionRate = Math.Pow(tempRate, tempPower);
             var convertionRate = lengthConverionRate * forceConverionRate * tempConverionRate * val;
 
             return convertionRate;
+        }
+
+        /// <summary>
+        /// The size of one degree of fromUnit in toUnit: the scales' offset is taken out, so
+        /// Celsius to Fahrenheit gives 1.8, not 33.8.
+        /// </summary>
+        private static double DegreeRate(TemperatureUnit fromUnit, TemperatureUnit toUnit)
+        {
+            return UnitsNet.UnitConverter.Convert(1, fromUnit, toUnit) - UnitsNet.UnitConverter.Convert(0, fromUnit, toUnit);
         }
     }
 }
