@@ -90,14 +90,7 @@ namespace NorreLia.Application
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Extrude(Region region, Curve path, double taperAngle)
         {
-            try
-            {
-                GetNativeSolid().ExtrudeAlongPath(region.GetNativeRegion(), path.GetAcadCurve(), taperAngle);
-            }
-            catch (System.Exception)
-            {
-                throw;
-            }
+            GetNativeSolid().ExtrudeAlongPath(region.GetNativeRegion(), path.GetAcadCurve(), taperAngle);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
