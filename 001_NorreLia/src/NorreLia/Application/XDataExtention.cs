@@ -80,11 +80,7 @@ namespace NorreLia.Application
 			resultBuffer.Add(item);
 			// A single value is wrapped so one value and a sequence take the same path; a string
 			// is not an IEnumerable of object and stays one value.
-			IEnumerable<object> enumerable = values as IEnumerable<object> ?? (values is System.Array array ? System.Linq.Enumerable.Cast<object>(array) : null);
-			if (enumerable == null)
-			{
-				enumerable = new object[] { values };
-			}
+			IEnumerable<object> enumerable = values as IEnumerable<object> ?? (values is System.Array array ? System.Linq.Enumerable.Cast<object>(array) : new object[] { values });
 			foreach (object value in enumerable)
 			{
 				resultBuffer.Add(value.ToTypedValue());
