@@ -45,10 +45,8 @@ namespace NorreLia.UserInterface
 		{
 			get
 			{
-				var node = InnerCollection[ key ];
-
 				// Nodes of another type come back as null rather than failing the cast.
-				return node as TreeNode;
+				return InnerCollection[ key ] as TreeNode;
 			}
 		}
 
@@ -56,9 +54,7 @@ namespace NorreLia.UserInterface
 		{
 			get
 			{
-				var node = InnerCollection[ index ];
-
-				return node as TreeNode;
+				return InnerCollection[ index ] as TreeNode;
 			}
 		}
 
