@@ -110,7 +110,6 @@ namespace NorreLia.Application
 
         private void PopulateByCircularArc3d(CircularArc3d source)
         {
-            Point _start = WrapperExtensions.ToPoint(source.StartPoint);
             Point _center = WrapperExtensions.ToPoint(source.Center);
             double _radius = source.Radius;
             double _startAngle = source.StartAngle;
