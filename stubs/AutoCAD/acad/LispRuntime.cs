@@ -114,14 +114,14 @@ namespace Acad
         {
             if (Setq(line, out value)) return true;
             var args = new LispReader(line).ReadCall(out var name);
-            return Invoke(name, args.ToArray(), out value);
+            return Invoke(name, args, out value);
         }
 
         /// <summary>Runs a registered Lisp function; false for a function that nothing defines.</summary>
-        private static bool Invoke(string name, TypedValue[] args, out TypedValue[] value)
+        private static bool Invoke(string name, IList<TypedValue> args, out TypedValue[] value)
         {
             value = null;
-            if (!Program.Call(name, args.Length == 0 ? null : new ResultBuffer(args), out var result)) return false;
+            if (!Program.Call(name, args, out var result)) return false;
             value = Values(result);
             return true;
         }

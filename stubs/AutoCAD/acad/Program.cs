@@ -146,12 +146,12 @@ namespace Acad
             return m.Invoke(target, call);
         }
 
-        /// <summary>Runs a registered Lisp function; false when nothing defines it.</summary>
-        internal static bool Call(string name, ResultBuffer args, out object result)
+        /// <summary>Runs a registered Lisp function on its arguments (no buffer when there are none); false when nothing defines it.</summary>
+        internal static bool Call(string name, IList<TypedValue> args, out object result)
         {
             result = null;
             if (!lispFunctions.TryGetValue(name, out var f)) return false;
-            result = Invoke(f, new object[] { args });
+            result = Invoke(f, new object[] { args.Count == 0 ? null : new ResultBuffer(args.ToArray()) });
             return true;
         }
 
@@ -164,15 +164,10 @@ namespace Acad
                 if (LispRuntime.Setq(text, out var value)) Console.WriteLine(LispPrinter.Print(new ResultBuffer(value)));
                 else if (text.StartsWith("("))
                 {
-                    var parser = new LispReader(text);
-                    var call = parser.ReadCall(out var name);
-                    if (!lispFunctions.TryGetValue(name, out var f))
-                    {
-                        Console.WriteLine("; error: no function definition: " + name.ToUpperInvariant());
-                        return;
-                    }
-                    var result = Invoke(f, new object[] { call.Count == 0 ? null : new ResultBuffer(call.ToArray()) });
-                    Console.WriteLine(f.ReturnType == typeof(void) ? "nil" : LispPrinter.Print(result));
+                    var call = new LispReader(text).ReadCall(out var name);
+                    // a function that returns nothing gives null, which prints as nil
+                    if (Call(name, call, out var result)) Console.WriteLine(LispPrinter.Print(result));
+                    else Console.WriteLine("; error: no function definition: " + name.ToUpperInvariant());
                 }
                 else
                 {
