@@ -83,12 +83,14 @@ namespace Autodesk.AutoCAD.Runtime
                 return System.Runtime.InteropServices.GCHandle.ToIntPtr(handle);
             }
         }
-        public void Dispose() { IsDisposed = true; if (handle.IsAllocated) handle.Free(); }
+        public void Dispose() { IsDisposed = true; Release(); }
+        /// <summary>Lets go of the pointer that UnmanagedObject gave, if any.</summary>
+        private void Release() { if (handle.IsAllocated) handle.Free(); }
         /// <summary>The object that the pointer names; with autoDelete the caller owns it, and the pointer is released.</summary>
         public static DisposableWrapper Create(Type type, IntPtr unmanagedPointer, bool autoDelete)
         {
             var o = (DisposableWrapper)System.Runtime.InteropServices.GCHandle.FromIntPtr(unmanagedPointer).Target;
-            if (autoDelete) o.handle.Free();
+            if (autoDelete) o.Release();
             return o;
         }
     }
