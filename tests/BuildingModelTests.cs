@@ -68,16 +68,23 @@ $ AREA ASSIGNS
 $ END OF MODEL FILE
 ";
 
-        // FastImport's first step: the text model file read as BuildingGenerator.Import reads it.
-        [Fact]
-        public void WrapperReadsStoriesUnitsAndSourceFromAnE2kFile()
+        /// <summary>The text model file read into a building as BuildingGenerator.Import reads it.</summary>
+        private static Wrapper ReadE2k(string path)
         {
-            string path = Write("model.e2k", E2kText);
             var wrapper = new Wrapper();
             wrapper.InitTables(eTableLevel.LowImportanceWarning);
             wrapper.ReadE2k(path);
             wrapper.Building = new Building();
             wrapper.FillBuilding(eModelingSource.E2k);
+            return wrapper;
+        }
+
+        // FastImport's first step: the text model file read as BuildingGenerator.Import reads it.
+        [Fact]
+        public void WrapperReadsStoriesUnitsAndSourceFromAnE2kFile()
+        {
+            string path = Write("model.e2k", E2kText);
+            var wrapper = ReadE2k(path);
 
             Assert.Equal(eSource.EtabsAfter2018, wrapper.Source);
             Assert.Equal("18.1.1", wrapper.Version);
@@ -112,11 +119,7 @@ $ END OF MODEL FILE
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
             try
             {
-                var wrapper = new Wrapper();
-                wrapper.InitTables(eTableLevel.LowImportanceWarning);
-                wrapper.ReadE2k(path);
-                wrapper.Building = new Building();
-                wrapper.FillBuilding(eModelingSource.E2k);
+                var wrapper = ReadE2k(path);
 
                 Assert.Equal(6.25, wrapper.Building.Nodes.Single(n => n.Label == "3").LocX);
                 Assert.Equal(6.5, wrapper.Building.Stories[0].Elevation, 9);
@@ -138,11 +141,7 @@ $ END OF MODEL FILE
                 .Replace("SECTION \"C40X60\"\n", "SECTION \"C40X60\"  LENGTHOFFI 0.1  LENGTHOFFJ 0.2\n");
             Assert.DoesNotContain("CONCRETE", text);
             string path = Write("steel.e2k", text);
-            var wrapper = new Wrapper();
-            wrapper.InitTables(eTableLevel.LowImportanceWarning);
-            wrapper.ReadE2k(path);
-            wrapper.Building = new Building();
-            wrapper.FillBuilding(eModelingSource.E2k);
+            var wrapper = ReadE2k(path);
 
             Assert.Equal(new[] { "C40X60" }, wrapper.Building.FrameSections.Select(f => f.Name).ToArray());
             var column = wrapper.Building.Stories[1].Columns.Single();
