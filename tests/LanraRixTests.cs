@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -77,30 +78,43 @@ $ END OF MODEL FILE
             return path;
         }
 
-        [Fact]
-        public void FastImportDrawsTheModelIntoTheDrawing()
+        /// <summary>
+        /// (FastImport "model.e2k" "model.mdb") of the model text, as the host calls the Lisp function,
+        /// into a new drawing of its own, so entities that other tests draw are not counted: its database.
+        /// </summary>
+        private static Database FastImport(string text)
         {
-            string e2k = Write("model.e2k", E2kText);
-            // A new drawing of its own, so entities that other tests draw are not counted here.
+            string e2k = Write("model.e2k", text);
             var documents = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager;
             documents.MdiActiveDocument = documents.Add(null);
-            // (FastImport "model.e2k" "model.mdb"), as the host calls the Lisp function.
             var args = new ResultBuffer(new TypedValue((int)LispDataType.Text, e2k),
                 new TypedValue((int)LispDataType.Text, Path.ChangeExtension(e2k, ".mdb")));
             Assert.Equal(e2k, new NorreLia.Commands.LispFunctions().FastImport(args));
+            return documents.MdiActiveDocument.Database;
+        }
 
-            var db = documents.MdiActiveDocument.Database;
+        private static List<Entity> ModelSpace(Transaction tr, Database db)
+        {
+            var table = (BlockTable)tr.GetObject(db.BlockTableId, OpenMode.ForRead);
+            var space = (BlockTableRecord)tr.GetObject(table[BlockTableRecord.ModelSpace], OpenMode.ForRead);
+            return space.Cast<ObjectId>().Select(id => (Entity)tr.GetObject(id, OpenMode.ForRead)).ToList();
+        }
+
+        /// <summary>The value an entity is tagged with under QUARELIX_ and the key; null when it has none.</summary>
+        private static string Get(Entity e, string key)
+        {
+            var values = e.XData.AsArray();
+            int at = Array.FindIndex(values, v => v.TypeCode == 1001 && (string)v.Value == "QUARELIX_" + key);
+            return at < 0 ? null : values[at + 1].Value.ToString();
+        }
+
+        [Fact]
+        public void FastImportDrawsTheModelIntoTheDrawing()
+        {
+            var db = FastImport(E2kText);
             using (var tr = db.TransactionManager.StartTransaction())
             {
-                var table = (BlockTable)tr.GetObject(db.BlockTableId, OpenMode.ForRead);
-                var space = (BlockTableRecord)tr.GetObject(table[BlockTableRecord.ModelSpace], OpenMode.ForRead);
-                var entities = space.Cast<ObjectId>().Select(id => (Entity)tr.GetObject(id, OpenMode.ForRead)).ToList();
-                string Get(Entity e, string key)
-                {
-                    var values = e.XData.AsArray();
-                    int at = Array.FindIndex(values, v => v.TypeCode == 1001 && (string)v.Value == "QUARELIX_" + key);
-                    return at < 0 ? null : values[at + 1].Value.ToString();
-                }
+                var entities = ModelSpace(tr, db);
 
                 // The story is drawn at its elevation: a joint at each corner of the bay...
                 var joints = entities.OfType<DBPoint>().ToList();
@@ -134,28 +148,13 @@ $ END OF MODEL FILE
         [Fact]
         public void FastImportTagsABraceOfAnAutoSelectListWithTheListsFirstSection()
         {
-            string e2k = Write("model.e2k", E2kText
+            var db = FastImport(E2kText
                 .Replace("$ CONCRETE SECTIONS", "  FRAMESECTION  \"AUTOB\"  SHAPE \"Auto Select\"\n\n$ AUTO SELECT SECTION LISTS\n  AUTOSECTION \"AUTOB\" \"B30X50\"\n\n$ CONCRETE SECTIONS")
                 .Replace("$ AREA CONNECTIVITIES", "  LINE  \"D1\"  BRACE  \"2\"  \"3\"  0\n\n$ AREA CONNECTIVITIES")
                 .Replace("$ AREA ASSIGNS", "  LINEASSIGN  \"D1\"  \"Story1\"  SECTION \"AUTOB\"\n\n$ AREA ASSIGNS"));
-            var documents = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager;
-            documents.MdiActiveDocument = documents.Add(null);
-            var args = new ResultBuffer(new TypedValue((int)LispDataType.Text, e2k),
-                new TypedValue((int)LispDataType.Text, Path.ChangeExtension(e2k, ".mdb")));
-            Assert.Equal(e2k, new NorreLia.Commands.LispFunctions().FastImport(args));
-
-            var db = documents.MdiActiveDocument.Database;
             using (var tr = db.TransactionManager.StartTransaction())
             {
-                var table = (BlockTable)tr.GetObject(db.BlockTableId, OpenMode.ForRead);
-                var space = (BlockTableRecord)tr.GetObject(table[BlockTableRecord.ModelSpace], OpenMode.ForRead);
-                string Get(Entity e, string key)
-                {
-                    var values = e.XData.AsArray();
-                    int at = Array.FindIndex(values, v => v.TypeCode == 1001 && (string)v.Value == "QUARELIX_" + key);
-                    return at < 0 ? null : values[at + 1].Value.ToString();
-                }
-                var brace = space.Cast<ObjectId>().Select(id => tr.GetObject(id, OpenMode.ForRead)).OfType<Line>().Single(l => Get(l, "FR_ID") == "D1");
+                var brace = ModelSpace(tr, db).OfType<Line>().Single(l => Get(l, "FR_ID") == "D1");
                 Assert.Equal(new[] { new Point3d(6, 0, 3), new Point3d(6, 5, 3) }, new[] { brace.StartPoint, brace.EndPoint });
                 Assert.Equal("B30X50", Get(brace, "AUTOSELECTLIST"));
                 Assert.Equal("B30X50", Get(brace, "FR_SECIDI"));
