@@ -17,7 +17,8 @@ namespace NorreLia.Tests
     /// </summary>
     public class CheckedJobsTests
     {
-        private static ObjectId Add(Transaction tr, Database db, Entity entity, params (string app, object[] values)[] xdata)
+        /// <summary>Adds the entity to the drawing's model space, with the xdata given under each application (registered if new).</summary>
+        internal static ObjectId Add(Transaction tr, Database db, Entity entity, params (string app, object[] values)[] xdata)
         {
             var ms = (BlockTableRecord)tr.GetObject(((BlockTable)tr.GetObject(db.BlockTableId, OpenMode.ForRead))[BlockTableRecord.ModelSpace], OpenMode.ForWrite);
             var id = ms.AppendEntity(entity);

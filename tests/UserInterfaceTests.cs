@@ -177,21 +177,8 @@ namespace NorreLia.Tests
             var db = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Database;
             using (var tr = db.TransactionManager.StartTransaction())
             {
-                var ms = (BlockTableRecord)tr.GetObject(((BlockTable)tr.GetObject(db.BlockTableId, OpenMode.ForRead))[BlockTableRecord.ModelSpace], OpenMode.ForWrite);
-                ms.AppendEntity(strip);
-                tr.AddNewlyCreatedDBObject(strip, true);
-                var apps = (RegAppTable)tr.GetObject(db.RegAppTableId, OpenMode.ForWrite);
-                var xdata = new ResultBuffer();
-                foreach (var (app, value) in new[] { ("QUARELIX_SLAB_GROUP_G1", "G1"), ("QUARELIX_SLAB_STRIP_ID_1", "S1"),
-                    ("QUARELIX_SLAB_STRIP_LAYER", "STRIPS"), ("QUARELIX_SLAB_STRIP_DESIGNTYPE", "X") })
-                {
-                    var r = new RegAppTableRecord { Name = app };
-                    apps.Add(r);
-                    tr.AddNewlyCreatedDBObject(r, true);
-                    xdata.Add(new TypedValue((int)DxfCode.ExtendedDataRegAppName, app));
-                    xdata.Add(new TypedValue((int)DxfCode.Text, value));
-                }
-                strip.XData = xdata;
+                CheckedJobsTests.Add(tr, db, strip, ("QUARELIX_SLAB_GROUP_G1", new object[] { "G1" }), ("QUARELIX_SLAB_STRIP_ID_1", new object[] { "S1" }),
+                    ("QUARELIX_SLAB_STRIP_LAYER", new object[] { "STRIPS" }), ("QUARELIX_SLAB_STRIP_DESIGNTYPE", new object[] { "X" }));
                 tr.Commit();
             }
             var timer = new Timer { Interval = 300 };
