@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Windows.Forms;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
 using NorreLia.UserInterface;
@@ -107,18 +106,13 @@ namespace NorreLia.Tests
             // Joist.Command behind its checks: the model's joist data into the dialog.
             var data = NorreLia.Application.AutoCAD.Document.Model.JoistData;
             Dictionary<string, object> settings = null;
-            var timer = new Timer { Interval = 300 };
-            timer.Tick += (sender, e) =>
+            var timer = UserInterfaceTests.OnOpen<NorreLia.UserInterface.Joist.Joist>(dialog =>
             {
-                foreach (var dialog in System.Windows.Forms.Application.OpenForms.OfType<NorreLia.UserInterface.Joist.Joist>().ToList())
-                {
-                    // Design() behind its check: the dialog's settings (private) for each model.
-                    settings = (Dictionary<string, object>)typeof(NorreLia.UserInterface.Joist.Joist)
-                        .GetMethod("commonJoistData", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(dialog, null);
-                    dialog.Close();
-                }
-            };
-            timer.Start();
+                // Design() behind its check: the dialog's settings (private) for each model.
+                settings = (Dictionary<string, object>)typeof(NorreLia.UserInterface.Joist.Joist)
+                    .GetMethod("commonJoistData", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(dialog, null);
+                dialog.Close();
+            });
             new NorreLia.UserInterface.Joist.Joist { ModelData = data }.Open(NorreLia.Application.AutoCAD.Document);
             timer.Stop();
 

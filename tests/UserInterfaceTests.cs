@@ -31,16 +31,11 @@ namespace NorreLia.Tests
             NorreLia.Application.AutoCAD.Document.Database.NOD.Parameters["VALDANEX_Setting"] = Settings;
             string selected = null;
             // The dialog is modal; the timer reads its tree from inside the modal loop and closes it.
-            var timer = new Timer { Interval = 300 };
-            timer.Tick += (sender, e) =>
+            var timer = OnOpen<frmOptions>(options =>
             {
-                foreach (var options in System.Windows.Forms.Application.OpenForms.OfType<frmOptions>().ToList())
-                {
-                    selected = options.Controls.OfType<System.Windows.Forms.TreeView>().Single().SelectedNode?.Name;
-                    options.Close();
-                }
-            };
-            timer.Start();
+                selected = options.Controls.OfType<System.Windows.Forms.TreeView>().Single().SelectedNode?.Name;
+                options.Close();
+            });
             // Lisp (Form_ShowOptions "beam")
             var result = new NorreLia.Commands.LispFunctions().sazeOptions(
                 new ResultBuffer(new TypedValue((int)LispDataType.Text, "beam")));
@@ -58,20 +53,15 @@ namespace NorreLia.Tests
                 + ",\"mincover\":4,\"LdhFactor\":0.7,\"OvFy\":4000,\"Ovfc\":250,\"Coating\":\"1\",\"LdhLocationFactor\":\"1\""
                 + ",\"LdhConfiningFactor\":\"1\",\"MinCoverCd\":4,\"AlphaCT\":1,\"GammaC\":1.5,\"GammaS\":1.15,\"hookedBarShapeFactor\":1}";
             string[] bars = null;
-            var timer = new Timer { Interval = 300 };
-            timer.Tick += (sender, e) =>
+            var timer = OnOpen<frmOptions>(options =>
             {
-                foreach (var options in System.Windows.Forms.Application.OpenForms.OfType<frmOptions>().ToList())
-                {
-                    var page = Descendants(options).OfType<UCOverlap>().Single();
-                    Descendants(page).OfType<System.Windows.Forms.Button>().Single(b => b.Text == "Calculate").PerformClick();
-                    // The grid stand-in is a DataGridView (stubs/Telerik).
-                    bars = Descendants(page).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>()
-                        .Select(r => r.Cells[0].Value?.ToString()).ToArray();
-                    options.Close();
-                }
-            };
-            timer.Start();
+                var page = Descendants(options).OfType<UCOverlap>().Single();
+                Descendants(page).OfType<System.Windows.Forms.Button>().Single(b => b.Text == "Calculate").PerformClick();
+                // The grid stand-in is a DataGridView (stubs/Telerik).
+                bars = Descendants(page).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>()
+                    .Select(r => r.Cells[0].Value?.ToString()).ToArray();
+                options.Close();
+            });
             // Lisp (Form_ShowOptions "develipnigLength")
             new NorreLia.Commands.LispFunctions().sazeOptions(new ResultBuffer(new TypedValue((int)LispDataType.Text, "develipnigLength")));
             timer.Stop();
@@ -84,31 +74,42 @@ namespace NorreLia.Tests
         {
             NorreLia.Application.AutoCAD.Document.Database.NOD.Parameters["VALDANEX_Setting"] = Settings.Replace("ACI 318-19", "Eurocode");
             bool? hidden = null, shown = null;
-            var timer = new Timer { Interval = 300 };
-            timer.Tick += (sender, e) =>
+            var timer = OnOpen<frmOptions>(options =>
             {
-                foreach (var options in System.Windows.Forms.Application.OpenForms.OfType<frmOptions>().ToList())
-                {
-                    var tree = options.Controls.OfType<System.Windows.Forms.TreeView>().Single();
-                    tree.SelectedNode = tree.Nodes["general"].Nodes["develipnigLength"];
-                    var calcMode = Descendants(Descendants(options).OfType<UCOverlap>().Single()).OfType<System.Windows.Forms.GroupBox>().Single(g => g.Text == "Calculating Mode");
-                    hidden = !calcMode.Visible;
-                    // The user picks another code on the code page (Mono's binding does not carry
-                    // the pick into the parameters, so they are set as the binding would).
-                    var code = Descendants(options).OfType<UCCodeDuctility>().Single();
-                    options.Parameters["tog_code"] = "ACI 318-19";
-                    Descendants(code).OfType<System.Windows.Forms.ComboBox>().Single(c => c.Name == "cmb_tog_code").SelectedItem = "ACI 318-19";
-                    shown = calcMode.Visible;
-                    options.Close();
-                }
-            };
-            timer.Start();
+                var tree = options.Controls.OfType<System.Windows.Forms.TreeView>().Single();
+                tree.SelectedNode = tree.Nodes["general"].Nodes["develipnigLength"];
+                var calcMode = Descendants(Descendants(options).OfType<UCOverlap>().Single()).OfType<System.Windows.Forms.GroupBox>().Single(g => g.Text == "Calculating Mode");
+                hidden = !calcMode.Visible;
+                // The user picks another code on the code page (Mono's binding does not carry
+                // the pick into the parameters, so they are set as the binding would).
+                var code = Descendants(options).OfType<UCCodeDuctility>().Single();
+                options.Parameters["tog_code"] = "ACI 318-19";
+                Descendants(code).OfType<System.Windows.Forms.ComboBox>().Single(c => c.Name == "cmb_tog_code").SelectedItem = "ACI 318-19";
+                shown = calcMode.Visible;
+                options.Close();
+            });
             // Lisp (Form_ShowOptions "general")
             new NorreLia.Commands.LispFunctions().sazeOptions(new ResultBuffer(new TypedValue((int)LispDataType.Text, "general")));
             timer.Stop();
 
             Assert.True(hidden);
             Assert.True(shown);
+        }
+
+        /// <summary>
+        /// Starts a timer that hands each open window of the type to handle, which reads it and
+        /// closes it: a modal dialog is reached from inside its own modal loop. The caller stops
+        /// the timer once the dialog has been shown.
+        /// </summary>
+        internal static Timer OnOpen<TForm>(Action<TForm> handle) where TForm : System.Windows.Forms.Form
+        {
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (var form in System.Windows.Forms.Application.OpenForms.OfType<TForm>().ToList()) handle(form);
+            };
+            timer.Start();
+            return timer;
         }
 
         private static IEnumerable<Control> Descendants(Control control) =>
@@ -118,17 +119,12 @@ namespace NorreLia.Tests
         public void FormShowStaircaseOpensWithTheStaircaseActionsOffWhileNoneIsSelected()
         {
             string[] disabled = null;
-            var timer = new Timer { Interval = 300 };
-            timer.Tick += (sender, e) =>
+            var timer = OnOpen<NorreLia.UserInterface.Staircase.StaircaseMainForm>(staircase =>
             {
-                foreach (var staircase in System.Windows.Forms.Application.OpenForms.OfType<NorreLia.UserInterface.Staircase.StaircaseMainForm>().ToList())
-                {
-                    disabled = staircase.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<ButtonBase>()
-                        .Where(b => !b.Enabled).Select(b => b.Text).OrderBy(t => t).ToArray();
-                    staircase.Close();
-                }
-            };
-            timer.Start();
+                disabled = staircase.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<ButtonBase>()
+                    .Where(b => !b.Enabled).Select(b => b.Text).OrderBy(t => t).ToArray();
+                staircase.Close();
+            });
             // Lisp (form_ShowStaircase)
             int result = new NorreLia.Commands.LispFunctions().SazeStaircaseDialog(new ResultBuffer());
             timer.Stop();
@@ -141,16 +137,11 @@ namespace NorreLia.Tests
         public void ShowAdvFondationStripReinfListsTheCallersGroups()
         {
             object[] groups = null;
-            var timer = new Timer { Interval = 300 };
-            timer.Tick += (sender, e) =>
+            var timer = OnOpen<AdvFondCustomReinforcement>(dialog =>
             {
-                foreach (var dialog in System.Windows.Forms.Application.OpenForms.OfType<AdvFondCustomReinforcement>().ToList())
-                {
-                    groups = dialog.cmb_FondSlabList.Items.Cast<object>().ToArray();
-                    dialog.Close();
-                }
-            };
-            timer.Start();
+                groups = dialog.cmb_FondSlabList.Items.Cast<object>().ToArray();
+                dialog.Close();
+            });
             // Lisp (showAdvFondationStripReinf '(("G1" "Slab 1") ("G2" "Slab 2 3")))
             var result = new NorreLia.Commands.LispFunctions().showAdvFondationStripReinf(new ResultBuffer(
                 new TypedValue((int)LispDataType.ListBegin),
@@ -181,16 +172,11 @@ namespace NorreLia.Tests
                     ("QUARELIX_SLAB_STRIP_LAYER", new object[] { "STRIPS" }), ("QUARELIX_SLAB_STRIP_DESIGNTYPE", new object[] { "X" }));
                 tr.Commit();
             }
-            var timer = new Timer { Interval = 300 };
-            timer.Tick += (sender, e) =>
+            var timer = OnOpen<AdvFondCustomReinforcement>(dialog =>
             {
-                foreach (var dialog in System.Windows.Forms.Application.OpenForms.OfType<AdvFondCustomReinforcement>().ToList())
-                {
-                    dialog.cmb_FondSlabList.Value = "G1";
-                    Descendants(dialog).OfType<ButtonOK>().Single().PerformClick();
-                }
-            };
-            timer.Start();
+                dialog.cmb_FondSlabList.Value = "G1";
+                Descendants(dialog).OfType<ButtonOK>().Single().PerformClick();
+            });
             // Lisp (showAdvFondationStripReinf '(("G1" "Slab 1"))), the group picked, then OK
             var result = new NorreLia.Commands.LispFunctions().showAdvFondationStripReinf(new ResultBuffer(
                 new TypedValue((int)LispDataType.ListBegin),
