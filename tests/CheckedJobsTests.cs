@@ -39,6 +39,9 @@ namespace NorreLia.Tests
             return id;
         }
 
+        /// <summary>One application's xdata values, as Add takes them.</summary>
+        private static (string, object[]) X(string app, params object[] values) => (app, values);
+
         private static Database NewDrawing()
         {
             var documents = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager;
@@ -92,14 +95,14 @@ namespace NorreLia.Tests
             using (var tr = db.TransactionManager.StartTransaction())
             {
                 var beams = new[] { (0.0, 0.0, 4.0, 0.0), (4.0, 0.0, 4.0, 6.0), (4.0, 6.0, 0.0, 6.0), (0.0, 6.0, 0.0, 0.0) }
-                    .Select(b => Add(tr, db, new Line(new Point3d(b.Item1, b.Item2, 3), new Point3d(b.Item3, b.Item4, 3)), ("SAZE_SIZE_BH", new object[] { "0.3X0.5" })).Handle)
+                    .Select(b => Add(tr, db, new Line(new Point3d(b.Item1, b.Item2, 3), new Point3d(b.Item3, b.Item4, 3)), X("SAZE_SIZE_BH", "0.3X0.5")).Handle)
                     .ToArray();
-                var sign = Add(tr, db, new DBPoint(new Point3d(2, 3, 3)), ("SAZE_FR_EL", beams.Cast<object>().ToArray())).Handle;
+                var sign = Add(tr, db, new DBPoint(new Point3d(2, 3, 3)), X("SAZE_FR_EL", beams.Cast<object>().ToArray())).Handle;
                 Add(tr, db, Rectangle(0, 0, 4, 6, 3),
-                    ("SAZE_JST_BOUNDARY", new object[] { "1" }), ("SAZE_JST_ANGLE", new object[] { 90.0 }), ("SAZE_DECK_TYPE", new object[] { "FILLED" }),
-                    ("SAZE_DECK_RIBDEPTH", new object[] { 0.25 }), ("SAZE_DECK_RIBWIDTH", new object[] { 0.1 }), ("SAZE_DECK_RIBSPACING", new object[] { 0.5 }),
-                    ("SAZE_DECK_SLABDEPTH", new object[] { 0.05 }), ("SAZE_FLOOR_LOAD_DEAD", new object[] { deadLoad }), ("SAZE_FLOOR_LOAD_LIVE", new object[] { liveLoad }),
-                    ("SAZE_FLOOR_TYPE", new object[] { "DECK" }), ("SAZE_JST_handle", new object[] { sign }));
+                    X("SAZE_JST_BOUNDARY", "1"), X("SAZE_JST_ANGLE", 90.0), X("SAZE_DECK_TYPE", "FILLED"),
+                    X("SAZE_DECK_RIBDEPTH", 0.25), X("SAZE_DECK_RIBWIDTH", 0.1), X("SAZE_DECK_RIBSPACING", 0.5),
+                    X("SAZE_DECK_SLABDEPTH", 0.05), X("SAZE_FLOOR_LOAD_DEAD", deadLoad), X("SAZE_FLOOR_LOAD_LIVE", liveLoad),
+                    X("SAZE_FLOOR_TYPE", "DECK"), X("SAZE_JST_handle", sign));
                 tr.Commit();
             }
 
@@ -136,7 +139,6 @@ namespace NorreLia.Tests
             var db = NewDrawing();
             using (var tr = db.TransactionManager.StartTransaction())
             {
-                (string, object[]) X(string app, params object[] values) => (app, values);
                 var column = new object[] { "COLUMN" };
                 Add(tr, db, new Line(new Point3d(0, 0, 0), new Point3d(0, 0, 3)), X("SAZE_SAP", "1"), X("SAZE_FR_COLUMN", column), X("SAZE_SIZE_BH", "0.4X0.5"), X("SAZE_LP_VN", new Point3d(0, 1, 0)));
                 Add(tr, db, new Line(new Point3d(0, 0, 3), new Point3d(0, 0, 6)), X("SAZE_SAP", "1"), X("SAZE_FR_COLUMN", column), X("SAZE_SIZE_BH", "0.4X0.4"), X("SAZE_LP_VN", new Point3d(0, 1, 0)));
@@ -175,7 +177,6 @@ namespace NorreLia.Tests
             var db = NewDrawing();
             using (var tr = db.TransactionManager.StartTransaction())
             {
-                (string, object[]) X(string app, params object[] values) => (app, values);
                 Add(tr, db, new Line(new Point3d(0, 0, 0), new Point3d(0, 0, 3)), X("SAZE_SAP", "1"), X("SAZE_FR_COLUMN", new object[] { "COLUMN" }), X("SAZE_SIZE_BH", "0.4X0.5"), X("SAZE_LP_VN", new Point3d(0, 1, 0)));
                 Add(tr, db, Rectangle(10, 0, 4, 5, 0), X("SAZE_FLOOR_TYPE", "SLAB"), X("SAZE_SLAB_SLABDEPTH", 0.2));
                 Add(tr, db, Rectangle(10, 0, 4, 5, 3), X("SAZE_FLOOR_TYPE", "SLAB"), X("SAZE_SLAB_SLABDEPTH", 0.2));
