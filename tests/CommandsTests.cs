@@ -154,6 +154,9 @@ namespace NorreLia.Tests
         }
         private const string SpandrelRecord = "((\"MATERIAL_AND_GEOMETRY\" (\"LENGTH\" 150) (\"HEIGHT\" 80) (\"COVERTOP\" 5) (\"COVERBOT\" 5) (\"THICK\" 30)) (\"FLEXURAL_BARSIZE\" (14 16 18 20 22 25)) (\"VERTICAL_BARSIZE\" (10 12 14 16)) (\"DIAGONAL_BARSIZE\" (16 20 25 28)) (\"HORIZONTAL_BARS\" (\"EXPRESSION\" \"\") (\"BARSIZE\" 12) (\"DISTANCE\" 20)) (\"DrawingPoint\" (0 0 0)) (\"LOCATION\" \"TOP\") (\"TOPSTEEL\" 10) (\"BOTSTEEL\" 8) (\"VERTICAL\" 20) (\"HORIZONTAL\" 20) (\"LEFT1\" 45) (\"RIGHT2\" 45) (\"LEFT2\" 0) (\"RIGHT1\" 0) (\"DIAGONAL\" 0) (\"DIAREQUIRED\" \"No\") (\"SectionName\" \"S1\") (\"Scale\" 1) (\"HEIGHT_BOT\" 80) (\"WIDTH_BOT\" 30) (\"HEIGHT_TOP\" 80) (\"WIDTH_TOP\" 30) (\"FC\" 250) (\"FY\" 4000) (\"DISTANCE_UNIT\" \"cm\") (\"DIMENSION_UNIT\" \"cm\") (\"LASTSTORY\" nil) (\"STRRUPS_MODE\" 1) (\"STORY\" \"Story1\"))";
 
+        /// <summary>(DesignSpandrel record) then (SpandrelDraw record) in the console: its output.</summary>
+        private static string DesignAndDrawSpandrel(string record) => Acad("(DesignSpandrel " + record + ")", "(SpandrelDraw " + record + ")");
+
         /// <summary>
         /// A spandrel 150 x 80 cm, 30 cm thick, 10 cm2 of flexural steel required: two main bars
         /// and one added bar whose area comes closest (2 x 18 + 1 x 25 mm = 10.0 cm2), stirrups and
@@ -162,8 +165,7 @@ namespace NorreLia.Tests
         [Fact]
         public void SpandrelIsDesignedAndDrawnFromItsRecord()
         {
-            const string record = SpandrelRecord;
-            var output = Acad("(DesignSpandrel " + record + ")", "(SpandrelDraw " + record + ")");
+            var output = DesignAndDrawSpandrel(SpandrelRecord);
             Assert.Contains("(\"2~18+1~25\" \"~12@200\" \"~16@200\"", output);
             Assert.DoesNotContain("; error", output);
         }
@@ -186,7 +188,7 @@ namespace NorreLia.Tests
         public void SpandrelWithOneHorizontalBarIsDrawn()
         {
             var record = SpandrelRecord.Replace("(\"DISTANCE\" 20)", "(\"DISTANCE\" 100)").Replace("(\"DIAGONAL\" 0)", "(\"DIAGONAL\" 5)");
-            var output = Acad("(DesignSpandrel " + record + ")", "(SpandrelDraw " + record + ")");
+            var output = DesignAndDrawSpandrel(record);
             Assert.Contains("(\"2~18+1~25\" \"~12@1000\" \"~16@200\" \"4~16\"", output);
             Assert.DoesNotContain("; error", output);
         }
@@ -198,7 +200,7 @@ namespace NorreLia.Tests
         public void SpandrelIsDesignedWhenNoSizeGivesItsHorizontalSteel()
         {
             var record = SpandrelRecord.Replace("(\"DIAGONAL_BARSIZE\" (16 20 25 28))", "(\"DIAGONAL_BARSIZE\" (6 8 10 12))").Replace("(\"HORIZONTAL\" 20)", "(\"HORIZONTAL\" 50)");
-            var output = Acad("(DesignSpandrel " + record + ")", "(SpandrelDraw " + record + ")");
+            var output = DesignAndDrawSpandrel(record);
             Assert.Contains("(\"2~18+1~25\" \"~12@200\" \"~16@200\"", output);
             Assert.DoesNotContain("; error", output);
         }
