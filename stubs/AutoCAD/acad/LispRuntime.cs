@@ -9,8 +9,6 @@ using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.Runtime;
 
-[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("NorreLia.Tests")]
-
 namespace Acad
 {
     /// <summary>

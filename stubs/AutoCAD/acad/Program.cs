@@ -12,6 +12,9 @@ using Autodesk.AutoCAD.EditorInput;
 using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.Runtime;
 
+// the tests start the console's Lisp runtime as the console does (Program.Collect, LispRuntime.Start)
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("NorreLia.Tests")]
+
 namespace Acad
 {
     /// <summary>
