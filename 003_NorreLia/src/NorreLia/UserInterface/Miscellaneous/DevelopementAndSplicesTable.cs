@@ -61,8 +61,7 @@ namespace NorreLia.UserInterface.Miscellaneous
 			var dataTable = new DataTable("lengths");
 			InitializeTable(ref dataTable);
 			// Bars defined after the list was saved get their rows added before the list is read.
-			if (sourceList != null)
-				UpgradeSourceList(ref sourceList);
+			UpgradeSourceList(ref sourceList);
 			if (sourceList != null)
 				for (var i = 0; i < sourceList.Count(); i++)
 				{
@@ -104,10 +103,10 @@ namespace NorreLia.UserInterface.Miscellaneous
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void UpgradeSourceList(ref List<object> sourceList)
 		{
-			// This runs only when the counts differ. A definition gets a computed row only if no
-			// entry has its label at position [0], and entries with unknown labels are kept. The
-			// list is saved back whenever the counts differ.
-			if (sourceList.Count() != MyRebar.RebarDefinitions.Count())
+			// This runs only for a list that exists and whose count differs. A definition gets a
+			// computed row only if no entry has its label at position [0], and entries with unknown
+			// labels are kept. The list is saved back whenever the counts differ.
+			if (sourceList != null && sourceList.Count() != MyRebar.RebarDefinitions.Count())
 			{
 				for (int i = 0; i < MyRebar.RebarDefinitions.Count; i++)
 				{
