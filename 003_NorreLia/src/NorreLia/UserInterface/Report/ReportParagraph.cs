@@ -159,8 +159,6 @@ namespace NorreLia.UserInterface.Report
                 }
             }
             Add(content, TextStyle.Default);
-            _align = AlignDefault;
-            _margins = CopyMarginDefault();
         }
 
         public void Add(string content, TextStyle textStyle)
@@ -168,9 +166,8 @@ namespace NorreLia.UserInterface.Report
             var rt=new ReportText();
             rt.Text= content;
             rt.TextStyle = textStyle;
+            // Add(ReportText) resets the alignment and margins to the defaults.
             Add(rt);
-            _align = AlignDefault;
-            _margins = CopyMarginDefault();
         }
 
         private static Margins CopyMarginDefault()
