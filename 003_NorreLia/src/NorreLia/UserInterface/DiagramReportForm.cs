@@ -295,11 +295,9 @@ namespace NorreLia.UserInterface
             string[] bh = dimensions.Split("X".ToCharArray());
 	        dimensions = Convert.ToDouble(bh[0]) * 100 + " x " + Convert.ToDouble(bh[1]) * 100;
 
-            double bottomCover = double.NaN;
-            double cover = Database.Get(this.objectId).XData.Get<double>("QUARELIX_COVER_BOTTOM");
             // The stored value is multiplied by 100 and shown with "cm". A value of 0.05 shows as
             // 5cm.
-            bottomCover = Database.Get(this.objectId).XData.Get<double>("QUARELIX_COVER_BOTTOM") * 100;
+            double bottomCover = Database.Get(this.objectId).XData.Get<double>("QUARELIX_COVER_BOTTOM") * 100;
 
             // Fy and F'c are rounded to whole numbers before they are shown.
             double fy = Math.Round(Database.Get(this.objectId).XData.Get<double>("QUARELIX_Fy"));
