@@ -285,22 +285,18 @@ namespace NorreLia.Processing
         }
 
         /// <summary>
-        /// Shared by every static Run; the handlers read each job's own copy from JobDelegates.
+        /// The delegates of a job started by the static Run, read by its handlers below.
         /// </summary>
-        private static object[] StaticDelegates;
-
         private object[] JobDelegates;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Run(object argument, OnWork work, OnStart start, OnEnd end)
         {
-            // Order is fixed: index 0 is work, 1 is start, 2 is end; the handlers below depend on
-            // it.
-            StaticDelegates = new object[]{ work, start, end };
-
             Processor processor = new Processor();
 
             processor.Argument = argument;
+            // Order is fixed: index 0 is work, 1 is start, 2 is end; the handlers below depend on
+            // it.
             processor.JobDelegates = new object[]{ work, start, end };
             processor.Start += processor_Start;
             processor.Work += processor_Work;
