@@ -238,7 +238,7 @@ namespace LanraRix.Application
                 var ids = dictionary.Appeal(key);
                 var record = transaction.Get<XRecord>(ids, OpenMode.ForRead);
                 // The stored record closes when the transaction ends, so a copy that stays readable is returned.
-                result = record.Ref<Autodesk.AutoCAD.DatabaseServices.Xrecord>().Clone().Ref<XRecord>();
+                result = record.Clone();
                 dictionary.Dispose();
             });
             return result;
