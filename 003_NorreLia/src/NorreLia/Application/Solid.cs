@@ -91,12 +91,8 @@ namespace NorreLia.Application
       [MethodImpl(MethodImplOptions.NoInlining)]
       public void Extrude(Region region, Curve path, double taperAngle)
       {
-         try
-         {
-            Refrence.ExtrudeAlongPath(region.Refrence, path.Refrence, taperAngle);
-         }
-         catch (Exception ex)
-         { throw; }
+         // A failed extrusion throws to the caller.
+         Refrence.ExtrudeAlongPath(region.Refrence, path.Refrence, taperAngle);
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
       public void Extrude(Region region, Curve path)
