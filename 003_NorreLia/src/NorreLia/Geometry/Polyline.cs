@@ -49,9 +49,9 @@ namespace NorreLia.Geometry
             Type lnType = typeof(TLine);
             // Line save and load methods are resolved only when TLine is not Line and has its own
             // database interface (DesignSegment and RebarContainerSegment have none).
-            if (lnType != typeof(Line) && lnType.GetInterface("IDB" + lnType.Name) != null)
+            var lineInterface = lnType == typeof(Line) ? null : lnType.GetInterface("IDB" + lnType.Name);
+            if (lineInterface != null)
             {
-                var lineInterface = lnType.GetInterface("IDB" + lnType.Name);
                 lineSaver = documentType.GetMethod("Save", new Type[] { lineInterface });
                 lineLoader = documentType.GetMethod("Load", new Type[] { typeof(ulong), lineInterface });
             }
