@@ -114,11 +114,7 @@ namespace Lanrarix.Application
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool operator !=(FontDescriptor a, FontDescriptor b)
         {
-            if (object.ReferenceEquals(a, b))
-                return false;
-            if (object.ReferenceEquals(a, null) || object.ReferenceEquals(b, null))
-                return true;
-            return a.Refrence != b.Refrence;
+            return !(a == b);
         }
     }
 }

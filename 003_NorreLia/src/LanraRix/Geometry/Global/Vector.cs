@@ -68,13 +68,7 @@ namespace Lanrarix.Geometry.Global
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool operator !=(Vector a, Vector b)
 		{
-			if (object.ReferenceEquals(a, b))
-				return false;
-			if (object.ReferenceEquals(a, null) || object.ReferenceEquals(b, null))
-				return true;
-			var nativeA = a.Refrence;
-			var nativeB = b.Refrence;
-			return nativeA != nativeB;
+			return !(a == b);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -30,10 +30,7 @@ namespace LanraRix.Geometry.Space2D
         }
         [MethodImpl(MethodImplOptions.NoInlining)]public static bool operator !=(Point2D a, Point2D b)
         {
-            if (ReferenceEquals(a, b)) return false;
-            if (ReferenceEquals(a, null) || ReferenceEquals(b, null)) return true;
-            var result = a.Reference != b.Reference;
-            return result;
+            return !(a == b);
         }
         static Point2D origin;
         [MethodImpl(MethodImplOptions.NoInlining)]static Point2D() { origin = Proxy.Construct<Point2D>(Autodesk.AutoCAD.Geometry.Point2d.Origin); }
