@@ -69,7 +69,6 @@ namespace NorreLia.Application
         /// </summary>
         private void setRefrence(CircularArc3d autoCADCircularArc3d)
         {
-            var startPoint = autoCADCircularArc3d.StartPoint.ToPoint();
             var center = autoCADCircularArc3d.Center.ToPoint();
             var radius = autoCADCircularArc3d.Radius;
             var normalVector = autoCADCircularArc3d.Normal;
