@@ -30,14 +30,12 @@ public class Arc : Line
             // The centre is where the perpendicular bisectors of start–middle and middle–end
             // cross; each bisector is built from a chord midpoint and its unit normal.
             var firstChord = new Line(StartPoint, _midPoint);
-            var firstBisector = firstChord;
-            var mP = firstBisector.GetMidPoint();
-            firstBisector = new Line(mP, (firstBisector.GetNormal() + mP.ToVector()).ToPoint());
+            var mP = firstChord.GetMidPoint();
+            var firstBisector = new Line(mP, (firstChord.GetNormal() + mP.ToVector()).ToPoint());
 
             var secondChord = new Line(_midPoint, EndPoint);
-            var secondBisector = secondChord;
-            mP = secondBisector.GetMidPoint();
-            secondBisector = new Line(mP, (secondBisector.GetNormal() + mP.ToVector()).ToPoint());
+            mP = secondChord.GetMidPoint();
+            var secondBisector = new Line(mP, (secondChord.GetNormal() + mP.ToVector()).ToPoint());
 
             // The bisectors are infinite, so both are extended; collinear points give parallel
             // bisectors and a null centre.
