@@ -73,12 +73,11 @@ public class Arc : Line
         // Without a centre the arc's length is the straight chord length.
         if (CenterPoint == null)
             return ILineExtensions.GetLength(this);
-        var line1 = new Line(CenterPoint, StartPoint);
-        var line2 = new Line(CenterPoint, EndPoint);
-        var angle = line1.ToVector().GetAngleBetween(line2.ToVector());
+        var startRadius = new Line(CenterPoint, StartPoint).ToVector();
+        var angle = startRadius.GetAngleBetween(new Line(CenterPoint, EndPoint).ToVector());
         // A middle point past the end point, counter-clockwise from the start, means the arc runs
         // clockwise, so it sweeps the rest of the circle.
-        if (line1.ToVector().GetAngleBetween(new Line(CenterPoint, _midPoint).ToVector()) > angle)
+        if (startRadius.GetAngleBetween(new Line(CenterPoint, _midPoint).ToVector()) > angle)
             angle = 2 * System.Math.PI - angle;
         // Arc length is the swept angle times the radius.
         return angle * GetRadius();
