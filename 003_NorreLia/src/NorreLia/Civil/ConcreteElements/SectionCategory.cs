@@ -18,6 +18,11 @@ namespace NorreLia.Civil.ConcreteElements
                 return _Sections;
             }
         }
+        /// <summary>
+        /// The sections as the category's own section type; sections never set give an empty
+        /// array.
+        /// </summary>
+        protected T[] SectionsAs<T>() => (_Sections ?? new Section[0]).Cast<T>().ToArray();
     }
 
     public class BeamSectionCategory : SectionCategory
@@ -26,7 +31,7 @@ namespace NorreLia.Civil.ConcreteElements
         {
             Name = Main;
         }
-        new public BeamSection[] Sections { get { return (_Sections ?? new Section[0]).Cast<BeamSection>().ToArray(); } set { _Sections = value; } }
+        new public BeamSection[] Sections { get { return SectionsAs<BeamSection>(); } set { _Sections = value; } }
     }
     public class ColumnSectionCategory : SectionCategory
     {
@@ -34,8 +39,8 @@ namespace NorreLia.Civil.ConcreteElements
         {
             Name = Main;
         }
-        new public ColumnSectionBase[] Sections { get { return (_Sections ?? new Section[0]).Cast<ColumnSectionBase>().ToArray(); } set { _Sections = value; } }
+        new public ColumnSectionBase[] Sections { get { return SectionsAs<ColumnSectionBase>(); } set { _Sections = value; } }
         public ColumnSectionBase[] rebarNumberSort;
-        public ColumnSectionBase[] NotSortedSections { get { return (_Sections ?? new Section[0]).Cast<ColumnSectionBase>().ToArray(); } set { _Sections = value; } }
+        public ColumnSectionBase[] NotSortedSections { get { return SectionsAs<ColumnSectionBase>(); } set { _Sections = value; } }
     }
 }
