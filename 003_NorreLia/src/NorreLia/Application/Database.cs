@@ -133,7 +133,7 @@ namespace NorreLia.Application
             };
 
             if (this.Document == null) run();
-            else this.Document.DoOnLockForModify(() => run());
+            else this.Document.DoOnLockForModify(run);
         }
 
         public T[] Get<T>(Func<T, Boolean> predicate)
