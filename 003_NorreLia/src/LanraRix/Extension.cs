@@ -95,8 +95,7 @@ namespace LanraRix
         {
             PropertyInfo info = GetPropertyInfo(source, property);
 
-            object value = info?.GetValue(source);
-            return value != null ? value : null;
+            return info?.GetValue(source);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
