@@ -77,7 +77,6 @@ public class Tolerance : Application.XObject {
         get {
 
             if (_Global is null) {
-                var tolerance = AcGeo.Tolerance.Global;
                 _Global = AcGeo.Tolerance.Global.ToXObject<Tolerance>();
             }
 
