@@ -331,12 +331,9 @@ namespace NorreLia.Geometry
             List<Point> intersections = new List<Point>();
             foreach (var polyline in region.polylines)
             {
+                // Only crossings on the polyline's edges or corners count.
                 intersections.AddRange(sliceLine.GetIntersections(polyline.Segments.ToArray(), IntersectLineExtension.ExtendBoth)
-                    .Where(p =>
-                    {
-                        var onPolyline = p.Position(polyline, 1);
-                        return onPolyline == PointPositionVersusPolyline.IsOnEdge || onPolyline == PointPositionVersusPolyline.IsOnCorner;
-                    }));
+                    .Where(p => new SelectByPoint(p).IsSelected(polyline)));
             }
 
             List<Line> linesOnLeft = new List<Line>();
