@@ -223,10 +223,10 @@ namespace NorreLia.Application
                         break;
                     case "List`1":
                         myResbuf.Add(new TypedValue(5016, 1));
-                        var data = (obj as System.Collections.IEnumerable).Cast<object>().ToList();
+                        var data = (obj as System.Collections.IEnumerable).Cast<object>().ToArray();
                         // Recursion appends into the same buffer between this item's begin and end
                         // markers.
-                        data.ToArray().ObjectsToResultBuffer(myResbuf);
+                        data.ObjectsToResultBuffer(myResbuf);
                         myResbuf.Add(new TypedValue(5017, 1));
                         Application.AutoCAD.Document.Editor.ProgressBarIncrease();
                         break;
