@@ -30,14 +30,12 @@ public class Arc : Line
             // The centre is where the perpendicular bisectors of start–middle and middle–end
             // cross; each bisector is built from a chord midpoint and its unit normal.
             var firstChord = new Line(StartPoint, _midPoint);
-            var firstBisector = firstChord;
-            var mP = firstBisector.GetMidPoint();
-            firstBisector = new Line(mP, (firstBisector.GetNormal() + mP.ToVector()).ToPoint());
+            var mP = firstChord.GetMidPoint();
+            var firstBisector = new Line(mP, (firstChord.GetNormal() + mP.ToVector()).ToPoint());
 
             var secondChord = new Line(_midPoint, EndPoint);
-            var secondBisector = secondChord;
-            mP = secondBisector.GetMidPoint();
-            secondBisector = new Line(mP, (secondBisector.GetNormal() + mP.ToVector()).ToPoint());
+            mP = secondChord.GetMidPoint();
+            var secondBisector = new Line(mP, (secondChord.GetNormal() + mP.ToVector()).ToPoint());
 
             // The bisectors are infinite, so both are extended; collinear points give parallel
             // bisectors and a null centre.
@@ -75,12 +73,11 @@ public class Arc : Line
         // Without a centre the arc's length is the straight chord length.
         if (CenterPoint == null)
             return ILineExtensions.GetLength(this);
-        var line1 = new Line(CenterPoint, StartPoint);
-        var line2 = new Line(CenterPoint, EndPoint);
-        var angle = line1.ToVector().GetAngleBetween(line2.ToVector());
+        var startRadius = new Line(CenterPoint, StartPoint).ToVector();
+        var angle = startRadius.GetAngleBetween(new Line(CenterPoint, EndPoint).ToVector());
         // A middle point past the end point, counter-clockwise from the start, means the arc runs
         // clockwise, so it sweeps the rest of the circle.
-        if (line1.ToVector().GetAngleBetween(new Line(CenterPoint, _midPoint).ToVector()) > angle)
+        if (startRadius.GetAngleBetween(new Line(CenterPoint, _midPoint).ToVector()) > angle)
             angle = 2 * System.Math.PI - angle;
         // Arc length is the swept angle times the radius.
         return angle * GetRadius();
