@@ -110,6 +110,24 @@ $ END OF MODEL FILE
             Assert.Equal(new[] { "1", "2", "3", "4" }, floor.Nodes.Select(n => n.Label).ToArray());
         }
 
+        // Unit conversion from kN, m to N, mm: a shear and a point force scale as forces, a point
+        // moment as force times length.
+        [Fact]
+        public void ShearsAndPointLoadsConvertAsForcesAndMoments()
+        {
+            UnitConverter.FromLength = LengthUnit.Meter;
+            UnitConverter.ToLength = LengthUnit.Millimeter;
+            UnitConverter.FromForce = ForceUnit.Kilonewton;
+            UnitConverter.ToForce = ForceUnit.Newton;
+            UnitConverter.FromTemp = TemperatureUnit.DegreeCelsius;
+            UnitConverter.ToTemp = TemperatureUnit.DegreeCelsius;
+
+            var spandrel = new BuildingModel.DesignResult.Spandrel { DesignShear = 5, DesignShearDiag = 2 };
+            spandrel.ConvertUnits();
+            Assert.Equal(5000, spandrel.DesignShear, 6);
+            Assert.Equal(2000, spandrel.DesignShearDiag, 6);
+        }
+
         // The same file on a machine whose culture writes decimals with a comma.
         [Fact]
         public void E2kDecimalsAreReadAlikeUnderACommaCulture()

@@ -69,9 +69,9 @@ namespace BuildingModel.DesignResult
 
         /// <summary>
         /// Converts every unit-bearing value in place with the format code passed for each one: L2
-        /// for areas, LF for moments. Values are overwritten, so a second call converts again from
-        /// the already-converted numbers. For example, an area converted once with a factor of 2
-        /// would end up converted twice, at 4 times the original value.
+        /// for areas, LF for moments, F for shears. Values are overwritten, so a second call
+        /// converts again from the already-converted numbers. For example, an area converted once
+        /// with a factor of 2 would end up converted twice, at 4 times the original value.
         /// </summary>
         public void ConvertUnits()
         {
@@ -81,11 +81,10 @@ namespace BuildingModel.DesignResult
             BottomDesignMoment = UnitConverter.Convert(BottomDesignMoment, eUnitConvertionFormat.LF);
             AvVertical = UnitConverter.Convert(AvVertical, eUnitConvertionFormat.L2);
             AvHorizontal = UnitConverter.Convert(AvHorizontal, eUnitConvertionFormat.L2);
-            // The design shears use the same format code as the steel areas, so they are scaled by
-            // the same factor.
-            DesignShear = UnitConverter.Convert(DesignShear, eUnitConvertionFormat.L2);
+            // The design shears are forces, so they are scaled by the force factor.
+            DesignShear = UnitConverter.Convert(DesignShear, eUnitConvertionFormat.F);
             AvDiag = UnitConverter.Convert(AvDiag, eUnitConvertionFormat.L2);
-            DesignShearDiag = UnitConverter.Convert(DesignShearDiag,eUnitConvertionFormat.L2);
+            DesignShearDiag = UnitConverter.Convert(DesignShearDiag,eUnitConvertionFormat.F);
         }
 
         public Spandrel() : base() { }
