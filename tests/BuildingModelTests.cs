@@ -126,6 +126,13 @@ $ END OF MODEL FILE
             spandrel.ConvertUnits();
             Assert.Equal(5000, spandrel.DesignShear, 6);
             Assert.Equal(2000, spandrel.DesignShearDiag, 6);
+
+            var force = new BuildingModel.LoadAssign.FramePointLoad { Type = eLoadType.Force, Load = 5 };
+            var moment = new BuildingModel.LoadAssign.FramePointLoad { Type = eLoadType.Moment, Load = 2 };
+            force.ConvertUnits();
+            moment.ConvertUnits();
+            Assert.Equal(5000, force.Load, 6);
+            Assert.Equal(2e6, moment.Load, 6);
         }
 
         // The same file on a machine whose culture writes decimals with a comma.

@@ -58,9 +58,8 @@ namespace BuildingModel.LoadAssign
         {
             _absoluteDistance = UnitConverter.Convert(_absoluteDistance, eUnitConvertionFormat.L);
 
-            // The load is converted as force per length, not as force, so it scales like a
-            // distributed intensity.
-            _load = UnitConverter.Convert(_load, eUnitConvertionFormat.F_L);
+            // The load is a concentrated force, or a moment when Type says so.
+            _load = UnitConverter.Convert(_load, _type == eLoadType.Moment ? eUnitConvertionFormat.LF : eUnitConvertionFormat.F);
         }
     }
 }
