@@ -135,6 +135,19 @@ $ END OF MODEL FILE
             Assert.Equal(2e6, moment.Load, 6);
         }
 
+        [Fact]
+        public void NearValuesAndSeparateRectangleGroupsAreFound()
+        {
+            // Two rectangles that meet along an edge, and a third standing apart: the apart one
+            // is traced as its own ring.
+            var rects = new[] { (6, 4, 0, 2), (4, 2, 4, 5), (4, 2, 9, 1) }
+                .Select(r => new Rectangle { Width = r.Item1, Height = r.Item2, Center = new Point2D(r.Item3, r.Item4), AngleDegree = 0 })
+                .ToList();
+            var outline = new MultiPolygon(rects);
+            Assert.Equal(2, outline.Polygons.Count);
+            Assert.Equal(new[] { 7.0, 11.0 }, outline.Polygons[1].Points.Select(p => p.LocX).Distinct().OrderBy(x => x).ToArray());
+        }
+
         // The same file on a machine whose culture writes decimals with a comma.
         [Fact]
         public void E2kDecimalsAreReadAlikeUnderACommaCulture()

@@ -183,14 +183,12 @@ namespace BuildingModel.Geometry
 
                 if (otherPoints == null || otherPoints.Count == 0)
                 {
-                    // A ring is kept only when it has at least two vertices. A lone point ends the
-                    // whole trace instead of going on to the next unused point.
+                    // A ring is kept only when it has at least two vertices; a lone point is
+                    // dropped and the trace goes on to the next unused point.
                     if (polyPoints.Count > 1)
                     {
                         _polygons.Add(new Polygon(polyPoints.Select(p => p.Point).ToList()));
                     }
-                    else
-                        break;
 
                     polyPoints = new List<IntersectPoint>();
                     // Start a further ring from the first point not yet used, which covers
