@@ -148,9 +148,8 @@ namespace BuildingModel.Extensions
         /// <returns></returns>
         public static double GetTotalArea(this Building building, bool floor, bool opening, bool ramp, bool wall)
         {
-            // Openings are added, not subtracted, so with floor and opening both true an opening's
-            // area is counted on top of the floor it cuts. E.g. floor 100 and opening 10 gives
-            // 110.
+            // Openings are subtracted, so with floor and opening both true an opening's area is
+            // taken off the floor it cuts. E.g. floor 100 and opening 10 gives 90.
             double sumArea = 0;
 
             foreach (var item in building.Stories)
@@ -170,7 +169,7 @@ namespace BuildingModel.Extensions
                 {
                     if (item.Openings.Count > 0)
                     {
-                        sumArea = sumArea + item.Openings.Select(f => f.GetArea).Sum();
+                        sumArea = sumArea - item.Openings.Select(f => f.GetArea).Sum();
                     }
                 }
 
