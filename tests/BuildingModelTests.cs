@@ -138,6 +138,10 @@ $ END OF MODEL FILE
         [Fact]
         public void NearValuesAndSeparateRectangleGroupsAreFound()
         {
+            var ops = new Operations();
+            Assert.True(ops.IsValueNear(4.1, 4, 0.05));
+            Assert.False(ops.IsValueNear(4.3, 4, 0.05));
+
             // Two rectangles that meet along an edge, and a third standing apart: the apart one
             // is traced as its own ring.
             var rects = new[] { (6, 4, 0, 2), (4, 2, 4, 5), (4, 2, 9, 1) }

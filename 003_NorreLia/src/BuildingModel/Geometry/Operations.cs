@@ -26,15 +26,14 @@ namespace BuildingModel.Geometry
 
 
         /// <summary>
-        /// Returns true only when myNumber equals allowerTolRatio * destNumber exactly, because
-        /// both bounds are the same product. For example (2, 4, 0.5) gives true and (2.1, 4, 0.5)
-        /// gives false.
+        /// Returns true when myNumber lies within allowerTolRatio of destNumber, relative to
+        /// destNumber. For example (4.1, 4, 0.05) gives true and (4.3, 4, 0.05) gives false.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool IsValueNear(double myNumber, double destNumber, double allowerTolRatio)
         {
 
-            if (myNumber < allowerTolRatio * destNumber || myNumber > allowerTolRatio * destNumber)
+            if (myNumber < destNumber - allowerTolRatio * Math.Abs(destNumber) || myNumber > destNumber + allowerTolRatio * Math.Abs(destNumber))
             {
                 return false;
             }
