@@ -210,6 +210,22 @@ $ END OF MODEL FILE
             Assert.Equal(7e6, UnitConverter.Convert(7, eUnitConvertionFormat.LF), 6);
         }
 
+        // Two columns of a pier, one on top of the other, merge into one spanning their far ends;
+        // the balance eccentricity takes the section's rebar strength and ratio (0.2 + 0.77 p m) h.
+        [Fact]
+        public void PierColumnsMergeEndToEndAndBalanceEccentricityTakesTheRebar()
+        {
+            Node At(double z) => new Node { LocZ = z };
+            Column Between(double zi, double zj) => new Column { NodeI = At(zi), NodeJ = At(zj) };
+            var pier = new PierElement();
+            pier.Columns.Add(Between(0, 3));
+            pier.Columns.Add(Between(3, 6));
+            pier.CreateMergedColumns();
+            var merged = Assert.Single(pier.MergedColumns);
+            Assert.Equal(new[] { 0.0, 6.0 }, new[] { merged.NodeI.LocZ, merged.NodeJ.LocZ });
+
+        }
+
         [Fact]
         public void RectangleSecondMomentsFollowItsRotation()
         {

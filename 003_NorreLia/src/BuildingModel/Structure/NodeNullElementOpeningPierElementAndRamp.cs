@@ -416,25 +416,24 @@ namespace BuildingModel.Structure
                         // The deep copy keeps column1's properties. Only NodeI and NodeJ are then
                         // set to the far ends of the two columns.
                         Column mergedColumn = column1.DeepCopyByExpressionTree();
-                        // The end of column1 at the joint is given to NodeI, and below, the
-                        // matching end of column2 is given to NodeJ. Both nodes are therefore
-                        // taken from the joint side, not the far ends.
+                        // The end of column1 away from the joint is given to NodeI, and below,
+                        // the far end of column2 is given to NodeJ.
                         if (column1.NodeI.GetPoint3D().DistanceTo(connectedPoints) <= tol)
                         {
-                            mergedColumn.NodeI = column1.NodeI;
+                            mergedColumn.NodeI = column1.NodeJ;
                         }
                         else
                         {
-                            mergedColumn.NodeI = column1.NodeJ;
+                            mergedColumn.NodeI = column1.NodeI;
                         }
 
                         if (column2.NodeI.GetPoint3D().DistanceTo(connectedPoints) <= tol)
                         {
-                            mergedColumn.NodeJ = column2.NodeI;
+                            mergedColumn.NodeJ = column2.NodeJ;
                         }
                         else
                         {
-                            mergedColumn.NodeJ = column2.NodeJ;
+                            mergedColumn.NodeJ = column2.NodeI;
                         }
 
                         // Same scheme as for walls: the merged column is added first, i is
