@@ -224,6 +224,15 @@ $ END OF MODEL FILE
             var merged = Assert.Single(pier.MergedColumns);
             Assert.Equal(new[] { 0.0, 6.0 }, new[] { merged.NodeI.LocZ, merged.NodeJ.LocZ });
 
+            var section = new BuildingModel.Section.RectangleColumn
+            {
+                Width = 400, Depth = 600, Material = new BuildingModel.Material.Concrete { Fc = 30 },
+                LongitudinalRebarMaterial = new BuildingModel.Material.Rebar { Fy = 420 },
+            };
+            var column = new Column { AnalysisSection = section };
+            column.Stations.Add(new ColumnStation { DesignResult = new BuildingModel.DesignResult.Column { AsLongitudinalRebar = 2400 } });
+            // 1 % of rebar, m = 0.85 * 420 / 0.85 / 0.6 / 30.
+            Assert.Equal((0.2 + 0.77 * 0.01 * 420 / 0.6 / 30) * 600, column.GetBalanceEccentricity(), 6);
         }
 
         [Fact]

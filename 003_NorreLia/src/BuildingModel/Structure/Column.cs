@@ -125,8 +125,9 @@ namespace BuildingModel.Structure
         }
 
         /// <summary>
-        /// Balance eccentricity from the rebar percentage and a section-dependent linear rule; any
-        /// section that is neither rectangular nor circular returns 0.
+        /// Balance eccentricity from the rebar ratio, the section's longitudinal rebar strength and
+        /// a section-dependent linear rule; any section that is neither rectangular nor circular
+        /// returns 0.
         /// </summary>
         public double GetBalanceEccentricity()
         {
@@ -134,10 +135,10 @@ namespace BuildingModel.Structure
             if (this.AnalysisSection.Material is BuildingModel.Material.Concrete conMat)
             {
                 fc = conMat.Fc;
-                fy = 0;
+                fy = (this.AnalysisSection as BuildingModel.Section.Column)?.LongitudinalRebarMaterial?.Fy ?? 0;
             }
             double a = 0.85 * fy / 0.85 / 0.6 / fc;
-            double p = this.GetCurrentRebarPercentage();
+            double p = this.GetCurrentRebarPercentage() / 100;
             double h = 0;
             double e = 0;
             if (this.AnalysisSection is RectangleColumn rc)
