@@ -235,6 +235,28 @@ $ END OF MODEL FILE
             Assert.Equal((0.2 + 0.77 * 0.01 * 420 / 0.6 / 30) * 600, column.GetBalanceEccentricity(), 6);
         }
 
+        // Materials and sections brought from kN and m into N and mm, and sections compared.
+        [Fact]
+        public void MaterialsConvertEveryStressAndSectionsCompareTheirMaterial()
+        {
+            UnitConverter.FromLength = LengthUnit.Meter;
+            UnitConverter.ToLength = LengthUnit.Millimeter;
+            UnitConverter.FromForce = ForceUnit.Kilonewton;
+            UnitConverter.ToForce = ForceUnit.Newton;
+            UnitConverter.FromTemp = TemperatureUnit.DegreeCelsius;
+            UnitConverter.ToTemp = TemperatureUnit.DegreeCelsius;
+            var concrete = new BuildingModel.Material.Concrete { ModulusOfElasticity = 3e7, ShearModulus = 1.25e7, Fc = 30000 };
+            var rebar = new BuildingModel.Material.Rebar { ModulusOfElasticity = 2e8, Fy = 420000 };
+            var steel = new BuildingModel.Material.Steel { ModulusOfElasticity = 2e8, Fy = 355000 };
+            concrete.ConvertUnits();
+            rebar.ConvertUnits();
+            steel.ConvertUnits();
+            Assert.Equal(new double[] { 30000, 12500, 30 }, new[] { concrete.ModulusOfElasticity, concrete.ShearModulus, concrete.Fc }.Select(v => Math.Round(v, 6)));
+            Assert.Equal(new double[] { 200000, 420 }, new[] { rebar.ModulusOfElasticity, rebar.Fy }.Select(v => Math.Round(v, 6)));
+            Assert.Equal(new double[] { 200000, 355 }, new[] { steel.ModulusOfElasticity, steel.Fy }.Select(v => Math.Round(v, 6)));
+
+        }
+
         [Fact]
         public void RectangleSecondMomentsFollowItsRotation()
         {

@@ -20,12 +20,12 @@ namespace BuildingModel.Material
         public double ShearStrengthReductionFactor { get => _shearStrengthReductionFactor; set => _shearStrengthReductionFactor = value; }
 
         /// <summary>
-        /// Converts in place, so calling twice converts twice. Modulus of elasticity and thermal
-        /// expansion are left as they are.
+        /// Converts in place, so calling twice converts twice. Thermal expansion is left as it is.
         /// </summary>
         public void ConvertUnits()
         {
             ShearModulus = UnitConverter.Convert(ShearModulus, eUnitConvertionFormat.F_L2);
+            ModulusOfElasticity = UnitConverter.Convert(ModulusOfElasticity, eUnitConvertionFormat.F_L2);
             MassPerUnitVolume = UnitConverter.Convert(MassPerUnitVolume, eUnitConvertionFormat.F_L3);
             WeightPerUnitVolume = UnitConverter.Convert(WeightPerUnitVolume, eUnitConvertionFormat.F_L3);
             // Fc is a stress, so it uses the same force per area format as the shear modulus.

@@ -45,12 +45,12 @@ namespace BuildingModel.Material
         #endregion
 
         /// <summary>
-        /// Converts in place, so each call scales the values again. Modulus of elasticity is not
-        /// converted here.
+        /// Converts in place, so each call scales the values again.
         /// </summary>
         public void ConvertUnits()
         {
             ShearModulus = UnitConverter.Convert(ShearModulus, eUnitConvertionFormat.F_L2);
+            ModulusOfElasticity = UnitConverter.Convert(ModulusOfElasticity, eUnitConvertionFormat.F_L2);
             MassPerUnitVolume = UnitConverter.Convert(MassPerUnitVolume, eUnitConvertionFormat.F_L3);
             WeightPerUnitVolume = UnitConverter.Convert(WeightPerUnitVolume, eUnitConvertionFormat.F_L3);
             // All four stresses are force per area, so they share one conversion format.

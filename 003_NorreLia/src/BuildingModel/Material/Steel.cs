@@ -26,12 +26,13 @@ namespace BuildingModel.Material
         #region Methods
 
         /// <summary>
-        /// Converts in place; a second call scales again. Cost, modulus of elasticity and thermal
-        /// expansion keep their units.
+        /// Converts in place; a second call scales again. Cost and thermal expansion keep their
+        /// units.
         /// </summary>
         public void ConvertUnits()
         {
             ShearModulus = UnitConverter.Convert(ShearModulus, eUnitConvertionFormat.F_L2);
+            ModulusOfElasticity = UnitConverter.Convert(ModulusOfElasticity, eUnitConvertionFormat.F_L2);
             MassPerUnitVolume = UnitConverter.Convert(MassPerUnitVolume, eUnitConvertionFormat.F_L3);
             WeightPerUnitVolume = UnitConverter.Convert(WeightPerUnitVolume, eUnitConvertionFormat.F_L3);
             Fy = UnitConverter.Convert(Fy, eUnitConvertionFormat.F_L2);
