@@ -255,6 +255,14 @@ $ END OF MODEL FILE
             Assert.Equal(new double[] { 200000, 420 }, new[] { rebar.ModulusOfElasticity, rebar.Fy }.Select(v => Math.Round(v, 6)));
             Assert.Equal(new double[] { 200000, 355 }, new[] { steel.ModulusOfElasticity, steel.Fy }.Select(v => Math.Round(v, 6)));
 
+            var pattern = new BuildingModel.RebarPattern.BeamRebarPattern { CoverToCenterTop = 50, CoverToCenterBottom = 50,
+                TopLeftOverride = 0, TopRightOverride = 0, BottomLeftOverride = 0, BottomRightOverride = 0 };
+            BuildingModel.Section.RectangleBeam Beam(BuildingModel.Material.IMaterial material) =>
+                new BuildingModel.Section.RectangleBeam { Width = 300, Depth = 500, Material = material, RebarPattern = pattern };
+            var c30 = new BuildingModel.Material.Concrete { Name = "C30" };
+            Assert.True(Beam(c30).IsSameAs(Beam(c30)));
+            Assert.False(Beam(c30).IsSameAs(Beam(new BuildingModel.Material.Concrete { Name = "C40" })));
+            Assert.False(Beam(c30).IsSameAs(Beam(new BuildingModel.Material.Steel { Name = "S355" })));
         }
 
         [Fact]

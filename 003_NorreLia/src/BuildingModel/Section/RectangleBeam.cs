@@ -89,7 +89,7 @@ namespace BuildingModel.Section
 
         /// <summary>
         /// Width and Depth are compared exactly, so values that differ only after a unit conversion
-        /// count as different.
+        /// count as different; materials are compared by name, and rebar patterns only for concrete.
         /// </summary>
         public bool IsSameAs(RectangleBeam other)
         {
@@ -97,7 +97,9 @@ namespace BuildingModel.Section
             if (Depth != other.Depth || Width != other.Width)
                 return false;
 
-            //2. Material must be same??? A class with multiple same material could create problem, but if we check material, class with different concrete has less chance of having problem.
+            //2. Material must be same; a section that is not concrete has no rebar pattern to compare.
+            if (Material?.Name != other.Material?.Name)
+                return false;
             if (!(Material is Concrete) || !(other.Material is Concrete))
                 return true;
 
