@@ -252,6 +252,61 @@ $ END OF MODEL FILE
             Assert.Equal(7e6, UnitConverter.Convert(7, eUnitConvertionFormat.LF), 6);
         }
 
+        // Two columns of a pier, one on top of the other, merge into one spanning their far ends;
+        // the balance eccentricity takes the section's rebar strength and ratio (0.2 + 0.77 p m) h.
+        [Fact]
+        public void PierColumnsMergeEndToEndAndBalanceEccentricityTakesTheRebar()
+        {
+            Node At(double z) => new Node { LocZ = z };
+            Column Between(double zi, double zj) => new Column { NodeI = At(zi), NodeJ = At(zj) };
+            var pier = new PierElement();
+            pier.Columns.Add(Between(0, 3));
+            pier.Columns.Add(Between(3, 6));
+            pier.CreateMergedColumns();
+            var merged = Assert.Single(pier.MergedColumns);
+            Assert.Equal(new[] { 0.0, 6.0 }, new[] { merged.NodeI.LocZ, merged.NodeJ.LocZ });
+
+            var section = new BuildingModel.Section.RectangleColumn
+            {
+                Width = 400, Depth = 600, Material = new BuildingModel.Material.Concrete { Fc = 30 },
+                LongitudinalRebarMaterial = new BuildingModel.Material.Rebar { Fy = 420 },
+            };
+            var column = new Column { AnalysisSection = section };
+            column.Stations.Add(new ColumnStation { DesignResult = new BuildingModel.DesignResult.Column { AsLongitudinalRebar = 2400 } });
+            // 1 % of rebar, m = 0.85 * 420 / 0.85 / 0.6 / 30.
+            Assert.Equal((0.2 + 0.77 * 0.01 * 420 / 0.6 / 30) * 600, column.GetBalanceEccentricity(), 6);
+        }
+
+        // Materials and sections brought from kN and m into N and mm, and sections compared.
+        [Fact]
+        public void MaterialsConvertEveryStressAndSectionsCompareTheirMaterial()
+        {
+            UnitConverter.FromLength = LengthUnit.Meter;
+            UnitConverter.ToLength = LengthUnit.Millimeter;
+            UnitConverter.FromForce = ForceUnit.Kilonewton;
+            UnitConverter.ToForce = ForceUnit.Newton;
+            UnitConverter.FromTemp = TemperatureUnit.DegreeCelsius;
+            UnitConverter.ToTemp = TemperatureUnit.DegreeCelsius;
+            var concrete = new BuildingModel.Material.Concrete { ModulusOfElasticity = 3e7, ShearModulus = 1.25e7, Fc = 30000 };
+            var rebar = new BuildingModel.Material.Rebar { ModulusOfElasticity = 2e8, Fy = 420000 };
+            var steel = new BuildingModel.Material.Steel { ModulusOfElasticity = 2e8, Fy = 355000 };
+            concrete.ConvertUnits();
+            rebar.ConvertUnits();
+            steel.ConvertUnits();
+            Assert.Equal(new double[] { 30000, 12500, 30 }, new[] { concrete.ModulusOfElasticity, concrete.ShearModulus, concrete.Fc }.Select(v => Math.Round(v, 6)));
+            Assert.Equal(new double[] { 200000, 420 }, new[] { rebar.ModulusOfElasticity, rebar.Fy }.Select(v => Math.Round(v, 6)));
+            Assert.Equal(new double[] { 200000, 355 }, new[] { steel.ModulusOfElasticity, steel.Fy }.Select(v => Math.Round(v, 6)));
+
+            var pattern = new BuildingModel.RebarPattern.BeamRebarPattern { CoverToCenterTop = 50, CoverToCenterBottom = 50,
+                TopLeftOverride = 0, TopRightOverride = 0, BottomLeftOverride = 0, BottomRightOverride = 0 };
+            BuildingModel.Section.RectangleBeam Beam(BuildingModel.Material.IMaterial material) =>
+                new BuildingModel.Section.RectangleBeam { Width = 300, Depth = 500, Material = material, RebarPattern = pattern };
+            var c30 = new BuildingModel.Material.Concrete { Name = "C30" };
+            Assert.True(Beam(c30).IsSameAs(Beam(c30)));
+            Assert.False(Beam(c30).IsSameAs(Beam(new BuildingModel.Material.Concrete { Name = "C40" })));
+            Assert.False(Beam(c30).IsSameAs(Beam(new BuildingModel.Material.Steel { Name = "S355" })));
+        }
+
         [Fact]
         public void RectangleSecondMomentsFollowItsRotation()
         {
