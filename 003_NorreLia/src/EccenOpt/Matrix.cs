@@ -518,8 +518,8 @@ namespace EccenOpt
             return this.Show();
         }
         /// <summary>
-        /// Adds Scale to every entry of row m and of column n. The entry at (m, n) lies in both but
-        /// is added to only once.
+        /// Adds Scale to the entry at (m, n) alone; the frame passes a support's diagonal, so the
+        /// large value pins that freedom.
         /// </summary>
         public void SetBC(int m, int n, double Scale)
         {
@@ -527,7 +527,7 @@ namespace EccenOpt
             {
                 for (int j = 0; j < columns; j++)
                 {
-                    if (i == m || j == n)
+                    if (i == m && j == n)
                     {
                         double v = GetArray(i, j);
                         SetArray(i, j, v + Scale);
