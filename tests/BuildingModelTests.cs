@@ -221,5 +221,21 @@ $ END OF MODEL FILE
             rect.AngleDegree = 90;
             Assert.Equal(0.6 * Math.Pow(0.4, 3) / 12, rect.Ixx, 6);
         }
+
+        // A column 3 high, fixed at its foot, its top on the floor diaphragm: sway stiffness 3EI/h³,
+        // here 3 * 27 / 27 = 3, whichever solver condenses the other freedoms out.
+        [Fact]
+        public void CantileverColumnSwaysWithThreeEIOverHCubed()
+        {
+            var section = new EccenOpt.FrameSection(0.1, 0.027) { Material = new EccenOpt.Material { Elasticity = 1000 } };
+            EccenOpt.Node foot = new EccenOpt.Node(0, 0), top = new EccenOpt.Node(0, 3);
+            var floor = new System.Collections.Generic.List<EccenOpt.Node> { top };
+            EccenOpt.Bank.Diaphs = new EccenOpt.Diaphragms { Constriants = floor };
+            var frame = new EccenOpt.Frame(new System.Collections.Generic.List<EccenOpt.FrameElement> { new EccenOpt.FrameElement(foot, top, section) }, floor);
+            foot.Restraint = foot.GlFree;
+
+            Assert.Equal(3, frame.LateralStiffness(), 3);
+            Assert.Equal(3, frame.ArbiraryLateralStiffness(0, 0), 3);
+        }
     }
 }

@@ -312,7 +312,7 @@ namespace EccenOpt {
       EccenOpt.Matrix load = coupling.ScalarMultiply(-1d);
       EccenOpt.Matrix displacements = condensed.Guass_Gordan(load);
       EccenOpt.Matrix correction = coupling.Transpose().Multiply(displacements);
-      double lateral = stiffness.GetArray(0, 0) - correction.GetArray(0, 0);
+      double lateral = stiffness.GetArray(0, 0) + correction.GetArray(0, 0);
       return lateral;
     }
     public double ArbiraryLateralStiffness(int elementId, int sectionId) {
