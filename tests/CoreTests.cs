@@ -118,6 +118,20 @@ namespace NorreLia.Tests
             Assert.Null(line.GetIntersection(beyond, IntersectLineExtension.JustBody));
         }
 
+        // A shear wall's solid starts half its thickness along its plane's normal from its first
+        // point and ends as far the other way.
+        [Fact]
+        public void PointAtAVectorLiesAlongThatVector()
+        {
+            var zero = new Application.Point(1, 2, 3);
+            var along = Ruler.PointAt(zero, 0.5, Application.Vector.ZAxis);
+            var back = Ruler.PointAt(zero, 0.5, -Application.Vector.ZAxis);
+            var sideways = Ruler.PointAt(zero, 2, new Application.Vector(3, 0, 0));
+            Assert.Equal(new[] { 1, 2, 3.5 }, new[] { along.X, along.Y, along.Z });
+            Assert.Equal(new[] { 1, 2, 2.5 }, new[] { back.X, back.Y, back.Z });
+            Assert.Equal(new[] { 3.0, 2, 3 }, new[] { sideways.X, sideways.Y, sideways.Z });
+        }
+
         /// <summary>
         /// The property palette wraps the drawing's texts and dimensions: a wrapped text keeps the
         /// alignment of the host text, and edits it.

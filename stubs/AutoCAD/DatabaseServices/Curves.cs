@@ -416,6 +416,14 @@ namespace Autodesk.AutoCAD.DatabaseServices
         internal override void OnAppended(Database db) { base.OnAppended(db); foreach (var v in vertices) if (v.ObjectId.IsNull) { db.AddDBObject(v); v.OwnerId = ObjectId; } }
         private List<Point3d> Points { get { var l = vertices.Where(v => !v.IsErased).Select(v => v.Position).ToList(); if (closed && l.Count > 0) l.Add(l[0]); return l; } }
         public override Curve3d GetGeCurve() => new PolylineCurve3d(new Point3dCollection(Points.ToArray()));
+        // As the host: a planar 3D polyline lies in its vertices' plane (normal across its first
+        // edge and the first vertex off that edge's line), not in the XY plane.
+        public override Plane GetPlane()
+        {
+            var p = Points;
+            for (int i = 2; i < p.Count; i++) { var n = (p[1] - p[0]).CrossProduct(p[i] - p[0]); if (n.Length > 1e-12) return new Plane(p[0], n.GetNormal()); }
+            return base.GetPlane();
+        }
         public override void TransformBy(Matrix3d m) { foreach (var v in vertices) v.Position = m.Apply(v.Position); }
         public IEnumerator<ObjectId> GetEnumerator() => vertices.Where(v => !v.IsErased).Select(v => v.ObjectId).ToList().GetEnumerator();
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();

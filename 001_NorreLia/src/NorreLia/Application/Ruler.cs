@@ -121,10 +121,9 @@ namespace NorreLia.Application {
 
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static Point PointAt(Point zero, double length, Vector side) {
-      // The perpendicular of side is used as the circle normal, so the point at parameter 0 lies
-      // in the plane normal to that perpendicular.
-      Vector perpendicular = side.GetPerpendicular();
-      return FindPoint(zero, length, 0, perpendicular);
+      // The point lies length along the side vector's own direction from zero.
+      Vector direction = side.Normal;
+      return new Point(zero.GetNativePoint() + direction.Geometry * length);
     }
 
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -103,11 +103,10 @@ namespace NorreLia.Application
         }
         public static Point PointAt(Point zero, double length, Vector side)
         {
-            // A circle whose normal is perpendicular to the side vector lies in a plane that
-            // contains that vector.
-            var perpendicular = side.GetPerpendicular();
+            // The point lies length along the side vector's own direction from zero.
+            var direction = side.Normal;
 
-            return PointAtWidthNormal(zero, length, 0, perpendicular);
+            return new Point(zero.Refrence + direction.Refrence * length);
         }
         public static Point PointAt(Point zero, double length, double angle)
         {
