@@ -196,5 +196,13 @@ $ END OF MODEL FILE
             var part = LanraRix.Geometry.Extension.GetBetween(line, new LanraRix.Geometry.Point(2, 0, 0), new LanraRix.Geometry.Point(7, 0, 0));
             Assert.Equal(new[] { 2.0, 7.0 }, new[] { part.Start.X, part.End.X });
         }
+
+        // A segment's line is the unbounded line through it, wrapped as such, not as a segment.
+        [Fact]
+        public void LineOfASegmentIsUnbounded()
+        {
+            var segment = new LanraRix.Geometry.Space2D.Line2D(LanraRix.Geometry.Space2D.Point2D.Origin, new LanraRix.Geometry.Space2D.Vector2D(4, 2));
+            Assert.IsType<LanraRix.Geometry.Space2D.Streak2D>(segment.GetLine());
+        }
     }
 }

@@ -15,12 +15,12 @@ namespace LanraRix.Geometry.Space2D
         [MethodImpl(MethodImplOptions.NoInlining)]void Initialize() { }
         public Point2D PointOnLine => Reference.PointOnLine.Ref<Space2D.Point2D>();
         public Vector2D Direction => Reference.Direction.Ref<Space2D.Vector2D>();
-        [MethodImpl(MethodImplOptions.NoInlining)]public Line2D GetLine()
+        [MethodImpl(MethodImplOptions.NoInlining)]public Streak2D GetLine()
         {
-            // Gives the unbounded line through this entity, but wraps it as Line2D, the segment
-            // type.
+            // Gives the unbounded line through this entity, wrapped as Streak2D, the unbounded
+            // line type.
             var line = Reference.GetLine();
-            var result = line.Ref<Space2D.Line2D>();
+            var result = line.Ref<Space2D.Streak2D>();
             return result;
         }
         /// <summary>
