@@ -162,7 +162,7 @@ namespace LanraRix.Models
         public LinearElement()
         {
             Assignments = new ElementAssignments();
-            DesignProcedure = new DesignProcedure();
+            DesignProcedure = DesignProcedure.NoDesign;
         }
     }
 
