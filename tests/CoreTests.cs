@@ -119,9 +119,10 @@ namespace NorreLia.Tests
         }
 
         // A shear wall's solid starts half its thickness along its plane's normal from its first
-        // point and ends as far the other way.
+        // point and ends as far the other way. A level segment's bisector (a bulge's flex point)
+        // points a quarter turn clockwise, at angle -pi/2.
         [Fact]
-        public void PointAtAVectorLiesAlongThatVector()
+        public void RulerPointsLieAlongTheGivenVectorOrAngle()
         {
             var zero = new Application.Point(1, 2, 3);
             var along = Ruler.PointAt(zero, 0.5, Application.Vector.ZAxis);
@@ -130,6 +131,8 @@ namespace NorreLia.Tests
             Assert.Equal(new[] { 1, 2, 3.5 }, new[] { along.X, along.Y, along.Z });
             Assert.Equal(new[] { 1, 2, 2.5 }, new[] { back.X, back.Y, back.Z });
             Assert.Equal(new[] { 3.0, 2, 3 }, new[] { sideways.X, sideways.Y, sideways.Z });
+            var flex = Ruler.Bisector(new Application.Point(0, 0), new Application.Point(4, 0), 1);
+            Assert.Equal(new[] { 2.0, -1 }, new[] { Math.Round(flex.X, 9), Math.Round(flex.Y, 9) });
         }
 
         /// <summary>

@@ -113,8 +113,10 @@ namespace NorreLia.Application {
       Circle circle;
       circle = new Circle(point, length, vector);
       // Angle times radius equals the arc length for that angle; for example, radius 2 and angle
-      // π/2 give about 3.1416.
-      Point actualPoint = circle.PointAt(angle * length);
+      // π/2 give about 3.1416. The host takes no length below 0 or past the circumference, so
+      // the angle is first brought into [0, 2π): -π/2 is 3π/2.
+      double turn = (angle % (2 * Math.PI) + 2 * Math.PI) % (2 * Math.PI);
+      Point actualPoint = circle.PointAt(turn * length);
       circle.Dispose();
       return actualPoint;
     }

@@ -89,13 +89,15 @@ namespace NorreLia.Application
 
         /// <summary>
         /// The position along the circle is arc length, so angle times radius is passed; radius 2
-        /// at pi/2 means 2·pi/2 = pi.
+        /// at pi/2 means 2·pi/2 = pi. The host takes no length below 0 or past the circumference,
+        /// so the angle is first brought into [0, 2·pi): -pi/2 is 3·pi/2.
         /// </summary>
         private static Point PointAtWidthNormal(Point zero, double length, double angle, Vector normal)
         {
             var result = new Circle(zero, length, normal);
+            var turn = (angle % (2 * Math.PI) + 2 * Math.PI) % (2 * Math.PI);
 
-            var p = result.PointAt(angle * length);
+            var p = result.PointAt(turn * length);
 
             result.Dispose();
 
