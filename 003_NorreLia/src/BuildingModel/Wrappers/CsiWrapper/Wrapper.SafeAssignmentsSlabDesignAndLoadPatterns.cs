@@ -358,8 +358,8 @@ namespace BuildingModel.Wrappers.CsiWrapper
                 eSafeSlabLayer layer = EnumMapper.MapSafeSlabLayer(strLayer);
                 StripStation station = new StripStation();
 
-                // The station is built and filled but is not added to the strip here, so nothing
-                // outside this method holds it once the loop moves on.
+                // The station is added to its strip, which must exist, and then filled.
+                targetDesignStrip.StripStations.Add(station);
                 station.Location = location;
                 station.ConcreteWidth = concreteWidth;
                 station.FlexuralAndShearDesignResult = new SlabFlexuralAndShear();
