@@ -480,8 +480,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
                     var label = row.GetValue<string>("Label", "Line");
                     var uniqueName = row.GetValue<string>("UniqueName");
 
-                    // These mapped values are not carried into the end release object below; only
-                    // the Partial columns affect it.
+                    // Each mapped value names the released end or ends of its degree of freedom.
                     var pi = EnumMapper.MapFrameRelease(row.GetValue<string>("P"));
                     var v2i = EnumMapper.MapFrameRelease(row.GetValue<string>("V2"));
                     var v3i = EnumMapper.MapFrameRelease(row.GetValue<string>("V3"));
@@ -514,44 +513,44 @@ namespace BuildingModel.Wrappers.CsiWrapper
                         frame = story.Columns.Find(x => x.Label == label); ; 
                     }
 
-                    // In this branch the release flags come from whether each partial value is
-                    // nonzero, not from the P, V2, V3, T, M2 or M3 strings mapped above. For
-                    // example, PartialM3i of 0.5 gives Moment33ReleaseStart true with stiffness
-                    // 0.5, while 0 gives no release at that end.
+                    // In this branch the release flags come from the P, V2, V3, T, M2 and M3
+                    // strings mapped above, and the Partial columns give the stiffness. For
+                    // example, M3 "I End" with PartialM3i 0 gives Moment33ReleaseStart true with
+                    // stiffness 0, a pinned start.
                     var endReleaseObject = new sEndReleases
                         {
-                            AxialReleaseStart = pti != 0,
-                            AxialReleaseEnd = ptj != 0,
+                            AxialReleaseStart = pi == eFrameRelease.I || pi == eFrameRelease.Both,
+                            AxialReleaseEnd = pi == eFrameRelease.J || pi == eFrameRelease.Both,
 
                             AxialStiffnessStart = pti,
                             AxialStiffnessEnd = ptj,
 
-                            Shear2ReleaseStart = v2i_val != 0,
-                            Shear2ReleaseEnd = v2j_val != 0,
+                            Shear2ReleaseStart = v2i == eFrameRelease.I || v2i == eFrameRelease.Both,
+                            Shear2ReleaseEnd = v2i == eFrameRelease.J || v2i == eFrameRelease.Both,
 
                             Shear2MajorStiffnessStart = v2i_val,
                             Shear2MajorStiffnessEnd = v2j_val,
 
-                            Shear3ReleaseStart = v3i_val != 0,
-                            Shear3ReleaseEnd = v3j_val != 0,
+                            Shear3ReleaseStart = v3i == eFrameRelease.I || v3i == eFrameRelease.Both,
+                            Shear3ReleaseEnd = v3i == eFrameRelease.J || v3i == eFrameRelease.Both,
 
                             Shear3MinorStiffnessStart = v3i_val,
                             Shear3MinorStiffnessEnd = v3j_val,
 
-                            TorsionReleaseStart = ti_val != 0,
-                            TorsionReleaseEnd = tj_val != 0,
+                            TorsionReleaseStart = ti == eFrameRelease.I || ti == eFrameRelease.Both,
+                            TorsionReleaseEnd = ti == eFrameRelease.J || ti == eFrameRelease.Both,
 
                             TorsionStiffnessStart = ti_val,
                             TorsionStiffnessEnd = tj_val,
 
-                            Moment22ReleaseStart = m2i_val != 0,
-                            Moment22ReleaseEnd = m2j_val != 0,
+                            Moment22ReleaseStart = m2i == eFrameRelease.I || m2i == eFrameRelease.Both,
+                            Moment22ReleaseEnd = m2i == eFrameRelease.J || m2i == eFrameRelease.Both,
 
                             Moment22MinorStiffnessStart = m2i_val,
                             Moment22MinorStiffnessEnd = m2j_val,
 
-                            Moment33ReleaseStart = m3i_val != 0,
-                            Moment33ReleaseEnd = m3j_val != 0,
+                            Moment33ReleaseStart = m3i == eFrameRelease.I || m3i == eFrameRelease.Both,
+                            Moment33ReleaseEnd = m3i == eFrameRelease.J || m3i == eFrameRelease.Both,
 
                             Moment33MajorStiffnessStart = m3i_val,
                             Moment33MajorStiffnessEnd = m3j_val
