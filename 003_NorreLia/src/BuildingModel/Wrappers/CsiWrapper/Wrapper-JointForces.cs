@@ -144,11 +144,13 @@ namespace BuildingModel.Wrappers.CsiWrapper
                 var node = story.Nodes.Find(node1 => node1.UniqueName == label);
                 if (node == null)
                 {
-                    // The new node carries only the label and storey, no coordinates. Later rows
-                    // for the same joint find it, because it is added to the storey's node list.
+                    // The new node carries only the label, storey and unique name, no
+                    // coordinates. Later rows for the same joint find it, because it is added to
+                    // the storey's node list under the unique name that the lookup above matches.
                     node = new Node
                     {
                         Label = label,
+                        UniqueName = label,
                         Story = story
                     };
                     story.Nodes.Add(node);
