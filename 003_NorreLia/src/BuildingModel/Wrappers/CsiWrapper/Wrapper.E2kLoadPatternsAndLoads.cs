@@ -580,9 +580,9 @@ namespace BuildingModel.Wrappers.CsiWrapper
             {
                 string line = block.Body[i];
                 // The extra keywords are passed alongside ACTIVEDOF for MODELHINGESINLINKS,
-                // PDELTA, AUTOMESHOPTIONS and MASSOPTIONS; a line with none of these is skipped,
-                // so the branches below run only for lines that pass this check.
-                var acitveDOF = Ops.GetE2kValue<string>(line, "ACTIVEDOF", 1, "MODELHINGESINLINKS", "PDELTA", "AUTOMESHOPTIONS", "MASSOPTIONS");
+                // PDELTA, AUTOMESHOPTIONS, DYNAMICS and MASSOPTIONS; a line with none of these is
+                // skipped, so the branches below run only for lines that pass this check.
+                var acitveDOF = Ops.GetE2kValue<string>(line, "ACTIVEDOF", 1, "MODELHINGESINLINKS", "PDELTA", "AUTOMESHOPTIONS", "DYNAMICS", "MASSOPTIONS");
                 if (!acitveDOF.Found) continue;
 
                 if (line.TrimStart().StartsWith("ACTIVEDOF"))
