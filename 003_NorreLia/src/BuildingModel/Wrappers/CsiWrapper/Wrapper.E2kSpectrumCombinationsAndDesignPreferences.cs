@@ -147,11 +147,11 @@ namespace BuildingModel.Wrappers.CsiWrapper
 
                 var factor = Ops.GetE2kValue<double>(line, "SF");
 
-                var tempLine = line;
+                // The search for further DESIGN values starts after the first one, so each value
+                // is added once. Every value is mapped through EnumMapper before the existing list
+                // is extended.
+                var tempLine = line.Substring(combinationDesignType.CharacterIndex);
                 var desginTypes = new List<eLoadCombinationDesignType>();
-                // The first DESIGN value is read again on the first pass, so it can be added
-                // twice. Every value is mapped through EnumMapper before the existing list is
-                // extended.
                 while (combinationDesignType.Found)
                 {
                     var loadCombiType = EnumMapper.MapLoadCombinationDesignType(combinationDesignType.FirstValue);
