@@ -221,5 +221,38 @@ $ END OF MODEL FILE
             rect.AngleDegree = 90;
             Assert.Equal(0.6 * Math.Pow(0.4, 3) / 12, rect.Ixx, 6);
         }
+
+        // An .e2k's analysis options and combinations, with result tables of the same model read
+        // through the API: a modal case from DYNAMICS, each DESIGN type once, one node for the
+        // reactions of one joint, and the joint summary from its own table.
+        [Fact]
+        public void E2kOptionsCombinationsAndResultTablesReachTheBuilding()
+        {
+            string e2k = Write("results.e2k", E2kText.Replace("$ POINT COORDINATES",
+                "$ LOAD PATTERNS\n  LOADPATTERN \"Dead\"  TYPE  \"Dead\"  SELFWEIGHT  1\n\n" +
+                "$ LOAD CASES\n  LOADCASE \"Dead\"  TYPE  \"Linear Static\"  INITCOND  \"PRESET\"\n\n" +
+                "$ LOAD COMBINATIONS\n  COMBO \"U1\"  TYPE \"Linear Add\"  DESIGN \"Concrete\"  DESIGN \"Wall\"\n\n" +
+                "$ ANALYSIS OPTIONS\n  DYNAMICS  MODES 12  MODETYPE \"EIGEN\"  TOL 1E-09\n\n$ POINT COORDINATES"));
+            string tables = Write("results.txt",
+                "TABLE: Joint Reactions\nStory,Label,Output Case,FZ\nStory1,9,Dead,1\nStory1,9,Dead,2\n\n" +
+                "TABLE: Concrete Joint Design Summary - ACI 318-14\nStory,Label,JSMajRatio\nStory1,C1,0.5\n");
+            var wrapper = new Wrapper();
+            wrapper.InitTables(eTableLevel.LowImportanceWarning);
+            wrapper.TableLevels[eTable.JointReactions] = eTableLevel.LowImportanceWarning;
+            wrapper.TableLevels[eTable.ConcreteJointDesignSummary] = eTableLevel.LowImportanceWarning;
+            wrapper.ReadApiOpenModel(eApiReadingFormat.Array, tables, true, "ETABS.exe");
+            wrapper.ReadE2k(e2k);
+            wrapper.Building = new Building();
+            wrapper.FillBuilding(eModelingSource.E2k);
+            var building = wrapper.Building;
+
+            var modal = Assert.IsType<BuildingModel.Loads.Modal>(building.LoadCases.Single(c => c.Name == "Analysis Option"));
+            Assert.Equal(12, modal.MaxModes);
+            Assert.Equal(new[] { eLoadCombinationDesignType.ConcreteFrame, eLoadCombinationDesignType.ConcreteWall },
+                building.LoadCombinations.Single(c => c.Name == "U1").LoadCombinationDesignTypes.ToArray());
+            Assert.Equal(2, building.SupportReactions.Count);
+            Assert.Single(building.SupportReactions.Select(r => r.Node).Distinct());
+            Assert.Equal(0.5, building.Stories[1].Columns.Single().JointDesignResult.JointShearMajorRatio);
+        }
     }
 }

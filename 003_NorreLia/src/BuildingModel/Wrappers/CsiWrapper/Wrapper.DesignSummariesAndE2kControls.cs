@@ -521,7 +521,7 @@ namespace BuildingModel.Wrappers.CsiWrapper
 		private void FillConcreteJointSummary()
 		{
 			EnumerableRowCollection<DataRow> rows =
-				from row in GetTable(eTable.ConcreteDesignBeamSummary).Data.AsEnumerable()
+				from row in GetTable(eTable.ConcreteJointDesignSummary).Data.AsEnumerable()
 				select row;
 
 			foreach (var row in rows)
