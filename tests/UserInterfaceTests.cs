@@ -303,6 +303,23 @@ namespace NorreLia.Tests
         }
 
         [Fact]
+        public void WizardNextButtonGoesToTheNextPage()
+        {
+            using (var wizard = new LoopWizard())
+            {
+                var next = new NextButtonUi.NextButton();
+                wizard.Controls.Add(next);
+                wizard.Show();
+                // A question box, such as Save and Exit asks, is closed unanswered.
+                var timer = OnOpen<System.Windows.Forms.Form>(form => { if (form != wizard) form.Close(); });
+                next.PerformClick();
+                timer.Stop();
+
+                Assert.Equal("B", wizard.Current);
+            }
+        }
+
+        [Fact]
         public void WizardReturnGoesToTheReturnPointVisitedLast()
         {
             using (var wizard = new LoopWizard())

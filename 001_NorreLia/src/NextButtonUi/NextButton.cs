@@ -5,8 +5,8 @@ using NorreLia.UserInterface;
 
 namespace NextButtonUi {
   /// <summary>
-  /// This button is labelled Next, and its click goes to Wizard.SaveAndExit on the wizard that
-  /// hosts it.
+  /// This button is labelled Next, and its click goes to Wizard.GoNext on the wizard that hosts
+  /// it.
   /// </summary>
   class NextButton : ButtonWizard {
 
@@ -24,7 +24,7 @@ namespace NextButtonUi {
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static void AdvanceWizard(object wizard) {
-      ((NorreLia.UserInterface.Wizard)wizard).SaveAndExit();
+      ((NorreLia.UserInterface.Wizard)wizard).GoNext();
     }
   }
 }
