@@ -101,6 +101,9 @@ namespace NorreLia.Tests
 
             Assert.IsType<ShWallRebar>(style);
             Assert.Equal(3, ((Entity)style).Color.Index);
+            // The setting's index is a palette colour, the same as the named one; 256 is BYLAYER.
+            Assert.Equal(Color.Green, ((Entity)style).Color);
+            Assert.Equal("BYLAYER", Color.FromColorIndex(256).ToString());
             // A style name that is not mapped gives no entity.
             Assert.Null(new List<object> { new List<object> { "NAME", "VALDANEX_NO_SUCH_STYLE" } }.ToSettingEntity(null));
         }

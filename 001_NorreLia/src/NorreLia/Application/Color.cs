@@ -198,7 +198,7 @@ namespace NorreLia.Application
 		{
 			// The int is narrowed to short without a range check, so values outside -32768..32767
 			// wrap around; 32768 becomes -32768.
-			Autodesk.AutoCAD.Colors.Color autoCADColor = (Autodesk.AutoCAD.Colors.Color)NorreLia.Application.Color.CreateIndexedColor(Autodesk.AutoCAD.Colors.ColorMethod.None, (short)colorIndex);
+			Autodesk.AutoCAD.Colors.Color autoCADColor = (Autodesk.AutoCAD.Colors.Color)NorreLia.Application.Color.CreateIndexedColor(Autodesk.AutoCAD.Colors.ColorMethod.ByAci, (short)colorIndex);
 			return new NorreLia.Application.Color(autoCADColor);
 		}
 

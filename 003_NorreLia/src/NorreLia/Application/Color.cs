@@ -48,10 +48,10 @@ namespace NorreLia.Application
         public static Color LightGray { get => new Color(211, 211, 211); }
         public System.Drawing.Color ColorValue { get => Refrence.ColorValue; }
         /// <summary>
-        /// Uses color method None, unlike the short index constructor, so the result differs from
+        /// Uses color method ByAci, as the short index constructor does, so the result equals
         /// new Color(index).
         /// </summary>
-        public static Color FromColorIndex(int colorIndex) { var c = Autodesk.AutoCAD.Colors.Color.FromColorIndex(Autodesk.AutoCAD.Colors.ColorMethod.None, (short)colorIndex); return new Color(c); }
+        public static Color FromColorIndex(int colorIndex) { var c = Autodesk.AutoCAD.Colors.Color.FromColorIndex(Autodesk.AutoCAD.Colors.ColorMethod.ByAci, (short)colorIndex); return new Color(c); }
         public override string ToString() => Refrence.ColorNameForDisplay;
         public static bool operator !=(Color a, Color b) => !(a == b);
         /// <summary>
