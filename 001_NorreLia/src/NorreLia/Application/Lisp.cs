@@ -226,7 +226,7 @@ namespace NorreLia.Application
         public object[] Command(string command, string arguments)
         {
             var values = EvaluateLispExpression("comand", new object[] { command, arguments });
-            return values.ToArray();
+            return values == null ? new object[0] : values.ToArray();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
