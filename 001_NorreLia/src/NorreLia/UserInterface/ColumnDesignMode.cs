@@ -59,12 +59,6 @@ namespace NorreLia.UserInterface
             {
                 Wizard.GoNext();
             }
-            else
-            {
-                // Declining the cancel leaves a valid choice behind, so a later OnChecked will not
-                // refuse navigation.
-                rbWireframe.Value = true;
-            }
         }
 
         private void DefineVisualStyles()
