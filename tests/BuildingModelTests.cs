@@ -110,31 +110,6 @@ $ END OF MODEL FILE
             Assert.Equal(new[] { "1", "2", "3", "4" }, floor.Nodes.Select(n => n.Label).ToArray());
         }
 
-        // Unit conversion from kN, m to N, mm: a shear and a point force scale as forces, a point
-        // moment as force times length.
-        [Fact]
-        public void ShearsAndPointLoadsConvertAsForcesAndMoments()
-        {
-            UnitConverter.FromLength = LengthUnit.Meter;
-            UnitConverter.ToLength = LengthUnit.Millimeter;
-            UnitConverter.FromForce = ForceUnit.Kilonewton;
-            UnitConverter.ToForce = ForceUnit.Newton;
-            UnitConverter.FromTemp = TemperatureUnit.DegreeCelsius;
-            UnitConverter.ToTemp = TemperatureUnit.DegreeCelsius;
-
-            var spandrel = new BuildingModel.DesignResult.Spandrel { DesignShear = 5, DesignShearDiag = 2 };
-            spandrel.ConvertUnits();
-            Assert.Equal(5000, spandrel.DesignShear, 6);
-            Assert.Equal(2000, spandrel.DesignShearDiag, 6);
-
-            var force = new BuildingModel.LoadAssign.FramePointLoad { Type = eLoadType.Force, Load = 5 };
-            var moment = new BuildingModel.LoadAssign.FramePointLoad { Type = eLoadType.Moment, Load = 2 };
-            force.ConvertUnits();
-            moment.ConvertUnits();
-            Assert.Equal(5000, force.Load, 6);
-            Assert.Equal(2e6, moment.Load, 6);
-        }
-
         [Fact]
         public void NearValuesAndSeparateRectangleGroupsAreFound()
         {
@@ -237,12 +212,7 @@ $ END OF MODEL FILE
         [Fact]
         public void UnitConverterRaisesEachDimensionToItsPower()
         {
-            UnitConverter.FromLength = LengthUnit.Meter;
-            UnitConverter.ToLength = LengthUnit.Millimeter;
-            UnitConverter.FromForce = ForceUnit.Kilonewton;
-            UnitConverter.ToForce = ForceUnit.Newton;
-            UnitConverter.FromTemp = TemperatureUnit.DegreeCelsius;
-            UnitConverter.ToTemp = TemperatureUnit.DegreeCelsius;
+            ConvertKilonewtonMetreToNewtonMillimetre();
 
             Assert.Equal(2000, UnitConverter.Convert(2, eUnitConvertionFormat.L), 6);
             Assert.Equal(3e6, UnitConverter.Convert(3, eUnitConvertionFormat.L2), 6);
@@ -250,6 +220,60 @@ $ END OF MODEL FILE
             Assert.Equal(5, UnitConverter.Convert(5, eUnitConvertionFormat.F_L), 9);
             Assert.Equal(0.005, UnitConverter.Convert(5, eUnitConvertionFormat.F_L2), 12);
             Assert.Equal(7e6, UnitConverter.Convert(7, eUnitConvertionFormat.LF), 6);
+        }
+
+        private static void ConvertKilonewtonMetreToNewtonMillimetre()
+        {
+            UnitConverter.FromLength = LengthUnit.Meter;
+            UnitConverter.ToLength = LengthUnit.Millimeter;
+            UnitConverter.FromForce = ForceUnit.Kilonewton;
+            UnitConverter.ToForce = ForceUnit.Newton;
+            UnitConverter.FromTemp = TemperatureUnit.DegreeCelsius;
+            UnitConverter.ToTemp = TemperatureUnit.DegreeCelsius;
+        }
+
+        // Design results, loads and materials brought from kN and m into N and mm: shears and
+        // point forces scale as forces, a point moment as force times length, every modulus and
+        // strength as a stress.
+        [Fact]
+        public void ResultsLoadsAndMaterialsConvertByTheirDimension()
+        {
+            ConvertKilonewtonMetreToNewtonMillimetre();
+            var spandrel = new BuildingModel.DesignResult.Spandrel { DesignShear = 5, DesignShearDiag = 2 };
+            spandrel.ConvertUnits();
+            Assert.Equal(5000, spandrel.DesignShear, 6);
+            Assert.Equal(2000, spandrel.DesignShearDiag, 6);
+
+            var force = new BuildingModel.LoadAssign.FramePointLoad { Type = eLoadType.Force, Load = 5 };
+            var moment = new BuildingModel.LoadAssign.FramePointLoad { Type = eLoadType.Moment, Load = 2 };
+            force.ConvertUnits();
+            moment.ConvertUnits();
+            Assert.Equal(5000, force.Load, 6);
+            Assert.Equal(2e6, moment.Load, 6);
+
+            var concrete = new BuildingModel.Material.Concrete { ModulusOfElasticity = 3e7, ShearModulus = 1.25e7, Fc = 30000 };
+            var rebar = new BuildingModel.Material.Rebar { ModulusOfElasticity = 2e8, Fy = 420000 };
+            var steel = new BuildingModel.Material.Steel { ModulusOfElasticity = 2e8, Fy = 355000 };
+            concrete.ConvertUnits();
+            rebar.ConvertUnits();
+            steel.ConvertUnits();
+            Assert.Equal(new double[] { 30000, 12500, 30 }, new[] { concrete.ModulusOfElasticity, concrete.ShearModulus, concrete.Fc }.Select(v => Math.Round(v, 6)));
+            Assert.Equal(new double[] { 200000, 420 }, new[] { rebar.ModulusOfElasticity, rebar.Fy }.Select(v => Math.Round(v, 6)));
+            Assert.Equal(new double[] { 200000, 355 }, new[] { steel.ModulusOfElasticity, steel.Fy }.Select(v => Math.Round(v, 6)));
+        }
+
+        // Sections of the same size are the same only when their materials are.
+        [Fact]
+        public void RectangleBeamsCompareTheirMaterial()
+        {
+            var pattern = new BuildingModel.RebarPattern.BeamRebarPattern { CoverToCenterTop = 50, CoverToCenterBottom = 50,
+                TopLeftOverride = 0, TopRightOverride = 0, BottomLeftOverride = 0, BottomRightOverride = 0 };
+            BuildingModel.Section.RectangleBeam Beam(BuildingModel.Material.IMaterial material) =>
+                new BuildingModel.Section.RectangleBeam { Width = 300, Depth = 500, Material = material, RebarPattern = pattern };
+            var c30 = new BuildingModel.Material.Concrete { Name = "C30" };
+            Assert.True(Beam(c30).IsSameAs(Beam(c30)));
+            Assert.False(Beam(c30).IsSameAs(Beam(new BuildingModel.Material.Concrete { Name = "C40" })));
+            Assert.False(Beam(c30).IsSameAs(Beam(new BuildingModel.Material.Steel { Name = "S355" })));
         }
 
         // Two columns of a pier, one on top of the other, merge into one spanning their far ends;
@@ -275,36 +299,6 @@ $ END OF MODEL FILE
             column.Stations.Add(new ColumnStation { DesignResult = new BuildingModel.DesignResult.Column { AsLongitudinalRebar = 2400 } });
             // 1 % of rebar, m = 0.85 * 420 / 0.85 / 0.6 / 30.
             Assert.Equal((0.2 + 0.77 * 0.01 * 420 / 0.6 / 30) * 600, column.GetBalanceEccentricity(), 6);
-        }
-
-        // Materials and sections brought from kN and m into N and mm, and sections compared.
-        [Fact]
-        public void MaterialsConvertEveryStressAndSectionsCompareTheirMaterial()
-        {
-            UnitConverter.FromLength = LengthUnit.Meter;
-            UnitConverter.ToLength = LengthUnit.Millimeter;
-            UnitConverter.FromForce = ForceUnit.Kilonewton;
-            UnitConverter.ToForce = ForceUnit.Newton;
-            UnitConverter.FromTemp = TemperatureUnit.DegreeCelsius;
-            UnitConverter.ToTemp = TemperatureUnit.DegreeCelsius;
-            var concrete = new BuildingModel.Material.Concrete { ModulusOfElasticity = 3e7, ShearModulus = 1.25e7, Fc = 30000 };
-            var rebar = new BuildingModel.Material.Rebar { ModulusOfElasticity = 2e8, Fy = 420000 };
-            var steel = new BuildingModel.Material.Steel { ModulusOfElasticity = 2e8, Fy = 355000 };
-            concrete.ConvertUnits();
-            rebar.ConvertUnits();
-            steel.ConvertUnits();
-            Assert.Equal(new double[] { 30000, 12500, 30 }, new[] { concrete.ModulusOfElasticity, concrete.ShearModulus, concrete.Fc }.Select(v => Math.Round(v, 6)));
-            Assert.Equal(new double[] { 200000, 420 }, new[] { rebar.ModulusOfElasticity, rebar.Fy }.Select(v => Math.Round(v, 6)));
-            Assert.Equal(new double[] { 200000, 355 }, new[] { steel.ModulusOfElasticity, steel.Fy }.Select(v => Math.Round(v, 6)));
-
-            var pattern = new BuildingModel.RebarPattern.BeamRebarPattern { CoverToCenterTop = 50, CoverToCenterBottom = 50,
-                TopLeftOverride = 0, TopRightOverride = 0, BottomLeftOverride = 0, BottomRightOverride = 0 };
-            BuildingModel.Section.RectangleBeam Beam(BuildingModel.Material.IMaterial material) =>
-                new BuildingModel.Section.RectangleBeam { Width = 300, Depth = 500, Material = material, RebarPattern = pattern };
-            var c30 = new BuildingModel.Material.Concrete { Name = "C30" };
-            Assert.True(Beam(c30).IsSameAs(Beam(c30)));
-            Assert.False(Beam(c30).IsSameAs(Beam(new BuildingModel.Material.Concrete { Name = "C40" })));
-            Assert.False(Beam(c30).IsSameAs(Beam(new BuildingModel.Material.Steel { Name = "S355" })));
         }
 
         [Fact]
