@@ -49,7 +49,7 @@ namespace NorreLia.Application
 		/// <param name="index">Index.</param>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public Color(short index)
-			: this((ColorMethod)Autodesk.AutoCAD.Colors.ColorMethod.ByAci, index)
+			: this((Autodesk.AutoCAD.Colors.Color)NorreLia.Application.Color.CreateIndexedColor(Autodesk.AutoCAD.Colors.ColorMethod.ByAci, index))
 		{
 			// The chained constructor has already run EnsureLoaded and initialization, so this
 			// call repeats the warmup.

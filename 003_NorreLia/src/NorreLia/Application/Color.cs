@@ -19,10 +19,9 @@ namespace NorreLia.Application
             Refrence = Autodesk.AutoCAD.Colors.Color.FromColorIndex(colorMethod, index);
         }
         /// <summary>
-        /// An index alone is taken as a colour index: the host's ByAci method, which ConvertEnum
-        /// passes on by its number.
+        /// An index alone is taken as a colour index, with the host's index method ByAci.
         /// </summary>
-        public Color(short index):this((ColorMethod)Autodesk.AutoCAD.Colors.ColorMethod.ByAci, index) { }
+        public Color(short index):this(Autodesk.AutoCAD.Colors.Color.FromColorIndex(Autodesk.AutoCAD.Colors.ColorMethod.ByAci, index)) { }
         public Color(ColorName name) : this((short)name) { }
         internal Color(Autodesk.AutoCAD.Colors.Color autoCADColor) { Refrence = autoCADColor; }
         public int Index { get => Refrence.ColorIndex; }
