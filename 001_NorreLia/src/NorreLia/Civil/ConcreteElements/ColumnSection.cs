@@ -9,7 +9,7 @@ namespace NorreLia.Civil.ConcreteElements
         /// <summary>
         /// Square only when Depth and Width are exactly equal.
         /// </summary>
-        public override ColumnShape Shape => this.Depth == this.Width ? ColumnShape.Square : ColumnShape.Rectangular;
+        public override ColumnShape Shape => this.Depth == this.Width ? ColumnShape.Square : ColumnShape.Rectangle;
 
         /// <summary>
         /// Width cubed, so the axis runs along Depth: 0.3³ × 0.5 / 12 = 0.001125, which rounds to
