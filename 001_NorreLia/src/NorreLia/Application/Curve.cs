@@ -195,9 +195,10 @@ namespace NorreLia.Application
         {
             // The host takes the new start or end parameter, so the distance is turned into
             // parameters by the curve's parameter span per unit of length.
-            var rate = (this.GetAcadCurve().EndParam - this.GetAcadCurve().StartParam) / this.GetAcadCurve().GetDistanceAtParameter(this.GetAcadCurve().EndParam);
-            this.GetAcadCurve().Extend(this.GetAcadCurve().StartParam - distance * rate);
-            this.GetAcadCurve().Extend(this.GetAcadCurve().EndParam + distance * rate);
+            var curve = this.GetAcadCurve();
+            var rate = (curve.EndParam - curve.StartParam) / curve.GetDistanceAtParameter(curve.EndParam);
+            curve.Extend(curve.StartParam - distance * rate);
+            curve.Extend(curve.EndParam + distance * rate);
         }
 
         /// <summary>
